@@ -1,0 +1,5 @@
+using Quasavel.Components.TransportLayer.Protocols;
+
+namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
+{
+}

@@ -1,0 +1,36 @@
+using System.Runtime.InteropServices;
+
+namespace Quasavel.Components.TransportLayer.Protocols
+{
+	/// <summary>
+	/// This enumeration defines the direction the communication packet is going.
+	/// </summary>
+	[ComVisibleAttribute(false)]
+	public enum PacketDirection : int
+	{
+		/// <summary>
+		/// This indicates this protocol has been sent by us to some external client.
+		/// </summary>
+		Send,
+		/// <summary>
+		/// Members have no explicit values: Send to SendEvent are 0 to 3, Receive to ReceiveEvent
+		/// are 4 to 7, and Unknown is 8. Inserting a member shifts every later value.
+		/// </summary>
+		SendError,
+		SendWarning,
+		SendEvent,
+
+		/// <summary>
+		/// This indicates this protocol has been received from some external client.
+		/// </summary>
+		Receive,
+		ReceiveError,
+		ReceiveWarning,
+		ReceiveEvent,
+
+		/// <summary>
+		/// This indicates the direction of this packet cannot be determined.
+		/// </summary>
+		Unknown
+	}
+}

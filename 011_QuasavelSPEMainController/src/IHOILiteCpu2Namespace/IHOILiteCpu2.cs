@@ -1,0 +1,100 @@
+namespace Quasavel.SPEMainController.IHOILiteCpu2Namespace;
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Protocols;
+using HoiTypeAttribute = Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute;
+
+
+
+/// <summary>
+/// Values cross COM as Int32 and must stay stable, because GetCompressionAlgorithm returns them
+/// from the controller.
+/// </summary>
+[ComVisible(true)]
+[Guid("D75056BB-71A4-464C-8B00-13C172786213")]
+public enum CompressionAlgorithm : Int32 {
+  NoCompression = 0,
+  HexCompression = 1,
+  FastLZ = 2,
+}
+
+
+[ComVisible(true)]
+[Guid("B75BE900-175E-4800-9173-44AC67396A1D"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+public interface IHOILiteCpu2 {
+  /// <summary>
+  /// delayMs is unsigned, so negative delays cannot be expressed. Zero is passed through as is.
+  /// </summary>
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  void Reset(uint delayMs);
+
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  void Reset(uint delayMs, TimeSpan timeout);
+
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  void Reset(uint delayMs, out HoiResult warnings);
+
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  void Reset(uint delayMs, TimeSpan timeout, out HoiResult warnings);
+
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  string BootLoaderVersion();
+
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  string BootLoaderVersion(TimeSpan timeout);
+
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  string BootLoaderVersion(out HoiResult warnings);
+
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  string BootLoaderVersion(TimeSpan timeout, out HoiResult warnings);
+
+  /// <summary>
+  /// Hidden from the debugger, because each evaluation of the getter would send a remote Get to the
+  /// controller.
+  /// </summary>
+  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Get)]
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+  SUpTime UpTime {
+    get;
+  }
+
+  /// <summary>
+  /// Hidden for the same reason. Reading TestAddress triggers the remote Get (0, 4).
+  /// </summary>
+  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Get)]
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+  uint TestAddress {
+    get;
+  }
+
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  CompressionAlgorithm GetCompressionAlgorithm();
+
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  CompressionAlgorithm GetCompressionAlgorithm(TimeSpan timeout);
+
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  CompressionAlgorithm GetCompressionAlgorithm(out HoiResult warnings);
+
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  CompressionAlgorithm GetCompressionAlgorithm(TimeSpan timeout, out HoiResult warnings);
+
+  /// <summary>
+  /// downloadData is expected to be already compressed, so callers should first check
+  /// GetCompressionAlgorithm to learn which format to use.
+  /// </summary>
+  [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Action)]
+  void DownloadWriteCompressedData(byte[] downloadData);
+
+  [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Action)]
+  void DownloadWriteCompressedData(byte[] downloadData, TimeSpan timeout);
+
+  [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Action)]
+  void DownloadWriteCompressedData(byte[] downloadData, out HoiResult warnings);
+
+  [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Action)]
+  void DownloadWriteCompressedData(byte[] downloadData, TimeSpan timeout, out HoiResult warnings);
+}

@@ -1,0 +1,26 @@
+namespace Quasavel.SPEMainController.IPressureSensorCalibrationEx05Namespace
+{
+  using System.Diagnostics.CodeAnalysis;
+  using Quasavel.Components.TransportLayer;
+  using Quasavel.Components.TransportLayer.Protocols;
+  using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+  
+  public sealed class Utils
+  {
+    private Utils()
+    {
+    }
+    
+    /// <summary>
+    /// Name the remote extended pressure sensor calibration interface is addressed by on the
+    /// device.
+    /// </summary>
+    public static string InterfaceName
+    {
+      get
+      {
+        return "IPressureSensorCalibrationEx05";
+      }
+    }
+  }
+}

@@ -1,0 +1,25 @@
+namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
+{
+  using System.Diagnostics.CodeAnalysis;
+  using Quasavel.Components.TransportLayer;
+  using Quasavel.Components.TransportLayer.Protocols;
+  using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+  
+  public sealed class Utils
+  {
+    private Utils()
+    {
+    }
+    
+    /// <summary>
+    /// Name the remote pressure sensor calibration interface is addressed by on the device.
+    /// </summary>
+    public static string InterfaceName
+    {
+      get
+      {
+        return "IPressureSensorCalibration";
+      }
+    }
+  }
+}

@@ -1,0 +1,31 @@
+using System.Runtime.InteropServices;
+namespace Quasavel.SPEMainController.ISPEMotorControlNamespace
+{
+    /// <summary>
+    /// Shares the 0x0f01 base with the service unit's Error enum; the numbers overlap, so read a
+    /// code together with the unit that reported it.
+    /// </summary>
+    [Guid("B7BE167F-4B9D-4AD0-98B7-5061396168F1"), ComVisible(true)]
+    public enum Error : ushort
+    {
+        InvalidCommand = 0x0f01,
+        FilterPlateDetectedDuringInitialization = 0x0f02,
+        CollectionPlateDetectedDuringInitialization = 0x0f03,
+        FilterPlateAdapterNotDetectedDuringInitialization = 0x0f04,
+        WasteTrayNotDetectedDuringInitialization = 0x0f05,
+        FilterPlateTooShort = 0x0f06,
+        FilterPlateNozzlesTooLong = 0x0f07,
+        FilterPlateNozzlesTooShort = 0x0f08,
+        FilterPlateCollectionPlateComboTooLarge = 0x0f09,
+        /// <summary>
+        /// Codes 0x0f09 to 0x0f0b all mean the plate combination is too large, and each gives a
+        /// narrower cause.
+        /// </summary>
+        FilterPlateCollectionPlateComboTooLargeDueToEffectiveNozzleHeight = 0x0f0a,
+        FilterPlateCollectionPlateComboTooLargeDueToEitherEffectiveNozzleHeightOrCollectionPlateOffset = 0x0f0b,
+        NozzlePenetrationTooGreat = 0x0f0c,
+        DispensingNotSupportedWithCurrentHardware = 0x0f0d,
+        DispensingArmNotPresent = 0x0f0e,
+        EvaporatorDetectedDuringInitialization = 0x0f0f
+    }
+}

@@ -1,0 +1,27 @@
+using GlobalObjects;
+using System;
+using System.Runtime.InteropServices;
+
+using Quasavel.Components.TransportLayer;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using Quasavel.Components.TransportLayer.Protocols;
+
+namespace Quasavel.SPEMainController.IVacuumNamespace
+{
+    /// <summary>
+    /// Codes start at 3841 and the same values are reused by the calibration errors, so a code only
+    /// has meaning together with the interface that raised it.
+    /// </summary>
+    [ComVisible(true), Guid("9E118DA0-EC63-47E9-80E4-812E22EEBC47")]
+    public enum Error : ushort
+    {
+        InsufficientVacuum = 3841,
+        ExcessiveVacuum = 3842,
+        VacuumAlreadyStarted = 3843,
+        VacuumOverCurrentDetected = 3844,
+        UnableToBuildVacuum = 3845,
+        NewWasteSystemNotSupported = 3846,
+        VacuumNotStableBeforeTimeout = 3847,
+    };
+}
