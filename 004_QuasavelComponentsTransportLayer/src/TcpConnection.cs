@@ -658,7 +658,8 @@ namespace Quasavel.Components.TransportLayer.DorvaZa
 		Connected,
 		ConnectionClosing,
 		ConnectionClosed,
-    ConnectionClosedByServer
+    ConnectionClosedByServer,
+    Closed = ConnectionClosed
   }
 
   /// <summary>
