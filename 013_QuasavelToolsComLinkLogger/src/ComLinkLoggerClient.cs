@@ -398,8 +398,8 @@ namespace Quasavel.Tools.ComLinkLogger
 
                 try
                 {
-                    File.Delete(mConfiguration.mLogFilePath + "\\" +
-                        fileList[0].Name);
+                    File.Delete(Path.Combine(mConfiguration.mLogFilePath,
+                        fileList[0].Name));
                 }
                 catch (Exception)
                 {
@@ -428,8 +428,8 @@ namespace Quasavel.Tools.ComLinkLogger
 
                 try
                 {
-                    File.Delete(mConfiguration.mLogFilePath + "\\" +
-                        fileList[0].Name);
+                    File.Delete(Path.Combine(mConfiguration.mLogFilePath,
+                        fileList[0].Name));
                 }
                 catch (Exception)
                 {
@@ -690,9 +690,9 @@ namespace Quasavel.Tools.ComLinkLogger
             // create the text file (implies it is not already in use)
             mCurrentLogFileIndex = 0;
 
-            string descriptiveName =
-                string.Format("{0}\\ComLinkLogFile_{1:D4}{2:D2}{3:D2}",
-                mConfiguration.mLogFilePath, dt.Year, dt.Month, dt.Day);
+            string descriptiveName = Path.Combine(mConfiguration.mLogFilePath,
+                string.Format("ComLinkLogFile_{0:D4}{1:D2}{2:D2}",
+                dt.Year, dt.Month, dt.Day));
 
             string pathName = System.IO.Path.GetDirectoryName(descriptiveName);
             string searchPattern =
@@ -768,7 +768,7 @@ namespace Quasavel.Tools.ComLinkLogger
 
             // create the text file (implies it is not already in use)
 
-            string descriptiveName = mConfiguration.mLogFilePath + @"\" + "ComLinkLogFile";
+            string descriptiveName = Path.Combine(mConfiguration.mLogFilePath, "ComLinkLogFile");
             // grab the year
             descriptiveName += "_";
             descriptiveName += string.Format(CultureInfo.InvariantCulture, "{0:D4}", dt.Year);

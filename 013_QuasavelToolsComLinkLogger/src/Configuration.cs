@@ -207,7 +207,7 @@ namespace Quasavel.Tools.ComLinkLogger
 
                     // The default log folder sits under the root of the drive that holds the
                     // executable; mLogFilePath is set to the same value.
-                    newNode.InnerText = this.mLogFilePath = Directory.GetDirectoryRoot(app.BaseDirectory) + "QuasavelCompany\\LogFiles";
+                    newNode.InnerText = this.mLogFilePath = Path.Combine(Directory.GetDirectoryRoot(app.BaseDirectory), "QuasavelCompany", "LogFiles");
 
                     // MaxFileSize
                     newNode = configDocument.CreateElement(XmlStrings.MaxFileSize);
@@ -281,17 +281,17 @@ namespace Quasavel.Tools.ComLinkLogger
 
             if (numJumps > 0)
             {
-                // The loop runs numJumps + 1 times because baseDirectory ends with a backslash, so
+                // The loop runs numJumps + 1 times because baseDirectory ends with a separator, so
                 // the first cut only removes that trailing separator. For example, "C:\A\B\C\"
                 // with 2 jumps becomes "C:\A".
                 for (int numOfBack = 0; numOfBack < numJumps + 1; numOfBack++)
                 {
                     // If there are more jumps than directory levels, LastIndexOf returns -1 and
                     // Substring throws.
-                    baseDirectory = baseDirectory.Substring(0, baseDirectory.LastIndexOf(@"\"));
+                    baseDirectory = baseDirectory.Substring(0, baseDirectory.LastIndexOf(Path.DirectorySeparatorChar));
                 }
 
-                logFilePath = baseDirectory + @"\" + tempPath;
+                logFilePath = Path.Combine(baseDirectory, tempPath);
             }
             else if (path.Contains(@".\") || path.Contains(@"./"))
             {
