@@ -195,11 +195,11 @@ namespace Quasavel.Components.TransportLayer.Protocols {
 								method.mName = method.mName + objectNode.Attributes["ObjectName"].Value + "::";
 								// Other action types add no suffix to the name.
 								switch (packet.ActionID) {
-									case (ushort)HoiPacket2.HoiActionType.EVENT_REGISTRATION_REQUEST:
-									case (ushort)HoiPacket2.HoiActionType.EVENT_REGISTRATION_REPLY:
+									case (ushort)HoiPacket2Constants.Hoi2EventAction.EventRegisterDeregisterRequest:
+									case (ushort)HoiPacket2Constants.Hoi2EventAction.EventRegisterDeregisterResponse:
 										method.mName += "EventRegistration";
 										break;
-									case (ushort)HoiPacket2.HoiActionType.INVOCATION_REQUEST:
+									case (ushort)HoiPacket2Constants.Hoi2EventAction.EventNotification:
 										method.mName += "EventInvocation";
 										break;
 								}
@@ -212,14 +212,14 @@ namespace Quasavel.Components.TransportLayer.Protocols {
 									XmlNode eventNode = null;
 									XmlNodeList eventNodeList = interfaceDeclarationList[0].SelectNodes("Event");
 									switch (packet.ActionID) {
-										case (ushort)HoiPacket2.HoiActionType.EVENT_REGISTRATION_REQUEST:
+										case (ushort)HoiPacket2Constants.Hoi2EventAction.EventRegisterDeregisterRequest:
 											// Event indexes in the fragment are 1-based, so a
 											// value of 1 picks the first Event. An index outside
 											// the list yields null from XmlNodeList, and the event
 											// is then skipped.
 											eventNode = eventNodeList[(byte)packet.Fragments[1].FragmentData - 1];
 											break;
-										case (ushort)HoiPacket2.HoiActionType.INVOCATION_REQUEST:
+										case (ushort)HoiPacket2Constants.Hoi2EventAction.EventNotification:
 											eventNode = eventNodeList[(byte)packet.Fragments[0].FragmentData - 1];
 											break;
 									}

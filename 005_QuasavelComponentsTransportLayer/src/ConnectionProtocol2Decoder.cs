@@ -57,7 +57,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			// One failed fragment marks the whole packet as an error in the summary.
 			foreach (ConnectionPacketFragment item in packet.ConnectionPackets2.Fragments)
 			{
-				if (item.ResponseCode != ResponseCode.Success)
+				if (item.ResponseCode != ResponseCode.NoError)
 			{
 				rVal.mError = true;
 			}

@@ -8,7 +8,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 	/// Defines an enumeration type.
 	/// </summary>
 	[DebuggerDisplay("Name = {mName.ToString()}")]
-	public class Enumeration
+	public class Enumeration : ComplexDataTypeWrapper
 	{
 		/// <summary>
 		/// Defines a specific value within and enumeration.
@@ -53,8 +53,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			/// <summary>Returns the assigned object value.</summary>
 			public Int32 Value { get { return mValue; } }
 		}
-
-		private string mName;
 
 		internal List<EnumerationValue> mValues;
 
@@ -101,14 +99,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 }
 				mValues.Add(value);
 			}
-		}
-
-		 /// <summary>
-		 /// Returns the preferred name of the Enumeration.
-		 /// </summary>
-		public string Name
-		{
-			get { return mName; }
 		}
 
 		/// <summary>Convenience property that returns the underlying list as an array.</summary>

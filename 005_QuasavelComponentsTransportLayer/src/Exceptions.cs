@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using QuasavelExceptionHandler;
 
 namespace Quasavel.Components.TransportLayer.Protocols {
 	/// <summary>Represents I3X_ICP and I3X_IP errors that occur during execution of the I3X protocols.</summary>

@@ -585,7 +585,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
         packet.ActionID == (ushort)HoiPacket2Constants.Hoi2ActionEventActionId.Deregistration &&
         packet.Fragments.Count > 0)
       {
-        if ((HcResult)packet.Fragments[0].FragmentData != HcResult.Ok)
+        if ((HcResult)packet.Fragments[0].FragmentData != HcResult.Success)
           return true;
       }
       

@@ -316,7 +316,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				byte[] array = HoiDecoder2.GetBytes(packet);
 				mStats.mTx.mBytes += (uint)array.Length;
 				// Keeps the largest byte count ever sent.
-				mStats.mTx.mLargestPacketSize = (uint)((mStats.mTx.mLargestPacketSize > (uint)(array.Length))?mStats.mTx.mLargestPacketSize:array.Length);
+				mStats.mTx.mLargestPacketSize = (uint)((mStats.mTx.mLargestPacketSize > (uint)(array.Length))?mStats.mTx.mLargestPacketSize:(uint)array.Length);
 
 				byte action = (byte)packet.Action;
 				mHarpProtocol.Send(this, ref htc, result, action , !response, array, timeout, packet.Context);
@@ -348,7 +348,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 			byte[] array = HoiDecoder2.GetBytes(packet);
 			mStats.mTx.mBytes += (uint)array.Length;
-			mStats.mTx.mLargestPacketSize = (uint)((mStats.mTx.mLargestPacketSize > (uint)(array.Length))?mStats.mTx.mLargestPacketSize:array.Length);
+			mStats.mTx.mLargestPacketSize = (uint)((mStats.mTx.mLargestPacketSize > (uint)(array.Length))?mStats.mTx.mLargestPacketSize:(uint)array.Length);
 
 			// Events go out with result 0, action 9, no response requested and sequence 0. No key
 			// is registered, so Recv cannot wait on one.
@@ -377,7 +377,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				mStats.mRx.mBytes += (uint)length;
 				mStats.mRx.mFrames++;
 
-				mStats.mRx.mLargestPacketSize = (uint)((mStats.mRx.mLargestPacketSize > (uint)length)?mStats.mRx.mLargestPacketSize:length);
+				mStats.mRx.mLargestPacketSize = (uint)((mStats.mRx.mLargestPacketSize > (uint)length)?mStats.mRx.mLargestPacketSize:(uint)length);
 
 				if(HoiDecoder2.IsException(response)) mStats.mRx.mErrors++;
 				if(HoiDecoder2.IsWarning(response)) mStats.mRx.mWarnings++;

@@ -219,8 +219,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				    // first item of its decoder's list.
 				    if( null != packet.CanProtocol0Packet )
 				    {
-				        CanProtocol0Decoder decoder = new CanProtocol0Decoder( );
-                        completeDecode = decoder.DecodeToDetails( packet )[ 0 ];
+				        CanProtocol0Decoder canDecoder = new CanProtocol0Decoder( );
+                        completeDecode = canDecoder.DecodeToDetails( packet )[ 0 ];
                     }
 				    else
 				    {

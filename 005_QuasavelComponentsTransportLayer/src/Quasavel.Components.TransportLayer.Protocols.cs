@@ -728,7 +728,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 StructureWrapper structure = new StructureWrapper(sHoiResult);
                 structure.IsGlobal = false;
                 structure.IsNetworkDefinedType = true;
-                structure.NetworkTypeIndex = (uint)NetworkDefinedType.TypeIndex.HoiResult;
+                structure.NetworkTypeIndex = (byte)NetworkDefinedType.TypeIndex.HoiResult;
 
                 List<ushort> mids = new List<ushort>();
                 List<ushort> nids = new List<ushort>();

@@ -80,7 +80,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 mStats.mRx.mBytes += (uint)data.Length;
                 // Keeps the largest frame size seen; counters grow only after a successful decode,
                 // so frames that fail to decode are not counted.
-                mStats.mRx.mLargestPacketSize = (uint) ((mStats.mRx.mLargestPacketSize > (uint)data.Length) ? mStats.mRx.mLargestPacketSize : data.Length);
+                mStats.mRx.mLargestPacketSize = (uint) ((mStats.mRx.mLargestPacketSize > (uint)data.Length) ? mStats.mRx.mLargestPacketSize : (uint)data.Length);
             }
             catch (Exception)
             {
@@ -208,7 +208,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             // counted.
             mStats.mTx.mFrames++;
             mStats.mTx.mBytes += (uint)data.Length;
-            mStats.mTx.mLargestPacketSize = (uint)((mStats.mTx.mLargestPacketSize > (uint)data.Length) ? mStats.mTx.mLargestPacketSize : data.Length);
+            mStats.mTx.mLargestPacketSize = (uint)((mStats.mTx.mLargestPacketSize > (uint)data.Length) ? mStats.mTx.mLargestPacketSize : (uint)data.Length);
 
             // Build a container containing the registration packet sequence number.
             HarpTransactionContainer container = new HarpTransactionContainer(

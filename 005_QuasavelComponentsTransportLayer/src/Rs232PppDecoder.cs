@@ -72,7 +72,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             return data;
         }
 
-        public static SummaryDecodeItem DecodeToDetails(Quasavel.Components.TransportLayer.ComLib.DecodePacketContainer packet)
+        public static SummaryDecodeItem DecodeToDetails(DecodePacketContainer packet)
         {
             if (packet.Rs232Packet == null)
             {

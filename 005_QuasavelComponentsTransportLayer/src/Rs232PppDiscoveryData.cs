@@ -34,7 +34,15 @@ namespace Quasavel.Components.TransportLayer.Protocols
             EstablishNak,
             Close,
             KeepAlive,
-            KeepAliveAck
+            KeepAliveAck,
+
+            // The names Rs232PppInterface uses for the same frame types.
+            Discover = Start,
+            Request = Establish,
+            Acknowledge = EstablishAck,
+            Response = EstablishNak,
+            KeepAliveRequest = KeepAlive,
+            KeepAliveAcknowledge = KeepAliveAck
         }
 
         /// <summary>

@@ -327,13 +327,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		{
 			UInt16 crc;
 
-			ProtocolBitConverter.BytesToUInt16( out crc, header, 10 ); ;
+			MsbBitConverter.BytesToUInt16( out crc, header, 10 ); ;
 
-			ProtocolBitConverter.UInt16ToBytes( header, 10, 0 );
+			MsbBitConverter.UInt16ToBytes( header, 10, 0 );
 
 			UInt16 calculatedCrc = Rs232PppPacket.CalculateCrc( header );
 
-			ProtocolBitConverter.UInt16ToBytes( header, 10, crc );
+			MsbBitConverter.UInt16ToBytes( header, 10, crc );
 
 			if( crc != calculatedCrc ) mStats.mRx.mHeaderCrcErrors ++;
 	
@@ -344,7 +344,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		{
 			UInt16 crc;
 
-			ProtocolBitConverter.BytesToUInt16( out crc, data, 6 );
+			MsbBitConverter.BytesToUInt16( out crc, data, 6 );
 
 			UInt16 calculatedCrc = Rs232PppPacket.CalculateCrc( data, offset );
 
@@ -443,7 +443,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		{
 			UInt32 packetSize;
 
-			ProtocolBitConverter.BytesToUInt32( out packetSize, headerBuffer, 0 );
+			MsbBitConverter.BytesToUInt32( out packetSize, headerBuffer, 0 );
 
 			if( packetSize < Rs232PppPacket.HeaderLength || packetSize > (UInt32)Int32.MaxValue )
 			{

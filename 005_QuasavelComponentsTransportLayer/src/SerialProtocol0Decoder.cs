@@ -78,7 +78,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             return sb.ToString();
         }
 
-        public static SummaryDecodeItem DecodeToDetails(Quasavel.Components.TransportLayer.ComLib.DecodePacketContainer packet)
+        public static SummaryDecodeItem DecodeToDetails(DecodePacketContainer packet)
         {
             // A frame wrapped in an Arcnet container takes precedence over a direct
             // SerialProtocol0 frame.
