@@ -145,7 +145,15 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			/// <summary>
 			/// Array of 64bit floating point.
 			/// </summary>
-			Real64Array = 43
+			Real64Array = 43,
+
+			// Other names the parts use for the same types.
+			ENUMERATION = Enum,
+			ENUMERATION_ARRAY = EnumArray,
+			STRUCTURE = Structure,
+			STRUCTURE_ARRAY = StructureArray,
+			Struct = Structure,
+			StructArray = StructureArray
 		}
 		#endregion
 

@@ -16,6 +16,11 @@ namespace Quasavel.Components.TransportLayer.Protocols
         /// </summary>
         private ProtocolBitConverter() { }
 
+        /// <summary>
+        /// The number of bytes of a 16 bit value.
+        /// </summary>
+        public const int BytesPerInt16 = sizeof(short);
+
         #region 8 bit conversion functions
 
         /// <summary>

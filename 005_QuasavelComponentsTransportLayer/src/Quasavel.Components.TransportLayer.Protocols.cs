@@ -820,10 +820,16 @@ namespace Quasavel.Components.TransportLayer.Protocols
     {
         Controller  = 0x1111,   /// The node wants to use the HARP network as a regular HARP protocol
         Service     = 0x3333,
-        Monitor     = 0x2222    /// A HCC has reason to think that someone else is controlling the HARP
+        Monitor     = 0x2222,   /// A HCC has reason to think that someone else is controlling the HARP
                                 /// network, but that the node will continue to use HARP. The node
                                 /// will facilitate backoff messages such that wires do not overlap.
                                 /// Node will continue to be a bus member, but will not initiate messages
+
+        // The names the client uses for the same intents: running a program controls the
+        // network, administration is service, identification only watches.
+        ExecutableProgram = Controller,
+        ExecuteAdmin = Service,
+        Identification = Monitor
     }
 
     #endregion
@@ -848,9 +854,17 @@ namespace Quasavel.Components.TransportLayer.Protocols
                                 /// allow the keepalive timer to have a higher priority than a regular 
                                 /// packet transmit
                                 /// 
-        KeepAliveTimeout = 0x04 /// Dealing with KeepAliveTimeout will prevent wires from being left open
+        KeepAliveTimeout = 0x04, /// Dealing with KeepAliveTimeout will prevent wires from being left open
                                 /// or half-open sockets
                                 /// OS service is free to decide how long it will try to reestablish a connection
+
+        // Other names the parts use for the same commands.
+        NodeIdRequest = NodeId,
+        NODE_ID = NodeId,
+        ConnectionIntent = Intent,
+        INTENT = Intent,
+        KEEP_ALIVE = KeepAlive,
+        KEEP_ALIVE_TIMEOUT = KeepAliveTimeout
 
     }
 

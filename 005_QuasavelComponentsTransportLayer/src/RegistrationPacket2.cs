@@ -164,6 +164,12 @@ namespace Quasavel.Components.TransportLayer.Protocols
             HarpNodeRemovedFromNetwork = 14,
             ListOfRegisteredNodesRequest = 15,
             ListOfRegisteredNodesResponse = 16,         
+
+            // Other names the parts use for the same codes.
+            ListRegisteredModulesRequest = ListOfRegisteredModulesRequest,
+            ListRegisteredModulesResponse = ListOfRegisteredModulesResponse,
+            ListRegisteredNodesRequest = ListOfRegisteredNodesRequest,
+            ListRegisteredNodesResponse = ListOfRegisteredNodesResponse,
         }
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -176,6 +182,11 @@ namespace Quasavel.Components.TransportLayer.Protocols
             HarpNetworkAddress = 0x0004,
             HarpProtocolRequest = 0x0005,
             HarpProtocolResponse = 0x0006,
+
+            // Other names the parts use for the same options.
+            HarpProtocolOptionResponse = HarpProtocolResponse,
+            Comtocol = HarpProtocolRequest,
+            HmiDescription = HarpProtocolResponse,
         }
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -205,6 +216,14 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 RootObjectObjectId = 0x01,
                 GlobalObjectAddress = 0x02,
                 CpuObjectAddress = 0x03,
+
+                // Other names the parts use for the same requests.
+                HarpObjects = RootObjectObjectId,
+                ObjectIdForRoot = RootObjectObjectId,
+                HoiGlobals = GlobalObjectAddress,
+                ObjectIdForGlobals = GlobalObjectAddress,
+                CpuObjects = CpuObjectAddress,
+                ObjectIdForAllCpu = CpuObjectAddress,
             }
 
             [

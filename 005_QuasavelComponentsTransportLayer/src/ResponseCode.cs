@@ -35,6 +35,14 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// <summary>
 		/// Connection intent was invalid.
 		/// </summary>
-		ConnectionIntentInvalid
+		ConnectionIntentInvalid,
+
+		// Other names the parts use for the same codes.
+		Ok = NoError,
+		COMMAND_EXECUTED = NoError,
+		NotOk = InvalidVersion,
+		INCOMPATIBLE_VERSION = InvalidVersion,
+		DATA_VALUE_TOO_SMALL = TimeoutTooSmall,
+		DATA_VALUE_TOO_LARGE = TimeoutTooLarge
 	}
 }

@@ -13,6 +13,17 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		Unknown = 1,
 		Tcp = 2,
 		Rs232 = 3,
-		Can = 4
+		Can = 4,
+
+		// Other names the parts use for the same transports.
+		TCP = Tcp,
+		IP = Tcp,
+		IpProtocol2 = Tcp,
+		Ethernet = Tcp,
+		Serial = Rs232,
+		Com = Rs232,
+		CAN = Can,
+		CanProtocol0 = Can,
+		Canalyzer = Can
 	}
 }
