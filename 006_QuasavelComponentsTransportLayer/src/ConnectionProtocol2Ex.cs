@@ -94,8 +94,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 // request here...
                 ConnectionPacketFragment fragment = new ConnectionPacketFragment();
                 fragment.Command = cpf.Command;
-                fragment.Type = ConnectionType.DATA_RESPONSE;
-                fragment.ResponseCode = ResponseCode.COMMAND_EXECUTED;
+                fragment.Type = ConnectionType.Response;
+                fragment.ResponseCode = ResponseCode.NoError;
 
                 // if the version doesn't match there's a problem
                 if (rx.Version.MajorMinor != 0)
@@ -103,11 +103,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     // copy the extent to allow for encoding faults (future) - note: this will 
                     // also code the length correctly for data that was decoded that matches our 
                     // version
-                    cpf.Type = ConnectionType.DATA_RESPONSE;
+                    cpf.Type = ConnectionType.Response;
                     // On a version mismatch the received fragment itself is sent back with
                     // INCOMPATIBLE_VERSION, rather than the new fragment, and its command is not
                     // run.
-                    cpf.ResponseCode = ResponseCode.INCOMPATIBLE_VERSION;
+                    cpf.ResponseCode = ResponseCode.InvalidVersion;
 
                     // add the connection packet and continue
                     resp.AddConnectionPacketFragment(cpf);
@@ -117,7 +117,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 // generate the response for each command
                 switch (cpf.Command)
                 {
-                    case ConnectionCommand.NODE_ID:
+                    case ConnectionCommand.NodeId:
                     {
                         // The node ID comes from the registration server for this transport;
                         // subscribers are told only after the reply fragment has been queued.
@@ -129,7 +129,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         break;
                     }
 
-                    case ConnectionCommand.INTENT:
+                    case ConnectionCommand.Intent:
                     {
                         fragment.DataValue = cpf.DataValue;
 
@@ -139,22 +139,22 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         break;
                     }
 
-                    case ConnectionCommand.KEEP_ALIVE_TIMEOUT:
+                    case ConnectionCommand.KeepAliveTimeout:
                     {
                         fragment.DataValue = cpf.DataValue;
 
                         // validate the data value
                         if (fragment.DataValue == 0)
                         {
-                            fragment.ResponseCode = ResponseCode.COMMAND_EXECUTED;
+                            fragment.ResponseCode = ResponseCode.NoError;
                         }
                         else if (fragment.DataValue < 1)
                         {
-                            fragment.ResponseCode = ResponseCode.DATA_VALUE_TOO_SMALL;
+                            fragment.ResponseCode = ResponseCode.TimeoutTooSmall;
                         }
                         else if (fragment.DataValue > 65535)
                         {
-                            fragment.ResponseCode = ResponseCode.DATA_VALUE_TOO_LARGE;
+                            fragment.ResponseCode = ResponseCode.TimeoutTooLarge;
                         }
 
                         resp.AddConnectionPacketFragment(fragment);
@@ -163,7 +163,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         break;
                     }
 
-                    case ConnectionCommand.KEEP_ALIVE:
+                    case ConnectionCommand.KeepAlive:
                     {
                         fragment.DataValue = cpf.DataValue;
 

@@ -180,7 +180,7 @@ namespace Quasavel.Components.TransportLayer.SysCon {
                                                 string discoveryResponse = GetDiscoverResponseMessage(remoteAddress);
 
                                                 IpPacket2 packet = new IpPacket2(
-                                                      Encoding.ASCII.GetBytes(discoveryResponse), TransportableProtocol.User);
+                                                      Encoding.ASCII.GetBytes(discoveryResponse), TransportableProtocol.Xml);
                                                 tcpClient.Client.Send(IpDecoder2.GetBytes(packet));
                                                 tcpClient.Close();
                                             }
@@ -268,7 +268,7 @@ namespace Quasavel.Components.TransportLayer.SysCon {
             }
 
             DiscoveryNicContainer unicastContainer = new DiscoveryNicContainer(IPAddress.Loopback);
-            unicastContainer.mBroadcastAddress = IPAddress.Broadcast;
+            unicastContainer.mBroadcastAddress = IPAddress.Parse("127.255.255.255");
             unicastContainer.mNetMask = IPAddress.Broadcast;
 
             this.mNicContainer.Add(unicastContainer);
@@ -302,72 +302,24 @@ namespace Quasavel.Components.TransportLayer.SysCon {
         /// </summary>
         private static bool GetNetMask(DiscoveryNicContainer nicContainer) {
             bool found = false;
-            Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.Registry.LocalMachine;
-            Microsoft.Win32.RegistryKey interfaces =
-                hklm.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces");
-
-            string[] ifaceGuids = interfaces.GetSubKeyNames();
-
-            foreach (string guid in ifaceGuids) {
-                Microsoft.Win32.RegistryKey iface = interfaces.OpenSubKey(guid);
-                object dhcpObj = iface.GetValue("EnableDHCP");
-                if (dhcpObj != null) {
-                    string netmask = string.Empty;
-
-                    object currIpAddressObj = null;
-                    object currNetmaskObj = null;
-
-                    // assume static IP - these are the assigned values
-                    string ipKey = "IPAddress";
-                    string netMaskKey = "SubnetMask";
-
-                    int dhcpEnabled = (int)dhcpObj;
-
-                    // or dynamic IP, in which case these are the last values
-                    if (dhcpEnabled != 0) {
-                        ipKey = "DhcpIPAddress";
-                        netMaskKey = "DhcpSubnetMask";
-                    }
-
-                    currIpAddressObj = iface.GetValue(ipKey);
-
-                    if (currIpAddressObj == null) {
-                        continue; //first time
-                    }
-
-                    currNetmaskObj = iface.GetValue(netMaskKey);
-                    if (currNetmaskObj == null) {
-                        continue;
-                    }
-
-                    IPAddress address;
-                    if (currIpAddressObj.GetType() == typeof(string)) {
-                        address = IPAddress.Parse(currIpAddressObj as string);
-                    }
-                    else {
-                        address = IPAddress.Parse((currIpAddressObj as string[])[0]);
-                    }
-                    if (!address.Equals(nicContainer.mAddress)) {
+            // The adapters' own masks (the Windows registry keys read before are absent elsewhere)
+            foreach (System.Net.NetworkInformation.NetworkInterface iface in
+                     System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()) {
+                foreach (System.Net.NetworkInformation.UnicastIPAddressInformation unicast in
+                         iface.GetIPProperties().UnicastAddresses) {
+                    if (!unicast.Address.Equals(nicContainer.mAddress) || unicast.IPv4Mask == null) {
                         // not my interface, skip
                         continue;
                     }
 
-                    if (currNetmaskObj.GetType() == typeof(string)) {
-                        netmask = currNetmaskObj as string;
-                    }
-                    else {
-                        netmask = (currNetmaskObj as string[])[0];
-                    }
-
-                    nicContainer.mNetMask = IPAddress.Parse(netmask);
+                    nicContainer.mNetMask = unicast.IPv4Mask;
                     found = true;
+                    break;
                 }
-                iface.Close();
                 if (nicContainer.mNetMask != null) {
                     break;
                 }
             }
-            interfaces.Close();
 
             return found;
         }

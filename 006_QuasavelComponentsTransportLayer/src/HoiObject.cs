@@ -5,8 +5,8 @@ using System.Reflection;
 
 using Quasavel.Components.TransportLayer.Protocols;
 using Protocols = Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
-using Quasavel.Components.TransportLayer.Protocols.FirmwareConstants2;
+using static Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
+using static Quasavel.Components.TransportLayer.Protocols.FirmwareConstants2;
 
 namespace Quasavel.Components.TransportLayer.SysCon
 {
@@ -190,7 +190,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
         {
             OnDefaultMethodExecute();
             interfaceID = 0; action = 0; actionID = 0; methodName = string.Empty; parameterTypes = string.Empty; parameterNames = string.Empty;
-            HcResult result = HcResult.E_OK;
+            HcResult result = HcResult.Success;
 
             // The index is passed to GetMethodInfo, and the host enumerates methods by it. The
             // comment on that call notes the storage has no particular order, so the host should
@@ -213,7 +213,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 }
                 // This assumes every exposed method carries a HoiType attribute. If none is found,
                 // t stays null and this line throws NullReferenceException instead of returning
-                // E_NOTFOUND.
+                // GenericInvalidParameter.
                 interfaceID = t.InterfaceID;
                 action = (byte)t.Type;
                 actionID = t.MethodID;
@@ -244,8 +244,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         // Enum and struct parameters encode a type code followed by two scope and
                         // index bytes, so they go through HandleEnum or HandleStruct. All other
                         // kinds use the single code in emn.
-                        if (paramType == Parameter.ParameterTypes.CompositeType ||
-                            paramType == Parameter.ParameterTypes.Struct)
+                        if (paramType == Parameter.ParameterTypes.Void ||
+                            paramType == Parameter.ParameterTypes.Structure)
                         {
                             names.AppendFormat("{0},", type.Name);
                             if (type.Type.IsArray)
@@ -286,8 +286,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 if (m.ReturnType != null && m.ReturnType != typeof(void))
                 {
                     prt = Parameter.GetType(m.ReturnType);
-                    if (prt == Parameter.ParameterTypes.CompositeType ||
-                        prt == Parameter.ParameterTypes.Struct)
+                    if (prt == Parameter.ParameterTypes.Void ||
+                        prt == Parameter.ParameterTypes.Structure)
                     {
                         names.Append("returnValue,");
                         if (m.ReturnType.IsArray)
@@ -339,10 +339,10 @@ namespace Quasavel.Components.TransportLayer.SysCon
             }
             else
             {
-                result = HcResult.E_NOTFOUND;
+                result = HcResult.GenericInvalidParameter;
             }
 
-            if (result != HcResult.E_OK)
+            if (result != HcResult.Success)
             {
                 throw new SimulatorException((Protocols.HoiResult)result);
             }
@@ -496,10 +496,10 @@ namespace Quasavel.Components.TransportLayer.SysCon
         public virtual void GetSubObjectInformation(ushort subObject, out ushort moduleID, out ushort nodeID, out ushort objectID)
         {
             OnDefaultMethodExecute();
-            HcResult result = HcResult.E_OK;
+            HcResult result = HcResult.Success;
             moduleID = 0; nodeID = 0; objectID = 0;
             // subObject is a zero-based index into the children. An index equal to or above the
-            // count throws E_SUBOBJECT_NOT_FOUND.
+            // count throws GenericInvalidParameter.
             if (mChildren.Count > subObject)
             {
                 HarpAddress addr = mChildren[subObject].mLocalAddress;
@@ -509,10 +509,10 @@ namespace Quasavel.Components.TransportLayer.SysCon
             }
             else
             {
-                result = HcResult.E_SUBOBJECT_NOT_FOUND;
+                result = HcResult.GenericInvalidParameter;
             }
 
-            if (result != HcResult.E_OK)
+            if (result != HcResult.Success)
             {
                 throw new SimulatorException((Protocols.HoiResult)result);
             }
@@ -525,7 +525,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
         {
             OnDefaultMethodExecute();
             Type[] interfaces = this.GetType().GetInterfaces();
-            HcResult result = HcResult.E_OK;
+            HcResult result = HcResult.Success;
             List<byte> iids = new List<byte>();
             List<string> desc = new List<string>();
             // These arrays are replaced below by lists sized to the interfaces marked with
@@ -550,7 +550,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             interfaceIds = iids.ToArray();
             interfaceDescriptors = desc.ToArray();
 
-            if (result != HcResult.E_OK)
+            if (result != HcResult.Success)
             {
                 throw new SimulatorException((Protocols.HoiResult)result);
             }
@@ -566,7 +566,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                                             out int[] enumerationValues, out string[] enumerationValueDescriptions)
         {
             OnDefaultMethodExecute();
-            HcResult result = HcResult.E_OK;
+            HcResult result = HcResult.Success;
             enumerationNames = new string[0];
             numberEnumerationValues = new int[0];
             enumerationValues = new int[0];
@@ -577,11 +577,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
             // or not.
             if (interfaceID > numEnums)
             {
-                result = HcResult.E_SIM_INVALID_INTERFACE_ID;
+                result = HcResult.NetworkInvalidInterfaceId;
             }
             // Interface 0 returns empty arrays. For any other valid id, all of this object's
             // enumerations are returned, whatever the id.
-            if (result == HcResult.E_OK && interfaceID > 0)
+            if (result == HcResult.Success && interfaceID > 0)
             {
                 int numValues = 0;
                 // initialize the output parameters
@@ -610,7 +610,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     }
                 }
             }
-            if (result != HcResult.E_OK)
+            if (result != HcResult.Success)
             {
                 throw new SimulatorException((Protocols.HoiResult)result);
             }
@@ -626,7 +626,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                                                         out byte[] types, out string[] names)
         {
             OnDefaultMethodExecute();
-            HcResult result = HcResult.E_OK;
+            HcResult result = HcResult.Success;
             structureNames = new string[0];
             numberOfMembers = new uint[0];
             types = new byte[0];
@@ -636,12 +636,12 @@ namespace Quasavel.Components.TransportLayer.SysCon
             int numInerfaces = GetNumberOfDerivedInterfaces();
             if (interfaceID > numInerfaces)
             {
-                result = HcResult.E_SIM_INVALID_INTERFACE_ID;
+                result = HcResult.NetworkInvalidInterfaceId;
             }
 
             // Go get the structure info only if the interface ID is correct and 
             // there are structures defined for the app       
-            if (result == HcResult.E_OK && interfaceID > 0 && mStructures.Count > 0)
+            if (result == HcResult.Success && interfaceID > 0 && mStructures.Count > 0)
             {
                 List<string> structNames = new List<string>();
                 List<uint> members = new List<uint>();
@@ -659,7 +659,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         {
                             ObjectScope objScope = GetScope(field.FieldType);
                             Parameter.ParameterTypes pt = Parameter.GetType(field.FieldType);
-                            if (pt == Parameter.ParameterTypes.CompositeType)
+                            if (pt == Parameter.ParameterTypes.Void)
                             {
                                 if (field.FieldType.IsArray)
                                 {
@@ -670,7 +670,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                                     }
                                     else if (et.IsAnsiClass)
                                     {
-                                        pt = Parameter.ParameterTypes.StructArray;
+                                        pt = Parameter.ParameterTypes.StructureArray;
                                     }
                                 }
                                 else if (field.FieldType.IsEnum)
@@ -679,7 +679,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                                 }
                                 else if (field.FieldType.IsAnsiClass)
                                 {
-                                    pt = Parameter.ParameterTypes.Struct;
+                                    pt = Parameter.ParameterTypes.Structure;
                                 }
                             }
                             memberTypes.Add((byte)pt);
@@ -697,7 +697,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 types = memberTypes.ToArray();
                 names = memberNames.ToArray();
             }
-            if (result != HcResult.E_OK)
+            if (result != HcResult.Success)
             {
                 throw new SimulatorException((Protocols.HoiResult)result);
             }
@@ -812,7 +812,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             if (typeName == typeof(HcResult).Name) return mHoiParamTypes[15, attribute];
             if (typeName == typeof(Protocols.HoiResult).Name) return mHoiParamTypes[16, attribute];
             var paramType = Parameter.GetType(dataType);
-            if (paramType == Parameter.ParameterTypes.CompositeType)
+            if (paramType == Parameter.ParameterTypes.Void)
             {
                 if (dataType.IsArray)
                 {

@@ -67,7 +67,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 object[] attributes = method.GetCustomAttributes(typeof(HoiType), true);
                 if (attributes != null && attributes.Length > 0)
                 {
-                    // HandleEventRegistration is looked up by name for Registration packets
+                    // HandleEventRegistration is looked up by name for Event packets
                     // instead, so it is kept out of the interface and action id match.
                     if(method.Name != "HandleEventRegistration")
                         mInterfaceMethods.Add(method);
@@ -182,9 +182,9 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 HoiPacket2Constants.Hoi2Action action = GetAction(packet.Action, result);
 
-                // A registration request with action id 1 is answered with action id 2. The
+                // An event registration request with action id 1 is answered with action id 2. The
                 // incoming packet is changed in place.
-                if (HoiPacket2Constants.Hoi2Action.Registration == action &&
+                if (HoiPacket2Constants.Hoi2Action.Event == action &&
                     packet.ActionID == 1)
                 {
                     packet.ActionID = 2;
@@ -195,12 +195,12 @@ namespace Quasavel.Components.TransportLayer.SysCon
             }
             catch (Exception)
             {
-                // GetAction throws for any action other than Go, Notification or Registration.
-                // That throw, or any failure building the reply, becomes an INVALID_ACTION error
+                // GetAction throws for any action other than StatusRequest, CommandRequest or Event.
+                // That throw, or any failure building the reply, becomes a NetworkInvalidAction error
                 // packet.
-                outParameters = CreateError(HcResult.INVALID_ACTION, dst, packet.InterfaceID, packet.ActionID);
+                outParameters = CreateError(HcResult.NetworkInvalidAction, dst, packet.InterfaceID, packet.ActionID);
 
-                return new HoiPacket2(packet.InterfaceID, HoiPacket2Constants.Hoi2Action.Error,
+                return new HoiPacket2(packet.InterfaceID, HoiPacket2Constants.Hoi2Action.InvalidActionResponse,
                                       packet.ActionID, outParameters, packet.Context);
             }        
         }
@@ -226,7 +226,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 
                 mHoiProtocol.Send(individualIndication.mAddress,
                                      mLocalAddress,
-                                     HcResult.OK, individualIndication.mPacket, false, 1000);
+                                     HcResult.Success, individualIndication.mPacket, false, 1000);
             }
 
             catch (System.Exception)
@@ -238,16 +238,16 @@ namespace Quasavel.Components.TransportLayer.SysCon
         {
             outParameters = null;
 
-            // Stays NO_INTERFACE_OR_ACTION when no method matches, and outParameters then stays
+            // Stays NetworkInvalidAction when no method matches, and outParameters then stays
             // null.
-            HoiResult result = HcResult.NO_INTERFACE_OR_ACTION;
+            HoiResult result = HcResult.NetworkInvalidAction;
 
             MethodInfo method = GetMethodInfo(packet);
             if (method != null)
             {
                 HoiParameterType[] parameterizedTypes = GetParameterType(method);
 
-                result = HcResult.OBJECT_NOT_DEFINED;
+                result = HcResult.GenericError;
 
                 outParameters = null;
 
@@ -398,7 +398,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     }
                     else
                     {
-                        result = new HoiResult(HcResult.NON_SPECIFIC_TRANSIENT_ERROR);
+                        result = new HoiResult(HcResult.GenericError);
                     }
                 }
 
@@ -571,8 +571,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
         }
 
         /// <summary>
-        /// Maps the request action to the reply action. Go becomes Response, Warning or Exception;
-        /// Notification becomes its three matching forms; Registration stays Registration in every
+        /// Maps the request action to the reply action. StatusRequest becomes StatusResponse, StatusWarning or StatusException;
+        /// CommandRequest becomes its three Command forms; Event stays Event in every
         /// case.
         /// </summary>
         private HoiPacket2Constants.Hoi2Action GetAction(HoiPacket2Constants.Hoi2Action action, HoiResult result)
@@ -582,14 +582,14 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 switch (action)
                 {
-                    case HoiPacket2Constants.Hoi2Action.Go:
-                        return HoiPacket2Constants.Hoi2Action.Exception;
+                    case HoiPacket2Constants.Hoi2Action.StatusRequest:
+                        return HoiPacket2Constants.Hoi2Action.StatusException;
 
-                    case HoiPacket2Constants.Hoi2Action.Notification:
-                        return HoiPacket2Constants.Hoi2Action.NotificationException;
+                    case HoiPacket2Constants.Hoi2Action.CommandRequest:
+                        return HoiPacket2Constants.Hoi2Action.CommandException;
 
-                    case HoiPacket2Constants.Hoi2Action.Registration:
-                        return HoiPacket2Constants.Hoi2Action.Registration;
+                    case HoiPacket2Constants.Hoi2Action.Event:
+                        return HoiPacket2Constants.Hoi2Action.Event;
 
                     default:
                         break;
@@ -600,14 +600,14 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 switch (action)
                 {
-                    case HoiPacket2Constants.Hoi2Action.Go:
-                        return HoiPacket2Constants.Hoi2Action.Warning;
+                    case HoiPacket2Constants.Hoi2Action.StatusRequest:
+                        return HoiPacket2Constants.Hoi2Action.StatusWarning;
 
-                    case HoiPacket2Constants.Hoi2Action.Notification:
-                        return HoiPacket2Constants.Hoi2Action.NotificationWarning;
+                    case HoiPacket2Constants.Hoi2Action.CommandRequest:
+                        return HoiPacket2Constants.Hoi2Action.CommandWarning;
 
-                    case HoiPacket2Constants.Hoi2Action.Registration:
-                        return HoiPacket2Constants.Hoi2Action.Registration;
+                    case HoiPacket2Constants.Hoi2Action.Event:
+                        return HoiPacket2Constants.Hoi2Action.Event;
 
                     default:
                         break;
@@ -617,20 +617,20 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 switch (action)
                 {
-                    case HoiPacket2Constants.Hoi2Action.Go:
-                        return HoiPacket2Constants.Hoi2Action.Response;
+                    case HoiPacket2Constants.Hoi2Action.StatusRequest:
+                        return HoiPacket2Constants.Hoi2Action.StatusResponse;
 
-                    case HoiPacket2Constants.Hoi2Action.Notification:
-                        return HoiPacket2Constants.Hoi2Action.NotificationResponse;
+                    case HoiPacket2Constants.Hoi2Action.CommandRequest:
+                        return HoiPacket2Constants.Hoi2Action.CommandResponse;
 
-                    case HoiPacket2Constants.Hoi2Action.Registration:
-                        return HoiPacket2Constants.Hoi2Action.Registration;
+                    case HoiPacket2Constants.Hoi2Action.Event:
+                        return HoiPacket2Constants.Hoi2Action.Event;
 
                     default:
                         break;                     
                 }
             }
-            // Caught in SendTo and turned into an INVALID_ACTION error.
+            // Caught in SendTo and turned into a NetworkInvalidAction error.
             throw new Exception("Invalid Action");
         }
 
@@ -838,10 +838,10 @@ namespace Quasavel.Components.TransportLayer.SysCon
 
         internal MethodInfo GetMethodInfo(HoiPacket2 packet)
         {
-            // Registration packets ignore the interface and action id and always go to
+            // Event packets ignore the interface and action id and always go to
             // HandleEventRegistration. If the class has none this gives null, which ExecuteMethod
-            // reports as NO_INTERFACE_OR_ACTION.
-            if (packet.Action == HoiPacket2Constants.Hoi2Action.Registration)
+            // reports as NetworkInvalidAction.
+            if (packet.Action == HoiPacket2Constants.Hoi2Action.Event)
                 return GetType().GetMethod("HandleEventRegistration");
             
             MethodInfo methodInfo = null;

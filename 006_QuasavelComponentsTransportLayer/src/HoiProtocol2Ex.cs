@@ -54,24 +54,24 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 HoiPacket2 resp = new HoiPacket2(context);
 
-                // Only InvokeMethod and InvokeGet get a matching reply action; any other action
+                // Only CommandRequest and StatusRequest get a matching reply action; any other action
                 // leaves the reply action at its default.
                 switch (rx.Action)
                 {
-                    case HoiPacket2Constants.Hoi2Action.InvokeMethod:
+                    case HoiPacket2Constants.Hoi2Action.CommandRequest:
                     {
-                        resp.Action = HoiPacket2Constants.Hoi2Action.Response;
+                        resp.Action = HoiPacket2Constants.Hoi2Action.CommandResponse;
                         break;
                     }
 
-                    case HoiPacket2Constants.Hoi2Action.InvokeGet:
+                    case HoiPacket2Constants.Hoi2Action.StatusRequest:
                     {
-                        resp.Action = HoiPacket2Constants.Hoi2Action.InvokeSet;
+                        resp.Action = HoiPacket2Constants.Hoi2Action.StatusResponse;
                         break;
                     }
                 }
                 resp.ActionID = rx.ActionID;
-                resp.Add(new DataFragment(HcResult.OBJECT_VERSION_NOT_COMPATIBLE, true));
+                resp.Add(new DataFragment(HcResult.NetworkIncompatibleProtocolVersion, true));
 
                 throw new HoiVersionException(resp);
             }
@@ -87,7 +87,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 if (dstAddress.ObjectID == 0xBF01)
                 {
                     HoiPacket2 resp = SystemController.mGlobalObject.SendTo(srcAddress, dstAddress, rx);
-                    Send(dstAddress, srcAddress, HcResult.OK, resp, true, 1000);
+                    Send(dstAddress, srcAddress, HcResult.Success, resp, true, 1000);
                     return;
                 }
 
@@ -114,12 +114,12 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 if (dstAddress.ModuleID == SystemController.mRootObject.mLocalAddress.ModuleID &&
                     dstAddress.NodeID == SystemController.mRootObject.mLocalAddress.NodeID)
                 {
-                    base.Send(dstAddress, srcAddress, HcResult.OBJECT_DOES_NOT_EXIST, rx, true, 1000);
+                    base.Send(dstAddress, srcAddress, HcResult.NetworkNoDestination, rx, true, 1000);
                     return;
                 }
                 else
                 {
-                    base.Send(dstAddress, srcAddress, HcResult.INSTRUMENT_NOT_FOUND, rx, true, 1000);
+                    base.Send(dstAddress, srcAddress, HcResult.NetworkNoDestination, rx, true, 1000);
                     return;
                 }
             }
@@ -129,7 +129,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             if (HoiDecoder2.IsRequest(rx) || HoiDecoder2.IsInstrumentEventConfiguration(rx))
             {
                 HoiPacket2 resp = hoiObject.SendTo(srcAddress, dstAddress, rx);
-                Send(dstAddress, srcAddress, HcResult.OK, resp, true, 1000);
+                Send(dstAddress, srcAddress, HcResult.Success, resp, true, 1000);
                 return;
             }
             else

@@ -73,7 +73,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 // create a process that will launch the log file utility in a separate process
                 Process p = new Process();
-                p.StartInfo.FileName = mLoggerPath + "\\Quasavel.Tools.ComLinkLogger.exe";
+                p.StartInfo.FileName = System.IO.Path.Combine(mLoggerPath, "Quasavel.Tools.ComLinkLogger.exe");
 
                 // launch?
                 if (p.StartInfo.FileName.Length > 0)

@@ -51,7 +51,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 			{
 				Address = address;
 				// NotImplemented is the default, so a subscribed handler that leaves the result
-				// untouched makes the reply carry RESULT_NOT_IMPLEMENTED.
+				// untouched makes the reply carry GenericNotImplemented.
 				IdentificationResult = IdentificationResult.NotImplemented;
 				IdentificationTime = 0;
 				Deny = false;
@@ -103,9 +103,9 @@ namespace Quasavel.Components.TransportLayer.SysCon
 			if (!RegistrationDecoder2.IsCompatible(packetIn.Version))
 			{
 				// ActionCode = Receive local address
-				packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.ReceiveLocalAddress;
+				packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.RegistrationResponse;
 				// ResponseCode = Incompatible version
-				packetOut.ResponseCode = HcResult.RESULT_HARP_INCOMPATIBLE_VERSION;
+				packetOut.ResponseCode = HcResult.NetworkIncompatibleProtocolVersion;
 				// Option = Incompatible version
 				packetOut.AddOption(CreateIncompatibleVersionOption());
 
@@ -117,12 +117,12 @@ namespace Quasavel.Components.TransportLayer.SysCon
 			// registration state unchanged.
 			switch (packetIn.ActionCode)
 			{
-				case RegistrationPacket2Constants.RegistrationActionCode2.RequestedLocalAddress:
-				case RegistrationPacket2Constants.RegistrationActionCode2.ReRegistration:
+				case RegistrationPacket2Constants.RegistrationActionCode2.RegistrationRequest:
+				case RegistrationPacket2Constants.RegistrationActionCode2.BridgeRegistrationRequest:
 				{
 					//provice for local address reception
 					// ActionCode = Local address
-					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.ReceiveLocalAddress;
+					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.RegistrationResponse;
 
 					//requested address needs to be copied to response packet
 					packetOut.RequestedAddress = packetIn.RequestedAddress;
@@ -138,7 +138,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					}
 
 					// ResponseCode = Success
-					packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+					packetOut.ResponseCode = HcResult.Success;
 
 					// Invoke OnRegistration. If Deny is set to true, do not respond
 					if (OnRegistration(packetOut.ResponseAddress))
@@ -148,11 +148,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					break;
 				}
 
-				case RegistrationPacket2Constants.RegistrationActionCode2.MyLocalAddress:
+				case RegistrationPacket2Constants.RegistrationActionCode2.DeregistrationRequest:
 				{
 					//provice for local address forwarding
 					// ActionCode = Local address response
-					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.LocalAddress;
+					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.DeregistrationResponse;
 
 					//requested address needs to be copied to response packet
 					packetOut.RequestedAddress = packetIn.RequestedAddress;
@@ -165,7 +165,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					SystemController.mRootObject.Remove(packetIn.RequestedAddress);
 
 					// ResponseCode = Success
-					packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+					packetOut.ResponseCode = HcResult.Success;
 
 					if (OnDeregistration(packetOut.RequestedAddress))
 					{
@@ -174,7 +174,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					break;
 				}
 
-				case RegistrationPacket2Constants.RegistrationActionCode2.Ping:
+				case RegistrationPacket2Constants.RegistrationActionCode2.StartNodeIdentification:
 				{
 					// the identification time is carried in the first option
 					byte[] pingData = null;
@@ -194,8 +194,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
 						return;
 					}
 
-					// With no subscriber the result is NotSupported, so the reply is a Pong with
-					// RESULT_NOT_SUPPORTED.
+					// With no subscriber the result is NotSupported, so the reply is a StartNodeIdentificationResponse with
+					// GenericNotSupported.
 					switch (OnStartNodeIdentification(BitConverter.ToUInt16(pingData, 0)))
 					{
 						case IdentificationResult.NotImplemented:
@@ -203,23 +203,23 @@ namespace Quasavel.Components.TransportLayer.SysCon
 							// ActionCode = request action code
 							packetOut.ActionCode = packetIn.ActionCode;
 							// ResponseCode = Failure
-							packetOut.ResponseCode = HcResult.RESULT_NOT_IMPLEMENTED;
+							packetOut.ResponseCode = HcResult.GenericNotImplemented;
 							break;
 						}
 						case IdentificationResult.NotSupported:
 						{
-							// ActionCode = Pong
-							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.Pong;
+							// ActionCode = StartNodeIdentificationResponse
+							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.StartNodeIdentificationResponse;
 							// ResponseCode = Feature not supported
-							packetOut.ResponseCode = HcResult.RESULT_NOT_SUPPORTED;
+							packetOut.ResponseCode = HcResult.GenericNotSupported;
 							break;
 						}
 						case IdentificationResult.Handled:
 						{
-							// ActionCode = Pong
-							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.Pong;
+							// ActionCode = StartNodeIdentificationResponse
+							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.StartNodeIdentificationResponse;
 							// ResponseCode = Success
-							packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+							packetOut.ResponseCode = HcResult.Success;
 							break;
 						}
 						// The enum has only three values, so this branch is reached only through a
@@ -240,23 +240,23 @@ namespace Quasavel.Components.TransportLayer.SysCon
 							// ActionCode = request action code
 							packetOut.ActionCode = packetIn.ActionCode;
 							// ResponseCode = Failure
-							packetOut.ResponseCode = HcResult.RESULT_NOT_IMPLEMENTED;
+							packetOut.ResponseCode = HcResult.GenericNotImplemented;
 							break;
 						}
 						case IdentificationResult.NotSupported:
 						{
 							// ActionCode = Stop node identification response
-							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.NodeIdentificationResponse;
+							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.StopNodeIdentificationResponse;
 							// ResponseCode = Feature not supported
-							packetOut.ResponseCode = HcResult.RESULT_NOT_SUPPORTED;
+							packetOut.ResponseCode = HcResult.GenericNotSupported;
 							break;
 						}
 						case IdentificationResult.Handled:
 						{
 							// ActionCode = Stop node identification response
-							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.NodeIdentificationResponse;
+							packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.StopNodeIdentificationResponse;
 							// ResponseCode = Success
-							packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+							packetOut.ResponseCode = HcResult.Success;
 							break;
 						}
 						default:
@@ -266,12 +266,12 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					}
 					break;
 				}
-				case RegistrationPacket2Constants.RegistrationActionCode2.ListRegisteredModulesRequest:
+				case RegistrationPacket2Constants.RegistrationActionCode2.ListOfRegisteredModulesRequest:
 				{
 					// default action code
-					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.ListRegisteredModulesResponse;
+					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.ListOfRegisteredModulesResponse;
 					// default result
-					packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+					packetOut.ResponseCode = HcResult.Success;
 
 					// respond without modules if requested
 					if (OnListOfRegisteredModulesRequest())
@@ -292,13 +292,13 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					break;
 				}
 
-				case RegistrationPacket2Constants.RegistrationActionCode2.ListRegisteredNodesRequest:
+				case RegistrationPacket2Constants.RegistrationActionCode2.ListOfRegisteredNodesRequest:
 				{
 					// default action code
-					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.ListRegisteredNodesResponse;
+					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.ListOfRegisteredNodesResponse;
 
 					// default result
-					packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+					packetOut.ResponseCode = HcResult.Success;
 
 					// respond without nodes if requested
 					if (OnListOfRegisteredNodesRequest())
@@ -347,7 +347,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					packetOut.ActionCode = RegistrationPacket2Constants.RegistrationActionCode2.HarpProtocolResponse;
 
 					// default result
-					packetOut.ResponseCode = HcResult.RESULT_SUCCESS;
+					packetOut.ResponseCode = HcResult.Success;
 
 					// respond without options if requested
 					if (OnHarpProtocolRequest())
@@ -355,7 +355,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 						break;
 					}
 
-					// Options is read here without a null check, unlike in the Ping case.
+					// Options is read here without a null check, unlike in the StartNodeIdentification case.
 					foreach (RegistrationPacket2.PacketOption option in packetIn.Options)
 					{
 						// length must be exactly 2 bytes
@@ -368,20 +368,20 @@ namespace Quasavel.Components.TransportLayer.SysCon
 						HarpTransportableProtocol proto = (HarpTransportableProtocol)option.Data[0];
 
 						// proceed only when HARP protocol 2 is identified
-						if (HarpTransportableProtocol.HarpProtocol2 != proto)
+						if (HarpTransportableProtocol.Hoi2 != proto)
 						{
 							continue;
 						}
 
 						// create new option to add into packet
 						RegistrationPacket2.PacketOption responseOption = new RegistrationPacket2.PacketOption();
-						responseOption.Option = RegistrationPacket2Constants.Option.HarpProtocolOptionResponse;
+						responseOption.Option = RegistrationPacket2Constants.Option.HarpProtocolResponse;
 
 						// create appropriate response based on request id
 						RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId reqId = (RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId)option.Data[1];
 						switch (reqId)
 						{
-							case RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.ObjectIdForRoot:
+							case RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.RootObjectObjectId:
 							{
 								responseOption.Data = new byte[4];
 								// The reply data is two 16-bit values in host byte order: a
@@ -391,7 +391,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 								break;
 							}
 							
-							case RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.ObjectIdForGlobals:
+							case RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.GlobalObjectAddress:
 							{
 								if (null != SystemController.mGlobalObject)
 								{
@@ -407,7 +407,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 								break;
 							}
 							
-							case RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.ObjectIdForAllCpu:
+							case RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.CpuObjectAddress:
 							{
 		                        List<byte[]> queue = new List<byte[]>();
 
@@ -493,7 +493,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					// These two codes are replies to requests this side sent. They are handed to
 					// the waiting sender, their sequence number is freed, and no answer is sent
 					// back.
-					if (	(packetIn.ActionCode == RegistrationPacket2Constants.RegistrationActionCode2.ReceiveLocalAddress)
+					if (	(packetIn.ActionCode == RegistrationPacket2Constants.RegistrationActionCode2.RegistrationResponse)
 						||	(packetIn.ActionCode == RegistrationPacket2Constants.RegistrationActionCode2.HarpProtocolResponse) )
 					{
 						//finally, signal incoming data
@@ -510,7 +510,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 						packetOut.ActionCode = packetIn.ActionCode;
 
 						// ResponseCode = Feature not implemented
-						packetOut.ResponseCode = HcResult.RESULT_NOT_IMPLEMENTED;
+						packetOut.ResponseCode = HcResult.GenericNotImplemented;
 					}
 					break;
 				}
@@ -522,14 +522,14 @@ namespace Quasavel.Components.TransportLayer.SysCon
 			// sent, and only when no handler denied them.
 			switch (packetIn.ActionCode)
 			{
-				case RegistrationPacket2Constants.RegistrationActionCode2.RequestedLocalAddress:
-				case RegistrationPacket2Constants.RegistrationActionCode2.ReRegistration:
+				case RegistrationPacket2Constants.RegistrationActionCode2.RegistrationRequest:
+				case RegistrationPacket2Constants.RegistrationActionCode2.BridgeRegistrationRequest:
 				{
 					mRegistrationServer.RegisterClient(srcAddress, dstAddress, packetIn.RequestedAddress);
 					break;
 				}
 
-				case RegistrationPacket2Constants.RegistrationActionCode2.MyLocalAddress:
+				case RegistrationPacket2Constants.RegistrationActionCode2.DeregistrationRequest:
 				{
 					mRegistrationServer.DeregisterClient(srcAddress, dstAddress, packetIn.RequestedAddress);
 					break;
@@ -695,7 +695,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					responsePacket.Protocol = harpPacket.Protocol;
 					responsePacket.ActionField = new HarpPacket2.Action();
 					responsePacket.ActionField.PayloadDescription = GetCompliment(harpPacket.ActionField.PayloadDescription);
-					responsePacket.ActionField.ResponseRequired = HarpPacket2Constants.ResponseRequired.IsSkipped;
+					responsePacket.ActionField.ResponseRequired = HarpPacket2Constants.ResponseRequired.No;
 					// The length is the header plus the prepared registration reply, which
 					// RegistrationProtocol2Ex carried inside the exception.
 					responsePacket.Length = (UInt16)(HarpDecoder2.PacketLength + e.mData.Length);
@@ -739,7 +739,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					responsePacket.Protocol = harpPacket.Protocol;
 					responsePacket.ActionField = new HarpPacket2.Action();
 					responsePacket.ActionField.PayloadDescription = GetCompliment(harpPacket.ActionField.PayloadDescription);
-					responsePacket.ActionField.ResponseRequired = HarpPacket2Constants.ResponseRequired.IsSkipped;
+					responsePacket.ActionField.ResponseRequired = HarpPacket2Constants.ResponseRequired.No;
 					responsePacket.Length = (ushort)(HarpDecoder2.PacketLength + e.mData.Length);
 
 					base.Send(HarpDecoder2.GetBytes(responsePacket, (byte[])e.mData), 1000);
@@ -761,7 +761,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 					responsePacket.Protocol = harpPacket.Protocol;
 					responsePacket.ActionField = harpPacket.ActionField;
 
-					HarpPacket2.PacketOption option = CreateRoutingErrorOption(harpPacket.DstAddress, HcResult.RESULT_COMM_UNABLE_TO_ROUTE);
+					HarpPacket2.PacketOption option = CreateRoutingErrorOption(harpPacket.DstAddress, HcResult.NetworkNoDestination);
 					responsePacket.AddOption(option);
 
 					base.Send(HarpDecoder2.GetBytes(responsePacket, null), 1000);
@@ -780,14 +780,14 @@ namespace Quasavel.Components.TransportLayer.SysCon
 		{
 			switch (description)
 			{
-				case HarpPacket2Constants.PayloadDescription.Request:
-					return HarpPacket2Constants.PayloadDescription.Response;
-				case HarpPacket2Constants.PayloadDescription.SendResponse:
-					return HarpPacket2Constants.PayloadDescription.SendResponseResponse;
+				case HarpPacket2Constants.PayloadDescription.StatusRequest:
+					return HarpPacket2Constants.PayloadDescription.StatusResponse;
+				case HarpPacket2Constants.PayloadDescription.CommandRequest:
+					return HarpPacket2Constants.PayloadDescription.CommandResponse;
 				default:
 					break;
 			}
-			return HarpPacket2Constants.PayloadDescription.Error;
+			return HarpPacket2Constants.PayloadDescription.InvalidActionResponse;
 		}
 	}
 }

@@ -237,7 +237,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
     	/// </summary>
     	internal Quasavel.Components.TransportLayer.Protocols.HcResult DeregisterClient(Quasavel.Components.TransportLayer.Protocols.HarpAddress srcAddress, Quasavel.Components.TransportLayer.Protocols.HarpAddress dstAddress, Quasavel.Components.TransportLayer.Protocols.HarpAddress address)
     	{
-    		Quasavel.Components.TransportLayer.Protocols.HcResult result = Quasavel.Components.TransportLayer.Protocols.HcResult.NotRegistered;
+    		Quasavel.Components.TransportLayer.Protocols.HcResult result = Quasavel.Components.TransportLayer.Protocols.HcResult.NetworkNotRegistered;
     		for (int index = 0; index < mRegistrants.Count; index++)
     		{
     			RegistrationEventArgs registrant = mRegistrants[index];

@@ -453,7 +453,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 Close();
 
                 // create the connection failure result
-                new HoiResult(HcResult.ERROR_TP_CONNECT_FAILED);
+                new HoiResult(HcResult.ComLinkRs232ConnectionFailed);
             }
         }
 

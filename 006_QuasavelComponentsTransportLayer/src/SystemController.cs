@@ -245,7 +245,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             mCachedConnectionSettings.mComPortName = portName;
             mCachedConnectionSettings.mComPortBitRate = baudRate;
 
-            mTransport = Transport.Serial;
+            mTransport = Transport.Rs232;
 
             // registration server events
             mRegistrationServerEvents.SystemController = this;
@@ -639,7 +639,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             {
                 // The source is always the static root object address, shared by every controller
                 // instance in the process.
-                packet = mHoiProtocol2Ex.SendRecv(mRootObject.Address, dstAddress, HcResult.R_PASSED, packet, false, timeout);
+                packet = mHoiProtocol2Ex.SendRecv(mRootObject.Address, dstAddress, HcResult.Success, packet, false, timeout);
             }
             // Handle a firmware sent back error response
             catch (HoiException firmwareSentResultOrHoiParserException)
@@ -682,7 +682,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         if (ipProtocolException.InnerException.GetType() == typeof(HoiVersionException))
                         {
                             throw new SystemControllerException(
-                                HcResult.FIRMWARE_VERSION_ERROR_4.ToString(),
+                                HcResult.NetworkIncompatibleProtocolVersion.ToString(),
                                 ipProtocolException.InnerException);
                         }
                     }
@@ -714,7 +714,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                             harpProtocolException.InnerException.GetType() == typeof(HarpRoutingException))
                         {
                             throw new SystemControllerException(
-                                HcResult.HARP_DESTINATION_UNREACHABLE_1.ToString(),
+                                HcResult.NetworkNoDestination.ToString(),
                                 harpProtocolException.InnerException);
                         }
                     }
@@ -736,7 +736,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 // The timeout value in milliseconds becomes the message of the inner
                 // TimeoutException.
                 throw new SystemControllerException(
-                    new HoiResult(mRootObject.Address, HcResult.USER_DEFINED_TIMEOUT_54).ToString(),
+                    new HoiResult(mRootObject.Address, HcResult.ComLinkTimeout).ToString(),
                     new TimeoutException(timeout.ToString()));
             }
             // Handle Quasavel specific exceptions
@@ -770,13 +770,13 @@ namespace Quasavel.Components.TransportLayer.SysCon
                        dstAddress,
                        interfaceID,
                        actionID,
-                       HcResult.SYSTEMCONTROLLER_CLOSED_56,// The user has aborted the communications...
+                       HcResult.ComLinkThreadAbortExceptionDetected,// The user has aborted the communications...
                        timeSent,
                        timeout,
                        threadAbortException.Message);
 
                 SystemControllerException ehe = new SystemControllerException(
-                    new HoiResult(mRootObject.Address, HcResult.SYSTEMCONTROLLER_CLOSED_56).ToString(),
+                    new HoiResult(mRootObject.Address, HcResult.ComLinkThreadAbortExceptionDetected).ToString(),
                     threadAbortException);
                 mLoggingInterface.SendLogFileEntry(LoggingEntryType.ErrorOrWarning, ah.ToString());
                 mLoggingInterface.Purge();
@@ -791,7 +791,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                        dstAddress,
                        interfaceID,
                        actionID,
-                       HcResult.SYSTEMCONTROLLER_CLOSED_57,
+                       HcResult.ComLinkReferToInnerException,
                        timeSent,
                        timeout,
                        exception.Message);
@@ -800,7 +800,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 mLoggingInterface.Purge();
 
                 throw new SystemControllerException(
-                    new HoiResult(mRootObject.Address, HcResult.SYSTEMCONTROLLER_CLOSED_57).ToString(),
+                    new HoiResult(mRootObject.Address, HcResult.ComLinkReferToInnerException).ToString(),
                     exception);
             }
 
@@ -1468,7 +1468,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 // back to our 'RootObject'...where the ConnectionProtocol (at the host) would get it.
                 // They wont be 'routed' because they are for the host PC interface
                 RegistrationPacket2 harpProtocolRequest =
-                    RegistrationProtocol2.CreateHarpProtocolRequest(RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.Hoi);
+                    RegistrationProtocol2.CreateHarpProtocolRequest(RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.RootObjectObjectId);
 
                 // Source address for the registration-server request is built inline rather than
                 // taken from mRootObject, so this request carries that fixed address even when the
@@ -1503,7 +1503,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         mSystemController.SendAndReceive(
                             registrationEventArgs.RootAddress,
                             0,
-                            HoiPacket2Constants.Hoi2Action.ReadPropertyRequest,
+                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                             (ushort)1,
                             ref p,
                             out outParams,
