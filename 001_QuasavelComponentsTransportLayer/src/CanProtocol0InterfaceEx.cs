@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 
 using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.Protocols;
+using Version = Quasavel.Components.TransportLayer.Protocols.Version;
 
 namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 {
@@ -312,7 +313,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 // On failure, Closed is sent rather than a distinct failure event, and then the
                 // link exception is thrown.
                 SendEvent(new ConnectionEventArgs(ConnectionEventType.ConnectionClosed));
-                throw new ComLinkException(new HoiResult(HcResult.Hoi2Comm_Establishing_Link_Failure));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkCanConfigurationFailure));
             }
         }
 

@@ -42,7 +42,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 					Connecting)
 				{
 					//Exceptions.
-					throw new ComLinkException(new HoiResult(Protocols.HcResult.InvalidOperation));
+					throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkLoggingCannotBeConfiguredWhileConnectedOrConnecting));
 				}
 
 				mLogger.LoggingMode = value;
@@ -257,7 +257,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 		}
 
 		/// <summary>
-		/// Returns an empty string when the module has no Ethernet object. Throws Not_Implemented
+		/// Returns an empty string when the module has no Ethernet object. Throws GenericNotImplemented
 		/// when that object has no Execute method named GetMacAddress.
 		/// </summary>
 		public string GetMacAddress()
@@ -287,7 +287,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				{
 					for (int i = 0; i < ethernetObject.mMethods.Count; i++)
 					{
-						if (ethernetObject.Methods[i].Action == HoiPacket2Constants.Hoi2Action.Execute &&
+						if (ethernetObject.Methods[i].Action == HoiPacket2Constants.Hoi2Action.CommandRequest &&
 							ethernetObject.Methods[i].Name == "GetMacAddress")
 						{
 							getMacAddressMethod = (MethodInformation)ethernetObject.Methods[i];
@@ -299,13 +299,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				if (getMacAddressMethod == null)
 				{
 					//Exceptions.
-					exception = new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.Not_Implemented));
+					exception = new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.GenericNotImplemented));
 				}
 				else
 				{
 					object[] inputParameters = null;
 					object[] outputParameters;
-					SendAndReceiveEx(ethernetObject.Address, getMacAddressMethod.InterfaceID, HoiPacket2Constants.Hoi2Action.Execute, getMacAddressMethod.MethodID, ref inputParameters, out outputParameters, mWaitTime);
+					SendAndReceiveEx(ethernetObject.Address, getMacAddressMethod.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, getMacAddressMethod.MethodID, ref inputParameters, out outputParameters, mWaitTime);
 					// The device sends the address as the first output value; its text form is
 					// returned.
 					return outputParameters[0].ToString();
@@ -334,7 +334,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (ethernetObject == null)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.InvalidArgument), new ArgumentNullException("ethernetObject"));
+				throw new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.GenericInvalidParameter), new ArgumentNullException("ethernetObject"));
 			}
 			ComLinkException exception = null;
 
@@ -347,7 +347,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				{
 					for (int i = 0; i < ethernetObject.mMethods.Count; i++)
 					{
-						if (ethernetObject.Methods[i].Action == HoiPacket2Constants.Hoi2Action.Execute && ethernetObject.Methods[i].Name == "GetDhcpEnable")
+						if (ethernetObject.Methods[i].Action == HoiPacket2Constants.Hoi2Action.CommandRequest && ethernetObject.Methods[i].Name == "GetDhcpEnable")
 
 						{
 							getDhcpMethod = (MethodInformation)ethernetObject.Methods[i];
@@ -359,13 +359,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				if (getDhcpMethod == null)
 				{
 					//Exceptions.
-					exception = new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.Not_Implemented));
+					exception = new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.GenericNotImplemented));
 				}
 				else
 				{
 					object[] inputParameters = null;
 					object[] outputParameters;
-					SendAndReceiveEx(ethernetObject.Address, getDhcpMethod.InterfaceID, HoiPacket2Constants.Hoi2Action.Execute, getDhcpMethod.MethodID, ref inputParameters, out outputParameters, mWaitTime);
+					SendAndReceiveEx(ethernetObject.Address, getDhcpMethod.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, getDhcpMethod.MethodID, ref inputParameters, out outputParameters, mWaitTime);
 					// The unbox is exact, so a device that returns any type other than bool throws
 					// InvalidCastException, which the catch below does not handle.
 					return (bool)outputParameters[0];
@@ -394,7 +394,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (ethernetObject == null)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.InvalidArgument), new ArgumentNullException("ethernetObject"));
+				throw new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.GenericInvalidParameter), new ArgumentNullException("ethernetObject"));
 			}
 			ComLinkException exception = null;
 
@@ -407,7 +407,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				{
 					for (int i = 0; i < ethernetObject.mMethods.Count; i++)
 					{
-						if (ethernetObject.Methods[i].Action == HoiPacket2Constants.Hoi2Action.Execute && ethernetObject.Methods[i].Name == "GetDhcpTimeout")
+						if (ethernetObject.Methods[i].Action == HoiPacket2Constants.Hoi2Action.CommandRequest && ethernetObject.Methods[i].Name == "GetDhcpTimeout")
 						{
 							getDhcpTOMethod = (MethodInformation)ethernetObject.Methods[i];
 							break;
@@ -418,13 +418,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				if (getDhcpTOMethod == null)
 				{
 					//Exceptions.
-					exception = new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.Not_Implemented));
+					exception = new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.GenericNotImplemented));
 				}
 				else
 				{
 					object[] inputParameters = null;
 					object[] outputParameters;
-					SendAndReceiveEx(ethernetObject.Address, getDhcpTOMethod.InterfaceID, HoiPacket2Constants.Hoi2Action.Execute, getDhcpTOMethod.MethodID, ref inputParameters, out outputParameters, mWaitTime);
+					SendAndReceiveEx(ethernetObject.Address, getDhcpTOMethod.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, getDhcpTOMethod.MethodID, ref inputParameters, out outputParameters, mWaitTime);
 					return (int)outputParameters[0];
 				}
 			}
@@ -450,7 +450,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			try
@@ -472,14 +472,14 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				if (Connected)
 				{
 					//Exceptions.
-					throw new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.UnknownObject));
+					throw new ComLinkException(new HoiResult(mLocalRoot.Address, Protocols.HcResult.ComLinkNoRootObjectFound));
 				}
 				else
 				{
 					HarpAddress hub = new HarpAddress();
 
 					//Exceptions.
-					throw new ComLinkException(new HoiResult(hub, Protocols.HcResult.NotConnected));
+					throw new ComLinkException(new HoiResult(hub, Protocols.HcResult.ComLinkNotConnected));
 				}
 			}
 		}
@@ -496,7 +496,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			try
@@ -534,7 +534,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			List<ObjectInformation> foundObjects = new List<ObjectInformation>();
@@ -551,7 +551,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			{
 				responsePacket = mRegistration2.SendRecv(mLocalRoot.Address, new HarpAddress(FirmwareConstants2.RegistrationServer), requestPacket, false, mRegistrationProtocolTimeout);
 
-				if (responsePacket.ResponseCode == HcResult.Ok)
+				if (responsePacket.ResponseCode == HcResult.Success)
 				{
 					foreach (RegistrationPacket2.PacketOption option in responsePacket.Options)
 					{
@@ -581,7 +581,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			catch (HoiTimeoutException e)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.Timeout), e);
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkTimeout), e);
 			}
 			catch (Exception)
 			{
@@ -601,7 +601,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
 		/// <summary>
 		/// Lists the module controllers reported by the registration server, plus the root and any
-		/// global objects. Throws Not_Supported when the server gives no Ok reply; unlike
+		/// global objects. Throws GenericNotSupported when the server gives no Ok reply; unlike
 		/// GetModuleByName, there is no fallback to the old tree walk.
 		/// </summary>
 		public ObjectInformation[] GetModules()
@@ -609,7 +609,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			List<ObjectInformation> globalObjects = null;
@@ -634,7 +634,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			responsePacket = mRegistration2.SendRecv(mLocalRoot.Address, new HarpAddress(FirmwareConstants2.RegistrationServer), requestPacket, false, mRegistrationProtocolTimeout);
 
 			if (responsePacket != null &&
-				responsePacket.ResponseCode == HcResult.Ok)
+				responsePacket.ResponseCode == HcResult.Success)
 			{
 				foreach (RegistrationPacket2.PacketOption option in responsePacket.Options)
 				{
@@ -670,7 +670,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			else
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.Not_Supported));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.GenericNotSupported));
 			}
 
 			while (objectInfos.Remove(null)) ;
@@ -687,7 +687,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			List<ObjectInformation> nodes = new List<ObjectInformation>();
@@ -700,7 +700,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			//Sending the packet to the module controller needs to be tried first.
 			responsePacket = mRegistration2.SendRecv(mLocalRoot.Address, new HarpAddress(address.ModuleID, address.NodeID, FirmwareConstants2.RegistrationServer.ObjectID), requestPacket, false, mRegistrationProtocolTimeout);
 
-			if (responsePacket != null && responsePacket.ResponseCode == HcResult.Ok)
+			if (responsePacket != null && responsePacket.ResponseCode == HcResult.Success)
 			{
 				foreach (RegistrationPacket2.PacketOption option in responsePacket.Options)
 				{
@@ -757,7 +757,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			List<ObjectInformation> cpuObjects = new List<ObjectInformation>();
@@ -769,7 +769,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			responsePacket = mRegistration2.SendRecv(mLocalRoot.Address, new HarpAddress(address.ModuleID, address.NodeID, FirmwareConstants2.RegistrationServer.ObjectID), requestPacket, false, mRegistrationProtocolTimeout);
 
 			if (responsePacket != null &&
-				responsePacket.ResponseCode == HcResult.Ok)
+				responsePacket.ResponseCode == HcResult.Success)
 			{
 				foreach (RegistrationPacket2.PacketOption option in responsePacket.Options)
 				{
@@ -843,7 +843,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			{
 				responsePacket = mRegistration2.SendRecv(mLocalRoot.Address, new HarpAddress(FirmwareConstants2.RegistrationServer), requestPacket, false, mRegistrationProtocolTimeout);
 
-				if (responsePacket.ResponseCode == HcResult.Ok)
+				if (responsePacket.ResponseCode == HcResult.Success)
 				{
 					foreach (RegistrationPacket2.PacketOption option in responsePacket.Options)
 					{
@@ -889,7 +889,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			try
@@ -950,7 +950,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			catch (NullReferenceException e)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotInitialized), e);
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.GenericNotInitialized), e);
 			}
 		}
 
@@ -960,7 +960,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			ObjectInformation[] rootObjects = EnumerateAllRootObjects(false);
@@ -987,7 +987,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			List<ObjectInformation> objectInfos = GetGlobalObjects();
@@ -1030,7 +1030,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			GetGlobalObjects();
@@ -1059,7 +1059,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			// While enumerating for download, a request that wants no details costs only a name
@@ -1086,7 +1086,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			return GetMethodInformationNew(new ObjectInformation(address), methodIndex, getParameters, null);
@@ -1101,7 +1101,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			if (!Connected)
 			{
 				//Exceptions.
-				throw new ComLinkException(new HoiResult(Protocols.HcResult.NotConnected));
+				throw new ComLinkException(new HoiResult(Protocols.HcResult.ComLinkNotConnected));
 			}
 
 			return GetSubobjectInformationNew(new ObjectInformation(address), objectIndex);

@@ -375,7 +375,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     foreach (HcResultEx hre in ce.HoiResult)
                     {
                         // We do not want to throw on being unable to find objects with no enums
-                        if ((int)hre.Result == (int)HcResult.HC_AP_E_BAD_PARAM_INDEX_VALUE)
+                        if ((int)hre.Result == (int)HcResult.GenericInvalidParameter)
                         {
                             success = true;
                             break;
@@ -632,7 +632,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     foreach (HcResultEx hre in ce.HoiResult)
                     {
                         // We do not want to throw on being unable to find objects with no enums
-                        if ((int)hre.Result == (int)HcResult.HC_AP_E_BAD_PARAM_INDEX_VALUE)
+                        if ((int)hre.Result == (int)HcResult.GenericInvalidParameter)
                         {
                             success = true;
                             break;
@@ -937,7 +937,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception e)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_MPF_E_COMPONENT_ERROR), e);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkReferToInnerException), e);
             }
         }
 

@@ -60,7 +60,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception e)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress, "Failed to register during attempt."));
-                throw new ComLinkException(new HoiResult(new HarpAddress(), HcResult.COMM_ERROR_REGISTERING_ADDRESS), e);
+                throw new ComLinkException(new HoiResult(new HarpAddress(), HcResult.ComLinkHarpAddressRegistrationFailed), e);
             }
 
             // A null reply can mean the protocol layer kept a HarpProtocolException for this
@@ -85,7 +85,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // above leaves mConnecting as it was.
             mConnecting = false;
             mConnected = true;
-            SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisterredAddress,
+            SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteredAddress,
                                            string.Format(CultureInfo.InvariantCulture, "Registered as {0}.", packet.RequestedAddress)));
             return packet.ResponseAddress;
         }
@@ -114,7 +114,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception e)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress, "Failed to register during attempt."));
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.COMM_ERROR_REGISTERING_ADDRESS), e);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), e);
             }
             // No reply, or a reply with no options, falls back to a single root object address, so
             // callers always get at least one entry.
@@ -177,7 +177,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception e)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress, "Failed to register during attempt."));
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.COMM_ERROR_REGISTERING_ADDRESS), e);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), e);
             }
             if (packet != null)
             {
@@ -233,7 +233,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception e)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress, "Failed to register during attempt."));
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.COMM_ERROR_REGISTERING_ADDRESS), e);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), e);
             }
             if (packet != null)
             {
@@ -308,21 +308,21 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // options, which get their own errors.
             if (RegistrationPacket2Constants.RegistrationActionCode2.RegistrationResponse != (RegistrationPacket2Constants.RegistrationActionCode2)packet.ActionCode)
             {
-                throw new RegistrationProtocolException(new HoiResult(HcResult.COMM_ERROR_UNKNOWN));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkInvalidRegistrationAction));
             }
 
-            if (HcResult.OPERATION_SUCCEEDED != packet.ResponseCode)
+            if (HcResult.Success != packet.ResponseCode)
             {
                 foreach (RegistrationPacket2.PacketOption option in packet.Options)
                 {
                     if (RegistrationDecoder2.IsIncompatibleVersion(option))
                     {
 
-                        throw new ComLinkException(new HoiResult(HcResult.COMM_ERROR_INCOMPATIBLE_VERSION));
+                        throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidProtocolVersion));
                     }
                     else if (RegistrationDecoder2.IsUnsupportedOption(option))
                     {
-                        throw new ComLinkException(new HoiResult(HcResult.COMM_ERROR_UNSUPPORTED_OPTION));
+                        throw new ComLinkException(new HoiResult(HcResult.ComLinkUnsupportedOptionsDetectedByServer));
                     }
                 }
                 throw new RegistrationProtocolException(new HoiResult(serverAddress, packet.ResponseCode));
@@ -332,12 +332,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // response address.
             if (false == packet.RequestedAddress.IsEqual(requestedAddress))
             {
-                throw new RegistrationProtocolException(new HoiResult(HcResult.COMM_ERROR_ADDRESS_REQUEST));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkUnexpectedRequestedHarpAddressReturned));
             }
 
             if (false == packet.RequestedAddress.IsEqual(packet.ResponseAddress))
             {
-                throw new RegistrationProtocolException(new HoiResult(HcResult.COMM_ERROR_ADDRESS_REQUEST));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkUnexpectedRequestedHarpAddressReturned));
             }
         }
 
@@ -395,7 +395,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 // mLocalRoot is still set here, since it is cleared only after this method
                 // returns.
                 throw new ComLinkException(new HoiResult(mLocalRoot.Address,
-                    HcResult.COMM_ERROR_ADDRESS_UNREGISTERED), e);
+                    HcResult.ComLinkHarpAddressDeregistrationFailed), e);
             }
 
             if (null == registrationRequest2)
@@ -426,10 +426,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             if (RegistrationPacket2Constants.RegistrationActionCode2.DeregistrationResponse != (RegistrationPacket2Constants.RegistrationActionCode2)packet.ActionCode)
             {
-                throw new RegistrationProtocolException(new HoiResult(HcResult.COMM_ERROR_UNKNOWN));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkInvalidRegistrationAction));
             }
 
-            if (HcResult.OPERATION_SUCCEEDED != packet.ResponseCode)
+            if (HcResult.Success != packet.ResponseCode)
             {
 
                 throw new RegistrationProtocolException(new HoiResult(address, packet.ResponseCode));
@@ -469,7 +469,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception e)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.UnregisteredAddress, "Failed to send a ConnectionPacket."));
-                throw new ComLinkException(new HoiResult(HcResult.COMM_ERROR_UNREGISTERED), e);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkFailedToSendConnectionPacket), e);
             }
             // A null reply with no stored IpProtocolException is reported as boot locked out.
             if (null == responsePacket)
@@ -480,7 +480,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress, exception.Message));
                     throw new ComLinkException(new HoiResult(exception.Errors[0]), exception);
                 }
-                throw new ComLinkException(new HoiResult(HcResult.COMM_ERROR_BOOT_LOCKED_OUT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkBootLockedOut));
             }
 
             // Set the remote instruments version.
@@ -498,47 +498,47 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     }
                     else if (fragment.ResponseCode == ResponseCode.NotOk)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_INCOMPATIBLE_VERSION));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkInvalidProtocolVersion));
                     }
                     else if (fragment.Type != ConnectionType.Response)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_CONNECTION_RESPONSE));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkNodeIdNegotiationFailure));
                     }
                     else
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_CONNECTION_RESPONSE));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkNodeIdNegotiationFailure));
                     }
                 }
                 else if (fragment.Command == ConnectionCommand.ConnectionIntent)
                 {
                     if (fragment.Type != ConnectionType.Response)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_CONNECTION_INTENT));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                     }
                     // The instrument must echo the intent and keep-alive rate exactly as sent. Any
                     // difference is rejected, not taken on.
                     if ((ConnectionIntent)fragment.DataValue != intent)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_CONNECTION_INTENT));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                     }
                     if (fragment.ResponseCode != ResponseCode.Ok)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_CONNECTION_INTENT));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                     }
                 }
                 else if (fragment.Command == ConnectionCommand.KeepAliveTimeout)
                 {
                     if (fragment.Type != ConnectionType.Response)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_KEEP_ALIVE_TIMEOUT));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkUnableToConfigureKeepAlive));
                     }
                     if (fragment.DataValue != keepAliveRate)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_KEEP_ALIVE_TIMEOUT));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkUnableToConfigureKeepAlive));
                     }
                     if (fragment.ResponseCode != ResponseCode.Ok)
                     {
-                        throw new ConnectionProtocolException(new HoiResult(HcResult.COMM_ERROR_KEEP_ALIVE_TIMEOUT));
+                        throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkUnableToConfigureKeepAlive));
                     }
                 }
                 else
@@ -896,7 +896,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception e)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMM_ERROR_ALREADY_CONNECTED), e);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkRs232ConnectionFailed), e);
             }
 
             // Selecting the transport must come before mSerialInterface is used. It is not checked

@@ -104,10 +104,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 // Every validation failure, including the access checks, reaches the caller as a
-                // ComLinkException carrying HcResult.Exception, with the original exception as the
+                // ComLinkException carrying HcResult.ComLinkReferToInnerException, with the original exception as the
                 // inner exception.
                 throw new ComLinkException(
-                    new HoiResult(HcResult.Exception),
+                    new HoiResult(HcResult.ComLinkReferToInnerException),
                     ex);
             }
 
@@ -195,7 +195,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 if ((mIpInterface != null) && mIpInterface.Connected)
                 {
                     // Although a SocketException is thrown here, it is still wrapped below as
-                    // HcResult.Exception, not as AlreadyConnected.
+                    // HcResult.ComLinkReferToInnerException, not as AlreadyConnected.
                     throw new SocketException((int)SocketError.IsConnected);
                 }
 
@@ -214,7 +214,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 throw new ComLinkException(
-                    new HoiResult(HcResult.Exception),
+                    new HoiResult(HcResult.ComLinkReferToInnerException),
                     ex);
             }
 
@@ -318,7 +318,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                             // Throw a registration failure.
                             throw new ComLinkException(
-                                new HoiResult(HcResult.NotYetRegistered));
+                                new HoiResult(HcResult.NetworkNotRegistered));
                         }
                         else
                         {
@@ -552,22 +552,22 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     case SocketError.ConnectionRefused:
                         throw new ComLinkException(
-                            new HoiResult(HcResult.ConnectionRefused), ex);
+                            new HoiResult(HcResult.ComLinkTcpConnectionFailedConnectionRefused), ex);
                     case SocketError.TimedOut:
                         throw new ComLinkException(
-                            new HoiResult(HcResult.ConnectionTimedOut), ex);
+                            new HoiResult(HcResult.ComLinkTcpConnectionFailedTimedOut), ex);
                     case SocketError.IsConnected:
                         throw new ComLinkException(
-                            new HoiResult(HcResult.AlreadyConnected), ex);
+                            new HoiResult(HcResult.ComLinkTcpConnectionFailedIsConnected), ex);
                     case SocketError.HostUnreachable:
                         throw new ComLinkException(
-                            new HoiResult(HcResult.HostUnreachable), ex);
+                            new HoiResult(HcResult.ComLinkTcpConnectionFailedHostUnreachable), ex);
                     case SocketError.HostNotFound:
                         throw new ComLinkException(
-                            new HoiResult(HcResult.HostNotFound), ex);
+                            new HoiResult(HcResult.ComLinkTcpConnectionFailedHostNotFound), ex);
                     default:
                         throw new ComLinkException(
-                            new HoiResult(HcResult.ConnectionFailure), ex);
+                            new HoiResult(HcResult.ComLinkTcpConnectionFailed), ex);
                 }
             }
         }
@@ -708,7 +708,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         // still runs first, so the EndSession entry and the log thread shutdown
                         // are not skipped.
                         throw new ComLinkException(
-                            new HoiResult(HcResult.CommunicationFailed), ex);
+                            new HoiResult(HcResult.ComLinkFailedToCloseConnectionProperly), ex);
                     }
                     finally
                     {

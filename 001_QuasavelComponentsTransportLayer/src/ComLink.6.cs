@@ -843,9 +843,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {          
                 // The single delegate consumer runs before the COM listeners. An exception from it
                 // is logged and does not stop delivery to the listeners.
-                if (this.a != null)
+                if (this.OnComLinkEvent != null)
                 {
-                    this.a(this, e);
+                    this.OnComLinkEvent(this, e);
                 }
             }
             catch (Exception exc)
@@ -888,9 +888,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                if (this.b != null)
+                if (this.OnRemoteConnectionEvent != null)
                 {
-                    this.b(this, e);
+                    this.OnRemoteConnectionEvent(this, e);
                 }
 
                 // Keep track of these events. This is needed because some instruments may go away
@@ -964,9 +964,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                             }
                             else
                             {
-                                if (this.c != null)
+                                if (this.OnConnectionStateChange != null)
                                 {
-                                    this.c(this, e);
+                                    this.OnConnectionStateChange(this, e);
                                 }
                             }
                         }
@@ -1003,9 +1003,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     break;
                    
                 case Transport.Can:
-                    if (this.d != null)
+                    if (this.OnNonConnectionStateChange != null)
                     {
-                        this.d(this, e);
+                        this.OnNonConnectionStateChange(this, e);
                     }
 
                     this.mLogger.SendLogFileEntry(LoggingEntryType.Debug, "Event from CanProtocol0InterfaceEx: " + e.EventType.ToString(), this.mGuid);
@@ -1604,11 +1604,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             switch (incomingRequestPacket.Action)
             {
-                // RequestGetData is answered here with fixed identity data, echoing the request's
+                // StatusRequest is answered here with fixed identity data, echoing the request's
                 // interface and action IDs so the caller can match the reply.
-                case HoiPacket2Constants.Hoi2Action.RequestGetData:
+                case HoiPacket2Constants.Hoi2Action.StatusRequest:
                     HoiPacket2 replyPacket = new HoiPacket2(p.mContext);
-                    replyPacket.Action = HoiPacket2Constants.Hoi2Action.ReplyData;
+                    replyPacket.Action = HoiPacket2Constants.Hoi2Action.StatusResponse;
                     replyPacket.InterfaceID = incomingRequestPacket.InterfaceID;
                     replyPacket.ActionID = incomingRequestPacket.ActionID;
                     // The fragment order is the reply layout: name, version text, a 32-bit value,

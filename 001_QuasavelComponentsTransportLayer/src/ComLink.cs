@@ -101,7 +101,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception exception)
             {
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.COM_UNEXPECTED), exception);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkDownloadException), exception);
             }
             finally
             {
@@ -152,7 +152,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception exception)
             {
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.COM_UNEXPECTED), exception);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkDownloadException), exception);
             }
             finally
             {
@@ -454,7 +454,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 catch (ComLinkException exception)
                 {
                     if (exception.HoiResult != null && exception.HoiResult.Count > 0 &&
-                            exception.HoiResult[0].Result == HcResult.COM_IN_BOOT_STATE)
+                            exception.HoiResult[0].Result == HcResult.GenericNotReady)
                         Thread.Sleep((i + 1) * mWaitTime);
                 }
             }
@@ -511,7 +511,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 // Clearing the memory range erases the current image and is what moves the target
                 // into its boot state.
                 SendAndReceiveEx(mDownloadMembers.mDownloadInfo.Address, FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation,
-                        HoiPacket2Constants.Hoi2Action.Command, FirmwareConstants2.ObjectImplementation.ClearMemoryRange.ActionCode,
+                        HoiPacket2Constants.Hoi2Action.CommandRequest, FirmwareConstants2.ObjectImplementation.ClearMemoryRange.ActionCode,
                         ref parameters, out returnValues, mDownloadMembers.mDownloadTimeOuts.DownloadInitiateDownloadTimeOut);
 
                 ComLinkEventArgs e = new ComLinkEventArgs(ComLinkEventType.Download, "Initiating firmware download");
@@ -528,7 +528,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 OnComLinkEvent -= DownloadMonitor;
                 mDownloadMembers.mDownloadState = DownloadState.None;
-                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(mLocalRoot.Address, HcResult.COM_UNEXPECTED), exception);
+                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(mLocalRoot.Address, HcResult.ComLinkDownloadException), exception);
             }
 
             // The chunked transfer runs on its own thread; progress and completion are reported
@@ -627,7 +627,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     parameters = new object[] { data };
 
                     SendAndReceiveEx(mDownloadMembers.mDownloadInfo.Address, FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation,
-                                    HoiPacket2Constants.Hoi2Action.Command, FirmwareConstants2.ObjectImplementation.DownloadMemoryData.ActionCode,
+                                    HoiPacket2Constants.Hoi2Action.CommandRequest, FirmwareConstants2.ObjectImplementation.DownloadMemoryData.ActionCode,
                                     ref parameters, out returnValues, mDownloadMembers.mDownloadTimeOuts.DownloadBuffer);
 
                     bytesLeftToDownload = bytesLeftToDownload - bytesToDownload;
@@ -692,7 +692,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 //Side note: if this completion is an abort, the firmware is timing out, not ComLink, so there is no need for
                 //a catch for a timeout exception
                 SendAndReceiveEx(mDownloadMembers.mDownloadInfo.Address, FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation,
-                        HoiPacket2Constants.Hoi2Action.Command, FirmwareConstants2.ObjectImplementation.DownloadComplete.ActionCode,
+                        HoiPacket2Constants.Hoi2Action.CommandRequest, FirmwareConstants2.ObjectImplementation.DownloadComplete.ActionCode,
                         ref parameters, out returnValues, mDownloadMembers.mDownloadTimeOuts.DownloadComplete);
             }
             catch (ComLinkException exception)
@@ -910,7 +910,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 // The log path can only change while disconnected, because the logger is shared
                 // and already writing for an open link.
                 if (this.Connected || this.Connecting)
-                    throw new ComLinkException(new HoiResult(HcResult.ALREADY_CONNECTED));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkLoggingCannotBeConfiguredWhileConnectedOrConnecting));
                 this.mLogger.LoggerPath = value;
             }
             get

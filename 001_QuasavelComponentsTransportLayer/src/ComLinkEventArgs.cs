@@ -36,7 +36,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         PowerModeChanged,
         ModuleRegistered,
         ModuleUnregistered,
-        SystemControllerResetting
+        SystemControllerResetting,
+        ConnectionEvent
 	}
 
     [Guid("6295CD0D-3057-4f32-BAFB-DDFBE714D8E6"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]

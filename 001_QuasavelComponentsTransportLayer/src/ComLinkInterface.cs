@@ -243,6 +243,18 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
     }
 
     /// <summary>
+    /// The Harp protocol named in a Comtocol registration option, as a packed major/minor
+    /// version byte (0x21 is 2.1).
+    /// </summary>
+    [ComVisible(false)]
+    public enum ComProtocol : byte
+    {
+        Harp2_1 = 0x21,
+        Harp2_2 = 0x22,
+        Harp2_3 = 0x23
+    }
+
+    /// <summary>
     /// Values are explicit and sent as given, so they must stay stable.
     /// </summary>
     [ComVisible(true)]
@@ -252,7 +264,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         ReturnAsBoot = 0x01,
 
-        NoReturn = 0x02
+        NoReturn = 0x02,
+
+        /// <summary>
+        /// A download of the boot firmware: after the reboot the target must reach the runtime.
+        /// </summary>
+        Boot = 0x03
     }
 
     /// <summary>
@@ -305,7 +322,20 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         CpuVersion,
 
-        AppVersion
+        AppVersion,
+
+        /// <summary>
+        /// The target flash area was erased (the first chunk was accepted).
+        /// </summary>
+        Clear,
+
+        // Other names used for the states above.
+        Rebooting = PendingReboot,
+        Complete = Completed,
+        Cancel = Canceled,
+        Configuring = Completed,
+        Downloading = Update,
+        DownloadFailed = Failed
     }
     #endregion
 }

@@ -23,12 +23,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                                 HoiPacket2Constants.Hoi2Action action, ushort actionID, ref object[] inParameters, out object[] outParameters, out HoiResult warnings, int timeout)
         {
             // Fails before any argument checks, so a disconnected link always reports
-            // ErrComLinkNotConnected even when the arguments are also invalid.
+            // ComLinkNotConnected even when the arguments are also invalid.
             if (!Connected)
-                throw new ComLinkException(new HoiResult(HcResult.ErrComLinkNotConnected));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkNotConnected));
 
             // Any argument failure here, including a null destination or a null element in
-            // inParameters, is rethrown as ErrComLinkParameterNull with the original exception as
+            // inParameters, is rethrown as GenericNullParameter with the original exception as
             // the inner one; a null inParameters array itself is accepted.
             try
             {
@@ -45,7 +45,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception e)
             {
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ErrComLinkParameterNull), e);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.GenericNullParameter), e);
             }
             outParameters = null;
             DateTime timeQueried;
@@ -54,12 +54,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             try
             {
                 // Building the packet validates parameter types; an out-of-range type surfaces as
-                // ErrHoiIncorrectFragmentType rather than as a transport error.
+                // ComLinkProtocolActionConversionFailed rather than as a transport error.
                 txHoiPacket = new HoiPacket2(interfaceID, action, actionID, inParameters, null);
             }
             catch (ArgumentOutOfRangeException outOfRange)
             {
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ErrHoiIncorrectFragmentType), outOfRange);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkProtocolActionConversionFailed), outOfRange);
             }
             // Taken before sending so every failure log entry below can report when the request
             // was made.
@@ -68,8 +68,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             try
             {
                 // The specific catch blocks below map transport failures to distinct result codes;
-                // the final catch wraps anything else as ErrComLinkHarpProtocol.
-                rxHoiPacket = mHoi2.SendRecv(srcAddress, dstAddress, HcResult.NoError, txHoiPacket, false, timeout);
+                // the final catch wraps anything else as ComLinkUnableToSend.
+                rxHoiPacket = mHoi2.SendRecv(srcAddress, dstAddress, HcResult.Success, txHoiPacket, false, timeout);
             }
             catch (HoiException e)
             {
@@ -80,7 +80,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (HoiVersionException e)
             {
-                throw new ComLinkException((HoiResult)HcResult.ErrHoiIncompatibleVersion, e);
+                throw new ComLinkException((HoiResult)HcResult.NetworkIncompatibleProtocolVersion, e);
             }
             catch (HoiTimeoutException e)
             {
@@ -97,7 +97,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     {
                         if (ipException.InnerException.GetType() == typeof(HoiVersionException))
                         {
-                            throw new ComLinkException((HoiResult)HcResult.ErrHoiIncompatibleVersion, ipException.InnerException);
+                            throw new ComLinkException((HoiResult)HcResult.NetworkIncompatibleProtocolVersion, ipException.InnerException);
                         }
                     }
                     else
@@ -123,7 +123,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         mLogger.SendLogFileEntry(LoggingEntryType.Exception, hpException.Message, mGuid);
                         if (hpException.InnerException != null && hpException.InnerException.GetType() == typeof(HarpRoutingException))
                         {
-                            throw new ComLinkException((HoiResult)HcResult.ErrGeneric, hpException.InnerException);
+                            throw new ComLinkException((HoiResult)HcResult.GenericError, hpException.InnerException);
                         }
                     }
                 }
@@ -135,7 +135,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 mLogger.Purge(mGuid);
                 // The inner TimeoutException carries the timeout value in milliseconds as its
                 // message.
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ErrHoiResponseTimeout), new TimeoutException(timeout.ToString()));
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkTimeout), new TimeoutException(timeout.ToString()));
             }
             catch (HarpProtocolException e)
             {
@@ -146,22 +146,22 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (System.Threading.ThreadAbortException ex)
             {
-                ExceptionMessageFormatter schism = new ExceptionMessageFormatter(mLocalRoot.Address, dstAddress, interfaceID, actionID, HcResult.ErrComLinkThreadAborted, timeQueried, timeout, ex.Message);
+                ExceptionMessageFormatter schism = new ExceptionMessageFormatter(mLocalRoot.Address, dstAddress, interfaceID, actionID, HcResult.ComLinkThreadAbortExceptionDetected, timeQueried, timeout, ex.Message);
                 mLogger.SendLogFileEntry(LoggingEntryType.Exception, schism.ToString(), mGuid);
                 mLogger.Purge(mGuid);
-                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ErrComLinkThreadAborted), ex);
+                throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkThreadAbortExceptionDetected), ex);
             }
             catch (Exception e)
             {
-                ExceptionMessageFormatter mMessage = new ExceptionMessageFormatter(mLocalRoot.Address, dstAddress, interfaceID, actionID, HcResult.ErrComLinkHarpProtocol, timeQueried, timeout, e.Message);
+                ExceptionMessageFormatter mMessage = new ExceptionMessageFormatter(mLocalRoot.Address, dstAddress, interfaceID, actionID, HcResult.ComLinkUnableToSend, timeQueried, timeout, e.Message);
                 mLogger.SendLogFileEntry(LoggingEntryType.Exception, mMessage.ToString(), mGuid);
                 mLogger.Purge(mGuid);
                 // The formatter above already dereferences mLocalRoot, so this null check does not
                 // protect that call.
                 if (mLocalRoot != null)
-                    throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ErrComLinkHarpProtocol), e);
+                    throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkUnableToSend), e);
                 else
-                    throw new ComLinkException(new HoiResult(new HarpAddress(), HcResult.ErrComLinkHarpProtocol), e);
+                    throw new ComLinkException(new HoiResult(new HarpAddress(), HcResult.ComLinkUnableToSend), e);
             }
 
             // Warnings only change the result reported through warnings; the call still completes
@@ -342,12 +342,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             try
             {
                 // An unknown network address is treated as a successful call with result 0 below.
-                SendAndReceive(srcAddress, dstAddress, producerInterfaceId, HoiPacket2Constants.Hoi2Action.SetGetReq, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
+                SendAndReceive(srcAddress, dstAddress, producerInterfaceId, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
             }
             catch (ComLinkException com)
             {
                 // An unknown network address is ignored and treated as success.
-                if (com.HoiResult.Result != HcResult.ErrComLinkUnknownNetworkAddress)
+                if (com.HoiResult.Result != HcResult.NetworkNoDestination)
                 {
                     throw com;
                 }
@@ -415,7 +415,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 foreach (RegisteredHandler item in handlers.mInstrumentHandlers)
                 {
                     inParameters = new object[2] { false, (object)(byte)item.mProducerEventId };
-                    SendAndReceive(item.mSrcAddress, item.mDstAddress, item.mProducerInterfaceId, HoiPacket2Constants.Hoi2Action.SetGetReq, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
+                    SendAndReceive(item.mSrcAddress, item.mDstAddress, item.mProducerInterfaceId, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
                 }
             }
             mInstrumentEventHandlers.Clear();
@@ -648,7 +648,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         break;
                 }
             }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ErrComLinkIntroduceProtocol), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkTransportTransportableIntroductionFailure), ex); }
 
             try
             {
@@ -663,7 +663,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         break;
                 }
             }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ErrComLinkIntroduceProtocol), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkTransportTransportableIntroductionFailure), ex); }
             try
             {
                 // Wire up the Service Access Points
@@ -671,12 +671,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 HarpProtocol2.Introduce(mHarp2, mHoi2);
                 mHoi2.HoiEvent += OnHoiEvent;
             }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ErrComLinkIntroduceSap), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpHarpableIntroductionFailure), ex); }
             try
             {
                 HarpProtocol2.Introduce(mHarp2, mRegistration2);
             }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ErrComLinkIntroduceSap), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpHarpableIntroductionFailure), ex); }
         }
 
         private void OnNodeResetIndication(object sender, EventArgs e)
@@ -714,7 +714,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception e)
             {
-                comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, HcResult.ErrComLinkRegistrationFailed), e);
+                comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), e);
             }
             // A null reply without an exception is explained by a routing failure stored for this
             // thread, when one exists.
@@ -729,32 +729,32 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             if (comlinkException == null && rxPacket == null)
             {
-                comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, HcResult.ErrComLinkNoRegistrationResponse));
+                comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, HcResult.ComLinkNoResponseFromInstrumentRegistrationServer));
             }
-            else if (comlinkException == null && rxPacket.ResponseCode != HcResult.NoError)
+            else if (comlinkException == null && rxPacket.ResponseCode != HcResult.Success)
             {
                 // Any non-success code without a specific mapping is reported as NoError in the
                 // exception.
-                HcResult returnResult = HcResult.NoError;
+                HcResult returnResult = HcResult.Success;
                 if (rxPacket.Options.Count > 0)
                 {
                     foreach (RegistrationPacket2.PacketOption option in rxPacket.Options)
                     {
                         if (RegistrationDecoder2.IsIncompatibleVersion(option))
                         {
-                            returnResult = HcResult.ErrComLinkRegistrationFailed;
+                            returnResult = HcResult.ComLinkHarpAddressRegistrationFailed;
                             break;
                         }
                     }
                 }
                 // These mappings overwrite the incompatible version result found above.
-                if (rxPacket.ResponseCode == HcResult.ErrRegIncorrectFormat)
+                if (rxPacket.ResponseCode == HcResult.NetworkInvalidMessage)
                 {
-                    returnResult = HcResult.ErrInstrumentNotRegistered;
+                    returnResult = HcResult.NetworkNotRegistered;
                 }
-                else if (rxPacket.ResponseCode == HcResult.ParameterType)
+                else if (rxPacket.ResponseCode == HcResult.NetworkUnsupportedParameter)
                 {
-                    returnResult = HcResult.ErrInvalidCredentials;
+                    returnResult = HcResult.GenericAccessDenied;
                 }
                 comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, returnResult));
             }
@@ -784,12 +784,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                a += value;
+                OnComLinkEvent += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                a -= value;
+                OnComLinkEvent -= value;
             }
         }
 
@@ -798,12 +798,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                b += value;
+                OnRemoteConnectionEvent += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                b -= value;
+                OnRemoteConnectionEvent -= value;
             }
         }
 
@@ -812,12 +812,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                c += value;
+                OnConnectionStateChange += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                c -= value;
+                OnConnectionStateChange -= value;
             }
         }
 
@@ -826,12 +826,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                d += value;
+                OnNonConnectionStateChange += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                d -= value;
+                OnNonConnectionStateChange -= value;
             }
         }
     }    

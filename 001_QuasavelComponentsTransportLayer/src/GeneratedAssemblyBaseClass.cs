@@ -211,7 +211,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             dispatcher.Run(sender, eventArgument);
         }
 
-        protected abstract void OnInstrumentEvent(object sender, InstrumentEventArgs e);
+        protected virtual void OnInstrumentEvent(object sender, InstrumentEventArgs e)
+        {
+        }
 
         /// <summary>
         /// Returns a new HarpAddress made from mSrcAddress, so callers cannot change the stored

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ComLib;
-using Quasavel.Components.TransportLayer.Canalyzer.NodeAlgorithms;
 using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.DorvaZa;
 

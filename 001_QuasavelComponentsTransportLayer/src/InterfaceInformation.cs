@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.PublicTypes;
 
 namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.PublicTypes;
 
 namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 {

@@ -321,10 +321,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception e)
             {
                 // Any failure, including one while starting the thread, closes the link and is
-                // rethrown as RC_SIL_APPL_PORTOPEN_FAILED. The original exception is kept as the
+                // rethrown as ComLinkRs232ConnectionFailed. The original exception is kept as the
                 // inner one.
                 Close();
-                HoiResult result = new HoiResult(HcResult.RC_SIL_APPL_PORTOPEN_FAILED);
+                HoiResult result = new HoiResult(HcResult.ComLinkRs232ConnectionFailed);
                 ComLinkException comLinkException = new ComLinkException(result, e);
                 throw comLinkException;
             }
@@ -595,7 +595,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 ConnectionException conEx = ex as ConnectionException;
                 if (conEx.ConnectionClosed)
                 {
-                    IpProtocolException.AddException(0, new IpProtocolException(HcResult.RC_IPCLICOM_CANNOT_RDWR));
+                    IpProtocolException.AddException(0, new IpProtocolException(HcResult.ComLinkConnectionClosedWithOutstandingRequest));
                     SignalSendersOfLostConnection();
                 }
             }
@@ -862,7 +862,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 }
                 if (e.EventType == TcpConnectionEventType.Closed)
                 {
-                    IpProtocolException.AddException(0, new IpProtocolException(HcResult.RC_IPCLICOM_CANNOT_RDWR));
+                    IpProtocolException.AddException(0, new IpProtocolException(HcResult.ComLinkConnectionClosedWithOutstandingRequest));
                     SignalSendersOfLostConnection();
                 }
             }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.PublicTypes;
+using Version = Quasavel.Components.TransportLayer.Protocols.Version;
 using Quasavel.Components.TransportLayer.ComLib;
 
 namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication

@@ -277,7 +277,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 		ComLinkReferToInnerException	= 1024,
 		/// <summary>
-		/// Codes run contiguously from 1024 to 1070, so the next new ComLink code takes 1071.
+		/// Codes run contiguously from 1024 to 1071, so the next new ComLink code takes 1072.
 		/// </summary>
 		ComLinkNotConnected				= 1025,	 // "The connection state is unconnected.  Connect() must be called first." 
 		ComLinkTcpConnectionFailed		= 1026,    // "Unable to a connection a TCP/IP instrument."
@@ -337,6 +337,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		ComLinkTcpConnectionFailedTimedOut = 1068,
 		ComLinkTcpConnectionFailedIsConnected = 1069, //server says that it's already connected
 		ComLinkConnectionClosedWithOutstandingRequest = 1070, //c# connection closes before our request is processed.
+		ComLinkBootLockedOut = 1071, //the instrument gave no reply to the connection request (it is locked in boot).
 
 	}
 
