@@ -10,9 +10,10 @@ namespace Quasavel.Stubs.Instrument
     public class CpuObject : HoiObject
     {
         /// <summary>
-        /// The object id of the CPU object under the root's module and node.
+        /// The object id of the CPU object under the root's module and node: a CPU id
+        /// (ObjectIds.IsCpuId) other than the Master, so a download keeps the connection.
         /// </summary>
-        public const ushort ObjectId = FirmwareConstants2.ObjectIds.FirstCpu;
+        public const ushort ObjectId = FirmwareConstants2.ObjectIds.Master + 1;
 
         /// <summary>
         /// Chunk size offered to the host for DownloadMemoryData.
@@ -76,7 +77,7 @@ namespace Quasavel.Stubs.Instrument
         {
             mDownload = new MemoryStream();
             mInBoot = true;
-            SendSystemEvent(FirmwareConstants2.SystemEvents.Event.RuntimeToBootTransitioned);
+            SendSystemEvent(FirmwareConstants2.SystemEvents.Event.InBoot);
         }
 
         [HoiParameterType(0, typeof(byte[]), "data", HoiParameterType.Direction.In)]
@@ -103,7 +104,7 @@ namespace Quasavel.Stubs.Instrument
             }
             mDownload = new MemoryStream();
             mInBoot = false;
-            SendSystemEvent(FirmwareConstants2.SystemEvents.Event.BootToRuntimeTransitioned);
+            SendSystemEvent(FirmwareConstants2.SystemEvents.Event.InRuntime);
         }
 
         /// <summary>
