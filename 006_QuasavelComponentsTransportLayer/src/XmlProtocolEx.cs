@@ -66,6 +66,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
                                     NetworkInterfaces nics = NetworkInterfaces.GetNetworkIntrfaces();
 
                                     UdpClient udpClient = new UdpClient();
+                                    // Sends to a subnet broadcast address need SO_BROADCAST on Linux.
+                                    udpClient.EnableBroadcast = true;
                                     // Matches only this exact text, including the trailing space.
                                     // Any other form of an empty client address is sent unchanged.
                                     string xml = document.InnerXml.Replace("client address=\"\" ", "client address=\"workstation.example\"");
