@@ -763,7 +763,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 			List<ObjectInformation> cpuObjects = new List<ObjectInformation>();
 
 			//Ask the registration server of the node for its object ids.
-			RegistrationPacket2 requestPacket = RegistrationProtocol2.CreateHarpProtocolRequest(RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.All);
+			RegistrationPacket2 requestPacket = RegistrationProtocol2.CreateHarpProtocolRequest(RegistrationPacket2Constants.HarpProtocolRequest.HoiRequestId.CpuObjectAddress);
 			RegistrationPacket2 responsePacket = null;
 
 			responsePacket = mRegistration2.SendRecv(mLocalRoot.Address, new HarpAddress(address.ModuleID, address.NodeID, FirmwareConstants2.RegistrationServer.ObjectID), requestPacket, false, mRegistrationProtocolTimeout);

@@ -164,6 +164,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
             HarpNodeRemovedFromNetwork = 14,
             ListOfRegisteredNodesRequest = 15,
             ListOfRegisteredNodesResponse = 16,         
+            MultiRegisterInstrument = 17,
+            MultiRegisterInstrumentAck = 18,
 
             // Other names the parts use for the same codes.
             ListRegisteredModulesRequest = ListOfRegisteredModulesRequest,

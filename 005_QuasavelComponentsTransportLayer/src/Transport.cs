@@ -14,6 +14,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		Tcp = 2,
 		Rs232 = 3,
 		Can = 4,
+		WiFi = 5,
 
 		// Other names the parts use for the same transports.
 		TCP = Tcp,
