@@ -1,0 +1,122 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Protocols;
+using Quasavel.Components.TransportLayer.SysCon;
+using Xunit;
+
+namespace Quasavel.Tests
+{
+    /// <summary>
+    /// The system controller keeps its root object, registration server and HOI protocol in
+    /// static fields, so tests that start one in this process run one at a time in this collection.
+    /// </summary>
+    [CollectionDefinition("SystemController")]
+    public class SystemControllerCollection
+    {
+    }
+
+    /// <summary>
+    /// 006 (SysCon) beyond serving: a ComLink connected on 127.0.0.1 is the module that registers.
+    /// </summary>
+    [Collection("SystemController")]
+    public class SysConTests
+    {
+        /// <summary>
+        /// Issue 3 job 9: the module that registers is in the registration server's list,
+        /// SystemController.SendAndReceive calls a method on it, and Stop resets it.
+        /// </summary>
+        [Fact]
+        public void RegisteredModuleIsCalledAndResetOnStop()
+        {
+            int port = FreeTcpPort();
+            DiscoverySettings settings = new DiscoverySettings();
+            settings.TcpPort = (ushort)port;
+            settings.UdpPort = (ushort)FreeUdpPort();
+
+            SystemController controller = new SystemController();
+            controller.SetRoot(new RootObjectBase("SysCon test", "1.0"));
+            HarpAddress registered = null;
+            ManualResetEvent registeredEvent = new ManualResetEvent(false);
+            controller.RegistrationProtocolEvents.Registration += delegate(object sender, Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.RegistrationProtocolEventArgs e)
+            {
+                registered = e.Address;
+                registeredEvent.Set();
+            };
+
+            ComLink module = new ComLink();
+            ManualResetEvent resetEvent = new ManualResetEvent(false);
+            module.ComLinkEvent += delegate(object sender, ComLinkEventArgs e)
+            {
+                if (e.EventType == ComLinkEventType.SystemControllerResetting)
+                {
+                    resetEvent.Set();
+                }
+            };
+
+            controller.Start(IPAddress.Loopback, port, settings);
+            try
+            {
+                module.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+                Assert.True(registeredEvent.WaitOne(5000));
+                Assert.Equal(FirmwareConstants2.PcBridge.ModuleID, registered.ModuleID);
+
+                // The module's root answers the object information request with its name.
+                object[] inParameters = null;
+                object[] outParameters;
+                Quasavel.Components.TransportLayer.Protocols.HoiResult warnings;
+                controller.SendAndReceive(registered, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
+                    ref inParameters, out outParameters, out warnings, 5000);
+                Assert.Equal("ComLinkModuleControllerRoot", outParameters[0]);
+
+                // Stop sends a node reset indication to every registered module.
+                controller.Stop();
+                Assert.True(resetEvent.WaitOne(5000));
+            }
+            finally
+            {
+                if (controller.IsRunning)
+                {
+                    controller.Stop();
+                }
+                module.Close();
+            }
+        }
+
+        /// <summary>
+        /// SendAndReceive needs a running controller: before Start it throws
+        /// SystemControllerException.
+        /// </summary>
+        [Fact]
+        public void SendAndReceiveBeforeStartThrows()
+        {
+            SystemController controller = new SystemController();
+            object[] inParameters = null;
+            object[] outParameters;
+            Quasavel.Components.TransportLayer.Protocols.HoiResult warnings;
+
+            Assert.Throws<SystemControllerException>(() => controller.SendAndReceive(
+                new HarpAddress(FirmwareConstants2.PcBridge), 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
+                ref inParameters, out outParameters, out warnings, 1000));
+        }
+
+        private static int FreeTcpPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static int FreeUdpPort()
+        {
+            using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)client.Client.LocalEndPoint).Port;
+            }
+        }
+    }
+}
