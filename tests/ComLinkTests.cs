@@ -11,15 +11,6 @@ using Xunit;
 namespace Quasavel.Tests
 {
     /// <summary>
-    /// The device side keeps static state (root object, registration server, HOI protocol), so the
-    /// tests that start a SystemController run one at a time.
-    /// </summary>
-    [CollectionDefinition("SystemController", DisableParallelization = true)]
-    public class SystemControllerCollection
-    {
-    }
-
-    /// <summary>
     /// A served object: a syringe with a volume. Its methods compute what comes back from what
     /// goes in; a volume beyond the capacity is rejected with a result code.
     /// </summary>
@@ -217,6 +208,44 @@ namespace Quasavel.Tests
                         comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
                     Assert.Equal(HcResult.GenericInvalidParameter, rejected.HoiResult.Result);
                     Assert.Equal(550, instrument.mSyringe.mVolume);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
+            }
+        }
+        // Job 3: walk the instrument: modules, nodes, object, method and sub-object information.
+        [Fact]
+        public void WalkTheInstrument()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    Console.SetOut(new System.IO.StreamWriter("/tmp/h001/walk.txt") { AutoFlush = true });
+                    Action<string, ObjectInformation[]> dump = (what, infos) =>
+                    {
+                        Console.WriteLine(what + ": " + infos.Length);
+                        foreach (ObjectInformation oi in infos) Console.WriteLine("   {0} {1} {2} valid={3} m={4} s={5}", oi.Name, oi.Version, oi.Address, oi.IsValid, oi.NumberOfMethods, oi.NumberOfSubobjects);
+                    };
+                    dump("byname", comLink.GetModuleByName("*"));
+                    dump("modules", comLink.GetModules());
+                    dump("nodes", comLink.GetNodes(instrument.mRoot.Address));
+                    dump("cpus", comLink.GetCpuObjects(instrument.mRoot.Address));
+                    for (uint i = 0; i < 8; i++) { try { byte a, b; ushort c; string d, e, g; instrument.mSyringe.GetMethodInformation(i, out a, out b, out c, out d, out e, out g); Console.WriteLine("dev {0} {1} {2} {3} {4} [{5}] {6}", i, a, b, c, d, e, g); } catch (Exception ex) { Console.WriteLine("dev {0} {1}", i, ex); } }
+                    ObjectInformation root = comLink.GetObjectInformation(instrument.mRoot.Address, true, true, true);
+                    dump("root", new[] { root });
+                    dump("rootsubs", Array.ConvertAll(root.Subobjects, x => (ObjectInformation)x));
+                    ObjectInformation syr = comLink.GetObjectInformation(instrument.mSyringe.Address, true, true, true);
+                    dump("syr", new[] { syr });
+                    foreach (MethodInformation mi in syr.Methods) Console.WriteLine("   method {0} {1}.{2} {3} params={4}", mi.Name, mi.InterfaceID, mi.MethodID, mi.Action, mi.NumberOfParameters);
+                    MethodInformation m0 = comLink.GetMethodInformation(instrument.mSyringe.Address, 0, true);
+                    Console.WriteLine("m0 {0}", m0.Name);
+                    foreach (ParameterInformation p in m0.Parameters) Console.WriteLine("   p {0} {1} {2} {3} {4}", p.Name, p.Type, p.Direction, p.EnumerationType, p.StructureType);
+                    Console.WriteLine("sub0 {0}", comLink.GetSubobjectInformation(instrument.mRoot.Address, 0));
                 }
                 finally
                 {
