@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using Quasavel.Components.TransportLayer.ComLib;
+using Quasavel.Components.TransportLayer.SysCon;
 using Xunit;
 
 namespace Quasavel.Tests
@@ -198,6 +199,43 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
+        /// Job 5 with 006: a SystemController with logging on starts the logger from its base
+        /// directory, asks its version, and its session's entries reach the log file.
+        /// </summary>
+        [Fact]
+        public void SystemControllerStartsTheLoggerAndItsEntriesReachTheLogFile()
+        {
+            // The controller starts the logger that sits beside the tests, with its .cfg there.
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Quasavel.Tools.ComLinkLogger.cfg");
+            using (LoggerInstance logger = new LoggerInstance(QuickExit))
+            {
+                File.Copy(logger.ConfigFile, config, true);
+                try
+                {
+                    SystemController controller = new SystemController(true);
+                    controller.SetRoot(new RootObjectBase("Logger test", "1.0"));
+                    DiscoverySettings settings = new DiscoverySettings();
+                    settings.TcpPort = (ushort)FreePort();
+                    settings.UdpPort = settings.TcpPort;
+                    controller.Start(IPAddress.Loopback, settings.TcpPort, settings);
+                    Assert.True(LoggerInstance.IsListening());
+                    controller.Stop();
+
+                    Assert.True(LoggerInstance.WaitUntilNotListening(20000));
+                    Thread.Sleep(1000);
+                }
+                finally
+                {
+                    File.Delete(config);
+                }
+
+                XmlDocument doc = new XmlDocument();
+                doc.Load(logger.LogFiles().Single());
+                Assert.NotNull(doc.SelectSingleNode("/LogFile/Log/Entries/Entry[Data='TCP system controller started.']"));
+            }
+        }
+
+        /// <summary>
         /// Job 2: the version command gets the version reply; an unknown command gets the NAK.
         /// </summary>
         [Fact]
@@ -332,6 +370,15 @@ namespace Quasavel.Tests
                 Assert.True(logger.mProcess.WaitForExit(20000));
                 Assert.True(DateTime.Now - left >= TimeSpan.FromSeconds(1.5));
             }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         private static void SendCommand(NetworkStream stream, string xml)
