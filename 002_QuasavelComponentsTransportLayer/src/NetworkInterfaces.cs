@@ -94,6 +94,15 @@ namespace Quasavel.Components.TransportLayer.Discovery
         {
             bool result = false;
 
+            // The adapters report their own masks; the registry below only exists on Windows.
+            foreach (System.Net.NetworkInformation.NetworkInterface nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                foreach (System.Net.NetworkInformation.UnicastIPAddressInformation unicast in nic.GetIPProperties().UnicastAddresses)
+                    if (unicast.Address.Equals(nicContainer.mAddress) && unicast.IPv4Mask != null)
+                    {
+                        nicContainer.mNetMask = unicast.IPv4Mask;
+                        return true;
+                    }
+
             RegistryKey ifaceKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\Tcpip\\Parameters\\Interfaces");
             string[] ifaceSubKeyName = ifaceKey.GetSubKeyNames();
             foreach (string subKeyName in ifaceSubKeyName)

@@ -26,6 +26,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
     internal UdpInterface(IPAddress broadcastAddress)
     {
       mUdpClient = new UdpClient();
+      mUdpClient.EnableBroadcast = true;
 
       mDiscoveryServerPort = DefaultDiscoveryServerPort;
 

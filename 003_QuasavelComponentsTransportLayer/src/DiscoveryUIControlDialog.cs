@@ -214,11 +214,11 @@ namespace Quasavel.Components.TransportLayer.DiscoveryUIControl
                     {
                         switch (result.Result)
                         {
-                            case HcResult.HC_TCP_NOT_SUPPORTED:
+                            case HcResult.ComLinkIdentificationNotSupported:
                                 message += "\n";
                                 message += "This instrument does not support this feature.";
                                 break;
-                            case HcResult.HC_TCP_NOT_IMPLEMENTED:
+                            case HcResult.ComLinkIdentificationNotImplemented:
                                 message += "\n";
                                 message += "This instrument has not implemented this feature.";
                                 break;
