@@ -8,6 +8,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
         private Instrument mInstrument;
         private bool mStarted;
         private bool mEnded;
+        private XmlDocument mDocument;
 
         /// <summary>
         /// Each event carries an Instrument, even for start and end events where the document is
@@ -16,6 +17,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
         internal DiscoveryEventArgs(XmlDocument document, bool started, bool ended)
         {
             this.mInstrument = new Instrument(document);
+            this.mDocument = document;
             this.mStarted = started;
             this.mEnded = ended;
         }
@@ -28,6 +30,17 @@ namespace Quasavel.Components.TransportLayer.Discovery
             get
             {
                 return this.mInstrument;
+            }
+        }
+
+        /// <summary>
+        /// The discovery reply as received; null for start and end events.
+        /// </summary>
+        public XmlDocument Document
+        {
+            get
+            {
+                return this.mDocument;
             }
         }
 
