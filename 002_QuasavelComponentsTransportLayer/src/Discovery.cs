@@ -137,15 +137,15 @@ namespace Quasavel.Components.TransportLayer.Discovery
             this.mXmlProtocolTcp = new XmlProtocol();
             this.mTcpInterface = new TcpInterface();
             this.mTcpInterface.Introduce(this.mXmlProtocolTcp);
-            // If the host cannot be reached, the call returns with no error event, and the
-            // listeners still run until their time is up.
+            // A host that cannot be reached is reported as a discovery error; the listeners still
+            // run until their time is up.
             try
             {
                 this.mTcpInterface.Connect(hostName, port);
             }
-            catch
+            catch (Exception exception)
             {
-                return;
+                throw new DiscoveryException(string.Format("Unable to reach {0}:{1}.", hostName, port), exception);
             }
             XmlPacket packet = new XmlPacket
             {

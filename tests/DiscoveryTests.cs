@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Quasavel.Components.TransportLayer.Discovery;
+using Quasavel.Stubs.Instrument;
+using Xunit;
+
+namespace Quasavel.Tests
+{
+    /// <summary>
+    /// Discovery (002) against the stand-in's responder and SystemController (006). Run inside
+    /// `unshare -n` with loopback up, so the broadcasts stay on 127.255.255.255.
+    /// </summary>
+    public class DiscoveryTests
+    {
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static List<Instrument> Run(System.Action<ResourceBrowser> discover, List<DiscoveryException> errors)
+        {
+            List<Instrument> found = new List<Instrument>();
+            using (ResourceBrowser browser = new ResourceBrowser())
+            {
+                browser.DiscoveryEvent += delegate(object sender, DiscoveryEventArgs e)
+                {
+                    if (!e.Started && !e.Ended)
+                        lock (found) found.Add(e.Instrument);
+                };
+                browser.DiscoveryError += delegate(object sender, DiscoveryExceptionEventArgs e) { lock (errors) errors.Add(e.Exception); };
+                discover(browser);
+                Thread.Sleep(3000);
+            }
+            return found;
+        }
+
+        [Fact]
+        public void BroadcastFindsTheStandIn()
+        {
+            int port = FreePort();
+            StandIn standIn = StandIn.Start(port);
+            try
+            {
+                List<Instrument> found = Run(b => b.Discover(port, 2), new List<DiscoveryException>());
+                Instrument instrument = Assert.Single(found);
+                Assert.Equal("StandIn", instrument.Type);
+                Assert.Equal("127.0.0.1", instrument.Address);
+                Assert.Equal(port, instrument.Port);
+                Assert.Equal("Bench", instrument.Location);
+                Assert.Equal("Instrument stand-in", instrument.Comment);
+                Assert.Equal("STANDIN-1", instrument.InstrumentID);
+                Assert.False(string.IsNullOrEmpty(instrument.HostName));
+            }
+            finally
+            {
+                standIn.Stop();
+            }
+        }
+
+        [Fact]
+        public void DirectDiscoveryAsksOneHost()
+        {
+            int port = FreePort();
+            StandIn standIn = StandIn.Start(port);
+            try
+            {
+                List<Instrument> found = Run(b => b.Discover("127.0.0.1", port, 2), new List<DiscoveryException>());
+                Assert.Equal(port, Assert.Single(found).Port);
+            }
+            finally
+            {
+                standIn.Stop();
+            }
+        }
+
+        [Fact]
+        public void DirectDiscoveryOfASilentHostReportsAnError()
+        {
+            List<DiscoveryException> errors = new List<DiscoveryException>();
+            int port = FreePort();
+            List<Instrument> found = Run(b => Assert.Throws<DiscoveryException>(() => b.Discover("127.0.0.1", port, 1)), errors);
+            Assert.Empty(found);
+            Assert.NotEmpty(errors);
+        }
+    }
+}
