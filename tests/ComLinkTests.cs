@@ -14,8 +14,22 @@ namespace Quasavel.Tests
     /// A served object: a syringe with a volume. Its methods compute what comes back from what
     /// goes in; a volume beyond the capacity is rejected with a result code.
     /// </summary>
-    public class TestSyringe : GlobalObjectBase
+    public class TestSyringe : GlobalObjectBase, TestSyringe.IDefault, TestSyringe.ISyringe
     {
+        /// <summary>
+        /// The object's HOI interfaces get their ids in this order: 0 (the default methods) and
+        /// 1 (the syringe's own methods, types and values).
+        /// </summary>
+        [HoiInterface]
+        public interface IDefault
+        {
+        }
+
+        [HoiInterface]
+        public interface ISyringe
+        {
+        }
+
         public const ushort ObjectId = 0x0020;
         public const int Capacity = 1000;
 
@@ -33,6 +47,14 @@ namespace Quasavel.Tests
         public TestSyringe(HarpAddress root)
             : base("Syringe", "2.1", new HarpAddress(root.ModuleID, root.NodeID, ObjectId))
         {
+            // The object's own types, described to a client that walks it.
+            mStructures.Add(new Status());
+            Enumeration valve = new Enumeration("Valve", false);
+            foreach (Valve value in Enum.GetValues(typeof(Valve)))
+            {
+                valve.Add(new EnumerationValue(value.ToString(), (int)value));
+            }
+            mEnumerations.Add(valve);
         }
 
         /// <summary>
@@ -215,7 +237,8 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Job 3: walk the instrument: modules, nodes, object, method and sub-object information.
+        // Job 3: walk the instrument: modules, object, method and sub-object information, with
+        // the object's own structure and enumeration types named.
         [Fact]
         public void WalkTheInstrument()
         {
@@ -225,27 +248,39 @@ namespace Quasavel.Tests
                 ComLink comLink = instrument.ConnectTcp();
                 try
                 {
-                    Console.SetOut(new System.IO.StreamWriter("/tmp/h001/walk.txt") { AutoFlush = true });
-                    Action<string, ObjectInformation[]> dump = (what, infos) =>
+                    ObjectInformation[] modules = comLink.GetModuleByName("*");
+                    ObjectInformation root = Assert.Single(modules);
+                    Assert.Equal("TestInstrument", root.Name);
+                    Assert.True(root.Address.IsEqual(instrument.mRoot.Address));
+                    Assert.Equal(1, root.NumberOfSubobjects);
+
+                    HarpAddress subobject = comLink.GetSubobjectInformation(root.Address, 0);
+                    Assert.True(subobject.IsEqual(instrument.mSyringe.Address));
+
+                    ObjectInformation tree = comLink.GetObjectInformation(root.Address, true, true, true);
+                    ObjectInformation syringe = (ObjectInformation)Assert.Single(tree.Subobjects);
+                    Assert.True(syringe.IsValid);
+                    Assert.Equal("Syringe", syringe.Name);
+                    Assert.Equal("2.1", syringe.Version);
+
+                    Dictionary<string, MethodInformation> methods = new Dictionary<string, MethodInformation>();
+                    foreach (MethodInformation method in syringe.Methods)
                     {
-                        Console.WriteLine(what + ": " + infos.Length);
-                        foreach (ObjectInformation oi in infos) Console.WriteLine("   {0} {1} {2} valid={3} m={4} s={5}", oi.Name, oi.Version, oi.Address, oi.IsValid, oi.NumberOfMethods, oi.NumberOfSubobjects);
-                    };
-                    dump("byname", comLink.GetModuleByName("*"));
-                    dump("modules", comLink.GetModules());
-                    dump("nodes", comLink.GetNodes(instrument.mRoot.Address));
-                    dump("cpus", comLink.GetCpuObjects(instrument.mRoot.Address));
-                    for (uint i = 0; i < 8; i++) { try { byte a, b; ushort c; string d, e, g; instrument.mSyringe.GetMethodInformation(i, out a, out b, out c, out d, out e, out g); Console.WriteLine("dev {0} {1} {2} {3} {4} [{5}] {6}", i, a, b, c, d, e, g); } catch (Exception ex) { Console.WriteLine("dev {0} {1}", i, ex); } }
-                    ObjectInformation root = comLink.GetObjectInformation(instrument.mRoot.Address, true, true, true);
-                    dump("root", new[] { root });
-                    dump("rootsubs", Array.ConvertAll(root.Subobjects, x => (ObjectInformation)x));
-                    ObjectInformation syr = comLink.GetObjectInformation(instrument.mSyringe.Address, true, true, true);
-                    dump("syr", new[] { syr });
-                    foreach (MethodInformation mi in syr.Methods) Console.WriteLine("   method {0} {1}.{2} {3} params={4}", mi.Name, mi.InterfaceID, mi.MethodID, mi.Action, mi.NumberOfParameters);
-                    MethodInformation m0 = comLink.GetMethodInformation(instrument.mSyringe.Address, 0, true);
-                    Console.WriteLine("m0 {0}", m0.Name);
-                    foreach (ParameterInformation p in m0.Parameters) Console.WriteLine("   p {0} {1} {2} {3} {4}", p.Name, p.Type, p.Direction, p.EnumerationType, p.StructureType);
-                    Console.WriteLine("sub0 {0}", comLink.GetSubobjectInformation(instrument.mRoot.Address, 0));
+                        methods[method.Name] = method;
+                    }
+                    MethodInformation aspirate = methods["Aspirate"];
+                    Assert.Equal(1, aspirate.InterfaceID);
+                    Assert.Equal(1, aspirate.MethodID);
+                    Assert.Equal(HoiPacket2Constants.Hoi2Action.CommandRequest, aspirate.Action);
+                    Assert.Equal(new[] { "amount", "volume", "text" }, Array.ConvertAll(aspirate.Parameters, p => p.Name));
+                    Assert.Equal(Direction.In, aspirate.Parameters[0].Direction);
+                    Assert.Equal(Parameter.ParameterTypes.String, aspirate.Parameters[2].Type);
+
+                    MethodInformation getStatus = methods["GetStatus"];
+                    Assert.Equal(HoiPacket2Constants.Hoi2Action.StatusRequest, getStatus.Action);
+                    Assert.Equal("Status", getStatus.Parameters[0].StructureType);
+                    Assert.Equal("Valve", getStatus.Parameters[1].EnumerationType);
+                    Assert.Equal(Direction.Out, getStatus.Parameters[1].Direction);
                 }
                 finally
                 {

@@ -447,7 +447,9 @@ namespace Quasavel.Components.TransportLayer.SysCon
 
             foreach (object attribute in attributes)
             {
-                if (attribute.GetType() == typeof(HoiParameterType))
+                // Mono returns the attributes of a virtual method twice when inherit is true; a
+                // repeat (equal fields) is skipped, so the count matches the parameters.
+                if (attribute.GetType() == typeof(HoiParameterType) && !parameterTypes.Contains((HoiParameterType)attribute))
                 {
                     parameterTypes.Add((HoiParameterType)attribute);
                 }
