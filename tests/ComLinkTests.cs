@@ -85,6 +85,41 @@ namespace Quasavel.Tests
             valve = mValve;
         }
 
+        /// <summary>
+        /// The subscriber of the syringe's "empty" event (event id 1 on interface 1).
+        /// </summary>
+        public HarpAddress mSubscriber;
+        public const byte EmptyEventId = 1;
+
+        /// <summary>
+        /// Answers an event registration (action Event): the sender becomes the subscriber.
+        /// </summary>
+        [HoiParameterType(0, typeof(bool), "register", HoiParameterType.Direction.In)]
+        [HoiParameterType(1, typeof(byte), "eventId", HoiParameterType.Direction.In)]
+        [HoiParameterType(2, typeof(HcResult), "result", HoiParameterType.Direction.Out)]
+        [HoiType(1, 0x100, HoiType.HoiMethodType.Command)]
+        public void HandleEventRegistration(bool register, byte eventId, out HcResult result)
+        {
+            mSubscriber = register && eventId == EmptyEventId ? new HarpAddress(mSrcAddress) : null;
+            result = eventId == EmptyEventId ? HcResult.Success : HcResult.GenericInvalidParameter;
+        }
+
+        /// <summary>
+        /// Empties the syringe and tells the subscriber, with the volume that was dispensed.
+        /// </summary>
+        [HoiType(1, 3, HoiType.HoiMethodType.Command)]
+        public void Dispense()
+        {
+            StructureWrapper data = new StructureWrapper("Dispensed");
+            data.AddMember(mVolume, "Volume");
+            mVolume = 0;
+            if (mSubscriber != null)
+            {
+                HoiPacket2 packet = new HoiPacket2(1, HoiPacket2Constants.Hoi2Action.Event, (ushort)HoiPacket2Constants.Hoi2ActionEventActionId.Event, new object[] { EmptyEventId, data }, null);
+                EventDispatcher.SendEvent(mLocalAddress, mSubscriber, packet, 1000);
+            }
+        }
+
         public override StructureWrapper ConvertStructureToStructureWrapper(Type type, object obj)
         {
             Status status = (Status)obj;
@@ -99,6 +134,36 @@ namespace Quasavel.Tests
             EnumerationWrapper wrapper = new EnumerationWrapper(type.Name);
             wrapper.CurrentValue = new EnumerationWrapper.EnumerationValue(type.Name, obj.ToString(), (int)obj);
             return wrapper;
+        }
+    }
+
+    /// <summary>
+    /// The client side of an instrument library: a generated system that registers for the
+    /// syringe's event and collects what arrives.
+    /// </summary>
+    public class TestSystem : GeneratedAssemblyBaseClass
+    {
+        internal List<InstrumentEventArgs> mEvents = new List<InstrumentEventArgs>();
+        internal ManualResetEvent mEventArrived = new ManualResetEvent(false);
+
+        public TestSystem(ComLink comLink)
+        {
+            mComLink = comLink;
+            RegisterForInstrumentEvents(true, OnEvent);
+        }
+
+        public void RegisterForEvent(bool register, HarpAddress producer, byte interfaceId, byte eventId)
+        {
+            RegisterInstrumentEvent(register, Address, producer, interfaceId, eventId);
+        }
+
+        private void OnEvent(object sender, InstrumentEventArgs e)
+        {
+            lock (mEvents)
+            {
+                mEvents.Add(e);
+            }
+            mEventArrived.Set();
         }
     }
 
@@ -281,6 +346,43 @@ namespace Quasavel.Tests
                     Assert.Equal("Status", getStatus.Parameters[0].StructureType);
                     Assert.Equal("Valve", getStatus.Parameters[1].EnumerationType);
                     Assert.Equal(Direction.Out, getStatus.Parameters[1].Direction);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
+            }
+        }
+        // Job 4: a client registers for an object's event, the object raises it, the client's
+        // handler gets it with its data.
+        [Fact]
+        public void InstrumentEventReachesTheRegisteredHandler()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    TestSystem system = new TestSystem(comLink);
+                    HarpAddress syringe = instrument.mSyringe.Address;
+                    system.RegisterForEvent(true, syringe, 1, TestSyringe.EmptyEventId);
+                    Assert.True(system.Address.IsEqual(instrument.mSyringe.mSubscriber));
+
+                    instrument.mSyringe.mVolume = 420;
+                    object[] input = new object[0];
+                    object[] output;
+                    comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref input, out output, 5000);
+
+                    Assert.True(system.mEventArrived.WaitOne(5000));
+                    InstrumentEventArgs e = Assert.Single(system.mEvents);
+                    Assert.Equal(TestSyringe.EmptyEventId, e.Id);
+                    Assert.True(e.Address.IsEqual(syringe));
+                    Assert.Equal(420, e.Data.GetMembers()[0]);
+
+                    // An event the object does not have is refused with the object's code.
+                    ComLinkException refused = Assert.Throws<ComLinkException>(() => system.RegisterForEvent(true, syringe, 1, 7));
+                    Assert.Equal(HcResult.GenericInvalidParameter, refused.HoiResult.Result);
                 }
                 finally
                 {
