@@ -138,6 +138,76 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
+    /// A served CPU object: it reports its version and boot state and takes a firmware download
+    /// (clear, data chunks, complete), announcing its boot and runtime transitions as system
+    /// events.
+    /// </summary>
+    public class TestCpu : HoiObject
+    {
+        public const ushort ObjectId = FirmwareConstants2.ObjectIds.Master + 1;
+        public const int BufferSize = 1000;
+
+        public bool mInBoot;
+        public System.IO.MemoryStream mDownload = new System.IO.MemoryStream();
+        public byte[] mImage = new byte[0];
+
+        public TestCpu(HarpAddress root)
+            : base("CPU", "1.0", new HarpAddress(root.ModuleID, root.NodeID, ObjectId))
+        {
+        }
+
+        [HoiParameterType(0, typeof(string), "version", HoiParameterType.Direction.Out)]
+        [HoiType(FirmwareConstants2.ObjectInterfaceIds.CpuInterface, FirmwareConstants2.CpuInterface.Version.ActionCode, HoiType.HoiMethodType.Status)]
+        public void Version(out string version)
+        {
+            version = mImage.Length == 0 ? "1.0.0" : "1.0." + mImage.Length;
+        }
+
+        [HoiParameterType(0, typeof(bool), "inBoot", HoiParameterType.Direction.Out)]
+        [HoiType(FirmwareConstants2.ObjectInterfaceIds.CpuInterface, FirmwareConstants2.CpuInterface.IsInBoot.ActionCode, HoiType.HoiMethodType.Status)]
+        public void IsInBoot(out bool inBoot)
+        {
+            inBoot = mInBoot;
+        }
+
+        [HoiParameterType(0, typeof(uint), "bufferSize", HoiParameterType.Direction.Out)]
+        [HoiParameterType(1, typeof(string), "fileFilter", HoiParameterType.Direction.Out)]
+        [HoiType(FirmwareConstants2.ObjectInterfaceIds.CpuInterface, FirmwareConstants2.CpuInterface.DownloadInfo.ActionCode, HoiType.HoiMethodType.Status)]
+        public void DownloadInfo(out uint bufferSize, out string fileFilter)
+        {
+            bufferSize = BufferSize;
+            fileFilter = "*.bin";
+        }
+
+        [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.ClearMemoryRange.ActionCode, HoiType.HoiMethodType.Command)]
+        public void ClearMemoryRange()
+        {
+            mDownload = new System.IO.MemoryStream();
+            mInBoot = true;
+            SendIndication(mLocalAddress, new HoiPacket2(0, HoiPacket2Constants.Hoi2Action.UpStreamSystemEvent, (ushort)FirmwareConstants2.SystemEvents.Event.InBoot, null, null));
+        }
+
+        [HoiParameterType(0, typeof(byte[]), "data", HoiParameterType.Direction.In)]
+        [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.DownloadMemoryData.ActionCode, HoiType.HoiMethodType.Command)]
+        public void DownloadMemoryData(byte[] data)
+        {
+            mDownload.Write(data, 0, data.Length);
+        }
+
+        [HoiParameterType(0, typeof(bool), "commit", HoiParameterType.Direction.In)]
+        [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.DownloadComplete.ActionCode, HoiType.HoiMethodType.Command)]
+        public void DownloadComplete(bool commit)
+        {
+            if (commit)
+            {
+                mImage = mDownload.ToArray();
+            }
+            mInBoot = false;
+            SendIndication(mLocalAddress, new HoiPacket2(0, HoiPacket2Constants.Hoi2Action.UpStreamSystemEvent, (ushort)FirmwareConstants2.SystemEvents.Event.InRuntime, null, null));
+        }
+    }
+
+    /// <summary>
     /// The client side of an instrument library: a generated system that registers for the
     /// syringe's event and collects what arrives.
     /// </summary>
@@ -175,6 +245,7 @@ namespace Quasavel.Tests
         internal SystemController mController;
         internal RootObjectBase mRoot;
         internal TestSyringe mSyringe;
+        internal TestCpu mCpu;
         internal int mPort;
 
         internal ServedInstrument()
@@ -182,6 +253,8 @@ namespace Quasavel.Tests
             mRoot = new RootObjectBase("TestInstrument", "1.0");
             mSyringe = new TestSyringe(mRoot.Address);
             mRoot.Add(mSyringe);
+            mCpu = new TestCpu(mRoot.Address);
+            mRoot.Add(mCpu);
             mController = new SystemController();
             mController.SetRoot(mRoot);
         }
@@ -387,6 +460,70 @@ namespace Quasavel.Tests
                 finally
                 {
                     comLink.Close();
+                }
+            }
+        }
+        // Job 5: enumerate the downloadable objects, download a file to the CPU object with
+        // progress and completion events; the CPU object holds the bytes.
+        [Fact]
+        public void FirmwareDownloadReachesTheCpuObject()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                string file = System.IO.Path.GetTempFileName();
+                try
+                {
+                    byte[] image = new byte[2500];
+                    new Random(7).NextBytes(image);
+                    System.IO.File.WriteAllBytes(file, image);
+
+                    List<DownloadState> states = new List<DownloadState>();
+                    List<int> percentages = new List<int>();
+                    ManualResetEvent finished = new ManualResetEvent(false);
+                    comLink.ComLinkEvent += delegate(object sender, ComLinkEventArgs e)
+                    {
+                        if (e.EventType != ComLinkEventType.Download || e.Data == null || !(e.Data[0] is DownloadState))
+                        {
+                            return;
+                        }
+                        DownloadState state = (DownloadState)e.Data[0];
+                        lock (states)
+                        {
+                            states.Add(state);
+                            if (state == DownloadState.Update)
+                            {
+                                percentages.Add((int)e.Data[1]);
+                            }
+                        }
+                        if (state == DownloadState.Completed || state == DownloadState.Failed)
+                        {
+                            finished.Set();
+                        }
+                    };
+
+                    List<DownloadInfo> downloadable = comLink.EnumerateDownloadableObjects2();
+                    DownloadInfo cpu = Assert.Single(downloadable);
+                    Assert.True(cpu.Address.IsEqual(instrument.mCpu.Address));
+                    Assert.Equal("1.0.0", cpu.Version);
+                    Assert.Equal(TestCpu.BufferSize, cpu.BufferSize);
+                    Assert.False(cpu.InBoot);
+
+                    cpu.FileName = file;
+                    comLink.InitiateDownload(cpu);
+                    Assert.True(finished.WaitOne(30000), "download states: " + string.Join(",", states));
+
+                    Assert.Equal(DownloadState.Completed, states[states.Count - 1]);
+                    Assert.Contains(DownloadState.Clear, states);
+                    Assert.Equal(new[] { 40, 80, 100 }, percentages);
+                    Assert.Equal(image, instrument.mCpu.mImage);
+                    Assert.False(instrument.mCpu.mInBoot);
+                }
+                finally
+                {
+                    comLink.Close();
+                    System.IO.File.Delete(file);
                 }
             }
         }
