@@ -527,5 +527,31 @@ namespace Quasavel.Tests
                 }
             }
         }
+        // Job 6: identify start and stop reach the registration server.
+        [Fact]
+        public void IdentifyStartAndStopReachTheRegistrationServer()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                int started = -1;
+                int stopped = 0;
+                instrument.mController.RegistrationProtocolEvents.StartNodeIdentification += delegate(object sender, Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.RegistrationProtocolEventArgs e)
+                {
+                    started = e.IdentificationTime;
+                    e.IdentificationResult = Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.IdentificationResult.Handled;
+                };
+                instrument.mController.RegistrationProtocolEvents.StopNodeIdentification += delegate(object sender, Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.RegistrationProtocolEventArgs e)
+                {
+                    stopped++;
+                    e.IdentificationResult = Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.IdentificationResult.Handled;
+                };
+                instrument.StartTcp();
+
+                ComLink.IdentifyStart("127.0.0.1", instrument.mPort, 30);
+                Assert.Equal(30, started);
+                ComLink.IdentifyStop("127.0.0.1", instrument.mPort);
+                Assert.Equal(1, stopped);
+            }
+        }
     }
 }
