@@ -4,7 +4,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
 {
 	/// <summary>
 	/// The big-endian (most significant byte first) twin of <see cref="ProtocolBitConverter"/>,
-	/// with the same signatures. The serial wire protocols use it for their headers.
+	/// with the same signatures. The serial protocol files name it in a file-level
+	/// <c>using ProtocolBitConverter = MsbBitConverter;</c>, but inside this namespace the name
+	/// ProtocolBitConverter finds the namespace's own class first, so those files write and read
+	/// little-endian, the same as <see cref="Rs232PppInterface"/>.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public sealed class MsbBitConverter

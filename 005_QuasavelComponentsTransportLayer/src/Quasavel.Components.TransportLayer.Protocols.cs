@@ -883,7 +883,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
                                    /// disconnect/release request again after the releasing node has sent some traffic.
                                    ///    
         Response         = 0x11,   /// response to the tell the client that they are disconnected
-        Error            = 0xa0
+        Error            = 0xa0,
+
+        DATA_RESPONSE    = Response
     }
 
     #endregion

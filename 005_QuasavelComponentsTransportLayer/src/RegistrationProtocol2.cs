@@ -242,7 +242,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             if (response != null)
             {
                 // Make certain the response version is compatible.
-                if (false == HoiDecoder2.IsCompatible(response.Version))
+                if (false == RegistrationDecoder2.IsCompatible(response.Version))
                 {
                     // The sequence number is not released on this path, so the exception leaves it
                     // held.

@@ -327,13 +327,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		{
 			UInt16 crc;
 
-			MsbBitConverter.BytesToUInt16( out crc, header, 10 ); ;
+			ProtocolBitConverter.BytesToUInt16( out crc, header, 10 ); ;
 
-			MsbBitConverter.UInt16ToBytes( header, 10, 0 );
+			ProtocolBitConverter.UInt16ToBytes( header, 10, 0 );
 
 			UInt16 calculatedCrc = Rs232PppPacket.CalculateCrc( header );
 
-			MsbBitConverter.UInt16ToBytes( header, 10, crc );
+			ProtocolBitConverter.UInt16ToBytes( header, 10, crc );
 
 			if( crc != calculatedCrc ) mStats.mRx.mHeaderCrcErrors ++;
 	
@@ -344,7 +344,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		{
 			UInt16 crc;
 
-			MsbBitConverter.BytesToUInt16( out crc, data, 6 );
+			ProtocolBitConverter.BytesToUInt16( out crc, data, 6 );
 
 			UInt16 calculatedCrc = Rs232PppPacket.CalculateCrc( data, offset );
 
@@ -443,7 +443,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		{
 			UInt32 packetSize;
 
-			MsbBitConverter.BytesToUInt32( out packetSize, headerBuffer, 0 );
+			ProtocolBitConverter.BytesToUInt32( out packetSize, headerBuffer, 0 );
 
 			if( packetSize < Rs232PppPacket.HeaderLength || packetSize > (UInt32)Int32.MaxValue )
 			{

@@ -87,6 +87,8 @@ namespace Quasavel.Components.TransportLayer.Canalyzer.Net
                 for (int port = mBusPort; port < mBusPort + BusSlots; port++)
                 {
                     Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                    // Mono allows a second UDP bind to a taken port unless exclusive use is asked for.
+                    socket.ExclusiveAddressUse = true;
                     try
                     {
                         socket.Bind(new IPEndPoint(IPAddress.Loopback, port));
