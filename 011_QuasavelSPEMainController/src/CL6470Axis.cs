@@ -5,7 +5,7 @@ namespace Quasavel.SPEMainController
   using System.Runtime.InteropServices;
   using Quasavel.Components.TransportLayer.Protocols;
   using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-  using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+  using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 
   /// <summary>
@@ -35,7 +35,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// GetTravelLimits operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetTravelLimits( out double minimum, out double maximum )
     {
       // Both outputs are 0 until the reply has been checked and unpacked.
@@ -72,11 +72,11 @@ namespace Quasavel.SPEMainController
       }
 
       // The reply must hold exactly minimum and maximum, in that order. Any other count is
-      // reported as a ComLinkException with Parameter_array_length_invalid rather than as an index
+      // reported as a ComLinkException with ComLinkSizeOfReturnParametersNotValid rather than as an index
       // error.
       if( ReceiveParams.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       // Unboxing with (double) needs the element to be a boxed double. A boxed float or int throws
@@ -89,7 +89,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// GetTravelLimits operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetTravelLimits( out double minimum, out double maximum, TimeSpan timeout )
     {
       minimum = 0;
@@ -121,7 +121,7 @@ namespace Quasavel.SPEMainController
 
       if( ReceiveParams.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       minimum = (double)ReceiveParams[ 0 ];
@@ -133,7 +133,7 @@ namespace Quasavel.SPEMainController
     /// GetTravelLimits operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetTravelLimits( out double minimum, out double maximum, out HoiResult warnings )
     {
       minimum = 0;
@@ -192,7 +192,7 @@ namespace Quasavel.SPEMainController
 
       if( ReceiveParams.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       minimum = (double)ReceiveParams[ 0 ];
@@ -204,7 +204,7 @@ namespace Quasavel.SPEMainController
     /// GetTravelLimits operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetTravelLimits( out double minimum, out double maximum, TimeSpan timeout, out HoiResult warnings )
     {
       minimum = 0;
@@ -252,7 +252,7 @@ namespace Quasavel.SPEMainController
 
       if( ReceiveParams.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       minimum = (double)ReceiveParams[ 0 ];
@@ -263,7 +263,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// Initialize operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Initialize()
     {
 
@@ -296,7 +296,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// Initialize operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Initialize( TimeSpan timeout )
     {
 
@@ -328,7 +328,7 @@ namespace Quasavel.SPEMainController
     /// Initialize operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Initialize( out HoiResult warnings )
     {
       warnings = null;
@@ -378,7 +378,7 @@ namespace Quasavel.SPEMainController
     /// Initialize operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Initialize( TimeSpan timeout, out HoiResult warnings )
     {
       warnings = null;
@@ -427,7 +427,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// MoveAbsolute operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAbsolute( double position )
     {
 
@@ -464,7 +464,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// MoveAbsolute operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAbsolute( double position, TimeSpan timeout )
     {
 
@@ -499,7 +499,7 @@ namespace Quasavel.SPEMainController
     /// MoveAbsolute operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAbsolute( double position, out HoiResult warnings )
     {
       warnings = null;
@@ -552,7 +552,7 @@ namespace Quasavel.SPEMainController
     /// MoveAbsolute operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAbsolute( double position, TimeSpan timeout, out HoiResult warnings )
     {
       warnings = null;
@@ -604,7 +604,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// MoveRelative operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveRelative( double offset )
     {
 
@@ -639,7 +639,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// MoveRelative operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveRelative( double offset, TimeSpan timeout )
     {
 
@@ -674,7 +674,7 @@ namespace Quasavel.SPEMainController
     /// MoveRelative operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveRelative( double offset, out HoiResult warnings )
     {
       warnings = null;
@@ -727,7 +727,7 @@ namespace Quasavel.SPEMainController
     /// MoveRelative operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveRelative( double offset, TimeSpan timeout, out HoiResult warnings )
     {
       warnings = null;
@@ -779,7 +779,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// MoveAtVel operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAtVel( IL6470AxisNamespace.Direction direction, double velocity )
     {
 
@@ -817,7 +817,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// MoveAtVel operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAtVel( IL6470AxisNamespace.Direction direction, double velocity, TimeSpan timeout )
     {
 
@@ -853,7 +853,7 @@ namespace Quasavel.SPEMainController
     /// MoveAtVel operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAtVel( IL6470AxisNamespace.Direction direction, double velocity, out HoiResult warnings )
     {
       warnings = null;
@@ -907,7 +907,7 @@ namespace Quasavel.SPEMainController
     /// MoveAtVel operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void MoveAtVel( IL6470AxisNamespace.Direction direction, double velocity, TimeSpan timeout, out HoiResult warnings )
     {
       warnings = null;
@@ -960,7 +960,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// Stop operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Stop( bool soft, bool bridgesOff )
     {
 
@@ -997,7 +997,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// Stop operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Stop( bool soft, bool bridgesOff, TimeSpan timeout )
     {
 
@@ -1033,7 +1033,7 @@ namespace Quasavel.SPEMainController
     /// Stop operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Stop( bool soft, bool bridgesOff, out HoiResult warnings )
     {
       warnings = null;
@@ -1087,7 +1087,7 @@ namespace Quasavel.SPEMainController
     /// Stop operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Command ) ]
     public void Stop( bool soft, bool bridgesOff, TimeSpan timeout, out HoiResult warnings )
     {
       warnings = null;
@@ -1140,7 +1140,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// GetVelocityAndAccelerationRange operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetVelocityAndAccelerationRange( out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity )
     {
       // All six outputs are 0 until a six-value reply has been checked.
@@ -1176,7 +1176,7 @@ namespace Quasavel.SPEMainController
       // The reply must carry exactly six values, unpacked by position below.
       if( ReceiveParams.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       // Fixed order: acceleration min and max, deceleration min and max, velocity min and max.
@@ -1193,7 +1193,7 @@ namespace Quasavel.SPEMainController
     /// This method calls out to the remote object causing it to run the
     /// GetVelocityAndAccelerationRange operation.
     /// </summary>
-    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetVelocityAndAccelerationRange( out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity, TimeSpan timeout )
     {
       minimumAcceleration = 0;
@@ -1227,7 +1227,7 @@ namespace Quasavel.SPEMainController
 
       if( ReceiveParams.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       minimumAcceleration = (double)ReceiveParams[ 0 ];
@@ -1243,7 +1243,7 @@ namespace Quasavel.SPEMainController
     /// GetVelocityAndAccelerationRange operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetVelocityAndAccelerationRange( out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity, out HoiResult warnings )
     {
       minimumAcceleration = 0;
@@ -1297,7 +1297,7 @@ namespace Quasavel.SPEMainController
 
       if( ReceiveParams.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       minimumAcceleration = (double)ReceiveParams[ 0 ];
@@ -1313,7 +1313,7 @@ namespace Quasavel.SPEMainController
     /// GetVelocityAndAccelerationRange operation. If the operation generates warnings they
     /// will be returned by the warnings parameter.
     /// </summary>
-    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)18, HoiTypeAttribute.HoiMethodType.Status ) ]
     public void GetVelocityAndAccelerationRange( out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity, TimeSpan timeout, out HoiResult warnings )
     {
       minimumAcceleration = 0;
@@ -1365,7 +1365,7 @@ namespace Quasavel.SPEMainController
 
       if( ReceiveParams.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+        throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
       }
 
       minimumAcceleration = (double)ReceiveParams[ 0 ];
@@ -1381,7 +1381,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Implements the IsInitialized property of the L6470Axis Interface
     /// </summary>
-    [HoiType( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
     public bool IsInitialized
     {
@@ -1418,7 +1418,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 
@@ -1433,7 +1433,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Implements the FlagInSensor property of the L6470Axis Interface
     /// </summary>
-    [HoiType( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
     public bool FlagInSensor
     {
@@ -1470,7 +1470,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 
@@ -1484,9 +1484,9 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Implements the TravelLimitsEnabled property of the L6470Axis Interface
     /// </summary>
-    [HoiType( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
-    [HoiType( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Command ) ]
     public bool TravelLimitsEnabled
     {
       set
@@ -1556,7 +1556,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 
@@ -1570,8 +1570,8 @@ namespace Quasavel.SPEMainController
     /// Implements the Position property of the L6470Axis Interface
     /// </summary>
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
-    [HoiType( (byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
-    [HoiType( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Status ) ]
+    [HoiType( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Command ) ]
     public double Position
     {
       set
@@ -1639,7 +1639,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 
@@ -1652,7 +1652,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Implements the StepperPosition property of the L6470Axis Interface
     /// </summary>
-    [HoiType( (byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
     public double StepperPosition
     {
@@ -1689,7 +1689,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 
@@ -1702,9 +1702,9 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Implements the Acceleration property of the L6470Axis Interface
     /// </summary>
-    [HoiType( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
-    [HoiType( (byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Command ) ]
     public double Acceleration
     {
       set
@@ -1771,7 +1771,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 
@@ -1785,9 +1785,9 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Implements the Velocity property of the L6470Axis Interface
     /// </summary>
-    [HoiType( (byte)1, (ushort)17, HoiTypeAttribute.HoiMethodType.HoiGetParameter ) ]
+    [HoiType( (byte)1, (ushort)17, HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsable( DebuggerBrowsableState.Never )]
-    [HoiType( (byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.HoiSetParameter ) ]
+    [HoiType( (byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Command ) ]
     public double Velocity
     {
       set
@@ -1854,7 +1854,7 @@ namespace Quasavel.SPEMainController
         // Check if number of parameters returned equals 1
         if ( ReceiveParams.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.Parameter_array_length_invalid ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
 

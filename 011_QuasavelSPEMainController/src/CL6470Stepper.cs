@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEMainController.IL6470StepperNamespace;
 
@@ -35,7 +35,7 @@ namespace Quasavel.SPEMainController
         /// SendAndReceive below. All four GetTravelLimits overloads share that pair and differ only
         /// in timeout source and warning handling.
         /// </summary>
-        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTravelLimits(out double minimum, out double maximum)
         {
             // The out values are set to zero first because C# requires every out parameter to be
@@ -55,7 +55,7 @@ namespace Quasavel.SPEMainController
             object[] receiveParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 3, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 3, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -69,7 +69,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -82,7 +82,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTravelLimits(out double minimum, out double maximum, TimeSpan timeout)
         {
             minimum = (double) 0.0;
@@ -102,7 +102,7 @@ namespace Quasavel.SPEMainController
                 // The timeout is truncated to whole milliseconds and cast to int. For example,
                 // TimeSpan.FromSeconds(2.5) gives 2500, and a span under one millisecond gives 0.
                 // Spans beyond int range do not fit the cast.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 3, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 3, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -112,7 +112,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -122,7 +122,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTravelLimits(out double minimum, out double maximum, out HoiResult warnings)
         {
             minimum = (double) 0.0;
@@ -140,7 +140,7 @@ namespace Quasavel.SPEMainController
             object[] receiveParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 3, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 3, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // A non-null result with a count of zero is treated the same as no warnings, so
                 // nothing is resolved or logged and the caller receives that empty result
                 // unchanged.
@@ -171,7 +171,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -181,7 +181,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTravelLimits(out double minimum, out double maximum, TimeSpan timeout, out HoiResult warnings)
         {
             minimum = (double) 0.0;
@@ -199,7 +199,7 @@ namespace Quasavel.SPEMainController
             object[] receiveParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 3, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 3, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -219,7 +219,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -234,7 +234,7 @@ namespace Quasavel.SPEMainController
         /// Whatever the board sends back, including an empty reply, is ignored, and only
         /// ComLinkException reports failure.
         /// </summary>
-        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveAbsolute(int step, double stepRate)
         {
             if (mComLink == null)
@@ -256,7 +256,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 7, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 7, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -264,7 +264,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveAbsolute(int step, double stepRate, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -281,7 +281,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 7, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 7, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -289,7 +289,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveAbsolute(int step, double stepRate, out HoiResult warnings)
         {
             warnings = null;
@@ -307,7 +307,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 7, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 7, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -325,7 +325,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveAbsolute(int step, double stepRate, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -343,7 +343,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 7, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 7, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -365,7 +365,7 @@ namespace Quasavel.SPEMainController
         /// Command 8 shares its shape with command 7, but the first value is an offset from the
         /// current position instead of an absolute step.
         /// </summary>
-        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveRelative(int offset, double stepRate)
         {
             if (mComLink == null)
@@ -382,7 +382,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 8, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 8, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -390,7 +390,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveRelative(int offset, double stepRate, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -407,7 +407,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 8, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 8, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -415,7 +415,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveRelative(int offset, double stepRate, out HoiResult warnings)
         {
             warnings = null;
@@ -433,7 +433,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 8, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 8, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -451,7 +451,7 @@ namespace Quasavel.SPEMainController
             }
         }
 
-        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveRelative(int offset, double stepRate, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -469,7 +469,7 @@ namespace Quasavel.SPEMainController
             sendParameters[1] = stepRate;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 8, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 8, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -492,7 +492,7 @@ namespace Quasavel.SPEMainController
         /// travel-limit flag, the converted sensor transition and a float speed. Its reply must
         /// hold exactly one int.
         /// </summary>
-        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed)
         {
             // This zero is returned only if code reaches the return without the reply branch,
@@ -519,7 +519,7 @@ namespace Quasavel.SPEMainController
             {
                 // Homing uses the system-wide timeout. A long search against maximumOffset may
                 // need the overloads that take an explicit TimeSpan.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 9, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 9, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -529,7 +529,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -540,7 +540,7 @@ namespace Quasavel.SPEMainController
             return returnValue;
         }
 
-        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, TimeSpan timeout)
         {
             int returnValue = (int) 0;
@@ -560,7 +560,7 @@ namespace Quasavel.SPEMainController
             sendParameters[3] = speed;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 9, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 9, ref sendParameters, out receiveParameters, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -570,7 +570,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -579,7 +579,7 @@ namespace Quasavel.SPEMainController
             return returnValue;
         }
 
-        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, out HoiResult warnings)
         {
             int returnValue = (int) 0;
@@ -600,7 +600,7 @@ namespace Quasavel.SPEMainController
             sendParameters[3] = speed;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 9, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 9, ref sendParameters, out receiveParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -620,7 +620,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -629,7 +629,7 @@ namespace Quasavel.SPEMainController
             return returnValue;
         }
 
-        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, TimeSpan timeout, out HoiResult warnings)
         {
             int returnValue = (int) 0;
@@ -650,7 +650,7 @@ namespace Quasavel.SPEMainController
             sendParameters[3] = speed;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 9, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 9, ref sendParameters, out receiveParameters, out warnings, (int) timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -670,7 +670,7 @@ namespace Quasavel.SPEMainController
             // Confirm that the receiveParameters array was setup correctly
             if (receiveParameters.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             else
             {
@@ -685,8 +685,8 @@ namespace Quasavel.SPEMainController
         /// This property maps to two commands. Reading issues Get 2 and writing issues Action 1, so
         /// reading back after a write queries the board state and not a cached value.
         /// </summary>
-        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Get)]
-        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool Reset
         {
@@ -705,7 +705,7 @@ namespace Quasavel.SPEMainController
                 object[] receiveParameters = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 2, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 2, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -715,7 +715,7 @@ namespace Quasavel.SPEMainController
                 // Confirm that the receiveParameters array was setup correctly
                 if (receiveParameters.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 else
                 {
@@ -745,7 +745,7 @@ namespace Quasavel.SPEMainController
                 sendParameters[0] = value;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 1, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 1, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -757,8 +757,8 @@ namespace Quasavel.SPEMainController
         /// The travel-limit flag is read with Get 5 and written with Action 4. SeekHome also sends
         /// its own travel-limit flag, so the two can differ depending on call order.
         /// </summary>
-        [HoiType((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Get)]
-        [HoiType((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool TravelLimitsEnabled
         {
@@ -777,7 +777,7 @@ namespace Quasavel.SPEMainController
                 object[] receiveParameters = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 5, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 5, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -787,7 +787,7 @@ namespace Quasavel.SPEMainController
                 // Confirm that the receiveParameters array was setup correctly
                 if (receiveParameters.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 else
                 {
@@ -810,7 +810,7 @@ namespace Quasavel.SPEMainController
                 sendParameters[0] = value;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Action, (ushort) 4, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Command, (ushort) 4, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -822,7 +822,7 @@ namespace Quasavel.SPEMainController
         /// This property is read-only because only a Get command (6) is defined for it. Each read
         /// queries the sensor again, and nothing is cached between reads.
         /// </summary>
-        [HoiType((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool FlagInSensor
         {
@@ -843,7 +843,7 @@ namespace Quasavel.SPEMainController
                 {
                     // Property reads always use the system timeout, because properties offer no
                     // overload taking a TimeSpan.
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Get, (ushort) 6, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte) 1, (HoiPacket2Constants.Hoi2Action) HoiTypeAttribute.HoiMethodType.Status, (ushort) 6, ref sendParameters, out receiveParameters, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -853,7 +853,7 @@ namespace Quasavel.SPEMainController
                 // Confirm that the receiveParameters array was setup correctly
                 if (receiveParameters.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.SourceParameterSizeMismatch));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 else
                 {

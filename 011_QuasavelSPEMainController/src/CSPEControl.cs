@@ -4,10 +4,10 @@ namespace Quasavel.SPEMainController {
     using System;
     using System.Runtime.InteropServices;
     using Quasavel.SPEMainController.ISPEControlNamespace;
-    using Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
+    using static Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
     using Quasavel.Components.TransportLayer.Protocols;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using System.Diagnostics.CodeAnalysis;
     using HoiResult = Quasavel.Components.TransportLayer.Protocols.HoiResult;
     /// <summary>
@@ -54,7 +54,7 @@ namespace Quasavel.SPEMainController {
 		/// object.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 1, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.ISPEControlNamespace.SPEControlStatesId ControlState {
             get {
                 // Placeholder default so the local is assigned. The returned value always comes
@@ -77,7 +77,7 @@ namespace Quasavel.SPEMainController {
                     // The arguments are: source is the system's address, destination is this
                     // object's address, interface 1, Get action, member 1. The timeout is the
                     // system-wide SystemTimeout.
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     // Only ComLinkException is handed to the system resolver. Any other exception
@@ -85,9 +85,9 @@ namespace Quasavel.SPEMainController {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
                 // The state reply must carry exactly one value. A reply of zero or two values is
-                // turned into a ComLinkException with FailureStatus instead of being read.
+                // turned into a ComLinkException with ComLinkSizeOfReturnParametersNotValid instead of being read.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // The raw protocol value is mapped to the SPEControlStatesId enum by Utils instead
                 // of being cast directly.
@@ -101,7 +101,7 @@ namespace Quasavel.SPEMainController {
 		/// GlobalObjects.Utils.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 2, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 2, HoiTypeAttribute.HoiMethodType.Status)]
         public GlobalObjects.SLabwareParameters LabwareParameters {
             get {
                 GlobalObjects.SLabwareParameters retVal = new GlobalObjects.SLabwareParameters();
@@ -115,15 +115,15 @@ namespace Quasavel.SPEMainController {
                 object[] results = null;
 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 2, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
                 // Exactly one value is required, the wrapped structure. Any other count becomes a
-                // FailureStatus ComLinkException.
+                // ComLinkSizeOfReturnParametersNotValid ComLinkException.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // results[0] must be a StructureWrapper. Any other payload type throws
                 // InvalidCastException here, before conversion.
@@ -136,7 +136,7 @@ namespace Quasavel.SPEMainController {
 		/// Reads member 3, the maximum combined height, as a single float.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 3, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 3, HoiTypeAttribute.HoiMethodType.Status)]
         public float MaximumCombinedHeight {
             get {
                 float retVal = 0;
@@ -150,15 +150,15 @@ namespace Quasavel.SPEMainController {
                 object[] results = null;
 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 3, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
                 // One value expected. A different count raises ComLinkException with
-                // FailureStatus.
+                // ComLinkSizeOfReturnParametersNotValid.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // This is an unboxing cast, so the reply must hold a boxed float. A boxed double
                 // or int throws InvalidCastException instead of converting.
@@ -171,7 +171,7 @@ namespace Quasavel.SPEMainController {
 		/// Reads member 4 and converts the wrapped structure into SPEControlPointRanges.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 4, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 4, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.ISPEControlNamespace.SPEControlPointRanges SPEControlPointRange {
             get {
                 Quasavel.SPEMainController.ISPEControlNamespace.SPEControlPointRanges retVal = new SPEControlPointRanges();
@@ -185,14 +185,14 @@ namespace Quasavel.SPEMainController {
                 object[] results = null;
 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 4, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
-                // One wrapped structure is expected. Any other count fails with FailureStatus.
+                // One wrapped structure is expected. Any other count fails with ComLinkSizeOfReturnParametersNotValid.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // results[0] must be a StructureWrapper for the cast to succeed.
                 retVal = Utils.ConvertProtocolStructToSPEControlPointRangesStruct((Quasavel.Components.TransportLayer.Protocols.StructureWrapper) results[0]);
@@ -204,7 +204,7 @@ namespace Quasavel.SPEMainController {
 		/// Reads member 5, the manifold data, as a ManifoldInfo struct.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 5, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 5, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.ISPEControlNamespace.ManifoldInfo ManifoldInformation {
             get {
                 Quasavel.SPEMainController.ISPEControlNamespace.ManifoldInfo retVal = new ManifoldInfo();
@@ -218,14 +218,14 @@ namespace Quasavel.SPEMainController {
                 object[] results = null;
 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 5, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
-                // One wrapped structure is expected. Any other count fails with FailureStatus.
+                // One wrapped structure is expected. Any other count fails with ComLinkSizeOfReturnParametersNotValid.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // The same StructureWrapper cast rule applies as for the other structure getters.
                 retVal = Utils.ConvertProtocolStructToManifoldInfoStruct((Quasavel.Components.TransportLayer.Protocols.StructureWrapper) results[0]);
@@ -238,7 +238,7 @@ namespace Quasavel.SPEMainController {
 		/// members.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 17, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 17, HoiTypeAttribute.HoiMethodType.Status)]
         public System.Boolean IsInitialized {
             get {
                 System.Boolean retVal = false;
@@ -252,14 +252,14 @@ namespace Quasavel.SPEMainController {
                 object[] results = null;
 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 17, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 17, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
                 // Exactly one value must come back.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // Unboxing cast: the reply must be a boxed Boolean. A numeric flag such as 0 or 1
                 // would throw InvalidCastException.
@@ -272,7 +272,7 @@ namespace Quasavel.SPEMainController {
 		/// Reads member 19 as a Boolean.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte) 1, (ushort) 19, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 19, HoiTypeAttribute.HoiMethodType.Status)]
         public System.Boolean CompletionStatus {
             get {
                 System.Boolean retVal = false;
@@ -286,14 +286,14 @@ namespace Quasavel.SPEMainController {
                 object[] results = null;
 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 19, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 19, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(ComLinkException cX) {
                     mSPEMainControllerSystem.ResolveException(cX);
                 }
                 // Exactly one value must come back.
                 if(results.Length != 1)
-                    throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // The reply must be a boxed Boolean, the same rule as IsInitialized.
                 retVal = (System.Boolean) results[0];
@@ -306,7 +306,7 @@ namespace Quasavel.SPEMainController {
 		/// callers get a compiler warning, not an error. Members 18, 21 and 22 are the other
 		/// Initialize forms on the instrument.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
         public void Initialize() {
             // The same setup checks as the getters. Nothing is sent if either reference is
@@ -324,7 +324,7 @@ namespace Quasavel.SPEMainController {
             try {
                 // Call action, member 6. Call overloads do not check the reply length, because
                 // nothing is read back.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 6, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -335,7 +335,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 6 with a caller-supplied timeout instead of SystemTimeout.
 		/// </summary>
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
-		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -350,7 +350,7 @@ namespace Quasavel.SPEMainController {
                 // The TimeSpan is passed as whole milliseconds. The cast truncates, so 2.5 s
                 // becomes 2500 and 1500.9 ms becomes 1500. Spans beyond the Int32 range of about
                 // 24.8 days do not convert to a meaningful value.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 6, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -360,7 +360,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 6 with SystemTimeout, returning instrument warnings through the out parameter.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
         public void Initialize(out HoiResult warnings) {
             // Cleared first so the out value is null whenever the instrument returns no warnings.
@@ -376,7 +376,7 @@ namespace Quasavel.SPEMainController {
 
             try {
                 // This SendAndReceive overload also fills warnings from the reply.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 6, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Only a non-null, non-empty warning set is resolved and logged. An empty set is
                 // returned as it came.
                 if(warnings != null && warnings.Count > 0) {
@@ -407,7 +407,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 6 with both a caller timeout and the warnings out parameter.
 		/// </summary>
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]		
-		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(TimeSpan timeout, out HoiResult warnings) {
             // Null unless the instrument reports warnings.
             warnings = null;
@@ -422,7 +422,7 @@ namespace Quasavel.SPEMainController {
 
             try {
                 // Timeout in whole milliseconds, truncated, plus the warnings out parameter.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 6, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // Only a non-empty set is resolved and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -444,7 +444,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 7 with SystemTimeout. Sends two floats, the filter plate height and then the
 		/// nozzle height.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -460,7 +460,7 @@ namespace Quasavel.SPEMainController {
             args[0] = filterHeight;
             args[1] = nozzleHeight;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 7, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -470,7 +470,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 7 with a caller timeout. The arguments are the same as in the SystemTimeout form.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -485,7 +485,7 @@ namespace Quasavel.SPEMainController {
             args[1] = nozzleHeight;
             try {
                 // Timeout truncated to whole milliseconds. For example, 10 s becomes 10000.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 7, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -495,7 +495,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 7 with SystemTimeout and the warnings out parameter.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight, out HoiResult warnings) {
             // Null unless warnings come back.
             warnings = null;
@@ -512,7 +512,7 @@ namespace Quasavel.SPEMainController {
             args[0] = filterHeight;
             args[1] = nozzleHeight;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 7, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Warnings are resolved, logged and replaced only when at least one is present.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -531,7 +531,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 7 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -547,7 +547,7 @@ namespace Quasavel.SPEMainController {
             args[0] = filterHeight;
             args[1] = nozzleHeight;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 7, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // Warnings are resolved and logged only when present.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -566,7 +566,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 8, no arguments, SystemTimeout.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved() {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -578,7 +578,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 8, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -588,7 +588,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 8 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved(TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -600,7 +600,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 8, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -610,7 +610,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 8 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved(out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -623,7 +623,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 8, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings are resolved through mErrorLookup, replaced, and logged if
                 // any error or warning remains.
                 if(warnings != null && warnings.Count > 0) {
@@ -643,7 +643,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 8 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved(TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -656,7 +656,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 8, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -675,7 +675,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 9, no arguments, SystemTimeout.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate() {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -687,7 +687,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 9, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -697,7 +697,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 9 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate(TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -709,7 +709,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 9, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -719,7 +719,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 9 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate(out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -732,7 +732,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 9, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -751,7 +751,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 9 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate(TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -764,7 +764,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 9, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -783,7 +783,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 10, no arguments, SystemTimeout.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate() {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -795,7 +795,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 10, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -805,7 +805,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 10 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate(TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -817,7 +817,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 10, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -827,7 +827,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 10 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate(out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -840,7 +840,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 10, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -859,7 +859,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 10 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate(TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -872,7 +872,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 10, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -892,7 +892,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 11 with SystemTimeout. Sends the collection plate height, then the offset from
 		/// the nozzles, both as floats.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController {
             args[0] = collectionPlateHeight;
             args[1] = offsetFromNozzles;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 11, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -918,7 +918,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 11 with a caller timeout. The arguments are the same.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -933,7 +933,7 @@ namespace Quasavel.SPEMainController {
             args[1] = offsetFromNozzles;
             try {
                 // Timeout truncated to whole milliseconds.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 11, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -943,7 +943,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 11 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -959,7 +959,7 @@ namespace Quasavel.SPEMainController {
             args[0] = collectionPlateHeight;
             args[1] = offsetFromNozzles;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 11, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -978,7 +978,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 11 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -994,7 +994,7 @@ namespace Quasavel.SPEMainController {
             args[0] = collectionPlateHeight;
             args[1] = offsetFromNozzles;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 11, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1013,7 +1013,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 12, no arguments, SystemTimeout.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved() {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1025,7 +1025,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 12, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1035,7 +1035,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 12 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved(TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1047,7 +1047,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 12, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1057,7 +1057,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 12 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved(out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -1070,7 +1070,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 12, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1089,7 +1089,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 12 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved(TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -1102,7 +1102,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 12, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1123,7 +1123,7 @@ namespace Quasavel.SPEMainController {
 		/// is marked obsolete with a warning only. The other waste forms are members 20, 23 and 24,
 		/// each with a different argument list.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Methods taking a vacuum timeout have been obsoleted.", false)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer) {
             if(mComLink == null)
@@ -1147,7 +1147,7 @@ namespace Quasavel.SPEMainController {
             // enum.
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 13, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1158,7 +1158,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 13 with a caller timeout in whole milliseconds.
 		/// </summary>
 		[Obsolete("Methods taking a vacuum timeout have been obsoleted.", false)]
-		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1175,7 +1175,7 @@ namespace Quasavel.SPEMainController {
             args[2] = vacuumTimeout;
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 13, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1185,7 +1185,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 13 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Methods taking a vacuum timeout have been obsoleted.", false)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, out HoiResult warnings) {
             warnings = null;
@@ -1204,7 +1204,7 @@ namespace Quasavel.SPEMainController {
             args[2] = vacuumTimeout;
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 13, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1223,7 +1223,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 13 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 13, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Methods taking a vacuum timeout have been obsoleted.", false)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
@@ -1242,7 +1242,7 @@ namespace Quasavel.SPEMainController {
             args[2] = vacuumTimeout;
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 13, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1261,7 +1261,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 14 with SystemTimeout. Sends the converted control points and the return flag.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1277,7 +1277,7 @@ namespace Quasavel.SPEMainController {
             args[0] = Utils.ConvertSPEControlPointStructArrayToProtocolStructArray(controlPoints);
             args[1] = returnFilterPlateToIntegrationArea;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 14, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1287,7 +1287,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 14 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1301,7 +1301,7 @@ namespace Quasavel.SPEMainController {
             args[0] = Utils.ConvertSPEControlPointStructArrayToProtocolStructArray(controlPoints);
             args[1] = returnFilterPlateToIntegrationArea;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 14, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1311,7 +1311,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 14 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -1326,7 +1326,7 @@ namespace Quasavel.SPEMainController {
             args[0] = Utils.ConvertSPEControlPointStructArrayToProtocolStructArray(controlPoints);
             args[1] = returnFilterPlateToIntegrationArea;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 14, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1345,7 +1345,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 14 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -1360,7 +1360,7 @@ namespace Quasavel.SPEMainController {
             args[0] = Utils.ConvertSPEControlPointStructArrayToProtocolStructArray(controlPoints);
             args[1] = returnFilterPlateToIntegrationArea;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 14, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1380,7 +1380,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 15, no arguments. It is sent with SystemTimeout like every other call, so it
 		/// waits the same length of time for a reply.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort() {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1392,7 +1392,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 15, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1402,7 +1402,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 15 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1414,7 +1414,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 15, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1424,7 +1424,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 15 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -1437,7 +1437,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 15, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1456,7 +1456,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 15 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -1469,7 +1469,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 15, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1490,7 +1490,7 @@ namespace Quasavel.SPEMainController {
 		/// reply carries three values: a busy flag, the list of traversed states, and an error
 		/// result.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out System.Boolean commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors) {
             // All outs are preset, so they hold false or null if the setup checks below throw.
             commandBeingProcessed = false;
@@ -1506,15 +1506,15 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 16, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
             }
-            // Exactly three values are required. Any other count is a FailureStatus
+            // Exactly three values are required. Any other count is a ComLinkSizeOfReturnParametersNotValid
             // ComLinkException, raised before any out parameter is filled.
             if(results.Length != 3)
-                throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // results[0] must be a boxed Boolean.
             commandBeingProcessed = (System.Boolean) results[0];
@@ -1536,7 +1536,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 16 with a caller timeout. The timeout comes after the three outs in the parameter
 		/// list.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out System.Boolean commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors, TimeSpan timeout) {
             commandBeingProcessed = false;
             traversedStates = null;
@@ -1551,14 +1551,14 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 16, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
             }
             // The same three-value rule as the SystemTimeout form.
             if(results.Length != 3)
-                throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             commandBeingProcessed = (System.Boolean) results[0];
             traversedStates = Utils.ConvertEnumValueArrayToSPEControlStatesIdArray(results[1]);
@@ -1574,7 +1574,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 16 with SystemTimeout, returning transport warnings separately from the
 		/// instrument's errors in results[2].
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out System.Boolean commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors, out HoiResult warnings) {
             commandBeingProcessed = false;
             traversedStates = null;
@@ -1591,7 +1591,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 16, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // The warnings are resolved and logged before the three-value check runs, so they
                 // are logged even if that check then throws.
                 if(warnings != null && warnings.Count > 0) {
@@ -1608,7 +1608,7 @@ namespace Quasavel.SPEMainController {
             }
             // Three values are required. A mismatch throws after the warnings have been handled.
             if(results.Length != 3)
-                throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             commandBeingProcessed = (System.Boolean) results[0];
             traversedStates = Utils.ConvertEnumValueArrayToSPEControlStatesIdArray(results[1]);
@@ -1624,7 +1624,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 16 with a caller timeout and warnings. The timeout sits between errors and
 		/// warnings in the parameter list.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte) 1, (ushort) 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out System.Boolean commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors, TimeSpan timeout, out HoiResult warnings) {
             commandBeingProcessed = false;
             traversedStates = null;
@@ -1640,7 +1640,7 @@ namespace Quasavel.SPEMainController {
             object[] results = null;
 
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 16, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // Warnings are handled before the reply length is checked.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1656,7 +1656,7 @@ namespace Quasavel.SPEMainController {
             }
             // Three values are required.
             if(results.Length != 3)
-                throw new ComLinkException(new HoiResult(HcResult.FailureStatus));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             commandBeingProcessed = (System.Boolean) results[0];
             traversedStates = Utils.ConvertEnumValueArrayToSPEControlStatesIdArray(results[1]);
@@ -1672,7 +1672,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 18: Initialize with a single Boolean. It is a different instrument member from
 		/// parameterless member 6, even though the .NET name is the same.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
         public void Initialize(System.Boolean smart) {
             if(mComLink == null)
@@ -1687,7 +1687,7 @@ namespace Quasavel.SPEMainController {
             // The only argument, at index 0.
             args[0] = smart;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 18, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1698,7 +1698,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 18 with a caller timeout in whole milliseconds.
 		/// </summary>
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
-		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(System.Boolean smart, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1711,7 +1711,7 @@ namespace Quasavel.SPEMainController {
 
             args[0] = smart;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 18, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1721,7 +1721,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 18 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
         public void Initialize(System.Boolean smart, out HoiResult warnings) {
             warnings = null;
@@ -1736,7 +1736,7 @@ namespace Quasavel.SPEMainController {
 
             args[0] = smart;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 18, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1755,7 +1755,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 18 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 18, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization that does not specify waste parameters has been obsoleted.", false)]
         public void Initialize(System.Boolean smart, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
@@ -1770,7 +1770,7 @@ namespace Quasavel.SPEMainController {
 
             args[0] = smart;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 18, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1790,7 +1790,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 20: waste processing as in member 13, plus disableUpperLimitCheck at index 4.
 		/// This is still the obsolete vacuum-timeout form.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Methods taking a vacuum timeout has been obsoleted.", false)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck) {
             if(mComLink == null)
@@ -1810,7 +1810,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 20, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1821,7 +1821,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 20 with a caller timeout in whole milliseconds.
 		/// </summary>
 		[Obsolete("Methods taking a vacuum timeout has been obsoleted.", false)]
-		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1839,7 +1839,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 20, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1849,7 +1849,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 20 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Methods taking a vacuum timeout has been obsoleted.", false)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, out HoiResult warnings) {
             warnings = null;
@@ -1869,7 +1869,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 20, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1888,7 +1888,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 20 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 20, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Methods taking a vacuum timeout has been obsoleted.", false)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, System.UInt32 vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
@@ -1908,7 +1908,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 20, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -1928,7 +1928,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 21: Initialize with waste settings and a vacuum timeout. It is marked obsolete
 		/// with a warning only. Member 22 is the same set of arguments without the vacuum timeout.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization taking a vacuum timeout has been obsoleted.", false)]
 		public void Initialize(System.Boolean smart, System.UInt32 vacuumTimeout, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck) {
             if(mComLink == null)
@@ -1948,7 +1948,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 21, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1958,7 +1958,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 21 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization taking a vacuum timeout has been obsoleted.", false)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumTimeout, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout) {
             if(mComLink == null)
@@ -1977,7 +1977,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 21, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -1987,7 +1987,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 21 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization taking a vacuum timeout has been obsoleted.", false)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumTimeout, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, out HoiResult warnings) {
             warnings = null;
@@ -2007,7 +2007,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 21, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2026,7 +2026,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 21 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 21, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Initialization taking a vacuum timeout has been obsoleted.", false)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumTimeout, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
@@ -2046,7 +2046,7 @@ namespace Quasavel.SPEMainController {
             args[3] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[4] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 21, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2066,7 +2066,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 22: the only Initialize form here that carries no Obsolete attribute. It takes
 		/// the flag, vacuum run time, waste container and upper-limit flag.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2084,7 +2084,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 22, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 22, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -2094,7 +2094,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 22 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2111,7 +2111,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 22, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 22, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -2121,7 +2121,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 22 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -2139,7 +2139,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 22, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 22, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2158,7 +2158,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 22 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(System.Boolean smart, System.UInt32 vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -2176,7 +2176,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 22, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 22, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2196,7 +2196,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 23: waste processing without a vacuum timeout and without the Obsolete attribute.
 		/// It takes control points, return flag, waste container and upper-limit flag.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2214,7 +2214,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 23, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -2224,7 +2224,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 23 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout) {
             if(mComLink == null)
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2241,7 +2241,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 23, ref args, out results, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref args, out results, (int) timeout.TotalMilliseconds);
             }
             catch(ComLinkException cX) {
                 mSPEMainControllerSystem.ResolveException(cX);
@@ -2251,7 +2251,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 23 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -2269,7 +2269,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 23, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Non-empty warnings only: they are resolved, replaced and logged.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2288,7 +2288,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 23 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if(mComLink == null)
@@ -2306,7 +2306,7 @@ namespace Quasavel.SPEMainController {
             args[2] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(wasteContainer);
             args[3] = disableUpperLimitCheck;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 23, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
                 // The same warning handling as the other warnings overloads.
                 if(warnings != null && warnings.Count > 0) {
                     ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2326,7 +2326,7 @@ namespace Quasavel.SPEMainController {
 		/// Member 24: the member 23 arguments plus a vacuum run time and a leave-running flag,
 		/// added at the end.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, System.UInt32 vacuumRunTime, System.Boolean leaveVacuumRunning) {
 			if(mComLink == null)
 				throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2347,7 +2347,7 @@ namespace Quasavel.SPEMainController {
 			args[4] = vacuumRunTime;
 			args[5] = leaveVacuumRunning;
 			try {
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 24, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref args, out results, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException cX) {
 				mSPEMainControllerSystem.ResolveException(cX);
@@ -2357,7 +2357,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 24 with a caller timeout in whole milliseconds.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, System.UInt32 vacuumRunTime, System.Boolean leaveVacuumRunning, TimeSpan timeout) {
 			if(mComLink == null)
 				throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2376,7 +2376,7 @@ namespace Quasavel.SPEMainController {
 			args[4] = vacuumRunTime;
 			args[5] = leaveVacuumRunning;
 			try {
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 24, ref args, out results, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref args, out results, (int) timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException cX) {
 				mSPEMainControllerSystem.ResolveException(cX);
@@ -2386,7 +2386,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 24 with SystemTimeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, System.UInt32 vacuumRunTime, System.Boolean leaveVacuumRunning, out HoiResult warnings) {
 			warnings = null;
 			if(mComLink == null)
@@ -2406,7 +2406,7 @@ namespace Quasavel.SPEMainController {
 			args[4] = vacuumRunTime;
 			args[5] = leaveVacuumRunning;
 			try {
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 24, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref args, out results, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// Non-empty warnings only: they are resolved, replaced and logged.
 				if(warnings != null && warnings.Count > 0) {
 					ComLinkException warningsEx = new ComLinkException(warnings);
@@ -2425,7 +2425,7 @@ namespace Quasavel.SPEMainController {
 		/// <summary>
 		/// Member 24 with a caller timeout and warnings.
 		/// </summary>
-		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Call)]
+		[HoiTypeAttribute((byte) 1, (ushort) 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, System.Boolean returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, System.Boolean disableUpperLimitCheck, System.UInt32 vacuumRunTime, System.Boolean leaveVacuumRunning, TimeSpan timeout, out HoiResult warnings) {
 			warnings = null;
 			if(mComLink == null)
@@ -2445,7 +2445,7 @@ namespace Quasavel.SPEMainController {
 			args[4] = vacuumRunTime;
 			args[5] = leaveVacuumRunning;
 			try {
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Call, 24, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref args, out results, out warnings, (int) timeout.TotalMilliseconds);
 				// The same warning handling as the other warnings overloads.
 				if(warnings != null && warnings.Count > 0) {
 					ComLinkException warningsEx = new ComLinkException(warnings);

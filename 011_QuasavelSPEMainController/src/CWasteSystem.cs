@@ -7,7 +7,7 @@ namespace Quasavel.SPEMainController
    using System.Runtime.InteropServices;
    using Quasavel.Components.TransportLayer.Protocols;
    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-   using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+   using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
    using Quasavel.SPEMainController.IWasteSystemNamespace;
 
    
@@ -71,7 +71,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                1,
                ref parameters,
                out response,
@@ -107,7 +107,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                1,
                ref parameters,
                out response,
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                1,
                ref parameters,
                out response,
@@ -196,7 +196,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                1,
                ref parameters,
                out response,
@@ -245,7 +245,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                2,
                ref parameters,
                out response,
@@ -278,7 +278,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                2,
                ref parameters,
                out response,
@@ -310,7 +310,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                2,
                ref parameters,
                out response,
@@ -359,7 +359,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                2,
                ref parameters,
                out response,
@@ -413,7 +413,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                11,
                ref parameters,
                out response,
@@ -449,7 +449,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                11,
                ref parameters,
                out response,
@@ -484,7 +484,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                11,
                ref parameters,
                out response,
@@ -536,7 +536,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                11,
                ref parameters,
                out response,
@@ -587,7 +587,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                12,
                ref parameters,
                out response,
@@ -621,7 +621,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                12,
                ref parameters,
                out response,
@@ -654,7 +654,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                12,
                ref parameters,
                out response,
@@ -704,7 +704,7 @@ namespace Quasavel.SPEMainController
                this.mSPEMainControllerSystem.Address,
                this.mDstAddress,
                (byte)1,
-               HoiPacket2Constants.Hoi2Action.Command,
+               HoiPacket2Constants.Hoi2Action.CommandRequest,
                12,
                ref parameters,
                out response,
@@ -866,7 +866,7 @@ namespace Quasavel.SPEMainController
                   this.mSPEMainControllerSystem.Address,
                   this.mDstAddress,
                   (byte)1,
-                  HoiPacket2Constants.Hoi2Action.GetProperty,
+                  HoiPacket2Constants.Hoi2Action.StatusRequest,
                   4,
                   ref parameters,
                   out response,
@@ -880,7 +880,7 @@ namespace Quasavel.SPEMainController
             // response from the instrument.
             if (response.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.HOI_ST_INVALID_RESPONSE_FROM_INSTRUMENT));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The raw reply value is mapped to the enum here. The WasteContainer1 initial value is
             // always overwritten on success.
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController
                   this.mSPEMainControllerSystem.Address,
                   this.mDstAddress,
                   (byte)1,
-                  HoiPacket2Constants.Hoi2Action.Command,
+                  HoiPacket2Constants.Hoi2Action.CommandRequest,
                   3,
                   ref parameters,
                   out response,
@@ -944,7 +944,7 @@ namespace Quasavel.SPEMainController
                   this.mSPEMainControllerSystem.Address,
                   this.mDstAddress,
                   (byte)1,
-                  HoiPacket2Constants.Hoi2Action.GetProperty,
+                  HoiPacket2Constants.Hoi2Action.StatusRequest,
                   5,
                   ref parameters,
                   out response,
@@ -958,7 +958,7 @@ namespace Quasavel.SPEMainController
             // boolean.
             if (response.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.HOI_ST_INVALID_RESPONSE_FROM_INSTRUMENT));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (bool)response[0];
             return returnValue;
@@ -991,7 +991,7 @@ namespace Quasavel.SPEMainController
                   this.mSPEMainControllerSystem.Address,
                   this.mDstAddress,
                   (byte)1,
-                  HoiPacket2Constants.Hoi2Action.GetProperty,
+                  HoiPacket2Constants.Hoi2Action.StatusRequest,
                   8,
                   ref parameters,
                   out response,
@@ -1005,7 +1005,7 @@ namespace Quasavel.SPEMainController
             // below.
             if (response.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.HOI_ST_INVALID_RESPONSE_FROM_INSTRUMENT));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = IWasteSystemNamespace.Utils.ConvertProtocolStructToWasteStatusStruct((StructureWrapper)response[0]);
             return returnValue;
@@ -1035,7 +1035,7 @@ namespace Quasavel.SPEMainController
                   this.mSPEMainControllerSystem.Address,
                   this.mDstAddress,
                   (byte)1,
-                  HoiPacket2Constants.Hoi2Action.GetProperty,
+                  HoiPacket2Constants.Hoi2Action.StatusRequest,
                   9,
                   ref parameters,
                   out response,
@@ -1049,7 +1049,7 @@ namespace Quasavel.SPEMainController
             // below.
             if (response.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.HOI_ST_INVALID_RESPONSE_FROM_INSTRUMENT));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = IWasteSystemNamespace.Utils.ConvertProtocolStructToWasteStatusStruct((StructureWrapper)response[0]);
             return returnValue;
@@ -1079,7 +1079,7 @@ namespace Quasavel.SPEMainController
                   this.mSPEMainControllerSystem.Address,
                   this.mDstAddress,
                   (byte)1,
-                  HoiPacket2Constants.Hoi2Action.GetProperty,
+                  HoiPacket2Constants.Hoi2Action.StatusRequest,
                   10,
                   ref parameters,
                   out response,
@@ -1092,7 +1092,7 @@ namespace Quasavel.SPEMainController
             // Exactly one value is expected, and the cast requires a boolean.
             if (response.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.HOI_ST_INVALID_RESPONSE_FROM_INSTRUMENT));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (bool)response[0];
             return returnValue;

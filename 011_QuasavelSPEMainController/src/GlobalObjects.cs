@@ -354,7 +354,7 @@ namespace Quasavel.SPEMainController
         object[] protocolStructParams = structure.GetMembers();
         if (protocolStructParams.Length != 5)
         {
-          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.COM_LINK_ERROR_CONVERTER_NUMBER_OF_MEMBER_NOT_MATCHING)));
+          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer)));
         }
         try
         {
@@ -366,7 +366,7 @@ namespace Quasavel.SPEMainController
         }
         catch (System.InvalidCastException)
         {
-          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.COM_LINK_ERROR_CONVERTER_MEMBER_TYPE_CONVERSION_FAILED)));
+          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer)));
         }
         return structInstance;
       }
@@ -428,7 +428,7 @@ namespace Quasavel.SPEMainController
         object[] protocolStructParams = structure.GetMembers();
         if (protocolStructParams.Length != 7)
         {
-          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.COM_LINK_ERROR_CONVERTER_NUMBER_OF_MEMBER_NOT_MATCHING)));
+          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer)));
         }
         try
         {
@@ -442,7 +442,7 @@ namespace Quasavel.SPEMainController
         }
         catch (System.InvalidCastException)
         {
-          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.COM_LINK_ERROR_CONVERTER_MEMBER_TYPE_CONVERSION_FAILED)));
+          throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(((Quasavel.Components.TransportLayer.Protocols.HoiResult)(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer)));
         }
         return structInstance;
       }

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEMainController.IHOILiteCpuNamespace;
 using Quasavel.SPEMainController.IHOILiteCpu2Namespace;
@@ -38,7 +38,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="bufferSize">receives the device's buffer size</param>
         /// <param name="fileNameTemplate">receives the file name template for the download file</param>
-        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(out int bufferSize, out string fileNameTemplate)
         {
             // Set default values
@@ -75,7 +75,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 1, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 2)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -105,7 +105,7 @@ namespace Quasavel.SPEMainController
         /// <param name="bufferSize">receives the device's buffer size</param>
         /// <param name="fileNameTemplate">receives the file name template for the download file</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(out int bufferSize, out string fileNameTemplate, TimeSpan timeout)
         {
             // Set default values
@@ -136,7 +136,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 1, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -148,13 +148,13 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 2)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
             bufferSize = (int)dataReceived[0];
             // Same answer rule as the default-timeout overload: exactly two elements, an int then
-            // a string. Any other count raises InvalidAnswerLength before either output is
+            // a string. Any other count raises ComLinkSizeOfReturnParametersNotValid before either output is
             // touched.
             fileNameTemplate = (string)dataReceived[1];
         }
@@ -165,7 +165,7 @@ namespace Quasavel.SPEMainController
         /// <param name="bufferSize">receives the device's buffer size</param>
         /// <param name="fileNameTemplate">receives the file name template for the download file</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(out int bufferSize, out string fileNameTemplate, out HoiResult warnings)
         {
             // Set default values
@@ -200,7 +200,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 1, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -232,14 +232,14 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 2)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
             bufferSize = (int)dataReceived[0];
             // The warning list is resolved and logged before the answer length is checked. A
             // malformed answer therefore still leaves the resolved warnings in the caller's
-            // variable when InvalidAnswerLength is thrown.
+            // variable when ComLinkSizeOfReturnParametersNotValid is thrown.
             fileNameTemplate = (string)dataReceived[1];
         }
 
@@ -250,7 +250,7 @@ namespace Quasavel.SPEMainController
         /// <param name="fileNameTemplate">receives the file name template for the download file</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(out int bufferSize, out string fileNameTemplate, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -285,7 +285,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 1, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -317,7 +317,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 2)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -330,7 +330,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// Initiate a new data download.
         /// </summary>
-        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate()
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -356,7 +356,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 2, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -369,7 +369,7 @@ namespace Quasavel.SPEMainController
         /// Initiate a new data download.
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -394,7 +394,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 2, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -407,7 +407,7 @@ namespace Quasavel.SPEMainController
         /// Initiate a new data download.
         /// </summary>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(out HoiResult warnings)
         {
             // Set default values
@@ -436,7 +436,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 2, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -470,7 +470,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -499,7 +499,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 2, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -532,7 +532,7 @@ namespace Quasavel.SPEMainController
         /// Download data in packets. Last packet should null terminate the string.
         /// </summary>
         /// <param name="downloadData">blob data which is saved to file</param>
-        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(byte[] downloadData)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -558,7 +558,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 3, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -572,7 +572,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="downloadData">blob data which is saved to file</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(byte[] downloadData, TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -596,7 +596,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 3, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -610,7 +610,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="downloadData">blob data which is saved to file</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(byte[] downloadData, out HoiResult warnings)
         {
             // Set default values
@@ -638,7 +638,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 3, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -673,7 +673,7 @@ namespace Quasavel.SPEMainController
         /// <param name="downloadData">blob data which is saved to file</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(byte[] downloadData, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -700,7 +700,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 3, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -733,7 +733,7 @@ namespace Quasavel.SPEMainController
         /// Call to complete download by closing file. Server clears the process busy flag.
         /// </summary>
         /// <param name="success">indicates success</param>
-        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(bool success)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -758,7 +758,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 4, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -772,7 +772,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="success">indicates success</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(bool success, TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -795,7 +795,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 4, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -809,7 +809,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="success">indicates success</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(bool success, out HoiResult warnings)
         {
             // Set default values
@@ -837,7 +837,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 4, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -872,7 +872,7 @@ namespace Quasavel.SPEMainController
         /// <param name="success">indicates success</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(bool success, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -898,7 +898,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 4, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -931,7 +931,7 @@ namespace Quasavel.SPEMainController
         /// retrieve texterbase_VersionNumber
         /// </summary>
         /// <param name="firmwareVersion">receives the firmware version</param>
-        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(out string firmwareVersion)
         {
             // Set default values
@@ -958,7 +958,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -970,7 +970,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -982,7 +982,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="firmwareVersion">receives the firmware version</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(out string firmwareVersion, TimeSpan timeout)
         {
             // Set default values
@@ -1008,7 +1008,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1020,7 +1020,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1032,7 +1032,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="firmwareVersion">receives the firmware version</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(out string firmwareVersion, out HoiResult warnings)
         {
             // Set default values
@@ -1052,7 +1052,7 @@ namespace Quasavel.SPEMainController
 
             // Initialize objects for the send and receive actions
             object[] dataToSend = new object[]{};
-            // Warnings are handled before the answer length check. On InvalidAnswerLength the
+            // Warnings are handled before the answer length check. On ComLinkSizeOfReturnParametersNotValid the
             // caller still gets the resolved warnings, while firmwareVersion stays null.
             object[] dataReceived = null;
 
@@ -1060,7 +1060,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1092,7 +1092,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1105,7 +1105,7 @@ namespace Quasavel.SPEMainController
         /// <param name="firmwareVersion">receives the firmware version</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(out string firmwareVersion, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -1133,7 +1133,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1165,7 +1165,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1175,7 +1175,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// return bool true if SPE NEEDS FIRMWARE
         /// </summary>
-        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IsInBoot()
         {
             // Set default values
@@ -1203,7 +1203,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 6, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1215,7 +1215,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1229,7 +1229,7 @@ namespace Quasavel.SPEMainController
         /// return bool true if SPE NEEDS FIRMWARE
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IsInBoot(TimeSpan timeout)
         {
             // Set default values
@@ -1255,7 +1255,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 6, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1267,7 +1267,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1281,7 +1281,7 @@ namespace Quasavel.SPEMainController
         /// return bool true if SPE NEEDS FIRMWARE
         /// </summary>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IsInBoot(out HoiResult warnings)
         {
             // Set default values
@@ -1303,7 +1303,7 @@ namespace Quasavel.SPEMainController
             // Initialize objects for the send and receive actions
             object[] dataToSend = new object[]{};
             // Warnings are resolved before the answer is validated. A missing or extra element
-            // raises InvalidAnswerLength with the resolved warnings already in the caller's
+            // raises ComLinkSizeOfReturnParametersNotValid with the resolved warnings already in the caller's
             // variable.
             object[] dataReceived = null;
 
@@ -1311,7 +1311,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 6, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1343,7 +1343,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1358,7 +1358,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IsInBoot(TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -1386,7 +1386,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 6, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1418,7 +1418,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1432,7 +1432,7 @@ namespace Quasavel.SPEMainController
         /// Interrogation for external testing purposes.
         /// </summary>
         /// <param name="address">the address to read</param>
-        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.Command)]
         public byte ReadUINT8(uint address)
         {
             // Set default values
@@ -1460,7 +1460,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 7, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1472,7 +1472,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1487,7 +1487,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="address">the address to read</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.Command)]
         public byte ReadUINT8(uint address, TimeSpan timeout)
         {
             // Set default values
@@ -1513,7 +1513,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 7, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1525,7 +1525,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1540,7 +1540,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="address">the address to read</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.Command)]
         public byte ReadUINT8(uint address, out HoiResult warnings)
         {
             // Set default values
@@ -1562,14 +1562,14 @@ namespace Quasavel.SPEMainController
             // Initialize objects for the send and receive actions
             object[] dataToSend = new object[]{address};
             // The answer must be a single boxed byte. Warnings are resolved first, so they survive
-            // a later InvalidCastException or InvalidAnswerLength.
+            // a later InvalidCastException or ComLinkSizeOfReturnParametersNotValid.
             object[] dataReceived = null;
 
             // Send and receive data with the device
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 7, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1601,7 +1601,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1617,7 +1617,7 @@ namespace Quasavel.SPEMainController
         /// <param name="address">the address to read</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0007, HoiTypeAttribute.HoiMethodType.Command)]
         public byte ReadUINT8(uint address, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -1645,7 +1645,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 7, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1677,7 +1677,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1691,7 +1691,7 @@ namespace Quasavel.SPEMainController
         /// Interrogation for external testing purposes.
         /// </summary>
         /// <param name="address">the address to read</param>
-        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         public uint ReadUINT32(uint address)
         {
             // Set default values
@@ -1719,7 +1719,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 8, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1731,7 +1731,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1746,7 +1746,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="address">the address to read</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         public uint ReadUINT32(uint address, TimeSpan timeout)
         {
             // Set default values
@@ -1772,7 +1772,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 8, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1784,7 +1784,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1799,7 +1799,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="address">the address to read</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         public uint ReadUINT32(uint address, out HoiResult warnings)
         {
             // Set default values
@@ -1827,7 +1827,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 8, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1859,7 +1859,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1875,7 +1875,7 @@ namespace Quasavel.SPEMainController
         /// <param name="address">the address to read</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         public uint ReadUINT32(uint address, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -1902,7 +1902,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 8, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -1934,7 +1934,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -1949,7 +1949,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="address">the address to write</param>
         /// <param name="value">the value to write</param>
-        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT8(uint address, byte value)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -1974,7 +1974,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 9, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1989,7 +1989,7 @@ namespace Quasavel.SPEMainController
         /// <param name="address">the address to write</param>
         /// <param name="value">the value to write</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT8(uint address, byte value, TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -2012,7 +2012,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 9, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2027,7 +2027,7 @@ namespace Quasavel.SPEMainController
         /// <param name="address">the address to write</param>
         /// <param name="value">the value to write</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT8(uint address, byte value, out HoiResult warnings)
         {
             // Set default values
@@ -2054,7 +2054,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 9, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2090,7 +2090,7 @@ namespace Quasavel.SPEMainController
         /// <param name="value">the value to write</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x0009, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT8(uint address, byte value, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -2116,7 +2116,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 9, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2150,7 +2150,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="address">the address to write</param>
         /// <param name="value">the value to write</param>
-        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT32(uint address, uint value)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -2175,7 +2175,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 10, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2190,7 +2190,7 @@ namespace Quasavel.SPEMainController
         /// <param name="address">the address to write</param>
         /// <param name="value">the value to write</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT32(uint address, uint value, TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -2213,7 +2213,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 10, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2228,7 +2228,7 @@ namespace Quasavel.SPEMainController
         /// <param name="address">the address to write</param>
         /// <param name="value">the value to write</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT32(uint address, uint value, out HoiResult warnings)
         {
             // Set default values
@@ -2255,7 +2255,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 10, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2291,7 +2291,7 @@ namespace Quasavel.SPEMainController
         /// <param name="value">the value to write</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(1, 0x000A, HoiTypeAttribute.HoiMethodType.Command)]
         public void WriteUINT32(uint address, uint value, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -2316,7 +2316,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 10, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2348,7 +2348,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// RegTableEntries
         /// </summary>
-        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Status)]
         public uint RegTableEntries()
         {
             // Set default values
@@ -2376,7 +2376,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 11, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2388,7 +2388,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2402,7 +2402,7 @@ namespace Quasavel.SPEMainController
         /// RegTableEntries
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Status)]
         public uint RegTableEntries(TimeSpan timeout)
         {
             // Set default values
@@ -2428,7 +2428,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 11, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2440,7 +2440,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2454,7 +2454,7 @@ namespace Quasavel.SPEMainController
         /// RegTableEntries
         /// </summary>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Status)]
         public uint RegTableEntries(out HoiResult warnings)
         {
             // Set default values
@@ -2482,7 +2482,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 11, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2514,7 +2514,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2529,7 +2529,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000B, HoiTypeAttribute.HoiMethodType.Status)]
         public uint RegTableEntries(TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -2556,7 +2556,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 11, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2588,7 +2588,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2606,7 +2606,7 @@ namespace Quasavel.SPEMainController
         /// <param name="nodeId">receives the node id</param>
         /// <param name="objectId">receives the object id</param>
         /// <param name="linkHandle">receives the link handle</param>
-        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Status)]
         public void RegTableEntry(uint entry, out ushort moduleId, out ushort nodeId, out ushort objectId, out uint linkHandle)
         {
             // Set default values
@@ -2630,7 +2630,7 @@ namespace Quasavel.SPEMainController
             // Initialize objects for the send and receive actions
             object[] dataToSend = new object[]{entry};
             // The attribute's 0x000C is 12 here. The entry index travels as a boxed uint. Exactly
-            // four answer elements are required; three or five both end in InvalidAnswerLength
+            // four answer elements are required; three or five both end in ComLinkSizeOfReturnParametersNotValid
             // before any output is written.
             object[] dataReceived = null;
 
@@ -2638,7 +2638,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 12, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2650,7 +2650,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 4)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2675,7 +2675,7 @@ namespace Quasavel.SPEMainController
         /// <param name="objectId">receives the object id</param>
         /// <param name="linkHandle">receives the link handle</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Status)]
         public void RegTableEntry(uint entry, out ushort moduleId, out ushort nodeId, out ushort objectId, out uint linkHandle, TimeSpan timeout)
         {
             // Set default values
@@ -2704,7 +2704,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 12, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2716,7 +2716,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 4)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2737,7 +2737,7 @@ namespace Quasavel.SPEMainController
         /// <param name="objectId">receives the object id</param>
         /// <param name="linkHandle">receives the link handle</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Status)]
         public void RegTableEntry(uint entry, out ushort moduleId, out ushort nodeId, out ushort objectId, out uint linkHandle, out HoiResult warnings)
         {
             // Set default values
@@ -2768,7 +2768,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 12, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2800,7 +2800,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 4)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2822,7 +2822,7 @@ namespace Quasavel.SPEMainController
         /// <param name="linkHandle">receives the link handle</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(1, 0x000C, HoiTypeAttribute.HoiMethodType.Status)]
         public void RegTableEntry(uint entry, out ushort moduleId, out ushort nodeId, out ushort objectId, out uint linkHandle, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -2853,7 +2853,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 12, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -2885,7 +2885,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 4)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -2905,7 +2905,7 @@ namespace Quasavel.SPEMainController
         /// Reset
         /// </summary>
         /// <param name="delayMs">delay before initiating reset, milliseconds</param>
-        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(uint delayMs)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -2930,7 +2930,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 1, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2944,7 +2944,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="delayMs">delay before initiating reset, milliseconds</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(uint delayMs, TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -2967,7 +2967,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 1, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2981,7 +2981,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="delayMs">delay before initiating reset, milliseconds</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(uint delayMs, out HoiResult warnings)
         {
             // Set default values
@@ -3008,7 +3008,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 1, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3043,7 +3043,7 @@ namespace Quasavel.SPEMainController
         /// <param name="delayMs">delay before initiating reset, milliseconds</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(uint delayMs, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -3068,7 +3068,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 1, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3101,7 +3101,7 @@ namespace Quasavel.SPEMainController
         /// BootLoaderVersion
         /// </summary>
         /// <returns>version string as major.minor.build format, includes zero termination</returns>
-        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public string BootLoaderVersion()
         {
             // Set default values
@@ -3131,7 +3131,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 2, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -3143,7 +3143,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3158,7 +3158,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <returns>version string as major.minor.build format, includes zero termination</returns>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public string BootLoaderVersion(TimeSpan timeout)
         {
             // Set default values
@@ -3184,7 +3184,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 2, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -3196,7 +3196,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3211,7 +3211,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <returns>version string as major.minor.build format, includes zero termination</returns>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public string BootLoaderVersion(out HoiResult warnings)
         {
             // Set default values
@@ -3239,7 +3239,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 2, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3271,7 +3271,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3287,7 +3287,7 @@ namespace Quasavel.SPEMainController
         /// <returns>version string as major.minor.build format, includes zero termination</returns>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public string BootLoaderVersion(TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -3314,7 +3314,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 2, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3346,7 +3346,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3359,7 +3359,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// GetCompressionAlgorithm
         /// </summary>
-        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public CompressionAlgorithm GetCompressionAlgorithm()
         {
             // Set default values
@@ -3390,7 +3390,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -3402,7 +3402,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3416,7 +3416,7 @@ namespace Quasavel.SPEMainController
         /// GetCompressionAlgorithm
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public CompressionAlgorithm GetCompressionAlgorithm(TimeSpan timeout)
         {
             // Set default values
@@ -3442,7 +3442,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -3454,7 +3454,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3468,7 +3468,7 @@ namespace Quasavel.SPEMainController
         /// GetCompressionAlgorithm
         /// </summary>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public CompressionAlgorithm GetCompressionAlgorithm(out HoiResult warnings)
         {
             // Set default values
@@ -3496,7 +3496,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3528,7 +3528,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3543,7 +3543,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         public CompressionAlgorithm GetCompressionAlgorithm(TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -3570,7 +3570,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 5, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3602,7 +3602,7 @@ namespace Quasavel.SPEMainController
             if (dataReceived.Length != 1)
             {
                 // Throw an exception
-                throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Extract the data from the answer
@@ -3616,7 +3616,7 @@ namespace Quasavel.SPEMainController
         /// Download data in compressed packets. Last packet should null terminate the string.
         /// </summary>
         /// <param name="downloadData">blob data which is saved to file</param>
-        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(byte[] downloadData)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -3641,7 +3641,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 6, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -3655,7 +3655,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="downloadData">blob data which is saved to file</param>
         /// <param name="timeout">the individual timeout for this method call</param>
-        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(byte[] downloadData, TimeSpan timeout)
         {
             // Test if the HARP's ComLink and destination references are incorrect
@@ -3678,7 +3678,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 6, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref dataToSend, out dataReceived, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -3692,7 +3692,7 @@ namespace Quasavel.SPEMainController
         /// </summary>
         /// <param name="downloadData">blob data which is saved to file</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(byte[] downloadData, out HoiResult warnings)
         {
             // Set default values
@@ -3719,7 +3719,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 6, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref dataToSend, out dataReceived, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3754,7 +3754,7 @@ namespace Quasavel.SPEMainController
         /// <param name="downloadData">blob data which is saved to file</param>
         /// <param name="timeout">the individual timeout for this method call</param>
         /// <param name="warnings">receives (if any) the warning list that the server has returned</param>
-        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.ActionOverwrite)]
+        [HoiType(2, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(byte[] downloadData, TimeSpan timeout, out HoiResult warnings)
         {
             // Set default values
@@ -3779,7 +3779,7 @@ namespace Quasavel.SPEMainController
             try
             {
                 // Send data and receive the answer
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.ActionOverwrite, 6, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref dataToSend, out dataReceived, out warnings, (int)timeout.TotalMilliseconds);
                 
                 // Resolve warnings if any exist
                 if (warnings != null && warnings.Count > 0)
@@ -3811,7 +3811,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// UpTime
         /// </summary>
-        [HoiType(2, 0x0003, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public SUpTime UpTime
         {
@@ -3847,7 +3847,7 @@ namespace Quasavel.SPEMainController
                 try
                 {
                     // Send data and receive the answer
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 3, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException exception)
                 {
@@ -3859,7 +3859,7 @@ namespace Quasavel.SPEMainController
                 if (dataReceived.Length != 1)
                 {
                     // Throw an exception
-                    throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // Extract the data from the answer
@@ -3873,7 +3873,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// TestAddress
         /// </summary>
-        [HoiType(2, 0x0004, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType(2, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public uint TestAddress
         {
@@ -3907,7 +3907,7 @@ namespace Quasavel.SPEMainController
                 try
                 {
                     // Send data and receive the answer
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.Action, 4, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 2, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref dataToSend, out dataReceived, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException exception)
                 {
@@ -3919,7 +3919,7 @@ namespace Quasavel.SPEMainController
                 if (dataReceived.Length != 1)
                 {
                     // Throw an exception
-                    throw new ComLinkException(new HoiResult(HcResult.InvalidAnswerLength));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // Extract the data from the answer

@@ -137,7 +137,7 @@ namespace Quasavel.SPEMainController
                     if (found)
                     {
                         // Find the hoi error code associated with address block
-                        if ((currHOIResult.Result & HcResult.FunctionError) == HcResult.FunctionError )
+                        if ((currHOIResult.Result & ((HcResult)0x0F00)) == ((HcResult)0x0F00) )
                         {
                             foreach(ErrorData currError in mObjectErrorList)
                             {
@@ -153,7 +153,7 @@ namespace Quasavel.SPEMainController
                             }
                         }
                         // Find the hoi error code associated with common code
-                        else if ((currHOIResult.Result & HcResult.CommonError) == HcResult.CommonError)
+                        else if ((currHOIResult.Result & ((HcResult)0x0E00)) == ((HcResult)0x0E00))
                         {
                             foreach(ErrorData currError in mObjectErrorList)
                             {

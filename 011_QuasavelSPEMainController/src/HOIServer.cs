@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController
@@ -99,7 +99,7 @@ namespace Quasavel.SPEMainController
     /// Object query on interface 0, action 1. These two numbers in the attribute must match the
     /// ones passed to SendAndReceive below.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Status )]
     public void ObjectInfo( out string name, out string version, out UInt32 methods, out UInt16 subObjects )
     {
       // All out values get defaults first, so each one is assigned before either guard can throw.
@@ -128,7 +128,7 @@ namespace Quasavel.SPEMainController
       {
         // Uses the system-wide default timeout. The TimeSpan overloads pass their own timeout
         // instead.
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )1, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )1, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
       }
       catch ( ComLinkException ex )
       {
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController
       // filled.
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // Casts follow the reply order. A reply value of a different runtime type raises an
@@ -158,7 +158,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Same query as the first ObjectInfo, with a caller-chosen timeout.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Status )]
     public void ObjectInfo( out string name, out string version, out UInt32 methods, out UInt16 subObjects, TimeSpan timeout )
     {
       name = null;
@@ -182,7 +182,7 @@ namespace Quasavel.SPEMainController
       {
         // The timeout is passed in whole milliseconds. TotalMilliseconds is truncated by the cast,
         // so 2.5 seconds becomes 2500 and 0.9 milliseconds becomes 0.
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )1, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )1, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
       }
       catch ( ComLinkException ex )
       {
@@ -191,7 +191,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       name = ( string )output[ 0 ];
@@ -206,7 +206,7 @@ namespace Quasavel.SPEMainController
     /// Same query as the first ObjectInfo, but device warnings are returned to the caller instead
     /// of being discarded.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Status )]
     public void ObjectInfo( out string name, out string version, out UInt32 methods, out UInt16 subObjects, out HoiResult warnings )
     {
       name = null;
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )1, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )1, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
         // Only a non-empty warning set is processed. An empty set is handed back to the caller as
         // the link returned it.
         if ( warnings != null && warnings.Count > 0 )
@@ -262,7 +262,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       name = ( string )output[ 0 ];
@@ -277,7 +277,7 @@ namespace Quasavel.SPEMainController
     /// Combines a caller-chosen timeout with warning reporting. The processing is the same as in
     /// the other overloads.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )1, HoiTypeAttribute.HoiMethodType.Status )]
     public void ObjectInfo( out string name, out string version, out UInt32 methods, out UInt16 subObjects, TimeSpan timeout, out HoiResult warnings )
     {
       name = null;
@@ -302,7 +302,7 @@ namespace Quasavel.SPEMainController
       try
       {
         // Timeout truncated to whole milliseconds, as in the other TimeSpan overloads.
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )1, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )1, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -323,7 +323,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       name = ( string )output[ 0 ];
@@ -338,7 +338,7 @@ namespace Quasavel.SPEMainController
     /// Method query on interface 0, action 2. It describes the method at the given index of this
     /// object.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Status )]
     public void MethodInfo( UInt32 method, out byte interfaceId, out byte action, out UInt16 actionId, out string name, out string parameterTypes, out string parameterNames )
     {
       interfaceId = 0;
@@ -363,7 +363,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )2, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )2, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
       }
       catch ( ComLinkException ex )
       {
@@ -374,7 +374,7 @@ namespace Quasavel.SPEMainController
       // types and parameter names.
       if ( output.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // Casts follow the six-value reply order. The parameter type and name lists arrive as single
@@ -392,7 +392,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Method query with a caller-chosen timeout.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Status )]
     public void MethodInfo( UInt32 method, out byte interfaceId, out byte action, out UInt16 actionId, out string name, out string parameterTypes, out string parameterNames, TimeSpan timeout )
     {
       interfaceId = 0;
@@ -416,7 +416,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )2, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )2, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
       }
       catch ( ComLinkException ex )
       {
@@ -425,7 +425,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       interfaceId = ( byte )output[ 0 ];
@@ -441,7 +441,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Method query that returns resolved warnings. Warnings are handled as in ObjectInfo.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Status )]
     public void MethodInfo( UInt32 method, out byte interfaceId, out byte action, out UInt16 actionId, out string name, out string parameterTypes, out string parameterNames, out HoiResult warnings )
     {
       interfaceId = 0;
@@ -467,7 +467,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )2, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )2, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -488,7 +488,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       interfaceId = ( byte )output[ 0 ];
@@ -504,7 +504,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Method query with both a caller-chosen timeout and warning reporting.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )2, HoiTypeAttribute.HoiMethodType.Status )]
     public void MethodInfo( UInt32 method, out byte interfaceId, out byte action, out UInt16 actionId, out string name, out string parameterTypes, out string parameterNames, TimeSpan timeout, out HoiResult warnings )
     {
       interfaceId = 0;
@@ -530,7 +530,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )2, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )2, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -551,7 +551,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 6 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       interfaceId = ( byte )output[ 0 ];
@@ -568,7 +568,7 @@ namespace Quasavel.SPEMainController
     /// Sub-object query on interface 0, action 3. It returns the address parts of the sub-object at
     /// the given index.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Status )]
     public void SubObjectInfo( UInt16 subObject, out UInt16 moduleId, out UInt16 nodeId, out UInt16 objectId )
     {
       moduleId = 0;
@@ -590,7 +590,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )3, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )3, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
       }
       catch ( ComLinkException ex )
       {
@@ -601,7 +601,7 @@ namespace Quasavel.SPEMainController
       // order.
       if ( output.Length != 3 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       moduleId = ( UInt16 )output[ 0 ];
@@ -614,7 +614,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Sub-object query with a caller-chosen timeout.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Status )]
     public void SubObjectInfo( UInt16 subObject, out UInt16 moduleId, out UInt16 nodeId, out UInt16 objectId, TimeSpan timeout )
     {
       moduleId = 0;
@@ -635,7 +635,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )3, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )3, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
       }
       catch ( ComLinkException ex )
       {
@@ -644,7 +644,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 3 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       moduleId = ( UInt16 )output[ 0 ];
@@ -657,7 +657,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Sub-object query that returns resolved warnings.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Status )]
     public void SubObjectInfo( UInt16 subObject, out UInt16 moduleId, out UInt16 nodeId, out UInt16 objectId, out HoiResult warnings )
     {
       moduleId = 0;
@@ -680,7 +680,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )3, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )3, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -701,7 +701,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 3 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       moduleId = ( UInt16 )output[ 0 ];
@@ -714,7 +714,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Sub-object query with both a caller-chosen timeout and warning reporting.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )3, HoiTypeAttribute.HoiMethodType.Status )]
     public void SubObjectInfo( UInt16 subObject, out UInt16 moduleId, out UInt16 nodeId, out UInt16 objectId, TimeSpan timeout, out HoiResult warnings )
     {
       moduleId = 0;
@@ -737,7 +737,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )3, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )3, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -758,7 +758,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 3 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       moduleId = ( UInt16 )output[ 0 ];
@@ -771,7 +771,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Interface query on interface 0, action 4. It takes no arguments.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Status )]
     public void InterfaceDescriptors( out byte[] interfaceIds, out string[] interfaceDescriptors )
     {
       interfaceIds = null;
@@ -791,7 +791,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )4, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )4, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
       }
       catch ( ComLinkException ex )
       {
@@ -802,7 +802,7 @@ namespace Quasavel.SPEMainController
       // count of reply values is checked, not the lengths of the arrays.
       if ( output.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // The two arrays are returned as the link delivered them. Whether they are paired by
@@ -816,7 +816,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Interface query with a caller-chosen timeout.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Status )]
     public void InterfaceDescriptors( out byte[] interfaceIds, out string[] interfaceDescriptors, TimeSpan timeout )
     {
       interfaceIds = null;
@@ -836,7 +836,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )4, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )4, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
       }
       catch ( ComLinkException ex )
       {
@@ -845,7 +845,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       interfaceIds = ( byte[] )output[ 0 ];
@@ -857,7 +857,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Interface query that returns resolved warnings.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Status )]
     public void InterfaceDescriptors( out byte[] interfaceIds, out string[] interfaceDescriptors, out HoiResult warnings )
     {
       interfaceIds = null;
@@ -879,7 +879,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )4, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )4, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -900,7 +900,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       interfaceIds = ( byte[] )output[ 0 ];
@@ -912,7 +912,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Interface query with both a caller-chosen timeout and warning reporting.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )4, HoiTypeAttribute.HoiMethodType.Status )]
     public void InterfaceDescriptors( out byte[] interfaceIds, out string[] interfaceDescriptors, TimeSpan timeout, out HoiResult warnings )
     {
       interfaceIds = null;
@@ -934,7 +934,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )4, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )4, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -955,7 +955,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 2 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       interfaceIds = ( byte[] )output[ 0 ];
@@ -967,7 +967,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Enumeration query on interface 0, action 5, for the enumerations of one interface.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Status )]
     public void EnumInfo( byte interfaceId, out string[] enumerationNames, out UInt32[] numberEnumerationValues, out Int32[] enumerationValues, out string[] enumerationValueDescriptions )
     {
       enumerationNames = null;
@@ -990,7 +990,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )5, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )5, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
       }
       catch ( ComLinkException ex )
       {
@@ -1001,7 +1001,7 @@ namespace Quasavel.SPEMainController
       // value descriptions.
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // The per-enumeration counts tell how the flat value and description arrays divide among the
@@ -1018,7 +1018,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Enumeration query with a caller-chosen timeout.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Status )]
     public void EnumInfo( byte interfaceId, out string[] enumerationNames, out UInt32[] numberEnumerationValues, out Int32[] enumerationValues, out string[] enumerationValueDescriptions, TimeSpan timeout )
     {
       enumerationNames = null;
@@ -1040,7 +1040,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )5, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )5, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
       }
       catch ( ComLinkException ex )
       {
@@ -1049,7 +1049,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       enumerationNames = ( string[] )output[ 0 ];
@@ -1063,7 +1063,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Enumeration query that returns resolved warnings.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Status )]
     public void EnumInfo( byte interfaceId, out string[] enumerationNames, out UInt32[] numberEnumerationValues, out Int32[] enumerationValues, out string[] enumerationValueDescriptions, out HoiResult warnings )
     {
       enumerationNames = null;
@@ -1086,7 +1086,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )5, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )5, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -1107,7 +1107,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       enumerationNames = ( string[] )output[ 0 ];
@@ -1121,7 +1121,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Enumeration query with both a caller-chosen timeout and warning reporting.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )5, HoiTypeAttribute.HoiMethodType.Status )]
     public void EnumInfo( byte interfaceId, out string[] enumerationNames, out UInt32[] numberEnumerationValues, out Int32[] enumerationValues, out string[] enumerationValueDescriptions, TimeSpan timeout, out HoiResult warnings )
     {
       enumerationNames = null;
@@ -1144,7 +1144,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )5, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )5, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -1165,7 +1165,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       enumerationNames = ( string[] )output[ 0 ];
@@ -1179,7 +1179,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Structure query on interface 0, action 6, for the structures of one interface.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Status )]
     public void StructInfo( byte interfaceId, out string[] structNames, out UInt32[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions )
     {
       structNames = null;
@@ -1201,7 +1201,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )6, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )6, ref input, out output, mSPEMainControllerSystem.SystemTimeout );
       }
       catch ( ComLinkException ex )
       {
@@ -1212,7 +1212,7 @@ namespace Quasavel.SPEMainController
       // types and element descriptions.
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // The element counts split the flat type and description arrays among the structures. For
@@ -1228,7 +1228,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Structure query with a caller-chosen timeout.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Status )]
     public void StructInfo( byte interfaceId, out string[] structNames, out UInt32[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, TimeSpan timeout )
     {
       structNames = null;
@@ -1250,7 +1250,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )6, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )6, ref input, out output, ( Int32 )timeout.TotalMilliseconds );
       }
       catch ( ComLinkException ex )
       {
@@ -1259,7 +1259,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       structNames = ( string[] )output[ 0 ];
@@ -1273,7 +1273,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Structure query that returns resolved warnings.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Status )]
     public void StructInfo( byte interfaceId, out string[] structNames, out UInt32[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, out HoiResult warnings )
     {
       structNames = null;
@@ -1296,7 +1296,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )6, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )6, ref input, out output, out warnings, mSPEMainControllerSystem.SystemTimeout );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -1317,7 +1317,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       structNames = ( string[] )output[ 0 ];
@@ -1331,7 +1331,7 @@ namespace Quasavel.SPEMainController
     /// <summary>
     /// Structure query with both a caller-chosen timeout and warning reporting.
     /// </summary>
-    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Undefined )]
+    [HoiType( ( byte )0, ( ushort )6, HoiTypeAttribute.HoiMethodType.Status )]
     public void StructInfo( byte interfaceId, out string[] structNames, out UInt32[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, TimeSpan timeout, out HoiResult warnings )
     {
       structNames = null;
@@ -1354,7 +1354,7 @@ namespace Quasavel.SPEMainController
       object[] output = null;
       try
       {
-        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do, ( ushort )6, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
+        mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, ( byte )0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, ( ushort )6, ref input, out output, out warnings, ( Int32 )timeout.TotalMilliseconds );
         if ( warnings != null && warnings.Count > 0 )
         {
           ComLinkException e = new ComLinkException( warnings );
@@ -1375,7 +1375,7 @@ namespace Quasavel.SPEMainController
 
       if ( output.Length != 4 )
       {
-        throw new ComLinkException( new HoiResult(HcResult.CmInsufficientData));
+        throw new ComLinkException( new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       structNames = ( string[] )output[ 0 ];

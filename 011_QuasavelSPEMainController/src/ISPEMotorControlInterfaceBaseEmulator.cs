@@ -5,15 +5,8 @@ using System.ComponentModel.Design;
 using System.Timers;
 using System.ServiceProcess;
 using Quasavel.Components.TransportLayer;
-using Quasavel.Components.TransportLayer.Logging;
-using Quasavel.Components.TransportLayer.VirtualObjects;
-using Quasavel.Components.TransportLayer.Interface;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.BusinessLayer;
-using Quasavel.Components.TransportLayer.ProxyStub;
-using Quasavel.Components.TransportLayer.Service;
-using Quasavel.Libraries.Environment;
 namespace Quasavel.SPEMainController
 {
 	namespace ISPEMotorControlNamespace
@@ -285,7 +278,7 @@ namespace Quasavel.SPEMainController
                 // is reported as a struct validation error before any member is read.
                 if( structureMembers.Length != 2 )
                 {
-                    throw new ComLinkException( (HoiResult)HcResult.HC_RESULT__VALIDATION_ERROR_STRUCT );
+                    throw new ComLinkException( (HoiResult)HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer );
                 }
 				// A member that is not an EnumerationWrapper, or whose value cannot be cast, is
 				// turned into an invalid-arguments error for the event. A null CurrentValue is not
@@ -300,7 +293,7 @@ namespace Quasavel.SPEMainController
 				}
 				catch ( InvalidCastException )
 				{
-                    throw new ComLinkException( (HoiResult)HcResult.HC_RESULT__EVENT_INVALID_ARGUMENTS );
+                    throw new ComLinkException( (HoiResult)HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer );
 				}
 				return virtualStructure;
 			}

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 using System.Diagnostics;
 using System.Runtime.InteropServices;
@@ -35,7 +35,7 @@ namespace Quasavel.SPEMainController
         /// <param name="pressure">
         /// The desired pressure on the liquid system.
         /// </param>
-        [HoiType( 0x01, (ushort)0x01 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x01 , HoiTypeAttribute.HoiMethodType.Command)]
         public void StepDesiredPressure( float pressure )
         {
             // Both references must be set before any command is sent; the checks run in this
@@ -60,7 +60,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x01,
 													  ref parameters,
 													  out functionReturnValues,
@@ -80,7 +80,7 @@ namespace Quasavel.SPEMainController
         /// <param name="timeout">
         /// The timeout to be used for the instrument command.
         /// </param>
-        [HoiType( 0x01, (ushort)0x01 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x01 , HoiTypeAttribute.HoiMethodType.Command)]
         public void StepDesiredPressure( float pressure, TimeSpan timeout )
         {
             if (mComLink == null)
@@ -102,7 +102,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x01,
 													  ref parameters,
 													  out functionReturnValues,
@@ -123,7 +123,7 @@ namespace Quasavel.SPEMainController
         /// Contains errors and warnings encountered during the execution of the method and any methods that it
         /// called.
         /// </param>
-        [HoiType( 0x01, (ushort)0x01 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x01 , HoiTypeAttribute.HoiMethodType.Command)]
         public void StepDesiredPressure( float pressure, out HoiResult warnings )
         {
             // The out parameter is cleared first so it is defined even when a guard below throws.
@@ -144,7 +144,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x01,
 													  ref parameters,
 													  out functionReturnValues,
@@ -192,7 +192,7 @@ namespace Quasavel.SPEMainController
         /// <param name="timeout">
         /// The timeout to be used for the instrument command.
         /// </param>
-        [HoiType( 0x01, (ushort)0x01 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x01 , HoiTypeAttribute.HoiMethodType.Command)]
         public void StepDesiredPressure( float pressure, TimeSpan timeout, out HoiResult warnings )
         {
             warnings = null;
@@ -212,7 +212,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x01,
 													  ref parameters,
 													  out functionReturnValues,
@@ -245,7 +245,7 @@ namespace Quasavel.SPEMainController
         /// <param name="pressureAdjustment">
         /// The pressure adjustment.
         /// </param>
-        [HoiType( 0x01, (ushort)0x02 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x02 , HoiTypeAttribute.HoiMethodType.Command)]
         public void AdjustDesiredPressure( float pressureAdjustment )
         {
             if (mComLink == null)
@@ -266,7 +266,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x02,
 													  ref parameters,
 													  out functionReturnValues,
@@ -286,7 +286,7 @@ namespace Quasavel.SPEMainController
         /// <param name="timeout">
         /// The timeout to be used for the instrument command.
         /// </param>
-        [HoiType( 0x01, (ushort)0x02 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x02 , HoiTypeAttribute.HoiMethodType.Command)]
         public void AdjustDesiredPressure( float pressureAdjustment, TimeSpan timeout )
         {
             if (mComLink == null)
@@ -305,7 +305,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x02,
 													  ref parameters,
 													  out functionReturnValues,
@@ -326,7 +326,7 @@ namespace Quasavel.SPEMainController
         /// Contains errors and warnings encountered during the execution of the method and any methods that it
         /// called.
         /// </param>
-        [HoiType( 0x01, (ushort)0x02 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x02 , HoiTypeAttribute.HoiMethodType.Command)]
         public void AdjustDesiredPressure( float pressureAdjustment, out HoiResult warnings )
         {
             warnings = null;
@@ -346,7 +346,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x02,
 													  ref parameters,
 													  out functionReturnValues,
@@ -386,7 +386,7 @@ namespace Quasavel.SPEMainController
         /// <param name="timeout">
         /// The timeout to be used for the instrument command.
         /// </param>
-        [HoiType( 0x01, (ushort)0x02 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
+        [HoiType( 0x01, (ushort)0x02 , HoiTypeAttribute.HoiMethodType.Command)]
         public void AdjustDesiredPressure( float pressureAdjustment, TimeSpan timeout, out HoiResult warnings )
         {
             warnings = null;
@@ -406,7 +406,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Set,
+													  HoiPacket2Constants.Hoi2Action.CommandRequest,
 													  0x02,
 													  ref parameters,
 													  out functionReturnValues,
@@ -439,7 +439,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// The range of pressure in kPa that the pressure control system is capable of delivering.
         /// </summary>
-        [HoiType( 0x01, (ushort)0x03 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x03 , HoiTypeAttribute.HoiMethodType.Status)]
         public void DesiredPressureRange( out float minPressure, out float maxPressure )
         {
             // The outputs are set to 0 first because C# requires out parameters to be assigned
@@ -463,7 +463,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Get,
+													  HoiPacket2Constants.Hoi2Action.StatusRequest,
 													  0x03,
 													  ref parameters,
 													  out functionReturnValues,
@@ -476,10 +476,10 @@ namespace Quasavel.SPEMainController
 
 
             // A successful reply must carry exactly two values, minimum then maximum. Any other
-            // count is reported as the protocol error COM_E_HOI, and both outputs stay at 0.
+            // count is reported as ComLinkSizeOfReturnParametersNotValid, and both outputs stay at 0.
             if (functionReturnValues.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The direct casts require the instrument to return boxed floats; any other boxed
@@ -497,7 +497,7 @@ namespace Quasavel.SPEMainController
         /// <param name="timeout">
         /// The timeout to be used for the instrument command.
         /// </param>
-        [HoiType( 0x01, (ushort)0x03 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x03 , HoiTypeAttribute.HoiMethodType.Status)]
         public void DesiredPressureRange( out float minPressure, out float maxPressure, TimeSpan timeout )
         {
             minPressure = 0;
@@ -518,7 +518,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Get,
+													  HoiPacket2Constants.Hoi2Action.StatusRequest,
 													  0x03,
 													  ref parameters,
 													  out functionReturnValues,
@@ -532,7 +532,7 @@ namespace Quasavel.SPEMainController
 
             if (functionReturnValues.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             minPressure = (float)functionReturnValues[0];
@@ -549,7 +549,7 @@ namespace Quasavel.SPEMainController
         /// Contains errors and warnings encountered during the execution of the method and any methods that it
         /// called.
         /// </param>
-        [HoiType( 0x01, (ushort)0x03 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x03 , HoiTypeAttribute.HoiMethodType.Status)]
         public void DesiredPressureRange( out float minPressure, out float maxPressure, out HoiResult warnings )
         {
             minPressure = 0;
@@ -571,7 +571,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Get,
+													  HoiPacket2Constants.Hoi2Action.StatusRequest,
 													  0x03,
 													  ref parameters,
 													  out functionReturnValues,
@@ -601,7 +601,7 @@ namespace Quasavel.SPEMainController
 
             if (functionReturnValues.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             minPressure = (float)functionReturnValues[0];
@@ -621,7 +621,7 @@ namespace Quasavel.SPEMainController
         /// <param name="timeout">
         /// The timeout to be used for the instrument command.
         /// </param>
-        [HoiType( 0x01, (ushort)0x03 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x03 , HoiTypeAttribute.HoiMethodType.Status)]
         public void DesiredPressureRange( out float minPressure, out float maxPressure, TimeSpan timeout, out HoiResult warnings )
         {
             minPressure = 0;
@@ -643,7 +643,7 @@ namespace Quasavel.SPEMainController
                 mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 													  mDstAddress,
 													  0x01,
-													  HoiPacket2Constants.Hoi2Action.Get,
+													  HoiPacket2Constants.Hoi2Action.StatusRequest,
 													  0x03,
 													  ref parameters,
 													  out functionReturnValues,
@@ -673,7 +673,7 @@ namespace Quasavel.SPEMainController
 
             if (functionReturnValues.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             minPressure = (float)functionReturnValues[0];
@@ -687,8 +687,8 @@ namespace Quasavel.SPEMainController
         /// The desired pressure to be produced across all syringe pumps.  This is a value between pMin and
         /// pMax.
         /// </summary>
-        [HoiType( 0x01, (ushort)0x04 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
-        [HoiType( 0x01, (ushort)0x05 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x04 , HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType( 0x01, (ushort)0x05 , HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float DesiredPressure
         {
@@ -713,7 +713,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Get,
+														  HoiPacket2Constants.Hoi2Action.StatusRequest,
 														  0x05,
 														  ref parameters,
 														  out functionReturnValues,
@@ -725,10 +725,10 @@ namespace Quasavel.SPEMainController
 				}
 
 
-	            // Exactly one value is expected; any other count is reported as COM_E_HOI.
+	            // Exactly one value is expected; any other count is reported as ComLinkSizeOfReturnParametersNotValid.
 	            if (functionReturnValues.Length != 1)
 	            {
-		            throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+		            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 	            }
 
 	            // The reply must be a boxed float, or the cast throws.
@@ -756,7 +756,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Set,
+														  HoiPacket2Constants.Hoi2Action.CommandRequest,
 														  0x04,
 														  ref parameters,
 														  out functionReturnValues,
@@ -776,7 +776,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// The actual pressure currently measured on the liquid system.
         /// </summary>
-        [HoiType( 0x01, (ushort)0x06 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x06 , HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float ActualPressure
         {
@@ -801,7 +801,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Get,
+														  HoiPacket2Constants.Hoi2Action.StatusRequest,
 														  0x06,
 														  ref parameters,
 														  out functionReturnValues,
@@ -815,7 +815,7 @@ namespace Quasavel.SPEMainController
 
 	            if (functionReturnValues.Length != 1)
 	            {
-		            throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+		            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 	            }
 
 	            throwAway = (float)functionReturnValues[0];
@@ -833,8 +833,8 @@ namespace Quasavel.SPEMainController
         /// when PID Control is enabled, you see the desired flow rates that have been set, not the desired
         /// pressure.
         /// </summary>
-        [HoiType( 0x01, (ushort)0x07 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Request)]
-        [HoiType( 0x01, (ushort)0x08 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x07 , HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType( 0x01, (ushort)0x08 , HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool PIDControlEnabled
         {
@@ -858,7 +858,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Get,
+														  HoiPacket2Constants.Hoi2Action.StatusRequest,
 														  0x08,
 														  ref parameters,
 														  out functionReturnValues,
@@ -872,7 +872,7 @@ namespace Quasavel.SPEMainController
 
 	            if (functionReturnValues.Length != 1)
 	            {
-		            throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+		            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 	            }
 
 	            // The reply must be a boxed bool, or the cast throws.
@@ -899,7 +899,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Set,
+														  HoiPacket2Constants.Hoi2Action.CommandRequest,
 														  0x07,
 														  ref parameters,
 														  out functionReturnValues,
@@ -919,7 +919,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// The most recent errors accumulated by the instrument.
         /// </summary>
-        [HoiType( 0x01, (ushort)0x09 , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x09 , HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public HoiResult AccumulatedErrors
         {
@@ -942,7 +942,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Get,
+														  HoiPacket2Constants.Hoi2Action.StatusRequest,
 														  0x09,
 														  ref parameters,
 														  out functionReturnValues,
@@ -956,7 +956,7 @@ namespace Quasavel.SPEMainController
 
 	            if (functionReturnValues.Length != 1)
 	            {
-		            throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+		            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 	            }
 
 	            // The single returned value must be a StructureWrapper; any other type makes the
@@ -986,7 +986,7 @@ namespace Quasavel.SPEMainController
         /// <summary>
         /// Returns an array of the most recent proportional pressure readings that have been processed.
         /// </summary>
-        [HoiType( 0x01, (ushort)0x0A , (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType)(byte)HoiMethodType.Action)]
+        [HoiType( 0x01, (ushort)0x0A , HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float[] PreviousPressureReadings
         {
@@ -1009,7 +1009,7 @@ namespace Quasavel.SPEMainController
 	                mComLink.SendAndReceive(mSPEMainControllerSystem.Address,
 														  mDstAddress,
 														  0x01,
-														  HoiPacket2Constants.Hoi2Action.Get,
+														  HoiPacket2Constants.Hoi2Action.StatusRequest,
 														  0x0A,
 														  ref parameters,
 														  out functionReturnValues,
@@ -1023,7 +1023,7 @@ namespace Quasavel.SPEMainController
 
 	            if (functionReturnValues.Length != 1)
 	            {
-		            throw new ComLinkException(new HoiResult(HcResult.COM_E_HOI));
+		            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 	            }
 
 	            // The single returned value must already be a float array; the cast does not

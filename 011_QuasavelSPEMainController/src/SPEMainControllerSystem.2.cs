@@ -161,9 +161,9 @@ namespace Quasavel.SPEMainController
 			quasavelError = quasavelError.Replace(".dll", "");
 			quasavelError += ".ErrorCodes";
 
-			// Loading by full strong name means only the assembly with this exact version and
-			// public key token is accepted, not whatever file happens to sit in the folder.
-			string fullName = string.Format("{0}, Version={1}, Culture=neutral, PublicKeyToken=c71dc4479fe700d7", assemblyName.Replace(".dll", ""), assemblyVersion);
+			// Loaded by its simple name, as the assembly is built here (not strong-named), from
+			// the application's folder.
+			string fullName = assemblyName.Replace(".dll", "");
 
 			try
 			{

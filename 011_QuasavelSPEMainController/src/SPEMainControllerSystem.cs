@@ -51,7 +51,7 @@ namespace Quasavel.SPEMainController
             {
                 nObjectID = address.ObjectID;
             }
-            IHarpAddress pAddress = new HarpAddress(nmoduleID, nNodeID, nObjectID);
+            HarpAddress pAddress = new HarpAddress(nmoduleID, nNodeID, nObjectID);
             // The dotted name carries the parent path. A child object's name repeats the full name
             // of its parent and adds one segment, for example
             // SPEMainControllerRoot.MotorControllerRoot under SPEMainControllerRoot.

@@ -4,19 +4,8 @@ using System.ComponentModel.Design;
 using System.Timers;
 using System.ServiceProcess;
 using Quasavel.Components.TransportLayer;
-using Quasavel.Components.TransportLayer.Logging;
-using Quasavel.Components.TransportLayer.VirtualObjects;
-using Quasavel.Components.TransportLayer.Interface;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.BusinessLayer;
-using Quasavel.Components.TransportLayer.ProxyStub;
-using Quasavel.Components.TransportLayer.Service;
-using Quasavel.Libraries.Environment;
-using Quasavel.Components.Device.MPT;
-using Quasavel.Components.Device.MPT.E2V;
-using nsIL6470Registers;
-using Quasavel.Components.Device.DIO.MPE.PLX1;
 namespace Quasavel.SPEMainController
 {
 	namespace IPressureControlNamespace

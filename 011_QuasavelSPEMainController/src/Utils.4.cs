@@ -4,16 +4,8 @@ using System.ComponentModel.Design;
 using System.Timers;
 using System.ServiceProcess;
 using Quasavel.Components.TransportLayer;
-using Quasavel.Components.TransportLayer.Logging;
-using Quasavel.Components.TransportLayer.VirtualObjects;
-using Quasavel.Components.TransportLayer.Interface;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.BusinessLayer;
-using Quasavel.Components.TransportLayer.ProxyStub;
-using Quasavel.Components.TransportLayer.Service;
-using Quasavel.Libraries.Environment;
-using Quasavel.Components.Device.FWI;
 namespace Quasavel.SPEMainController
 {
 	namespace IHOILiteCpuBaseNamespace

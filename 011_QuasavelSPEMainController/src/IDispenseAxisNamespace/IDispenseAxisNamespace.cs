@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.IDispenseAxisNamespace
    {
       
       /// <summary>Returns the Present status.</summary>
-      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       bool Present { get; }
       
@@ -101,7 +101,7 @@ namespace Quasavel.SPEMainController.IDispenseAxisNamespace
          out HoiResult warnings);
       
       /// <summary>Returns Encoder Count.</summary>
-      [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       int EncoderCount { get; }
    }

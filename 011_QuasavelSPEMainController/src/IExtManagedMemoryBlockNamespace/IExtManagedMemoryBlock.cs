@@ -50,21 +50,21 @@ namespace Quasavel.SPEMainController.IExtManagedMemoryBlockNamespace
       /// <summary>Check memory block validity.</summary>
       /// <value>[DNumber: 0][ENumber: 1]</value>
       /// <returns>True if valid.</returns>
-      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
       bool IsValid();
       
       /// <summary>Check memory block validity.</summary>
       /// <value>[DNumber: 0][ENumber: 1]</value>
       /// <param name="timeout">The timeout for succeeded reply. If the timeout expires before succeeded is received then the call ends with state eRunTimeError. If the parameter is ommited then the default timeout is used. If timeout is 0 then the call is executed asynchronous and this function returns immediately with an ID that can be used for polling the state of this call.</param>
       /// <returns>True if valid.</returns>
-      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
       bool IsValid(TimeSpan timeout);
       
       /// <summary>Check memory block validity.</summary>
       /// <value>[DNumber: 0][ENumber: 1]</value>
       /// <param name="warnings">Warnings: (0)Memory state is locked and content is invalid.</param>
       /// <returns>True if valid.</returns>
-      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
       bool IsValid(out HoiResult warnings);
       
       /// <summary>Check memory block validity.</summary>
@@ -72,28 +72,28 @@ namespace Quasavel.SPEMainController.IExtManagedMemoryBlockNamespace
       /// <param name="timeout">The timeout for succeeded reply. If the timeout expires before succeeded is received then the call ends with state eRunTimeError. If the parameter is ommited then the default timeout is used. If timeout is 0 then the call is executed asynchronous and this function returns immediately with an ID that can be used for polling the state of this call.</param>
       /// <param name="warnings">Warnings: (0)Memory state is locked and content is invalid.</param>
       /// <returns>True if valid.</returns>
-      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
       bool IsValid(TimeSpan timeout, 
          out HoiResult warnings);
       
       /// <summary>Get size of memory block</summary>
       /// <value>[DNumber: 0][ENumber: 2]</value>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetSize();
       
       /// <summary>Get size of memory block</summary>
       /// <value>[DNumber: 0][ENumber: 2]</value>
       /// <param name="timeout">The timeout for succeeded reply. If the timeout expires before succeeded is received then the call ends with state eRunTimeError. If the parameter is ommited then the default timeout is used. If timeout is 0 then the call is executed asynchronous and this function returns immediately with an ID that can be used for polling the state of this call.</param>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetSize(TimeSpan timeout);
       
       /// <summary>Get size of memory block</summary>
       /// <value>[DNumber: 0][ENumber: 2]</value>
       /// <param name="warnings">Warnings: (0)Memory state is locked and content is invalid.</param>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetSize(out HoiResult warnings);
       
       /// <summary>Get size of memory block</summary>
@@ -101,28 +101,28 @@ namespace Quasavel.SPEMainController.IExtManagedMemoryBlockNamespace
       /// <param name="timeout">The timeout for succeeded reply. If the timeout expires before succeeded is received then the call ends with state eRunTimeError. If the parameter is ommited then the default timeout is used. If timeout is 0 then the call is executed asynchronous and this function returns immediately with an ID that can be used for polling the state of this call.</param>
       /// <param name="warnings">Warnings: (0)Memory state is locked and content is invalid.</param>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetSize(TimeSpan timeout, 
          out HoiResult warnings);
       
       /// <summary>Get memory block maximum data transfer size.</summary>
       /// <value>[DNumber: 0][ENumber: 3]</value>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetMaximumDataTransferSize();
       
       /// <summary>Get memory block maximum data transfer size.</summary>
       /// <value>[DNumber: 0][ENumber: 3]</value>
       /// <param name="timeout">The timeout for succeeded reply. If the timeout expires before succeeded is received then the call ends with state eRunTimeError. If the parameter is ommited then the default timeout is used. If timeout is 0 then the call is executed asynchronous and this function returns immediately with an ID that can be used for polling the state of this call.</param>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetMaximumDataTransferSize(TimeSpan timeout);
       
       /// <summary>Get memory block maximum data transfer size.</summary>
       /// <value>[DNumber: 0][ENumber: 3]</value>
       /// <param name="warnings">Warnings: (0)Memory state is locked and content is invalid.</param>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetMaximumDataTransferSize(out HoiResult warnings);
       
       /// <summary>Get memory block maximum data transfer size.</summary>
@@ -130,7 +130,7 @@ namespace Quasavel.SPEMainController.IExtManagedMemoryBlockNamespace
       /// <param name="timeout">The timeout for succeeded reply. If the timeout expires before succeeded is received then the call ends with state eRunTimeError. If the parameter is ommited then the default timeout is used. If timeout is 0 then the call is executed asynchronous and this function returns immediately with an ID that can be used for polling the state of this call.</param>
       /// <param name="warnings">Warnings: (0)Memory state is locked and content is invalid.</param>
       /// <returns>Size in bytes.</returns>
-      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Query)]
+      [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
       uint GetMaximumDataTransferSize(TimeSpan timeout, 
          out HoiResult warnings);
       

@@ -14,31 +14,31 @@ using HoiTypeAttribute = Quasavel.Components.TransportLayer.ObjectInterfaceCommu
 [ComVisible(true)]
 [Guid("7CBE8854-54A6-4569-BB05-AA5187F59712"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 public interface IFlowSensorCalibrationEx05 {
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   void CalibrateFlowSensor(GlobalObjects.SDateTime dateTime);
 
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   void CalibrateFlowSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout);
 
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   void CalibrateFlowSensor(GlobalObjects.SDateTime dateTime, out HoiResult warnings);
 
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   void CalibrateFlowSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings);
 
   /// <summary>
   /// Uses HoiType (0, 2), which here is an Action, while the same number in IFlowSensorCalibration
   /// is a Get. The ids are scoped per interface, so they must not be matched across interfaces.
   /// </summary>
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
   void SetFlowSensorCalibration(float offset, GlobalObjects.SDateTime dateTime);
 
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
   void SetFlowSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout);
 
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
   void SetFlowSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, out HoiResult warnings);
 
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
   void SetFlowSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings);
 }

@@ -31,54 +31,54 @@ public interface IFlowSensorCalibration {
   /// The parameterless CalibrateFlowSensor shares command id (0, 1) with the timestamped form in
   /// IFlowSensorCalibrationEx05.
   /// </summary>
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void CalibrateFlowSensor();
 
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void CalibrateFlowSensor(TimeSpan timeout);
 
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void CalibrateFlowSensor(out HoiResult warnings);
 
-  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void CalibrateFlowSensor(TimeSpan timeout, out HoiResult warnings);
 
   /// <summary>
   /// Reads back the float offset that SetFlowSensorCalibration writes.
   /// </summary>
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlowSensorCalibration();
 
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlowSensorCalibration(TimeSpan timeout);
 
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlowSensorCalibration(out HoiResult warnings);
 
-  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlowSensorCalibration(TimeSpan timeout, out HoiResult warnings);
 
   /// <summary>
   /// Here the set command is (0, 3), while Ex05 puts it at (0, 2). Renumbering either one would
   /// send calls to the wrong remote command.
   /// </summary>
-  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void SetFlowSensorCalibration(float offset);
 
-  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void SetFlowSensorCalibration(float offset, TimeSpan timeout);
 
-  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void SetFlowSensorCalibration(float offset, out HoiResult warnings);
 
-  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+  [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
   [Obsolete("This version of method is obsolete, please use the version that takes a DateTime.")]
   void SetFlowSensorCalibration(float offset, TimeSpan timeout, out HoiResult warnings);
 
@@ -86,27 +86,27 @@ public interface IFlowSensorCalibration {
   /// GetFlow and GetRawFlow are separate commands, (0, 4) and (0, 5), so each needs its own round
   /// trip.
   /// </summary>
-  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlow();
 
-  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlow(TimeSpan timeout);
 
-  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlow(out HoiResult warnings);
 
-  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
   float GetFlow(TimeSpan timeout, out HoiResult warnings);
 
-  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
   float GetRawFlow();
 
-  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
   float GetRawFlow(TimeSpan timeout);
 
-  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
   float GetRawFlow(out HoiResult warnings);
 
-  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+  [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
   float GetRawFlow(TimeSpan timeout, out HoiResult warnings);
 }

@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.IHOILiteCpu2Namespace
 
 		/// <summary>
 		/// Uptime is four bytes (days, hours, minutes, seconds) and then milliseconds as ushort; a
-		/// member boxed as int would fail the byte cast with E_InvalidTypeOfMember. For example, 1,
+		/// member boxed as int would fail the byte cast with ComLinkInvalidTypeInStructureFromNetworkLayer. For example, 1,
 		/// 2, 3, 4, 500 reads as 1 day 02:03:04.500.
 		/// </summary>
 		internal static SUpTime ConvertProtocolStructToSUpTimeStruct(StructureWrapper structure)
@@ -93,7 +93,7 @@ namespace Quasavel.SPEMainController.IHOILiteCpu2Namespace
 			object[] members = structure.GetMembers();
 			if(members.Length != 5) 
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidObjectWrapperReturned);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try
 			{
@@ -105,7 +105,7 @@ namespace Quasavel.SPEMainController.IHOILiteCpu2Namespace
 			}
 			catch (System.InvalidCastException)
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidTypeOfMember);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return result;	
 		}

@@ -20,7 +20,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// and whether warnings are returned. The attribute must stay identical across the group,
         /// or one overload would reach a different remote method.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out 
         string name, out 
         string version, out 
@@ -31,7 +31,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// Same as the first overload but with a caller-supplied timeout. Without that argument,
         /// the wait limit comes from the implementing accessor, not from this interface.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out 
         string name, out 
         string version, out 
@@ -42,7 +42,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// This overload returns warnings as a HoiResult out parameter. The other outputs are still
         /// produced when warnings are present.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out 
         string name, out 
         string version, out 
@@ -55,7 +55,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// interface, the timeout comes before the warnings out parameter, and implementations must
         /// keep that parameter order.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out 
         string name, out 
         string version, out 
@@ -68,7 +68,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// from ObjectInfo is the natural upper bound for that index. It returns the method's
         /// interface id, action, action id, name, and parameter type and name strings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(
         uint method, out 
         byte interfaceId, out 
@@ -82,7 +82,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// Timeout variant of MethodInfo, with the same remote identifier (0, 2) as the other
         /// overloads.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(
         uint method, out 
         byte interfaceId, out 
@@ -96,7 +96,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// Warnings variant of MethodInfo. The parameterTypes and parameterNames strings come back
         /// as the device sends them and are not split here.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(
         uint method, out 
         byte interfaceId, out 
@@ -110,7 +110,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout plus warnings variant of MethodInfo, with the same remote identifier (0, 2).
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(
         uint method, out 
         byte interfaceId, out 
@@ -126,7 +126,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// subObjects count from ObjectInfo is the natural bound for that index, and both are
         /// ushort. It returns the module, node and object ids that address that sub-object.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(
         ushort subObject, out 
         ushort moduleId, out 
@@ -136,7 +136,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout variant of SubObjectInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(
         ushort subObject, out 
         ushort moduleId, out 
@@ -146,7 +146,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Warnings variant of SubObjectInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(
         ushort subObject, out 
         ushort moduleId, out 
@@ -157,7 +157,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout plus warnings variant of SubObjectInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(
         ushort subObject, out 
         ushort moduleId, out 
@@ -171,7 +171,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// interfaceDescriptors. Those interface ids are the values that EnumInfo and StructInfo
         /// take as input.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out 
         byte[] interfaceIds, out 
         string[] interfaceDescriptors);
@@ -179,7 +179,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout variant of InterfaceDescriptors.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out 
         byte[] interfaceIds, out 
         string[] interfaceDescriptors, TimeSpan timeout);
@@ -187,7 +187,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Warnings variant of InterfaceDescriptors.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out 
         byte[] interfaceIds, out 
         string[] interfaceDescriptors, out 
@@ -196,7 +196,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout plus warnings variant of InterfaceDescriptors.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out 
         byte[] interfaceIds, out 
         string[] interfaceDescriptors, TimeSpan timeout, out 
@@ -208,7 +208,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// how many entries belong to each name in order. For example, counts of {2, 3} put the
         /// first two values under the first name and the next three under the second.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(
         byte interfaceId, out 
         string[] enumerationNames, out 
@@ -219,7 +219,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout variant of EnumInfo, with the same flat-array layout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(
         byte interfaceId, out 
         string[] enumerationNames, out 
@@ -230,7 +230,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Warnings variant of EnumInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(
         byte interfaceId, out 
         string[] enumerationNames, out 
@@ -242,7 +242,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout plus warnings variant of EnumInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(
         byte interfaceId, out 
         string[] enumerationNames, out 
@@ -256,7 +256,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// EnumInfo. numberStructureElements gives how many consecutive entries in
         /// structureElementTypes and structureElementDescriptions belong to each struct name.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(
         byte interfaceId, out 
         string[] structNames, out 
@@ -267,7 +267,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout variant of StructInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(
         byte interfaceId, out 
         string[] structNames, out 
@@ -278,7 +278,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Warnings variant of StructInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(
         byte interfaceId, out 
         string[] structNames, out 
@@ -290,7 +290,7 @@ namespace Quasavel.SPEMainController.IHOILiteDefaultMethodsNamespace
         /// <summary>
         /// Timeout plus warnings variant of StructInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(
         byte interfaceId, out 
         string[] structNames, out 

@@ -20,7 +20,7 @@ namespace Quasavel.SPEMainController.IHighPressureValvePressureControlNamespace
         /// overloads share the identifier (0, 1) and select the pressure path gains for the given
         /// DirectionalValveSettings path.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method | Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Asynchronous)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command)]
         void SetSelectedPressurePathGains(
         GlobalObjects.DirectionalValveSettings path);
 
@@ -28,14 +28,14 @@ namespace Quasavel.SPEMainController.IHighPressureValvePressureControlNamespace
         /// Timeout variant. It carries the same Asynchronous flag as the other overloads, so the
         /// flags must stay in step across the group.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method | Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Asynchronous)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command)]
         void SetSelectedPressurePathGains(
         GlobalObjects.DirectionalValveSettings path, TimeSpan timeout);
 
         /// <summary>
         /// Warnings variant of SetSelectedPressurePathGains.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method | Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Asynchronous)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command)]
         void SetSelectedPressurePathGains(
         GlobalObjects.DirectionalValveSettings path, out 
         Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
@@ -43,7 +43,7 @@ namespace Quasavel.SPEMainController.IHighPressureValvePressureControlNamespace
         /// <summary>
         /// Timeout plus warnings variant, keeping the timeout before warnings as elsewhere.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Method | Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Asynchronous)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command)]
         void SetSelectedPressurePathGains(
         GlobalObjects.DirectionalValveSettings path, TimeSpan timeout, out 
         Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);

@@ -3,7 +3,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
     using System.Runtime.InteropServices;
     using System.Diagnostics;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
     /// <summary>
     /// This module provides a simple interface to a motorized axis that is driven by the electronic motion system. 
@@ -19,7 +19,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <summary>
         /// Returns the state of the axis. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 1, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 1, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool IsInitialized {
             // Several moves assume the axis has been homed. While this is false, Position has no
@@ -30,7 +30,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <summary>
         /// True: The entry in the sensor has been found. False: the entry has not been found. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 2, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 2, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool FlagInSensor {
             // This reports whether the entry into the home sensor has been found. It is not the
@@ -48,7 +48,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// </summary>
         /// <param name="minimum">Minimum travel limit in millimeters adjusted for possible offset.</param>
         /// <param name="maximum">Maximum travel limit in millimeters adjusted for possible offset.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum);
         /// <summary>
         /// The method returns the travel limits in millimeter, adjusted for possible offset. 
@@ -56,7 +56,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="minimum">Minimum travel limit in millimeters adjusted for possible offset.</param>
         /// <param name="maximum">Maximum travel limit in millimeters adjusted for possible offset.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum, TimeSpan timeout);
         /// <summary>
         /// The method returns the travel limits in millimeter, adjusted for possible offset. 
@@ -64,7 +64,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="minimum">Minimum travel limit in millimeters adjusted for possible offset.</param>
         /// <param name="maximum">Maximum travel limit in millimeters adjusted for possible offset.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum, out HoiResult warnings);
         /// <summary>
         /// The method returns the travel limits in millimeter, adjusted for possible offset. 
@@ -73,14 +73,14 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="minimum">Minimum travel limit in millimeters adjusted for possible offset.</param>
         /// <param name="maximum">Maximum travel limit in millimeters adjusted for possible offset.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
         /// Enable or disable travel limits. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 5, HoiTypeAttribute.HoiMethodType.GetMethod)]
-        [HoiType((byte)HoiTypeMap.HoiNaming, 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 5, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, 4, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool TravelLimitsEnabled {
             // The getter and setter use different protocol ids, 5 and 4. Reading the value back
@@ -100,8 +100,8 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// If greater than zero the axis is powered and commanded to hold the target position with maximum 
         /// holding torque, if equal to zero the axis is not powered. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 7, HoiTypeAttribute.HoiMethodType.GetMethod)]
-        [HoiType((byte)HoiTypeMap.HoiNaming, 6, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 7, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         double Position {
             // The summary describes power and holding torque rather than a position in
@@ -118,7 +118,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// position of the stepper reflects a simple mathematical calculation (position = motor step / 200 * spindle 
         /// pitch). 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 8, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         double StepperPosition {
             // This is raw steps converted to millimetres, even before homing: position = step /
@@ -130,47 +130,47 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <summary>
         /// Initializes the axis. If not already done this will home the axis to an unspecified reference position. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize();
         /// <summary>
         /// Initializes the axis. If not already done this will home the axis to an unspecified reference position. 
         /// </summary>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(TimeSpan timeout);
         /// <summary>
         /// Initializes the axis. If not already done this will home the axis to an unspecified reference position. 
         /// </summary>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(out HoiResult warnings);
         /// <summary>
         /// Initializes the axis. If not already done this will home the axis to an unspecified reference position. 
         /// </summary>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
         /// Drive the stepper to the absolute node position in millimeter. 
         /// </summary>
         /// <param name="position">The absolute position (distance) in millimeters the node should travel.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 10, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(double position);
         /// <summary>
         /// Drive the stepper to the absolute node position in millimeter. 
         /// </summary>
         /// <param name="position">The absolute position (distance) in millimeters the node should travel.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 10, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(double position, TimeSpan timeout);
         /// <summary>
         /// Drive the stepper to the absolute node position in millimeter. 
         /// </summary>
         /// <param name="position">The absolute position (distance) in millimeters the node should travel.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 10, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(double position, out HoiResult warnings);
         /// <summary>
         /// Drive the stepper to the absolute node position in millimeter. 
@@ -178,28 +178,28 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="position">The absolute position (distance) in millimeters the node should travel.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 10, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(double position, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
         /// Drive the stepper to the relative node position in millimeter. 
         /// </summary>
         /// <param name="offset">The relative offset (distance) in millimeters the node should travel.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 11, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(double offset);
         /// <summary>
         /// Drive the stepper to the relative node position in millimeter. 
         /// </summary>
         /// <param name="offset">The relative offset (distance) in millimeters the node should travel.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 11, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(double offset, TimeSpan timeout);
         /// <summary>
         /// Drive the stepper to the relative node position in millimeter. 
         /// </summary>
         /// <param name="offset">The relative offset (distance) in millimeters the node should travel.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 11, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(double offset, out HoiResult warnings);
         /// <summary>
         /// Drive the stepper to the relative node position in millimeter. 
@@ -207,7 +207,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="offset">The relative offset (distance) in millimeters the node should travel.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 11, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(double offset, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// </summary>
         /// <param name="direction">The direction of rotation.</param>
         /// <param name="velocity">The velocity of the trolley movement in mm/s (distance between spindle threads * pulses / second).</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 12, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAtVel(Direction direction, double velocity);
         /// <summary>
         /// Drive the stepper at a velocity that will result in a constant rotation of the axis until further notice. 
@@ -223,7 +223,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="direction">The direction of rotation.</param>
         /// <param name="velocity">The velocity of the trolley movement in mm/s (distance between spindle threads * pulses / second).</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 12, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAtVel(Direction direction, double velocity, TimeSpan timeout);
         /// <summary>
         /// Drive the stepper at a velocity that will result in a constant rotation of the axis until further notice. 
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="direction">The direction of rotation.</param>
         /// <param name="velocity">The velocity of the trolley movement in mm/s (distance between spindle threads * pulses / second).</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 12, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAtVel(Direction direction, double velocity, out HoiResult warnings);
         /// <summary>
         /// Drive the stepper at a velocity that will result in a constant rotation of the axis until further notice. 
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="velocity">The velocity of the trolley movement in mm/s (distance between spindle threads * pulses / second).</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 12, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAtVel(Direction direction, double velocity, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// </summary>
         /// <param name="soft">If true, a 'soft' stop is executed. If false a stall stop is executed.</param>
         /// <param name="bridgesOff">If true, the bridgesOff stop action is executed.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 13, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void Stop(bool soft, bool bridgesOff);
         /// <summary>
         /// Stops the axis movement. The setting of the power mode is not changed. This method does not wait untill the 
@@ -258,7 +258,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="soft">If true, a 'soft' stop is executed. If false a stall stop is executed.</param>
         /// <param name="bridgesOff">If true, the bridgesOff stop action is executed.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 13, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void Stop(bool soft, bool bridgesOff, TimeSpan timeout);
         /// <summary>
         /// Stops the axis movement. The setting of the power mode is not changed. This method does not wait untill the 
@@ -267,7 +267,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="soft">If true, a 'soft' stop is executed. If false a stall stop is executed.</param>
         /// <param name="bridgesOff">If true, the bridgesOff stop action is executed.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 13, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void Stop(bool soft, bool bridgesOff, out HoiResult warnings);
         /// <summary>
         /// Stops the axis movement. The setting of the power mode is not changed. This method does not wait untill the 
@@ -277,7 +277,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="bridgesOff">If true, the bridgesOff stop action is executed.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 13, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void Stop(bool soft, bool bridgesOff, TimeSpan timeout, out HoiResult warnings);
 
         //==============================================================================
@@ -287,8 +287,8 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <summary>
         /// Returns the acceleration of the node. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 15, HoiTypeAttribute.HoiMethodType.GetMethod)]
-        [HoiType((byte)HoiTypeMap.HoiNaming, 14, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 15, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         double Acceleration {
             // The getter and setter are separate round trips. A value set outside the range from
@@ -301,8 +301,8 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <summary>
         /// Returns the velocity of the node used for the next movement. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 17, HoiTypeAttribute.HoiMethodType.GetMethod)]
-        [HoiType((byte)HoiTypeMap.HoiNaming, 16, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 17, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, 16, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         double Velocity {
             // This is the speed used for the next move. Changing it does not affect a move already
@@ -323,7 +323,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="maximumDeceleration">Returns the maximum deceleration.</param>
         /// <param name="minimumVelocity">Returns the minimum velocity.</param>
         /// <param name="maximumVelocity">Returns the maximum velocity.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 18, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 18, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVelocityAndAccelerationRange(out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity);
         /// <summary>
         /// Returns the velocity and acceleration range available. This includes the acceleration, deceleration and velocity 
@@ -336,7 +336,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="maximumDeceleration">Returns the maximum deceleration.</param>
         /// <param name="minimumVelocity">Returns the minimum velocity.</param>
         /// <param name="maximumVelocity">Returns the maximum velocity.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 18, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 18, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVelocityAndAccelerationRange(out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity, TimeSpan timeout);
         /// <summary>
         /// Returns the velocity and acceleration range available. This includes the acceleration, deceleration and velocity 
@@ -349,7 +349,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="minimumVelocity">Returns the minimum velocity.</param>
         /// <param name="maximumVelocity">Returns the maximum velocity.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 18, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 18, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVelocityAndAccelerationRange(out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity, out HoiResult warnings);
         /// <summary>
         /// Returns the velocity and acceleration range available. This includes the acceleration, deceleration and velocity 
@@ -363,7 +363,7 @@ namespace Quasavel.SPEMainController.IL6470AxisNamespace {
         /// <param name="minimumVelocity">Returns the minimum velocity.</param>
         /// <param name="maximumVelocity">Returns the maximum velocity.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 18, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 18, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVelocityAndAccelerationRange(out double minimumAcceleration, out double maximumAcceleration, out double minimumDeceleration, out double maximumDeceleration, out double minimumVelocity, out double maximumVelocity, TimeSpan timeout, out HoiResult warnings);
     }
 }

@@ -25,7 +25,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
     using System.Runtime.InteropServices;
     using System.Diagnostics;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
     /// <summary>
     /// Indication for which driver edge a state transition in the home sensor is reported by the SeekHome method if the home offset is greater than zero. 
@@ -60,8 +60,8 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <summary>
         /// Reset stepper statemachine. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 2, HoiTypeAttribute.HoiMethodType.GetMethod)]
-        [HoiType((byte)HoiTypeMap.HoiNaming, 1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 2, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool Reset {
             // The getter and setter use different ids, 2 and 1. Writing true requests a reset of
@@ -77,7 +77,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// </summary>
         /// <param name="minimum">Minimum travel limit in steps.</param>
         /// <param name="maximum">Maximum travel limit in steps.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum);
         /// <summary>
         /// This method is used to get the travel limits. The travel limits are enabled using the Travel limit control property. 
@@ -85,7 +85,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="minimum">Minimum travel limit in steps.</param>
         /// <param name="maximum">Maximum travel limit in steps.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum, TimeSpan timeout);
         /// <summary>
         /// This method is used to get the travel limits. The travel limits are enabled using the Travel limit control property. 
@@ -93,7 +93,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="minimum">Minimum travel limit in steps.</param>
         /// <param name="maximum">Maximum travel limit in steps.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum, out HoiResult warnings);
         /// <summary>
         /// This method is used to get the travel limits. The travel limits are enabled using the Travel limit control property. 
@@ -102,7 +102,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="minimum">Minimum travel limit in steps.</param>
         /// <param name="maximum">Maximum travel limit in steps.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetTravelLimits(out double minimum, out double maximum, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
@@ -110,8 +110,8 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// (causes the error 3841) or modified (causes a warning 3841). If enabled, movements will have a target outside the travel limits cause 
         /// the stepper to stop. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 5, HoiTypeAttribute.HoiMethodType.GetMethod)]
-        [HoiType((byte)HoiTypeMap.HoiNaming, 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 5, HoiTypeAttribute.HoiMethodType.Status)]
+        [HoiType((byte)1, 4, HoiTypeAttribute.HoiMethodType.Command)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool TravelLimitsEnabled {
             // The limits are in steps and are kept apart from the lifter axis limits in
@@ -129,7 +129,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// determined to be inactive during the initialization procedure of the stepper. If false a seek operation using 
         /// SeekFlag will fail, all other functions like MoveAbsolute or Stop will work as expected. 
         /// </summary>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 6, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType((byte)1, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool FlagInSensor {
             // This is fixed when the stepper is initialized. While it is false, SeekHome fails and
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// </summary>
         /// <param name="step">The absolute position that should be driven (in steps).</param>
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 7, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(int step, double stepRate);
         /// <summary>
         /// Drive the stepper to the absolute step position specified at the maximum motor speed up to step rate. 
@@ -150,7 +150,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="step">The absolute position that should be driven (in steps).</param>
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 7, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(int step, double stepRate, TimeSpan timeout);
         /// <summary>
         /// Drive the stepper to the absolute step position specified at the maximum motor speed up to step rate. 
@@ -158,7 +158,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="step">The absolute position that should be driven (in steps).</param>
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 7, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(int step, double stepRate, out HoiResult warnings);
         /// <summary>
         /// Drive the stepper to the absolute step position specified at the maximum motor speed up to step rate. 
@@ -167,7 +167,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 7, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveAbsolute(int step, double stepRate, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// </summary>
         /// <param name="offset">The relative offset that should be driven (in steps).</param>
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 8, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(int offset, double stepRate);
         /// <summary>
         /// Drive the stepper to the relative step position specified at the maximum motor speed up to step rate. 
@@ -183,7 +183,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="offset">The relative offset that should be driven (in steps).</param>
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 8, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(int offset, double stepRate, TimeSpan timeout);
         /// <summary>
         /// Drive the stepper to the relative step position specified at the maximum motor speed up to step rate. 
@@ -191,7 +191,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="offset">The relative offset that should be driven (in steps).</param>
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 8, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(int offset, double stepRate, out HoiResult warnings);
         /// <summary>
         /// Drive the stepper to the relative step position specified at the maximum motor speed up to step rate. 
@@ -200,7 +200,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="stepRate">The step rate during the movement in Hz.</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 8, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveRelative(int offset, double stepRate, TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="stateTransition">The state transition from inactive to active, active to inactive or both in the home sensor when the search for the home position should be ended.</param>
         /// <param name="speed">The speed in multiple of the full speed driver setting used for the search operation (x / 100 * full speed).</param>
         /// <returns>Position of the home sensor offset relative to the home position in steps.</returns>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed);
         /// <summary>
         /// Performs a search for the flag signal of the stepper to determine the home position of the stepper. Optionally, a travel limit at the 
@@ -234,7 +234,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="speed">The speed in multiple of the full speed driver setting used for the search operation (x / 100 * full speed).</param>
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <returns>Position of the home sensor offset relative to the home position in steps.</returns>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, TimeSpan timeout);
         /// <summary>
         /// Performs a search for the flag signal of the stepper to determine the home position of the stepper. Optionally, a travel limit at the 
@@ -251,7 +251,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="speed">The speed in multiple of the full speed driver setting used for the search operation (x / 100 * full speed).</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
         /// <returns>Position of the home sensor offset relative to the home position in steps.</returns>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, out HoiResult warnings);
         /// <summary>
         /// Performs a search for the flag signal of the stepper to determine the home position of the stepper. Optionally, a travel limit at the 
@@ -269,7 +269,7 @@ namespace Quasavel.SPEMainController.IL6470StepperNamespace {
         /// <param name="timeout">Specifies a timeout period. If the method could not be completed within this period, an error is thrown.</param>
         /// <param name="warnings">Warning numbers and optional user messages, if warning occurred.</param>
         /// <returns>Position of the home sensor offset relative to the home position in steps.</returns>
-        [HoiType((byte)HoiTypeMap.HoiNaming, 9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         int SeekHome(uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, TimeSpan timeout, out HoiResult warnings);
     }
 }

@@ -1,7 +1,7 @@
 namespace Quasavel.SPEMainController.ILifterAxisNamespace {
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
     /// <summary>
     /// Values start at 3841, the same number as the first IL6470Stepper error, so a code alone does

@@ -1,7 +1,7 @@
 namespace Quasavel.SPEMainController.ILifterAxisNamespace {
 	using System.Diagnostics;
 	using System.Runtime.InteropServices;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 
 	/// <summary> <para>The lifter controll the height of the upper table.  The position of the lifter is measured as a change from the zero position (defined at
@@ -15,52 +15,52 @@ namespace Quasavel.SPEMainController.ILifterAxisNamespace {
 		/// <summary>  <para>The current measured position of the lifter axis in motor encoder counts.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <returns> lifter axis encoder count.  <para>Range: As current lifter motor can handle</para> </returns>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int EncoderCount { get; }
 		/// <summary>  <para>Moves the axis up by the given height.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="height"> <para>height to move, in mm. <para>Range: 0 to &lt;floating point maximum&gt;</para><para>Default: 5</para></para></param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveUp(float height);
 		/// <summary>  <para>Moves the axis up by the given height.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="height"> <para>height to move, in mm. <para>Range: 0 to &lt;floating point maximum&gt;</para><para>Default: 5</para></para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveUp(float height, System.TimeSpan timeout);
 		/// <summary>  <para>Moves the axis up by the given height.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="height"> <para>height to move, in mm. <para>Range: 0 to &lt;floating point maximum&gt;</para><para>Default: 5</para></para></param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveUp(float height, out HoiResult warnings);
 		/// <summary>  <para>Moves the axis up by the given height.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="height"> <para>height to move, in mm. <para>Range: 0 to &lt;floating point maximum&gt;</para><para>Default: 5</para></para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveUp(float height, System.TimeSpan timeout, out HoiResult warnings);
 		/// <summary>  <para>Moves the axis down to 100mm above current upper limit (upper table top).</para>
 		/// <para>REV 1.8.16.48: This method is sometimes slow - do not use</para>
 		/// <para>REV 1.9.0.28: This method now has ~2.5 sec to 64.5mm worst case!</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveDown();
 		/// <summary>  <para>Moves the axis down to 100mm above current upper limit (upper table top).</para>
 		/// <para>REV 1.8.16.48: This method is sometimes slow - do not use</para>
 		/// <para>REV 1.9.0.28: This method now has ~2.5 sec to 64.5mm worst case!</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveDown(System.TimeSpan timeout);
 		/// <summary>  <para>Moves the axis down to 100mm above current upper limit (upper table top).</para>
 		/// <para>REV 1.8.16.48: This method is sometimes slow - do not use</para>
 		/// <para>REV 1.9.0.28: This method now has ~2.5 sec to 64.5mm worst case!</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveDown(out HoiResult warnings);
 		/// <summary>  <para>Moves the axis down to 100mm above current upper limit (upper table top).</para>
 		/// <para>REV 1.8.16.48: This method is sometimes slow - do not use</para>
@@ -68,7 +68,7 @@ namespace Quasavel.SPEMainController.ILifterAxisNamespace {
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveDown(System.TimeSpan timeout, out HoiResult warnings);
 	}
 }

@@ -1,6 +1,6 @@
 namespace Quasavel.SPEMainController.ILowPressureValvePressureControlNamespace {
 	using System.Runtime.InteropServices;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 
 	/// <summary> Error codes for all ILowPressureValvePressureControl methods. </summary>
@@ -21,50 +21,50 @@ namespace Quasavel.SPEMainController.ILowPressureValvePressureControlNamespace {
 		/// <summary>  <para>Sets the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure(float pressure);
 		/// <summary>  <para>Sets the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure(float pressure, System.TimeSpan timeout);
 		/// <summary>  <para>Sets the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure(float pressure, out HoiResult warnings);
 		/// <summary>  <para>Sets the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure(float pressure, System.TimeSpan timeout, out HoiResult warnings);
 		/// <summary>  <para>Adjusts the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure(float pressure);
 		/// <summary>  <para>Adjusts the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure(float pressure, System.TimeSpan timeout);
 		/// <summary>  <para>Adjusts the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure(float pressure, out HoiResult warnings);
 		/// <summary>  <para>Adjusts the target manifold pressure.</para>
 		/// <para>v1.7.509.3: Original release</para> </summary>
 		/// <param name="pressure"> <para>The pressure. <para>Units: psi. Range: -15 to 15 psi.</para></para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure(float pressure, System.TimeSpan timeout, out HoiResult warnings);
 	}
 }

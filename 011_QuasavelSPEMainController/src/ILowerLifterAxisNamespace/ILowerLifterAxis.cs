@@ -1,6 +1,6 @@
 namespace Quasavel.SPEMainController.ILowerLifterAxisNamespace {
 	using System.Runtime.InteropServices;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 
 	/// <summary> Error codes for all ILowerLifterAxis methods. </summary>
@@ -27,21 +27,21 @@ namespace Quasavel.SPEMainController.ILowerLifterAxisNamespace {
 		/// <para>v1.9.503.2; Original Release.</para> </summary>
 		/// <param name="offset"> 	<para>The number  of mm negative or positive, to move lower lifter</para> </param>
 		/// <param name="velocity"> 	<para>how fast to move lower lifter</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative(double offset, double velocity);
 		/// <summary>  <para>This method will check that the collection plate is not going below safe limits and will move collection plate relative.</para>
 		/// <para>v1.9.503.2; Original Release.</para> </summary>
 		/// <param name="offset"> 	<para>The number  of mm negative or positive, to move lower lifter</para> </param>
 		/// <param name="velocity"> 	<para>how fast to move lower lifter</para> </param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative(double offset, double velocity, System.TimeSpan timeout);
 		/// <summary>  <para>This method will check that the collection plate is not going below safe limits and will move collection plate relative.</para>
 		/// <para>v1.9.503.2; Original Release.</para> </summary>
 		/// <param name="offset"> 	<para>The number  of mm negative or positive, to move lower lifter</para> </param>
 		/// <param name="velocity"> 	<para>how fast to move lower lifter</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative(double offset, double velocity, out HoiResult warnings);
 		/// <summary>  <para>This method will check that the collection plate is not going below safe limits and will move collection plate relative.</para>
 		/// <para>v1.9.503.2; Original Release.</para> </summary>
@@ -49,7 +49,7 @@ namespace Quasavel.SPEMainController.ILowerLifterAxisNamespace {
 		/// <param name="velocity"> 	<para>how fast to move lower lifter</para> </param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative(double offset, double velocity, System.TimeSpan timeout, out HoiResult warnings);
 	}
 }

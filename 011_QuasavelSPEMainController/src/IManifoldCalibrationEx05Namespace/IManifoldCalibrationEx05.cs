@@ -1,7 +1,7 @@
 namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 	using System;
 	using System.Runtime.InteropServices;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 
 	/// <summary> Reads and writes manifold calibration details. </summary>
@@ -16,7 +16,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="dateTime"> 	<para>datetime from system</para> </param>
 		/// <param name="numberOfPorts">   <para>Returns how many ports on the manifold</para></param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out uint numberOfPorts);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -25,7 +25,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="numberOfPorts">   <para>Returns how many ports on the manifold</para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out uint numberOfPorts, System.TimeSpan timeout);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -34,7 +34,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="numberOfPorts">   <para>Returns how many ports on the manifold</para></param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out uint numberOfPorts, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -44,7 +44,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out uint numberOfPorts, System.TimeSpan timeout, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -52,7 +52,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="dateTime"> 	<para>datetime from system</para> </param>
 		/// <param name="numberOfPorts">   <para>Returns how many ports on the manifold</para></param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, uint numberOfPorts);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -61,7 +61,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="numberOfPorts">   <para>Returns how many ports on the manifold</para></param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, uint numberOfPorts, System.TimeSpan timeout);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -70,7 +70,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="numberOfPorts">   <para>Returns how many ports on the manifold</para></param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, uint numberOfPorts, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -80,7 +80,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
 		[Obsolete("Use the overloaded version that takes rows and columns.", false)]
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, uint numberOfPorts, System.TimeSpan timeout, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -88,7 +88,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="dateTime"> 	<para>datetime from system</para> </param>
 		/// <param name="manifoldColumns"> <para>How many columns on the manifold</para> </param>
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="manifoldColumns"> <para>How many columns on the manifold</para> </param>
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows, System.TimeSpan timeout);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -106,7 +106,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="manifoldColumns"> <para>How many columns on the manifold</para> </param>
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to retrieve manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -116,7 +116,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetManifoldCalibrationInfo(out string serialNumber, out GlobalObjects.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows, System.TimeSpan timeout, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -124,7 +124,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="dateTime"> 	<para>datetime from system</para> </param>
 		/// <param name="manifoldColumns"> <para>How many columns on the manifold</para> </param>
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, byte manifoldColumns, byte manifoldRows);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -133,7 +133,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="manifoldColumns"> <para>How many columns on the manifold</para> </param>
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, byte manifoldColumns, byte manifoldRows, System.TimeSpan timeout);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="manifoldColumns"> <para>How many columns on the manifold</para> </param>
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, byte manifoldColumns, byte manifoldRows, out HoiResult warnings);
 		/// <summary>  <para>This method can be used to set manifold calibration details.</para>
 		/// <para>v1.9.175.5; SPRO1133 - Change manifold re-configuration to work on one manifold at a time. </para> </summary>
@@ -152,7 +152,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationEx05Namespace {
 		/// <param name="manifoldRows"> <para>How many rows on the manifold</para> </param>
 		/// <param name="timeout"> 	<para>Timeout value</para> </param>
 		/// <param name="warnings"> <para>Action is complete, but low-level warnings are reported in this object.</para> </param>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetManifoldCalibrationInfo(string serialNumber, GlobalObjects.SDateTime dateTime, byte manifoldColumns, byte manifoldRows, System.TimeSpan timeout, out HoiResult warnings);
 	}
 }

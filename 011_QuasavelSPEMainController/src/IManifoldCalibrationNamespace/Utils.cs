@@ -92,7 +92,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 
 		/// <summary>
 		/// Reads exactly five members in wire order: pressure as float, Ko as int, then three
-		/// uints; any other count fails with E_InvalidObjectWrapperReturned.
+		/// uints; any other count fails with ComLinkInvalidNumberOfStructureParametersFromNetworkLayer.
 		/// </summary>
 		internal static PredictiveGain ConvertProtocolStructToPredictiveGainStruct(StructureWrapper structure)
 		{
@@ -100,10 +100,10 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			object[] members = structure.GetMembers();
 			if(members.Length != 5) 
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidObjectWrapperReturned);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			// Each unboxing cast needs the exact boxed type, so a uint arriving as an int throws,
-			// which is turned into E_InvalidTypeOfMember.
+			// which is turned into ComLinkInvalidTypeInStructureFromNetworkLayer.
 			try
 			{
 						result.DesiredPSIGOutput = (float) members[0];
@@ -114,7 +114,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			}
 			catch (System.InvalidCastException)
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidTypeOfMember);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return result;	
 		}
@@ -168,7 +168,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			object[] members = structure.GetMembers();
 			if(members.Length != 6) 
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidObjectWrapperReturned);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try
 			{
@@ -181,7 +181,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			}
 			catch (System.InvalidCastException)
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidTypeOfMember);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return result;	
 		}
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			object[] members = structure.GetMembers();
 			if(members.Length != 2) 
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidObjectWrapperReturned);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try
 			{
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			}
 			catch (System.InvalidCastException)
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidTypeOfMember);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return result;	
 		}
@@ -284,7 +284,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			object[] members = structure.GetMembers();
 			if(members.Length != 6) 
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidObjectWrapperReturned);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try
 			{
@@ -297,7 +297,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
 			}
 			catch (System.InvalidCastException)
 			{
-				throw new ComLinkException((HoiResult) HcResult.E_InvalidTypeOfMember);
+				throw new ComLinkException((HoiResult) HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return result;	
 		}

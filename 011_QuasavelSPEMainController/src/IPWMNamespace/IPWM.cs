@@ -2,7 +2,7 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IPWMNamespace
@@ -23,7 +23,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="lim">The limit value (0 to 15). 3 is the recommended default.</param>
 		/// <remarks>Setting a low value gives a &apos;sawtooth&apos; response with high current peaks and high audible noise. Setting a high
 		/// value in combination with a slow motor will cause the motor to miss steps.</remarks>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetLim(byte lim);
 		/// <summary>
 		/// Sets the motor acceleration &apos;shape&apos; limit.
@@ -32,7 +32,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <remarks>Setting a low value gives a &apos;sawtooth&apos; response with high current peaks and high audible noise. Setting a high
 		/// value in combination with a slow motor will cause the motor to miss steps.</remarks>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetLim(byte lim, TimeSpan timeout);
 		/// <summary>
 		/// Sets the motor acceleration &apos;shape&apos; limit.
@@ -41,7 +41,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <remarks>Setting a low value gives a &apos;sawtooth&apos; response with high current peaks and high audible noise. Setting a high
 		/// value in combination with a slow motor will cause the motor to miss steps.</remarks>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetLim(byte lim, out HoiResult warnings);
 		/// <summary>
 		/// Sets the motor acceleration &apos;shape&apos; limit.
@@ -51,27 +51,27 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <remarks>Setting a low value gives a &apos;sawtooth&apos; response with high current peaks and high audible noise. Setting a high
 		/// value in combination with a slow motor will cause the motor to miss steps.</remarks>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetLim(byte lim, TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Returns the current motor acceleration &apos;shape&apos; limit.
 		/// </summary>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		byte GetLim();
 		/// <summary>
 		/// Returns the current motor acceleration &apos;shape&apos; limit.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		byte GetLim(TimeSpan timeout);
 		/// <summary>
 		/// Returns the current motor acceleration &apos;shape&apos; limit.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		byte GetLim(out HoiResult warnings);
 		/// <summary>
 		/// Returns the current motor acceleration &apos;shape&apos; limit.
@@ -79,7 +79,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		byte GetLim(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Sets the mode of operation for the pumps using during aspirate and press dispense commmands.
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="mode">The pump mode.</param>
 		/// <remarks> The pump mode. Note that possible values are unknown at this time. Parameter &apos;mode&apos; must be in the range -127 to 127.
 		/// </remarks>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetMode(sbyte mode);
 		/// <summary>
 		/// Sets the mode of operation for the pumps using during aspirate and press dispense commmands.
@@ -96,7 +96,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <remarks> The pump mode. Note that possible values are unknown at this time. Parameter &apos;mode&apos; must be in the range -127 to 127.
 		/// </remarks>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetMode(sbyte mode, TimeSpan timeout);
 		/// <summary>
 		/// Sets the mode of operation for the pumps using during aspirate and press dispense commmands.
@@ -105,7 +105,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <remarks> The pump mode. Note that possible values are unknown at this time. Parameter &apos;mode&apos; must be in the range -127 to 127.
 		/// </remarks>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetMode(sbyte mode, out HoiResult warnings);
 		/// <summary>
 		/// Sets the mode of operation for the pumps using during aspirate and press dispense commmands.
@@ -115,27 +115,27 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <remarks> The pump mode. Note that possible values are unknown at this time. Parameter &apos;mode&apos; must be in the range -127 to 127.
 		/// </remarks>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetMode(sbyte mode, TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Returns the mode of operation for the pumps using during aspirate and press dispense commmands.
 		/// </summary>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		sbyte GetMode();
 		/// <summary>
 		/// Returns the mode of operation for the pumps using during aspirate and press dispense commmands.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		sbyte GetMode(TimeSpan timeout);
 		/// <summary>
 		/// Returns the mode of operation for the pumps using during aspirate and press dispense commmands.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		sbyte GetMode(out HoiResult warnings);
 		/// <summary>
 		/// Returns the mode of operation for the pumps using during aspirate and press dispense commmands.
@@ -143,27 +143,27 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Value of requested parameter. </returns>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		sbyte GetMode(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Sets the rate at which the pump will move.
 		/// </summary>
 		/// <param name="rate">The speed, expressed as number of half-steps per second.</param>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetRate(uint rate);
 		/// <summary>
 		/// Sets the rate at which the pump will move.
 		/// </summary>
 		/// <param name="rate">The speed, expressed as number of half-steps per second.</param>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetRate(uint rate, TimeSpan timeout);
 		/// <summary>
 		/// Sets the rate at which the pump will move.
 		/// </summary>
 		/// <param name="rate">The speed, expressed as number of half-steps per second.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetRate(uint rate, out HoiResult warnings);
 		/// <summary>
 		/// Sets the rate at which the pump will move.
@@ -171,27 +171,27 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="rate">The speed, expressed as number of half-steps per second.</param>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetRate(uint rate, TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Gets the pump rate.
 		/// </summary>
 		/// <returns> Value of requested parameter. The speed, expressed as number of half-steps per second.</returns>
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		uint GetRate();
 		/// <summary>
 		/// Gets the pump rate.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <returns> Value of requested parameter. The speed, expressed as number of half-steps per second.</returns>
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		uint GetRate(TimeSpan timeout);
 		/// <summary>
 		/// Gets the pump rate.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Value of requested parameter. The speed, expressed as number of half-steps per second.</returns>
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		uint GetRate(out HoiResult warnings);
 		/// <summary>
 		/// Gets the pump rate.
@@ -199,7 +199,7 @@ namespace Quasavel.SPEMainController.IPWMNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Value of requested parameter. The speed, expressed as number of half-steps per second.</returns>
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		uint GetRate(TimeSpan timeout, out HoiResult warnings);
 	}
 }

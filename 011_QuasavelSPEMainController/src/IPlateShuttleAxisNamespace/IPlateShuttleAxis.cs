@@ -2,7 +2,7 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IPlateShuttleAxisNamespace
@@ -40,56 +40,56 @@ namespace Quasavel.SPEMainController.IPlateShuttleAxisNamespace
 		/// <summary>
 		/// Move shuttle to the integration area.
 		/// </summary>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToIntegrationArea();
 		/// <summary>
 		/// Move shuttle to the integration area.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToIntegrationArea(TimeSpan timeout);
 		/// <summary>
 		/// Move shuttle to the integration area.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToIntegrationArea(out HoiResult warnings);
 		/// <summary>
 		/// Move shuttle to the integration area.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToIntegrationArea(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Move shuttle to the process area.
 		/// </summary>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToProcessArea();
 		/// <summary>
 		/// Move shuttle to the process area.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToProcessArea(TimeSpan timeout);
 		/// <summary>
 		/// Move shuttle to the process area.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToProcessArea(out HoiResult warnings);
 		/// <summary>
 		/// Move shuttle to the process area.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveToProcessArea(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Flag sensor in integration area.
 		/// </summary>
 		/// <remarks> Returns true if sensor is active, else returns false.</remarks>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		bool FlagInIntegrationSensor
 		{
@@ -107,7 +107,7 @@ namespace Quasavel.SPEMainController.IPlateShuttleAxisNamespace
 		/// Flag sensor in process area.
 		/// </summary>
 		/// <remarks> Returns true if sensor is active, else returns false.</remarks>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		bool FlagInProcessSensor
 		{
@@ -123,26 +123,26 @@ namespace Quasavel.SPEMainController.IPlateShuttleAxisNamespace
 		/// <summary>
 		/// Initialize plate shuttle axis.
 		/// </summary>
-		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize();
 		/// <summary>
 		/// Initialize plate shuttle axis.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize(TimeSpan timeout);
 		/// <summary>
 		/// Initialize plate shuttle axis.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize(out HoiResult warnings);
 		/// <summary>
 		/// Initialize plate shuttle axis.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize(TimeSpan timeout, out HoiResult warnings);
 	}
 }

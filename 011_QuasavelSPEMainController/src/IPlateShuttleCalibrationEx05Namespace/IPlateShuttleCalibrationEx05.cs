@@ -2,7 +2,7 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IPlateShuttleCalibrationEx05Namespace
@@ -29,21 +29,21 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationEx05Namespace
 		/// Save plate shuttle calibration data.
 		/// </summary>
 		/// <param name="dateTime">The dateTime</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime);
 		/// <summary>
 		/// Save plate shuttle calibration data.
 		/// </summary>
 		/// <param name="dateTime">The dateTime</param>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime, TimeSpan timeout);
 		/// <summary>
 		/// Save plate shuttle calibration data.
 		/// </summary>
 		/// <param name="dateTime">The dateTime</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime, out HoiResult warnings);
 		/// <summary>
 		/// Save plate shuttle calibration data.
@@ -51,7 +51,7 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationEx05Namespace
 		/// <param name="dateTime">The dateTime</param>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings);
 	}
 }

@@ -2,7 +2,7 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
@@ -52,46 +52,46 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// <summary>
 		/// Prepare plate shuttle for calibration.
 		/// </summary>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void PreparePlateShuttleForCalibration();
 		/// <summary>
 		/// Prepare plate shuttle for calibration.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void PreparePlateShuttleForCalibration(TimeSpan timeout);
 		/// <summary>
 		/// Prepare plate shuttle for calibration.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void PreparePlateShuttleForCalibration(out HoiResult warnings);
 		/// <summary>
 		/// Prepare plate shuttle for calibration.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void PreparePlateShuttleForCalibration(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Record the current plate shuttle position as the integration position.
 		/// </summary>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleIntegrationPosition();
 		/// <summary>
 		/// Record the current plate shuttle position as the integration position.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleIntegrationPosition(TimeSpan timeout);
 		/// <summary>
 		/// Record the current plate shuttle position as the integration position.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleIntegrationPosition(out HoiResult warnings);
 		/// <summary>
 		/// Record the current plate shuttle position as the integration position.
@@ -99,27 +99,27 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleIntegrationPosition(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Record the current plate shuttle position as the process position.
 		/// </summary>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleProcessPosition();
 		/// <summary>
 		/// Record the current plate shuttle position as the process position.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleProcessPosition(TimeSpan timeout);
 		/// <summary>
 		/// Record the current plate shuttle position as the process position.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleProcessPosition(out HoiResult warnings);
 		/// <summary>
 		/// Record the current plate shuttle position as the process position.
@@ -127,12 +127,12 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		/// <returns> Return value of the method. Height of element one.</returns>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		double SetPlateShuttleProcessPosition(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Save plate shuttle calibration data.
 		/// </summary>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		[global::System.Obsolete(@"Use the overloaded version that takes a DateTime parameter.", false)]
 		void SavePlateShuttleCalibrationData();
 		/// <summary>
@@ -140,14 +140,14 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		[global::System.Obsolete(@"Use the overloaded version that takes a DateTime parameter.", false)]
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(TimeSpan timeout);
 		/// <summary>
 		/// Save plate shuttle calibration data.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		[global::System.Obsolete(@"Use the overloaded version that takes a DateTime parameter.", false)]
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(out HoiResult warnings);
 		/// <summary>
 		/// Save plate shuttle calibration data.
@@ -155,12 +155,12 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
 		[global::System.Obsolete(@"Use the overloaded version that takes a DateTime parameter.", false)]
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SavePlateShuttleCalibrationData(TimeSpan timeout, out HoiResult warnings);
 		/// <summary>
 		/// Plate shuttle integration poistion.
 		/// </summary>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		double PlateShuttleIntegrationPosition
 		{
@@ -179,7 +179,7 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// <summary>
 		/// Plate shuttle process postion.
 		/// </summary>
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.FunctionGet)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		double PlateShuttleProcessPosition
 		{
@@ -188,26 +188,26 @@ namespace Quasavel.SPEMainController.IPlateShuttleCalibrationNamespace
 		/// <summary>
 		/// Cancel calibration, leaving axis prepped.
 		/// </summary>
-		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Cancel();
 		/// <summary>
 		/// Cancel calibration, leaving axis prepped.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
-		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Cancel(TimeSpan timeout);
 		/// <summary>
 		/// Cancel calibration, leaving axis prepped.
 		/// </summary>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Cancel(out HoiResult warnings);
 		/// <summary>
 		/// Cancel calibration, leaving axis prepped.
 		/// </summary>
 		/// <param name="timeout"> Time allowed for delivery of the request. May be TimeSpan.Zero if delivery is non-blocking.</param>
 		/// <param name="warnings"> Set of warnings returned for this method.</param>
-		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Cancel(TimeSpan timeout, out HoiResult warnings);
 	}
 }

@@ -3,7 +3,7 @@ namespace Quasavel.SPEMainController.IPldI2CInterfaceNamespace;
 using global::System;
 using global::System.Diagnostics;
 using global::System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 /// <summary>

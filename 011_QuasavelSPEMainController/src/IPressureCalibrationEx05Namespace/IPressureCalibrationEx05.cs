@@ -3,9 +3,9 @@ namespace Quasavel.SPEMainController.IPressureCalibrationEx05Namespace;
 using global::System;
 using global::System.Diagnostics;
 using global::System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 /// <summary>
 /// Extension of IPressureCalibration that stamps the save with a supplied SDateTime. It reuses

@@ -4,7 +4,7 @@ using global::System;
 using global::System.Diagnostics;
 using global::System.Runtime.InteropServices;
 using Quasavel.SPEMainController.IPressureCalibrationEx05Namespace;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 /// <summary>

@@ -47,7 +47,7 @@ namespace Quasavel.SPEMainController.IPressureCalibrationNamespace
 			if(structureMembers.Length != 2)
 			{
 				// invalid number of structure members received.
-				throw new ComLinkException(HcResult.ERR_HSL_COM_OM_RECEIVE_STRUCT_WRONG_NUM_MEMBERS);
+				throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try{
 				// Members are read by position, SensorReading first and then Pressure, and this
@@ -61,7 +61,7 @@ namespace Quasavel.SPEMainController.IPressureCalibrationNamespace
 			catch(InvalidCastException)
 			{
 				// invalid structure type received
-				throw new ComLinkException(HcResult.ERR_HSL_COM_OM_RECEIVE_STRUCT_INVALID_TYPE);
+				throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return pressuresensorcalibrationpoint;
 		}

@@ -6,7 +6,7 @@ namespace Quasavel.SPEMainController.IPressureControlNamespace {
 	using System.Runtime.Remoting.Messaging; 
 	using System.Runtime.Remoting.Lifetime; 
 	using Quasavel.Components.TransportLayer; 
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
 	using Quasavel.Components.TransportLayer.Protocols; 
 
 	/// <summary>
@@ -20,71 +20,71 @@ namespace Quasavel.SPEMainController.IPressureControlNamespace {
 		/// All four StepDesiredPressure overloads share interfaceId 1, so they map to one remote
 		/// operation; the timeout and warnings parameters only vary how the call is made.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void StepDesiredPressure(float pressure);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void StepDesiredPressure(float pressure, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void StepDesiredPressure(float pressure , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void StepDesiredPressure(float pressure, TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// AdjustDesiredPressure shares interfaceId 2 across its overloads, distinct from the step
 		/// operation, so the two must keep separate ids.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredPressure(float pressureAdjustment);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredPressure(float pressureAdjustment, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredPressure(float pressureAdjustment , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredPressure(float pressureAdjustment, TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// Marked request rather than oneWay because the caller waits for the two out values; ids
 		/// within objectId 0 must stay unique per operation.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Status)]
 		void DesiredPressureRange(out float minPressure, out float maxPressure);
 
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Status)]
 		void DesiredPressureRange(out float minPressure, out float maxPressure, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Status)]
 		void DesiredPressureRange(out float minPressure, out float maxPressure , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Status)]
 		void DesiredPressureRange(out float minPressure, out float maxPressure, TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// The setter and getter carry separate ids: 4 is the oneWay write and 5 the request read,
 		/// so renumbering either breaks the pairing.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 4, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay), DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(objectId : 0, interfaceId : 5, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 4, type : HoiTypeAttribute.HoiMethodType.Command), DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(interfaceID : 0, methodID : 5, type : HoiTypeAttribute.HoiMethodType.Status)]
 		float DesiredPressure { get; set; }
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(objectId : 0, interfaceId : 6, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(interfaceID : 0, methodID : 6, type : HoiTypeAttribute.HoiMethodType.Status)]
 		float ActualPressure { get; }
 
 		/// <summary>
 		/// As with DesiredPressure, 7 is the oneWay write and 8 the request read of the enable
 		/// flag.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(objectId : 0, interfaceId : 7, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay), HoiType(objectId : 0, interfaceId : 8, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(interfaceID : 0, methodID : 7, type : HoiTypeAttribute.HoiMethodType.Command), HoiType(interfaceID : 0, methodID : 8, type : HoiTypeAttribute.HoiMethodType.Status)]
 		bool PIDControlEnabled { get; set; }
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(objectId : 0, interfaceId : 9, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(interfaceID : 0, methodID : 9, type : HoiTypeAttribute.HoiMethodType.Status)]
 		HoiResult AccumulatedErrors { get; }
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(objectId : 0, interfaceId : 10, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(interfaceID : 0, methodID : 10, type : HoiTypeAttribute.HoiMethodType.Status)]
 		float [ ] PreviousPressureReadings { get; }
 
 		/// <summary>

@@ -6,7 +6,7 @@ namespace Quasavel.SPEMainController.IPressureControllerNamespace {
 	using System.Runtime.Remoting.Messaging; 
 	using System.Runtime.Remoting.Lifetime; 
 	using Quasavel.Components.TransportLayer; 
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
 	using Quasavel.Components.TransportLayer.Protocols; 
 
 	/// <summary>
@@ -20,75 +20,75 @@ namespace Quasavel.SPEMainController.IPressureControllerNamespace {
 		/// The one-argument form uses interfaceId 1, while the form that also takes logLength is a
 		/// separate operation with id 2; the ids tell the two apart on the wire.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS, TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// timeBetweenMessagesMS and logLength are ushort, so each is limited to 0 to 65535; larger
 		/// values do not fit the parameter type.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength, TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// Stopping reports is its own oneWay operation, id 3, shared by all four overloads.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void DisablePressureMessages();
 
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void DisablePressureMessages(TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void DisablePressureMessages(out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 3, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 3, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void DisablePressureMessages(TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// resetProcessLimit is sent with the status query, so a single request can both read the
 		/// status and ask for the process limit reset.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 4, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 4, type : HoiTypeAttribute.HoiMethodType.Status)]
 		PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit);
 
-		[HoiType(objectId : 0, interfaceId : 4, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 4, type : HoiTypeAttribute.HoiMethodType.Status)]
 		PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 4, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 4, type : HoiTypeAttribute.HoiMethodType.Status)]
 		PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 4, interfaceType : HoiTypeAttribute.HoiMethodType.request)]
+		[HoiType(interfaceID : 0, methodID : 4, type : HoiTypeAttribute.HoiMethodType.Status)]
 		PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit, TimeSpan timeout, out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 5, interfaceType : HoiTypeAttribute.HoiMethodType.request), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		[HoiType(interfaceID : 0, methodID : 5, type : HoiTypeAttribute.HoiMethodType.Status), DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		float MaximumReadablePressure { get; }
 
-		[HoiType(objectId : 0, interfaceId : 6, interfaceType : HoiTypeAttribute.HoiMethodType.request), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		[HoiType(interfaceID : 0, methodID : 6, type : HoiTypeAttribute.HoiMethodType.Status), DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		float MinimumReadablePressure { get; }
 
 		/// <summary>
 		/// Read back as float even though the enable calls send the interval as ushort.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 7, interfaceType : HoiTypeAttribute.HoiMethodType.request), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		[HoiType(interfaceID : 0, methodID : 7, type : HoiTypeAttribute.HoiMethodType.Status), DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		float TimeBetweenMessagesMS { get; }
 
 		/// <summary>

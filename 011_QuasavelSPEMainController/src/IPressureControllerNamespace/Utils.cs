@@ -125,7 +125,7 @@ namespace Quasavel.SPEMainController.IPressureControllerNamespace
 			if(structureMembers.Length != 5)
 			{
 				// invalid number of structure members received.
-				throw new ComLinkException(HcResult.ERR_HSL_COM_OM_RECEIVE_STRUCT_WRONG_NUM_MEMBERS);
+				throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try{
 				// The status arrives wrapped, so both the wrapper cast and the enum cast are
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.IPressureControllerNamespace
 			catch(InvalidCastException)
 			{
 				// invalid structure type received
-				throw new ComLinkException(HcResult.ERR_HSL_COM_OM_RECEIVE_STRUCT_INVALID_TYPE);
+				throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return pressurecontrolstatusindications;
 		}

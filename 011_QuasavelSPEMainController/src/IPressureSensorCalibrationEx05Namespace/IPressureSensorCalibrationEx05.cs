@@ -5,7 +5,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationEx05Namespace {
 	using System.Runtime.Remoting.Messaging; 
 	using System.Runtime.Remoting.Lifetime; 
 	using Quasavel.Components.TransportLayer; 
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
 	using Quasavel.Components.TransportLayer.Protocols; 
 
 	/// <summary>
@@ -19,32 +19,32 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationEx05Namespace {
 		/// All four CalibratePressureSensor overloads share interfaceId 1 as one oneWay operation;
 		/// dateTime is sent with the call.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void CalibratePressureSensor(GlobalObjects.SDateTime dateTime);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void CalibratePressureSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void CalibratePressureSensor(GlobalObjects.SDateTime dateTime , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 1, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void CalibratePressureSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings);
 
 		/// <summary>
 		/// Setting an explicit offset is a separate operation, id 2, so calibrating and writing an
 		/// offset keep distinct ids.
 		/// </summary>
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime , out HoiResult warnings);
 
-		[HoiType(objectId : 0, interfaceId : 2, interfaceType : HoiTypeAttribute.HoiMethodType.oneWay)]
+		[HoiType(interfaceID : 0, methodID : 2, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings);
 	}
 }

@@ -5,7 +5,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace {
 	using System.Runtime.Remoting.Messaging; 
 	using System.Runtime.Remoting.Lifetime; 
 	using Quasavel.Components.TransportLayer; 
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass; 
 	using Quasavel.Components.TransportLayer.Protocols; 
 
 	/// <summary>

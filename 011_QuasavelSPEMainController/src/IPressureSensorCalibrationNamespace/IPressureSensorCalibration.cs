@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
 {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     
     /// <summary>
@@ -14,7 +14,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// <summary>
         /// Performs the calibration
         /// </summary>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void CalibratePressureSensor();
         
@@ -22,7 +22,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// Performs the calibration
         /// </summary>
         /// <param name="timeout">Timeout</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void CalibratePressureSensor(TimeSpan timeout);
         
@@ -30,7 +30,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// Performs the calibration
         /// </summary>
         /// <param name="warnings">Warnings</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void CalibratePressureSensor(out HoiResult warnings);
         
@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="timeout">Timeout</param>
         /// <param name="warnings">Warnings</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void CalibratePressureSensor(TimeSpan timeout, out HoiResult warnings);
         
@@ -47,7 +47,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// Returns the current stored offset [kPa]
         /// </summary>
         /// <returns>Stored offset</returns>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressureSensorCalibration();
         
         /// <summary>
@@ -55,7 +55,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="timeout">Timeout</param>
         /// <returns>Stored offset</returns>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressureSensorCalibration(TimeSpan timeout);
         
         /// <summary>
@@ -63,7 +63,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="warnings">Warnings</param>
         /// <returns>Stored offset</returns>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressureSensorCalibration(out HoiResult warnings);
         
         /// <summary>
@@ -72,14 +72,14 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// <param name="timeout">Timeout</param>
         /// <param name="warnings">Warnings</param>
         /// <returns>Stored offset</returns>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressureSensorCalibration(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         /// Sets the pressure sensor offset [kPa]
         /// </summary>
         /// <param name="offset">offset to set [kPa]</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void SetPressureSensorCalibration(float offset);
         
@@ -88,7 +88,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="offset">offset to set [kPa]</param>
         /// <param name="timeout">Timeout</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void SetPressureSensorCalibration(float offset, TimeSpan timeout);
         
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="offset">offset to set [kPa]</param>
         /// <param name="warnings">Warnings</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void SetPressureSensorCalibration(float offset, out HoiResult warnings);
         
@@ -107,7 +107,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// <param name="offset">offset to set [kPa]</param>
         /// <param name="timeout">Timeout</param>
         /// <param name="warnings">Warnings</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.ActionMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void SetPressureSensorCalibration(float offset, TimeSpan timeout, out HoiResult warnings);
         
@@ -115,7 +115,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// Returns the measured pressure [kPa]
         /// </summary>
         /// <returns>Pressure</returns>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure();
         
         /// <summary>
@@ -123,7 +123,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="timeout">Timeout</param>
         /// <returns>Pressure</returns>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure(TimeSpan timeout);
         
         /// <summary>
@@ -131,7 +131,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="warnings">Warnings</param>
         /// <returns>Pressure</returns>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure(out HoiResult warnings);
         
         /// <summary>
@@ -140,14 +140,14 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// <param name="timeout">Timeout</param>
         /// <param name="warnings">Warnings</param>
         /// <returns>Pressure</returns>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         /// Returns the measured pressure without the calibration offset [kPa]
         /// </summary>
         /// <returns>Pressure</returns>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         float GetRawPressure();
         
         /// <summary>
@@ -155,7 +155,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="timeout">Timeout</param>
         /// <returns>Pressure</returns>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         float GetRawPressure(TimeSpan timeout);
         
         /// <summary>
@@ -163,7 +163,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// </summary>
         /// <param name="warnings">Warnings</param>
         /// <returns>Pressure</returns>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         float GetRawPressure(out HoiResult warnings);
         
         /// <summary>
@@ -172,7 +172,7 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationNamespace
         /// <param name="timeout">Timeout</param>
         /// <param name="warnings">Warnings</param>
         /// <returns>Pressure</returns>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         float GetRawPressure(TimeSpan timeout, out HoiResult warnings);
     }
 }

@@ -47,7 +47,7 @@ namespace Quasavel.SPEMainController.IPressureSensorNamespace
 			if(structureMembers.Length != 2)
 			{
 				// invalid number of structure members received.
-				throw new ComLinkException(HcResult.ERR_HSL_COM_OM_RECEIVE_STRUCT_WRONG_NUM_MEMBERS);
+				throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 			}
 			try{
 				// The raw reading must arrive boxed as UInt16 and the pressure as Single; any
@@ -58,7 +58,7 @@ namespace Quasavel.SPEMainController.IPressureSensorNamespace
 			catch(InvalidCastException)
 			{
 				// invalid structure type received
-				throw new ComLinkException(HcResult.ERR_HSL_COM_OM_RECEIVE_STRUCT_INVALID_TYPE);
+				throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 			}
 			return pressuresensorreading;
 		}

@@ -1,11 +1,8 @@
 namespace Quasavel.SPEMainController.ISPEControlNamespace
 {
     using System.Diagnostics;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.LocalHost;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.RemoteHost;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.Protocols.Conversion;
     using System.Runtime.InteropServices;
     using System;
 
@@ -18,53 +15,53 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
     public interface ISPEControl
     {
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 1
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         SPEControlStatesId ControlState { get; }
 
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 2
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         GlobalObjects.SLabwareParameters LabwareParameters { get; }
 
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 3
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float MaximumCombinedHeight { get; }
 
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 4
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         SPEControlPointRanges SPEControlPointRange { get; }
 
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 5
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         ManifoldInfo ManifoldInformation { get; }
 
         // Parameter Initialize
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 6
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         void Initialize();
 
         // Parameter InitializeTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 6
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         void Initialize(
             TimeSpan timeout);
 
         // Parameter InitializeWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 6
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         void Initialize(
             out HoiResult warnings);
 
         // Parameter InitializeTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 6
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         void Initialize(
             TimeSpan timeout,
@@ -72,14 +69,14 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter FilterPlatePlaced
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 7
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlatePlaced(
             float filterHeight,
             float nozzleHeight);
 
         // Parameter FilterPlatePlacedTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 7
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlatePlaced(
             float filterHeight,
             float nozzleHeight,
@@ -87,7 +84,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter FilterPlatePlacedWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 7
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlatePlaced(
             float filterHeight,
             float nozzleHeight,
@@ -95,7 +92,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter FilterPlatePlacedTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 7
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlatePlaced(
             float filterHeight,
             float nozzleHeight,
@@ -104,86 +101,86 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter FilterPlateRemoved
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 8
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlateRemoved();
 
         // Parameter FilterPlateRemovedTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 8
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlateRemoved(
             TimeSpan timeout);
 
         // Parameter FilterPlateRemovedWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 8
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlateRemoved(
             out HoiResult warnings);
 
         // Parameter FilterPlateRemovedTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 8
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void FilterPlateRemoved(
             TimeSpan timeout,
             out HoiResult warnings);
 
         // Parameter ClampFilterPlate
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 9
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate();
 
         // Parameter ClampFilterPlateTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 9
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             TimeSpan timeout);
 
         // Parameter ClampFilterPlateWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 9
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             out HoiResult warnings);
 
         // Parameter ClampFilterPlateTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 9
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             TimeSpan timeout,
             out HoiResult warnings);
 
         // Parameter RetrieveFilterPlate
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 10
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void RetrieveFilterPlate();
 
         // Parameter RetrieveFilterPlateTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 10
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void RetrieveFilterPlate(
             TimeSpan timeout);
 
         // Parameter RetrieveFilterPlateWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 10
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void RetrieveFilterPlate(
             out HoiResult warnings);
 
         // Parameter RetrieveFilterPlateTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 10
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void RetrieveFilterPlate(
             TimeSpan timeout,
             out HoiResult warnings);
 
         // Parameter CollectionPlatePlaced
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 11
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlatePlaced(
             float collectionPlateHeight,
             float offsetFromNozzles);
 
         // Parameter CollectionPlatePlacedTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 11
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlatePlaced(
             float collectionPlateHeight,
             float offsetFromNozzles,
@@ -191,7 +188,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter CollectionPlatePlacedWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 11
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlatePlaced(
             float collectionPlateHeight,
             float offsetFromNozzles,
@@ -199,7 +196,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter CollectionPlatePlacedTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 11
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlatePlaced(
             float collectionPlateHeight,
             float offsetFromNozzles,
@@ -208,24 +205,24 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter CollectionPlateRemoved
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 12
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlateRemoved();
 
         // Parameter CollectionPlateRemovedTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 12
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlateRemoved(
             TimeSpan timeout);
 
         // Parameter CollectionPlateRemovedWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 12
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlateRemoved(
             out HoiResult warnings);
 
         // Parameter CollectionPlateRemovedTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 12
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Command)]
         void CollectionPlateRemoved(
             TimeSpan timeout,
             out HoiResult warnings);
@@ -234,7 +231,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 13
 
         [Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
-        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -250,7 +247,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         /// overload in this group relies on.
         /// </summary>
         [Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
-        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -261,7 +258,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_VacTimeout_WhereToVacWasteToTimeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 13
         [Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
-        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -272,7 +269,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter ProcessFilterPlateToWaste_All_ReturnToIntegration_VacTimeout_WhereToVacWasteToTimeout_Timeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 13
         [Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
-        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -283,14 +280,14 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToCollection_All_ControlPointSet
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 14
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToCollection(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea);
 
         // Parameter ProcessFilterPlateToCollectionTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 14
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToCollection(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -298,7 +295,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToCollectionWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 14
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToCollection(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -306,7 +303,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToCollectionTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 14
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToCollection(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -315,31 +312,31 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter Abort
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 15
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
         void Abort();
 
         // Parameter AbortTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 15
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
         void Abort(
             TimeSpan timeout);
 
         // Parameter AbortWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 15
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
         void Abort(
             out HoiResult warnings);
 
         // Parameter AbortTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 15
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
         void Abort(
             TimeSpan timeout,
             out HoiResult warnings);
 
         // Parameter GetLastCommandResults
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 16
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
         void GetLastCommandResults(
             out Boolean commandBeingProcessed,
             out SPEControlStatesId[] traversedStates,
@@ -347,7 +344,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter GetLastCommandResultsTimeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 16
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
         void GetLastCommandResults(
             out Boolean commandBeingProcessed,
             out SPEControlStatesId[] traversedStates,
@@ -356,7 +353,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter GetLastCommandResultsWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 16
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
         void GetLastCommandResults(
             out Boolean commandBeingProcessed,
             out SPEControlStatesId[] traversedStates,
@@ -365,7 +362,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter GetLastCommandResultsTimeoutWarnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 16
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
         void GetLastCommandResults(
             out Boolean commandBeingProcessed,
             out SPEControlStatesId[] traversedStates,
@@ -374,13 +371,13 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             out HoiResult warnings);
 
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 17
-        [HoiType(0, 17, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 17, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Boolean IsInitialized { get; }
 
         // Parameter Initialize_smart
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 18
-        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         void Initialize(
             Boolean smart);
@@ -388,14 +385,14 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter Initialize_smart_timeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 18
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             TimeSpan timeout);
 
         // Parameter Initialize_smart_warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 18
-        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         void Initialize(
             Boolean smart,
@@ -404,14 +401,14 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter Initialize_smart_timeout_warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 18
         [Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 18, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             TimeSpan timeout,
             out HoiResult warnings);
 
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 19
-        [HoiType(0, 19, HoiTypeAttribute.HoiMethodType.Get)]
+        [HoiType(0, 19, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Boolean CompletionStatus { get; }
 
@@ -419,7 +416,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Interface Channel: 0 Type: 20
 
         [Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -430,7 +427,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_VacTimeout_WhereToVacWasteTo_DisableUpperLimit_Timeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Interface Channel: 0 Type: 20
         [Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -442,7 +439,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_VacTimeout_WhereToVacWasteTo_DisableUpperLimit_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Interface Channel: 0 Type: 20
         [Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -454,7 +451,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_VacTimeout_WhereToVacWasteTo_DisableUpperLimit_Timeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Interface Channel: 0 Type: 20
         [Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 20, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -467,7 +464,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter Initialize_smart_VacTimeout_VacRunTime_WhereToVacWasteTo_DisableUpperLimit
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 21
         [Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumTimeout,
@@ -478,7 +475,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter Initialize_smart_VacTimeout_VacRunTime_WhereToVacWasteTo_DisableUpperLimit_Timeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 21
         [Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumTimeout,
@@ -490,7 +487,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter Initialize_smart_VacTimeout_VacRunTime_WhereToVacWasteTo_DisableUpperLimit_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 21
         [Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumTimeout,
@@ -502,7 +499,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         // Parameter Initialize_smart_VacTimeout_VacRunTime_WhereToVacWasteTo_DisableUpperLimit_Timeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 21
         [Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 21, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumTimeout,
@@ -514,7 +511,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter Initialize_smart_VacRunTime_WhereToVacWasteTo_DisableUpperLimit
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 22
-        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumRunTime,
@@ -523,7 +520,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter Initialize_smart_VacRunTime_WhereToVacWasteTo_DisableUpperLimit_Timeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 22
-        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumRunTime,
@@ -533,7 +530,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter Initialize_smart_VacRunTime_WhereToVacWasteTo_DisableUpperLimit_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 22
-        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumRunTime,
@@ -543,7 +540,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter Initialize_smart_VacRunTime_WhereToVacWasteTo_DisableUpperLimit_Timeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 22
-        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 22, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(
             Boolean smart,
             uint vacuumRunTime,
@@ -554,7 +551,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 23
-        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -563,7 +560,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_Timeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 23
-        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -573,7 +570,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 23
-        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -583,7 +580,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_Timeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 23
-        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 23, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -594,7 +591,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_vac_run_time_leave_vac_running
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 24
-        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -605,7 +602,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_vac_run_time_leave_vac_running_Timeout
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 24
-        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -617,7 +614,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_vac_run_time_leave_vac_running_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 24
-        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,
@@ -629,7 +626,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         // Parameter ProcessFilterPlateToWaste_All_ControlPointSet_ReturnToIntegration_WhereToVacWasteTo_DisableUpperLimit_vac_run_time_leave_vac_running_Timeout_Warnings
         // TypeGuid: AA37B117-0E96-493A-9B9D-1CFEE15673D5 Type: external Interface Channel: 0 Type: 24
-        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiType(0, 24, HoiTypeAttribute.HoiMethodType.Command)]
         void ProcessFilterPlateToWaste(
             SPEControlPoint[] controlPoints,
             bool returnFilterPlateToIntegrationArea,

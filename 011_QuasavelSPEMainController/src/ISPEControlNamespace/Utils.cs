@@ -312,23 +312,23 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             SPEControlPoint converted = new SPEControlPoint();
             object[] members = structure.GetMembers();
             // Exactly three members are expected in the order Duration, Type, Value; any other
-            // count fails with E_INVALID_STRUCT_FORMAT before a cast is tried.
+            // count fails with ComLinkInvalidNumberOfStructureParametersFromNetworkLayer before a cast is tried.
             if (members.Length != 3)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_FORMAT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
             }
             try
             {
                 // The members are unboxed with exact types, so a double or int where a float is
                 // expected throws InvalidCastException, which is reported as
-                // E_INVALID_STRUCT_OBJECT.
+                // ComLinkInvalidTypeInStructureFromNetworkLayer.
                 converted.Duration = (float)members[0];
                 converted.Type = (SPEControlPointType)((EnumerationWrapper)members[1]).CurrentValue.Value;
                 converted.Value = (float)members[2];
             }
             catch (System.InvalidCastException)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_OBJECT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
             }
             return converted;
         }
@@ -399,7 +399,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             // type.
             if (members.Length != 4)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_FORMAT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
             }
             try
             {
@@ -411,7 +411,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             }
             catch (System.InvalidCastException)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_OBJECT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
             }
             return converted;
         }
@@ -478,7 +478,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             // one.
             if (members.Length != 2)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_FORMAT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
             }
             try
             {
@@ -489,7 +489,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             }
             catch (System.InvalidCastException)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_OBJECT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
             }
             return converted;
         }
@@ -555,10 +555,10 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             object[] members = structure.GetMembers();
             // SerialNumber and CalibrationDate come as strings and NumberOfPorts as a uint; a
             // signed int on the link fails the unboxing and is reported as
-            // E_INVALID_STRUCT_OBJECT.
+            // ComLinkInvalidTypeInStructureFromNetworkLayer.
             if (members.Length != 3)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_FORMAT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
             }
             try
             {
@@ -570,7 +570,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             }
             catch (System.InvalidCastException)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_OBJECT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
             }
             return converted;
         }
@@ -634,7 +634,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             // A single float member carries the airflow reading.
             if (members.Length != 1)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_FORMAT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
             }
             try
             {
@@ -642,7 +642,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             }
             catch (System.InvalidCastException)
             {
-                throw new ComLinkException((HoiResult)HcResult.E_INVALID_STRUCT_OBJECT);
+                throw new ComLinkException((HoiResult)HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
             }
             return converted;
         }

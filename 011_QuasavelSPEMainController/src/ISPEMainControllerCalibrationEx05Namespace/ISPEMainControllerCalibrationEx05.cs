@@ -1,4 +1,4 @@
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using System.Runtime.InteropServices;
 namespace Quasavel.SPEMainController.ISPEMainControllerCalibrationEx05Namespace
 {
@@ -13,16 +13,16 @@ namespace Quasavel.SPEMainController.ISPEMainControllerCalibrationEx05Namespace
         /// All four overloads share method id 0x0001, so they are one remote command; the timeout
         /// and warnings forms only change how the call waits and reports.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime);
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime, System.TimeSpan timeout);
         /// <summary>
         /// Warnings come back through the out parameter instead of an exception.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
     }
 }

@@ -1,4 +1,4 @@
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using System;
 using System.Runtime.InteropServices;
 namespace Quasavel.SPEMainController.ISPEMainControllerCalibrationNamespace
@@ -15,19 +15,19 @@ namespace Quasavel.SPEMainController.ISPEMainControllerCalibrationNamespace
         /// same remote calibration; only the date argument differs.
         /// </summary>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration();
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration(System.TimeSpan timeout);
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         /// <summary>
         /// The attribute order differs from the other overloads but the attributes carry the same
         /// meaning.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void FlowPathSensorOffsetCalibration(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
     }

@@ -1,4 +1,4 @@
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 namespace Quasavel.SPEMainController.ISPEMainControllerServiceNamespace
@@ -14,72 +14,72 @@ namespace Quasavel.SPEMainController.ISPEMainControllerServiceNamespace
         /// Overloads sharing an id are one remote query; the timeout and warnings forms only change
         /// waiting and result reporting.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution);
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution, System.TimeSpan timeout);
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         /// <summary>
         /// The reported voltage is checked against its own minimum and maximum, and inTolerance
         /// carries the outcome of that check.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance);
-        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance, System.TimeSpan timeout);
-        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         /// <summary>
         /// A voltage out of range is reported with the matching Error code 0x0f01 to 0x0f04.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages();
-        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(System.TimeSpan timeout);
-        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-        [HoiTypeAttribute((byte)0, (ushort)0x0004, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         ushort HardwareVersion { get; }
-        [HoiTypeAttribute((byte)0, (ushort)0x0005, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool GasHeaterPresent { get; }
         /// <summary>
         /// A settable property carries two ids: the setter is sent as a command (0x0006) and the
         /// getter as a query (0x0007).
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0006, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
-        [HoiTypeAttribute((byte)0, (ushort)0x0007, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0006, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0007, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool PowerLED { get; set; }
-        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out byte majorVersion, out byte minorVersion);
-        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out byte majorVersion, out byte minorVersion, System.TimeSpan timeout);
-        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out byte majorVersion, out byte minorVersion, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0008, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out byte majorVersion, out byte minorVersion, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         /// <summary>
         /// The setter uses id 0x0009 and the getter id 0x000a, following the same pattern as
         /// PowerLED.
         /// </summary>
-        [HoiTypeAttribute((byte)0, (ushort)0x0009, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
-        [HoiTypeAttribute((byte)0, (ushort)0x000a, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x0009, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute((byte)0, (ushort)0x000a, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float ReferenceVoltage { get; set; }
-        [HoiTypeAttribute((byte)0, (ushort)0x000b, HoiTypeAttribute.HoiMethodType.CommandWithResponse)]
-        [HoiTypeAttribute((byte)0, (ushort)0x000c, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x000b, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute((byte)0, (ushort)0x000c, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float LEDBoardPWM { get; set; }
-        [HoiTypeAttribute((byte)0, (ushort)0x000d, HoiTypeAttribute.HoiMethodType.QueryProperty)]
+        [HoiTypeAttribute((byte)0, (ushort)0x000d, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool IndividualWellMonitorPresent { get; }
     }

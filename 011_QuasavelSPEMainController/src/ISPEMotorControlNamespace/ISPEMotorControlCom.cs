@@ -3,11 +3,9 @@ namespace Quasavel.SPEMainController.ISPEMotorControlNamespace
 	using System;
 	using System.Runtime.InteropServices;
 
-	using Quasavel.Components.TransportLayer.Protocols.Tcip.Ip;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-	using Quasavel.Components.TransportLayer.AssemblyInformation;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	
 	/// <summary>
 	/// Callback interface for COM clients. Its method order sets the vtable layout, so keep the

@@ -1,9 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
-using Quasavel.Components.TransportLayer.AssemblyInformation;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using System.Runtime.InteropServices;
 
@@ -173,7 +172,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Unlock
 		(
 			uint confirmationCode
@@ -197,7 +196,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Unlock
 		(
 			uint confirmationCode,
@@ -222,7 +221,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Unlock
 		(
 			uint confirmationCode,
@@ -247,7 +246,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Unlock
 		(
 			uint confirmationCode,
@@ -273,7 +272,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void Lock();
 
 		/// <summary>
@@ -288,7 +287,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void Lock
 		(
 			System.TimeSpan timeout
@@ -306,7 +305,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void Lock
 		(
 			out HoiResult warnings
@@ -324,7 +323,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///   
 		///   </remarks>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		void Lock
 		(
 			System.TimeSpan timeout,
@@ -341,7 +340,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Reads specs on a/d converter.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetA2DSpecs
 		(
 			out float referenceVoltage,
@@ -352,7 +351,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Reads specs on a/d converter.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetA2DSpecs
 		(
 			out float referenceVoltage,
@@ -364,7 +363,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Reads specs on a/d converter.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetA2DSpecs
 		(
 			out float referenceVoltage,
@@ -376,7 +375,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Reads specs on a/d converter.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetA2DSpecs
 		(
 			out float referenceVoltage,
@@ -395,7 +394,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Sets the a/d reference voltage.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetReferenceVoltage
 		(
 			float referenceVoltage
@@ -405,7 +404,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Sets the a/d reference voltage.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetReferenceVoltage
 		(
 			float referenceVoltage,
@@ -416,7 +415,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Sets the a/d reference voltage.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetReferenceVoltage
 		(
 			float referenceVoltage,
@@ -427,7 +426,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///    Sets the a/d reference voltage.
 		/// </summary>
 		/// <seealso cref="Error"/>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetReferenceVoltage
 		(
 			float referenceVoltage,
@@ -445,8 +444,8 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		/// Writing and reading use separate command indices, 5 to set and 6 to get. Both attributes
 		/// must stay in step with the device command table.
 		/// </summary>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.SetProperty)]
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		SPEMotorControlStatesID MotorControlState
 		{
@@ -467,8 +466,8 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		/// <summary>
 		///    Sets the maximum upper lifter motor displacement from its initial reference.
 		/// </summary>
-		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.SetProperty)]
-		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		float UpperLifterMaxDisplacementFromInitPosition
 		{
@@ -489,7 +488,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		/// <summary>
 		///    Set current hardware version and save to persistent memory.
 		/// </summary>
-		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetHardwareVersion
 		(
 			sbyte version
@@ -498,7 +497,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		/// <summary>
 		///    Set current hardware version and save to persistent memory.
 		/// </summary>
-		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetHardwareVersion
 		(
 			sbyte version,
@@ -508,7 +507,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		/// <summary>
 		///    Set current hardware version and save to persistent memory.
 		/// </summary>
-		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetHardwareVersion
 		(
 			sbyte version,
@@ -518,7 +517,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		/// <summary>
 		///    Set current hardware version and save to persistent memory.
 		/// </summary>
-		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetHardwareVersion
 		(
 			sbyte version,
@@ -541,7 +540,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///     the assembly needs to check this configuration first. and return Dispensermotor not
 		///     present error in case it's false.
 		///   </remarks>
-		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDispenserMotorPresent
 		(
 			bool present
@@ -558,7 +557,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///     the assembly needs to check this configuration first. and return Dispensermotor not
 		///     present error in case it's false.
 		///   </remarks>
-		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDispenserMotorPresent
 		(
 			bool present,
@@ -576,7 +575,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///     the assembly needs to check this configuration first. and return Dispensermotor not
 		///     present error in case it's false.
 		///   </remarks>
-		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDispenserMotorPresent
 		(
 			bool present,
@@ -594,7 +593,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerDebugNamespace
 		///     the assembly needs to check this configuration first. and return Dispensermotor not
 		///     present error in case it's false.
 		///   </remarks>
-		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.SetProperty)]
+		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDispenserMotorPresent
 		(
 			bool present,

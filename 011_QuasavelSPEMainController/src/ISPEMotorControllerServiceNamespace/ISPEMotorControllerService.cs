@@ -1,9 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
-using Quasavel.Components.TransportLayer.AssemblyInformation;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using System.Runtime.InteropServices;
 
@@ -84,7 +83,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 
 
 		/// <seealso cref="VoltageID"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		bool GetVoltage
 		(
 			VoltageID voltage,
@@ -95,7 +94,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		);
 
 		/// <seealso cref="VoltageID"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		bool GetVoltage
 		(
 			VoltageID voltage,
@@ -107,7 +106,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		);
 
 		/// <seealso cref="VoltageID"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		bool GetVoltage
 		(
 			VoltageID voltage,
@@ -119,7 +118,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		);
 
 		/// <seealso cref="VoltageID"/>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		bool GetVoltage
 		(
 			VoltageID voltage,
@@ -138,25 +137,25 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 
 
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		void CheckVoltages();
 
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		void CheckVoltages
 		(
 			System.TimeSpan timeout
 		);
 
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		void CheckVoltages
 		(
 			out HoiResult warnings
 		);
 
 		/// <seealso cref="Error"/>
-		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		void CheckVoltages
 		(
 			System.TimeSpan timeout,
@@ -174,7 +173,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// differ only in the arguments passed to the transport layer, so a new overload must reuse
 		/// the index, not take the next one.
 		/// </summary>
-		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		byte HardwareVersion
 		{ get; }
@@ -189,7 +188,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// Sensor properties have only a getter and are hidden from the debugger, so watching one
 		/// in a debug session does not send a command to the device.
 		/// </summary>
-		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool PlateShuttlePresentationPositionSensor
 		{ get; }
@@ -204,7 +203,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// Indices run without gaps from 4 to 15 across the properties. A new sensor should take
 		/// 16, not fill or shift an index in use.
 		/// </summary>
-		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool PlateShuttleCollectionPositionSensor
 		{ get; }
@@ -219,7 +218,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// The value is the raw sensor state. This interface does not map true or false to any
 		/// plate position.
 		/// </summary>
-		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool CollectionPlateLifterHomeSensor
 		{ get; }
@@ -233,7 +232,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// <summary>
 		/// Same form as the other home sensors: a boolean getter with its own command index.
 		/// </summary>
-		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool FilterPlateLifterHomeSensor
 		{ get; }
@@ -247,7 +246,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// <summary>
 		/// Reads a sensor, so each access reaches the device; cache the value if it is read often.
 		/// </summary>
-		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool FilterAdapterSensor
 		{ get; }
@@ -262,7 +261,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// Getter only, with no setter index, unlike the debug interface properties that take two
 		/// indices.
 		/// </summary>
-		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool WasteTraySensor
 		{ get; }
@@ -276,7 +275,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// <summary>
 		/// Boolean presence flag read from the device on each access.
 		/// </summary>
-		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool PressureManifoldPresentSensor
 		{ get; }
@@ -291,7 +290,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// Boolean presence flag with its own command index; indices must stay unique within this
 		/// interface.
 		/// </summary>
-		[HoiType(0, 11, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool SensorBackplanePresentSensor
 		{ get; }
@@ -306,7 +305,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// Reports the first intrusion sensor on its own; IntrusionSensorQuantity tells how many
 		/// sensors there are.
 		/// </summary>
-		[HoiType(0, 12, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool IntrusionSensor1
 		{ get; }
@@ -321,7 +320,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// Read this only when IntrusionSensorQuantity shows a second sensor; the interface itself
 		/// does not enforce that.
 		/// </summary>
-		[HoiType(0, 13, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool IntrusionSensor2
 		{ get; }
@@ -335,7 +334,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// <summary>
 		/// A byte count, unlike the boolean sensor states around it.
 		/// </summary>
-		[HoiType(0, 14, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		byte IntrusionSensorQuantity
 		{ get; }
@@ -349,7 +348,7 @@ namespace Quasavel.SPEMainController.ISPEMotorControllerServiceNamespace
 		/// <summary>
 		/// Last command index in this interface, 15.
 		/// </summary>
-		[HoiType(0, 15, HoiTypeAttribute.HoiMethodType.GetProperty)]
+		[HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool DispenserArmHomeSensor
 		{ get; }

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IUpperLifterAxisNamespace
@@ -21,18 +21,18 @@ namespace Quasavel.SPEMainController.IUpperLifterAxisNamespace
         /// Id 1 is the clamp operation; the height is passed through as given, with no range check
         /// on this side.
         /// </summary>
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             float height);
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             float height,
             TimeSpan timeout);
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             float height,
             out HoiResult warnings);
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void ClampFilterPlate(
             float height,
             TimeSpan timeout,
@@ -40,15 +40,15 @@ namespace Quasavel.SPEMainController.IUpperLifterAxisNamespace
         /// <summary>
         /// Id 2 is unclamp; keep it distinct from id 1 or an unclamp would be sent as a clamp.
         /// </summary>
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void UnclampFilterPlate();
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void UnclampFilterPlate(
             TimeSpan timeout);
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void UnclampFilterPlate(
             out HoiResult warnings);
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void UnclampFilterPlate(
             TimeSpan timeout,
             out HoiResult warnings

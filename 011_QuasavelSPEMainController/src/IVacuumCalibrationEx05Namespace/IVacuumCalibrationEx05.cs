@@ -1,10 +1,10 @@
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 using System;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IVacuumCalibrationEx05Namespace
@@ -22,23 +22,23 @@ namespace Quasavel.SPEMainController.IVacuumCalibrationEx05Namespace
         /// <summary>
         /// The dateTime is sent with the offset in the same call.
         /// </summary>
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void SetCalibration(
             float offset, SDateTime dateTime);
 
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void SetCalibration(
             float offset,
             SDateTime dateTime,
             TimeSpan timeout);
 
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void SetCalibration(
             float offset,
             SDateTime dateTime,
             out HoiResult warnings);
 
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         void SetCalibration(
             float offset,
             SDateTime dateTime,
@@ -49,21 +49,21 @@ namespace Quasavel.SPEMainController.IVacuumCalibrationEx05Namespace
         /// The dateTime is sent along with the sensor calibration; the timeout and warnings
         /// overloads below map to the same id 1.
         /// </summary>
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrateSensor(
             SDateTime dateTime);
 
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrateSensor(
             SDateTime dateTime,
             TimeSpan timeout);
 
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrateSensor(
             SDateTime dateTime,
             out HoiResult warnings);
 
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrateSensor(
             SDateTime dateTime,
             TimeSpan timeout,

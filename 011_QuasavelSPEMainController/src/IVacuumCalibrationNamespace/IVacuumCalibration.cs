@@ -1,7 +1,7 @@
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using System;
 using System.Runtime.InteropServices;
@@ -26,24 +26,24 @@ namespace Quasavel.SPEMainController.IVacuumCalibrationNamespace
     public interface IVacuumCalibration
     {
         /** get the Vacuum offset */
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetCalibration();
 
         /// <summary>
         /// Marked hoiVariable, so it reads a value rather than running an action; every overload
         /// must keep id 2.
         /// </summary>
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetCalibration(TimeSpan timeout);
 
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetCalibration(out HoiResult warnings);
 
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         float GetCalibration(TimeSpan timeout, out HoiResult warnings);
 
         /** set the Vacuum offset */
-        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         void SetCalibration(
             float offset);
@@ -53,26 +53,26 @@ namespace Quasavel.SPEMainController.IVacuumCalibrationNamespace
         /// would break existing callers.
         /// </summary>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         void SetCalibration(
             float offset,
             TimeSpan timeout);
 
-        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         void SetCalibration(
             float offset,
             out HoiResult warnings);
 
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         void SetCalibration(
             float offset,
             TimeSpan timeout,
             out HoiResult warnings);
 
         /** Calibrate the Vacuum sensor */
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         void CalibrateSensor();
 
@@ -80,36 +80,36 @@ namespace Quasavel.SPEMainController.IVacuumCalibrationNamespace
         /// Same id 1 as the dateTime version in IVacuumCalibrationEx05; the two live on separate
         /// interfaces, so the ids do not collide.
         /// </summary>
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         void CalibrateSensor(
             TimeSpan timeout);
 
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         void CalibrateSensor(
             out HoiResult warnings);
 
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.hoiMethod)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         void CalibrateSensor(
             TimeSpan timeout,
             out HoiResult warnings);
 
         /** Get pressure **/
-        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure();
 
         /// <summary>
         /// Id 4 is a hoiVariable read like GetCalibration, not a command.
         /// </summary>
-        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure(TimeSpan timeout);
 
-        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure(out HoiResult warnings);
 
-        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.hoiVariable)]
+        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         float GetPressure(TimeSpan timeout, out HoiResult warnings);
     }
 }

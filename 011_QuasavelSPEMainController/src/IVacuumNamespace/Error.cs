@@ -1,10 +1,10 @@
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 using System;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.IVacuumNamespace

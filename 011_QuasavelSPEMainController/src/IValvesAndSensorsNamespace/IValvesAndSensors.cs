@@ -1,6 +1,6 @@
 namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
 {
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using System;
     using System.Diagnostics;
     using System.Runtime.InteropServices;
@@ -19,23 +19,23 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
         /// Command 1 fetches the whole pressure monitoring path record in one exchange. The timeout
         /// and warnings overloads send the same command.
         /// </summary>
-        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData();
 
-        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData(TimeSpan timeout);
 
-        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData(out HoiResult warnings);
 
-        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData(TimeSpan timeout, out HoiResult warnings);
 
         /// <summary>
         /// Command 2 sets and command 3 reads. The Method number belongs to the setter.
         /// </summary>
-        [HoiTypeAttribute(0, 2, HoiTypeAttribute.HoiMethodType.Method)]
-        [HoiTypeAttribute(0, 3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         UInt32 TimeStamp
         {
@@ -46,7 +46,7 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
         /// <summary>
         /// Single-value sensor reads run from command 4 to command 8.
         /// </summary>
-        [HoiTypeAttribute(0, 4, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single LowPressurePathPressureSensor
         {
@@ -57,28 +57,28 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
         /// Number 5 stays assigned so that the numbering of the commands after it does not shift.
         /// </summary>
         [Obsolete("Use of the flow sensor has been deprecated. This method shall return values fluctuating between [-0.002, 0.002] for backward compatibilty with released software.", false)]
-        [HoiTypeAttribute(0, 5, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single LowPressurePathFlowSensor
         {
             get;
         }
 
-        [HoiTypeAttribute(0, 6, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single HighPressurePathPressureSensor
         {
             get;
         }
 
-        [HoiTypeAttribute(0, 7, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single DifferentialPressureSensor
         {
             get;
         }
 
-        [HoiTypeAttribute(0, 8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single InputPressureSensor
         {
@@ -88,8 +88,8 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
         /// <summary>
         /// Each writable valve uses a setter and getter pair: 9/10, 11/12, 13/14 and 15/16.
         /// </summary>
-        [HoiTypeAttribute(0, 9, HoiTypeAttribute.HoiMethodType.Method)]
-        [HoiTypeAttribute(0, 10, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute(0, 10, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool ManifoldBleedValveOpened
         {
@@ -97,8 +97,8 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
             set;
         }
 
-        [HoiTypeAttribute(0, 11, HoiTypeAttribute.HoiMethodType.Method)]
-        [HoiTypeAttribute(0, 12, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute(0, 12, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         GlobalObjects.DirectionalValveSettings DirectionalValveOpened
         {
@@ -106,8 +106,8 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
             set;
         }
 
-        [HoiTypeAttribute(0, 13, HoiTypeAttribute.HoiMethodType.Method)]
-        [HoiTypeAttribute(0, 14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 13, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single LowPressureProportionalValve
         {
@@ -115,8 +115,8 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
             set;
         }
 
-        [HoiTypeAttribute(0, 15, HoiTypeAttribute.HoiMethodType.Method)]
-        [HoiTypeAttribute(0, 16, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single HighPressureProportionalValve
         {
@@ -124,7 +124,7 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
             set;
         }
 
-        [HoiTypeAttribute(0, 17, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 17, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Single ManifoldPressure
         {
@@ -135,28 +135,28 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
         /// Over-current flags 18 to 21 are read-only. The Error values below report the same four
         /// faults.
         /// </summary>
-        [HoiTypeAttribute(0, 18, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 18, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool DirectionalValveOverCurrent
         {
             get;
         }
 
-        [HoiTypeAttribute(0, 19, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 19, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool ManifoldBleedValveOverCurrent
         {
             get;
         }
 
-        [HoiTypeAttribute(0, 20, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 20, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool HighPressureProportionalValveOverCurrent
         {
             get;
         }
 
-        [HoiTypeAttribute(0, 21, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute(0, 21, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool LowPressureProportionalValveOverCurrent
         {

@@ -36,7 +36,7 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
       // a parameter-count error before any field is read.
       if (members.Length != 11)
       {
-        throw new ComLinkException(HcResult.ERR_INVALID_PARAM_COUNT);
+        throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
       }
       
       try
@@ -61,7 +61,7 @@ namespace Quasavel.SPEMainController.IValvesAndSensorsNamespace
       {
         // A member of the wrong type surfaces as a protocol parameter-type error instead of a raw
         // cast exception.
-        throw new ComLinkException(HcResult.ERR_INVALID_PARAM_TYPE);
+        throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
       }
       return result;
     }

@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.IWasteSystemNamespace
 {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     /// <summary>

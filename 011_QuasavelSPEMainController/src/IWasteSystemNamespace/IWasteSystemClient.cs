@@ -36,7 +36,7 @@ namespace Quasavel.SPEMainController.IWasteSystemNamespace
       // in that order.
       if (members.Length != 4)
       {
-        throw new ComLinkException(HcResult.ERR_INVALID_PARAM_COUNT);
+        throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
       }
       
       try
@@ -52,7 +52,7 @@ namespace Quasavel.SPEMainController.IWasteSystemNamespace
       {
         // A non-boolean member is reported as a parameter-type error, not as an
         // InvalidCastException.
-        throw new ComLinkException(HcResult.ERR_INVALID_PARAM_TYPE);
+        throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
       }
       return result;
     }
@@ -106,7 +106,7 @@ namespace Quasavel.SPEMainController.IWasteSystemNamespace
       // The single-container status carries exactly two members, present then full.
       if (members.Length != 2)
       {
-        throw new ComLinkException(HcResult.ERR_INVALID_PARAM_COUNT);
+        throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
       }
       
       try
@@ -116,7 +116,7 @@ namespace Quasavel.SPEMainController.IWasteSystemNamespace
       }
       catch (InvalidCastException)
       {
-        throw new ComLinkException(HcResult.ERR_INVALID_PARAM_TYPE);
+        throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
       }
       return result;
     }
