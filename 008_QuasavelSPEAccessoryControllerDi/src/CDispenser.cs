@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEAccessoryController.Dispenser
 {
@@ -40,7 +40,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// Initialize IDS-2
 		/// </summary>
 		/// <param name="waste">l</param>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste)
 		{
 			#region Method Precondition Checks
@@ -93,7 +93,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					1,
 					ref parameters,
 					out outputs,
@@ -114,7 +114,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// </summary>
 		/// <param name="waste">l</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -157,7 +157,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					1,
 					ref parameters,
 					out outputs,
@@ -176,7 +176,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// </summary>
 		/// <param name="waste">l</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -221,7 +221,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					1,
 					ref parameters,
 					out outputs,
@@ -265,7 +265,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="waste">l</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -308,7 +308,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					1,
 					ref parameters,
 					out outputs,
@@ -345,7 +345,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="volume">volume to be dispensed</param>
 		/// <param name="flowRate">flow rate used during prime operation.</param>
 		/// <param name="waste">l</param>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Prime(byte source, double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste)
 		{
 			#region Method Precondition Checks
@@ -392,7 +392,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4,
 					ref parameters,
 					out outputs,
@@ -414,7 +414,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="flowRate">flow rate used during prime operation.</param>
 		/// <param name="waste">l</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Prime(byte source, double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -456,7 +456,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4,
 					ref parameters,
 					out outputs,
@@ -478,7 +478,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="flowRate">flow rate used during prime operation.</param>
 		/// <param name="waste">l</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Prime(byte source, double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -522,7 +522,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4,
 					ref parameters,
 					out outputs,
@@ -560,7 +560,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="waste">l</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Prime(byte source, double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -603,7 +603,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4,
 					ref parameters,
 					out outputs,
@@ -639,7 +639,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="volume">volume to be dispensed.</param>
 		/// <param name="flowRate">flow rate used during flush operation.</param>
 		/// <param name="waste">l</param>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Flush(double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste)
 		{
 			#region Method Precondition Checks
@@ -681,7 +681,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					5,
 					ref parameters,
 					out outputs,
@@ -702,7 +702,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="flowRate">flow rate used during flush operation.</param>
 		/// <param name="waste">l</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Flush(double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -742,7 +742,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					5,
 					ref parameters,
 					out outputs,
@@ -763,7 +763,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="flowRate">flow rate used during flush operation.</param>
 		/// <param name="waste">l</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Flush(double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -805,7 +805,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					5,
 					ref parameters,
 					out outputs,
@@ -842,7 +842,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="waste">l</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Flush(double volume, double flowRate, Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.WasteContainer waste, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -884,7 +884,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					5,
 					ref parameters,
 					out outputs,
@@ -921,7 +921,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="volume">Requested volume to be dispensed.</param>
 		/// <param name="flowRate">Flow rate.</param>
 		/// <param name="needleOffset">Needle Offset.</param>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset)
 		{
 			#region Method Precondition Checks
@@ -965,7 +965,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					6,
 					ref parameters,
 					out outputs,
@@ -987,7 +987,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="flowRate">Flow rate.</param>
 		/// <param name="needleOffset">Needle Offset.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -1028,7 +1028,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					6,
 					ref parameters,
 					out outputs,
@@ -1050,7 +1050,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="flowRate">Flow rate.</param>
 		/// <param name="needleOffset">Needle Offset.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -1093,7 +1093,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					6,
 					ref parameters,
 					out outputs,
@@ -1131,7 +1131,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="needleOffset">Needle Offset.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -1174,7 +1174,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					6,
 					ref parameters,
 					out outputs,
@@ -1213,7 +1213,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="needleOffset">Needle offset in mm.</param>
 		/// <param name="edgeToWellOffset">Offset from dispense head edge to well in mm.</param>
 		/// <param name="wellToWellOffsets">Array of offsets in mm from each well.</param>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets)
 		{
 			#region Method Precondition Checks
@@ -1260,7 +1260,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7,
 					ref parameters,
 					out outputs,
@@ -1284,7 +1284,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="edgeToWellOffset">Offset from dispense head edge to well in mm.</param>
 		/// <param name="wellToWellOffsets">Array of offsets in mm from each well.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -1327,7 +1327,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7,
 					ref parameters,
 					out outputs,
@@ -1351,7 +1351,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="edgeToWellOffset">Offset from dispense head edge to well in mm.</param>
 		/// <param name="wellToWellOffsets">Array of offsets in mm from each well.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -1396,7 +1396,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7,
 					ref parameters,
 					out outputs,
@@ -1436,7 +1436,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="wellToWellOffsets">Array of offsets in mm from each well.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRate, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -1481,7 +1481,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7,
 					ref parameters,
 					out outputs,
@@ -1521,7 +1521,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="needleOffset">Needle Offset.</param>
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses)
 		{
 			#region Method Precondition Checks
@@ -1570,7 +1570,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10,
 					ref parameters,
 					out outputs,
@@ -1595,7 +1595,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -1640,7 +1640,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10,
 					ref parameters,
 					out outputs,
@@ -1665,7 +1665,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -1711,7 +1711,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10,
 					ref parameters,
 					out outputs,
@@ -1752,7 +1752,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -1798,7 +1798,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10,
 					ref parameters,
 					out outputs,
@@ -1840,7 +1840,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="wellToWellOffsets">Array of well to well offsets.</param>
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses)
 		{
 			#region Method Precondition Checks
@@ -1890,7 +1890,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					11,
 					ref parameters,
 					out outputs,
@@ -1917,7 +1917,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses, TimeSpan timeout)
 		{
 			#region Method Precondition Checks
@@ -1963,7 +1963,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					11,
 					ref parameters,
 					out outputs,
@@ -1990,7 +1990,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="delayBetweenAspirateAndDispense">Delay between aspirate and dispense.</param>
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -2038,7 +2038,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					11,
 					ref parameters,
 					out outputs,
@@ -2081,7 +2081,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <param name="delayBetweenDispenses">Delay between dispenses.</param>
 		/// <param name="timeout">Specifies the duration of the COM level timeout.</param>
 		/// <param name="warnings">Errors and Warnings that were generated.</param>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, UInt16 delayBetweenAspirateAndDispense, UInt16 delayBetweenDispenses, TimeSpan timeout, out HoiResult warnings)
 		{
 			#region Method Precondition Checks
@@ -2129,7 +2129,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 					this.mSPEAccessoryDispenserSystem.Address,
 					this.mDstAddress,
 					1,
-					HoiPacket2Constants.Hoi2Action.Execute,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					11,
 					ref parameters,
 					out outputs,
@@ -2179,7 +2179,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <summary>
 		/// Read to determine whether or not the IDS (Intelligent Dispenser Syringe) has been initialized.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Property)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool IsInitialized
 		{
@@ -2225,7 +2225,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 						this.mSPEAccessoryDispenserSystem.Address,
 						this.mDstAddress,
 						1,
-						HoiPacket2Constants.Hoi2Action.GetProperty,
+						HoiPacket2Constants.Hoi2Action.StatusRequest,
 						2,
 						ref parameters,
 						out outputs,
@@ -2259,7 +2259,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// It is recommended that the sensor is raised to a level above the pinch valve before issuing a log prime command.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Property)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		public Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace.PrimeState PrimeState
 		{
 			get
@@ -2302,7 +2302,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 						this.mSPEAccessoryDispenserSystem.Address,
 						this.mDstAddress,
 						1,
-						HoiPacket2Constants.Hoi2Action.GetProperty,
+						HoiPacket2Constants.Hoi2Action.StatusRequest,
 						3,
 						ref parameters,
 						out outputs,
@@ -2333,9 +2333,9 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		/// <summary>
 		/// Reports what boards are attached to the communication bus and addresses.
 		/// </summary>
-		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Property)]
+		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		public GlobalObjects.SourceConfiguration[] ConfiguredSources
 		{
 			// The getter reads member 9 with GetProperty, and the setter calls member 8 with
@@ -2378,7 +2378,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 						this.mSPEAccessoryDispenserSystem.Address,
 						this.mDstAddress,
 						1,
-						HoiPacket2Constants.Hoi2Action.GetProperty,
+						HoiPacket2Constants.Hoi2Action.StatusRequest,
 						9,
 						ref parameters,
 						out outputs,
@@ -2444,7 +2444,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 						this.mSPEAccessoryDispenserSystem.Address,
 						this.mDstAddress,
 						1,
-						HoiPacket2Constants.Hoi2Action.Execute,
+						HoiPacket2Constants.Hoi2Action.CommandRequest,
 						8,
 						ref parameters,
 						out outputs,

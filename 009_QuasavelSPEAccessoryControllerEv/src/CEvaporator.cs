@@ -6,10 +6,10 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
+using HoiResultEventArgs = Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType.HoiResultEventArgs;
 
 using Hoi = Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
 using HoiResult = Quasavel.Components.TransportLayer.Protocols.HoiResult;
@@ -211,7 +211,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// Interface 1, method 1, Execute. The attribute values must match the interface, action
         /// and method numbers passed to SendAndReceive below.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize()
         {
             // Both the link and the destination address are required before anything is sent.
@@ -227,7 +227,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             try
             {
                 // This overload uses the system-wide timeout, not a per-call one.
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x1, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x1, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -237,7 +237,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(TimeSpan timeout)
         {
             if (mComLink == null)
@@ -251,7 +251,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             {
                 // TotalMilliseconds is truncated toward zero by the int cast. For example, 1.5 s
                 // becomes 1500 and 2.0004 s becomes 2000.
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x1, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x1, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -263,7 +263,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// This overload returns the device's non-fatal results in warnings instead of dropping
         /// them.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(out HoiResult warnings)
         {
             // warnings is set before the guard checks, so it is null if a guard throws.
@@ -280,7 +280,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             {
                 // This SendAndReceive overload reports warnings separately from a
                 // ComLinkException.
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x1, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x1, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 // Resolution runs only when at least one result was returned. Otherwise warnings
                 // keeps the value SendAndReceive gave it.
@@ -306,7 +306,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -321,7 +321,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             try
             {
                 // The timeout is truncated to whole milliseconds before sending.
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x1, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x1, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 // Warnings are resolved and logged the same way as in the other warning overloads.
                 if (warnings != null && warnings.Count > 0)
@@ -344,7 +344,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// Method 3 is sent with the Set action even though it reads status. reset is the single
         /// argument.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Status)]
         public HeaterStatus GetHeaterStatus(Boolean reset)
         {
             HeaterStatus retVals = new HeaterStatus();
@@ -359,7 +359,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[0] = reset;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x3, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x3, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -377,7 +377,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             return retVals;
         }
 
-        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Status)]
         public HeaterStatus GetHeaterStatus(Boolean reset, TimeSpan timeout)
         {
             HeaterStatus retVals = new HeaterStatus();
@@ -391,7 +391,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[0] = reset;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x3, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x3, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -406,7 +406,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             return retVals;
         }
 
-        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Status)]
         public HeaterStatus GetHeaterStatus(Boolean reset, out HoiResult warnings)
         {
             HeaterStatus retVals = new HeaterStatus();
@@ -424,7 +424,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             {
                 // Warnings are resolved inside the try block. The reply count check below still
                 // runs after resolution.
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x3, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x3, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -449,7 +449,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             return retVals;
         }
 
-        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x3, HoiTypeAttribute.HoiMethodType.Status)]
         public HeaterStatus GetHeaterStatus(Boolean reset, TimeSpan timeout, out HoiResult warnings)
         {
             HeaterStatus retVals = new HeaterStatus();
@@ -465,7 +465,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[0] = reset;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x3, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x3, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -494,7 +494,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// Method 4 is sent with the Set action and no arguments. Both out values are zeroed first,
         /// so they are defined if a guard throws.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTemperatureRange(out float minimumTemperature, out float maximumTemperature)
         {
             minimumTemperature = default(float);
@@ -509,7 +509,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x4, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x4, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -526,7 +526,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             maximumTemperature = (float)rParameters[1];
         }
 
-        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTemperatureRange(out float minimumTemperature, out float maximumTemperature, TimeSpan timeout)
         {
             minimumTemperature = default(float);
@@ -541,7 +541,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x4, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x4, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -556,7 +556,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             maximumTemperature = (float)rParameters[1];
         }
 
-        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTemperatureRange(out float minimumTemperature, out float maximumTemperature, out HoiResult warnings)
         {
             minimumTemperature = default(float);
@@ -572,7 +572,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x4, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x4, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -598,7 +598,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             maximumTemperature = (float)rParameters[1];
         }
 
-        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetTemperatureRange(out float minimumTemperature, out float maximumTemperature, TimeSpan timeout, out HoiResult warnings)
         {
             minimumTemperature = default(float);
@@ -614,7 +614,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x4, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x4, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -643,7 +643,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// Method 5 sends temperature first, then pressure. The device reads the arguments by
         /// position, so the order must not change.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporatePrepare(float temperature, float pressure)
         {
             if (mComLink == null)
@@ -658,7 +658,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[1] = pressure;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x5, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x5, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -666,7 +666,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporatePrepare(float temperature, float pressure, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -680,7 +680,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[1] = pressure;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x5, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x5, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -688,7 +688,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporatePrepare(float temperature, float pressure, out HoiResult warnings)
         {
             warnings = null;
@@ -704,7 +704,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[1] = pressure;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x5, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x5, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -722,7 +722,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x5, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporatePrepare(float temperature, float pressure, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -738,7 +738,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[1] = pressure;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x5, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x5, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -760,7 +760,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// Method 6 has no follow rate. The overloads that take followRate use the separate method
         /// 7.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime)
         {
             if (mComLink == null)
@@ -779,7 +779,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[3] = evaporationTime;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x6, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x6, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -787,7 +787,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -803,7 +803,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[3] = evaporationTime;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x6, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x6, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -811,7 +811,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, out HoiResult warnings)
         {
             warnings = null;
@@ -829,7 +829,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[3] = evaporationTime;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x6, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x6, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -847,7 +847,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -865,7 +865,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[3] = evaporationTime;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x6, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x6, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -886,7 +886,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// <summary>
         /// Method 7 is the same as method 6, with followRate appended as the fifth argument.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, float followRate)
         {
             if (mComLink == null)
@@ -904,7 +904,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[4] = followRate;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x7, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x7, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -912,7 +912,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, float followRate, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -929,7 +929,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[4] = followRate;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x7, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x7, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -937,7 +937,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, float followRate, out HoiResult warnings)
         {
             warnings = null;
@@ -956,7 +956,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[4] = followRate;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x7, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x7, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -974,7 +974,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x7, HoiTypeAttribute.HoiMethodType.Command)]
         public void Evaporate(float plateHeight, float needleOffset, float wellDepth, UInt32 evaporationTime, float followRate, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -993,7 +993,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             parameters[4] = followRate;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x7, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x7, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -1016,7 +1016,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// inspection from sending commands to the instrument.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute(0x1, 0x2, HoiTypeAttribute.HoiMethodType.Set)]
+        [HoiTypeAttribute(0x1, 0x2, HoiTypeAttribute.HoiMethodType.Status)]
         public EvaporateState EvaporateState
         {
             get
@@ -1034,7 +1034,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
                 {
                     // The state read is method 2 with the Set action and no arguments, and it
                     // always uses the system timeout.
-                    mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Set, 0x2, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.StatusRequest, 0x2, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
                 }
                 catch (ComLinkException comLinkException)
                 {
@@ -1055,7 +1055,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         /// Method 8 ends evaporation with no arguments. The device's completion notice arrives
         /// later as event 2, EvaporateEndComplete.
         /// </summary>
-        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporateEnd()
         {
             if (mComLink == null)
@@ -1067,7 +1067,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x8, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x8, ref parameters, out rParameters, mSPEAccessoryEvaporatorSystem.SystemTimeout);
             }
             catch (ComLinkException comLinkException)
             {
@@ -1075,7 +1075,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporateEnd(TimeSpan timeout)
         {
             if (mComLink == null)
@@ -1087,7 +1087,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x8, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x8, ref parameters, out rParameters, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comLinkException)
             {
@@ -1095,7 +1095,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporateEnd(out HoiResult warnings)
         {
             warnings = null;
@@ -1109,7 +1109,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x8, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x8, ref parameters, out rParameters, out warnings, mSPEAccessoryEvaporatorSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -1127,7 +1127,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             }
         }
 
-        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x1, 0x8, HoiTypeAttribute.HoiMethodType.Command)]
         public void EvaporateEnd(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -1141,7 +1141,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             Object[] rParameters = null;
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.Execute, 0x8, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryEvaporatorSystem.Address, mDstAddress, 0x1, Hoi.Hoi2Action.CommandRequest, 0x8, ref parameters, out rParameters, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEAccessoryController.Service {
@@ -27,7 +27,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// Enable overloads send the target temperature as the only input parameter. The plain form
 		/// waits for the system-wide timeout.
 		/// </summary>
-		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void Enable(Single targetTemperature) {
 			if (this.mComLink == null) 
             {
@@ -40,7 +40,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 				try {
 					// A ComLinkException is passed to the system for resolution and the method
 					// then returns. No exception of that type leaves this method.
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputPacket, out outputPacket, this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputPacket, out outputPacket, this.mSPEAccessoryControllerSystem.SystemTimeout);
 				} catch(ComLinkException exception) {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 					return;
@@ -52,7 +52,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// Same request as the plain Enable, but it waits for the given timeout instead of the
 		/// system one.
 		/// </summary>
-		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 			public void Enable(Single targetTemperature, TimeSpan timeout) {
 			if (this.mComLink == null) 
             {
@@ -65,7 +65,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 				try {
 					// The timeout is cut to whole milliseconds: 1.5 s becomes 1500, and anything
 					// under 1 ms becomes 0.
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputPacket, out outputPacket, (int)timeout.TotalMilliseconds);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputPacket, out outputPacket, (int)timeout.TotalMilliseconds);
 				} catch(ComLinkException exception) {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 					return;
@@ -76,7 +76,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Returns the warnings the device reported with the reply, after they have been looked up.
 		/// </summary>
-		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 			public void Enable(Single targetTemperature, out HoiResult warnings) {
 			// Assigned before the guards so the out value is null unless the device actually
 			// returned entries.
@@ -90,7 +90,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{targetTemperature}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputPacket, out outputPacket, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputPacket, out outputPacket, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
 					// An empty or null result is handed back unchanged and nothing is logged.
 					if (warnings != null && warnings.Count > 0) {
 						// The raw result is wrapped in an exception only so the error lookup can
@@ -118,7 +118,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// Combines the explicit timeout with warning retrieval. It is handled the same way as the
 		/// overloads above.
 		/// </summary>
-		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 			public void Enable(Single targetTemperature, TimeSpan timeout, out HoiResult warnings) {
 			warnings = null;
 			if (this.mComLink == null) 
@@ -130,7 +130,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{targetTemperature}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputPacket, out outputPacket, out warnings, (int)timeout.TotalMilliseconds);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputPacket, out outputPacket, out warnings, (int)timeout.TotalMilliseconds);
 					if (warnings != null && warnings.Count > 0) {
 						ComLinkException comLinkWarnings = new ComLinkException(warnings);
 						this.mErrorLookup.ResolveError(comLinkWarnings);
@@ -150,7 +150,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Disable carries no parameters. Only the method number separates it from Enable.
 		/// </summary>
-		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 		public void Disable() {
 			if (this.mComLink == null) 
             {
@@ -163,7 +163,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputPacket, out outputPacket, this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputPacket, out outputPacket, this.mSPEAccessoryControllerSystem.SystemTimeout);
 				} catch(ComLinkException exception) {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 					return;
@@ -174,7 +174,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Disable with a caller-chosen timeout, truncated to whole milliseconds.
 		/// </summary>
-		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 			public void Disable(TimeSpan timeout) {
 			if (this.mComLink == null) 
             {
@@ -185,7 +185,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputPacket, out outputPacket, (int)timeout.TotalMilliseconds);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputPacket, out outputPacket, (int)timeout.TotalMilliseconds);
 				} catch(ComLinkException exception) {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 					return;
@@ -196,7 +196,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Disable that also returns the resolved warnings.
 		/// </summary>
-		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 			public void Disable(out HoiResult warnings) {
 			// Null unless the reply carries warning entries.
 			warnings = null;
@@ -209,7 +209,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputPacket, out outputPacket, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputPacket, out outputPacket, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
 					if (warnings != null && warnings.Count > 0) {
 						ComLinkException comLinkWarnings = new ComLinkException(warnings);
 						this.mErrorLookup.ResolveError(comLinkWarnings);
@@ -229,7 +229,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Disable with both an explicit timeout and warning retrieval.
 		/// </summary>
-		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 			public void Disable(TimeSpan timeout, out HoiResult warnings) {
 			warnings = null;
 			if (this.mComLink == null) 
@@ -241,7 +241,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputPacket, out outputPacket, out warnings, (int)timeout.TotalMilliseconds);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputPacket, out outputPacket, out warnings, (int)timeout.TotalMilliseconds);
 					if (warnings != null && warnings.Count > 0) {
 						ComLinkException comLinkWarnings = new ComLinkException(warnings);
 						this.mErrorLookup.ResolveError(comLinkWarnings);
@@ -262,7 +262,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// Reads the heating status. The clearOnRead flag is sent to the device as the single
 		/// input.
 		/// </summary>
-		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Command)]
 		public IHeaterNamespace.HeatingStatus Status(bool clearOnRead) {
 			// Default value, which the converted reply replaces on a successful return.
 			IHeaterNamespace.HeatingStatus _rc = new IHeaterNamespace.HeatingStatus();
@@ -276,14 +276,14 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{clearOnRead}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputPacket, out outputPacket, this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputPacket, out outputPacket, this.mSPEAccessoryControllerSystem.SystemTimeout);
 				} catch(ComLinkException exception) {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 				}
 				// The reply must contain exactly one value. Any other count is raised as a
 				// ComLinkException reporting an invalid return parameter count.
 				if (outputPacket.Length != 1) {
-					throw new ComLinkException(new HoiResult(HcResult.ServerErrorInvalidReturnParameterCount));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				} else {
 					// That value must be a StructureWrapper. Another type fails the cast with
 					// InvalidCastException.
@@ -296,7 +296,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Status with a caller-chosen timeout, truncated to whole milliseconds.
 		/// </summary>
-		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Command)]
 			public IHeaterNamespace.HeatingStatus Status(bool clearOnRead, TimeSpan timeout) {
 			IHeaterNamespace.HeatingStatus _rc = new IHeaterNamespace.HeatingStatus();
 			if (this.mComLink == null) 
@@ -308,13 +308,13 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{clearOnRead}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputPacket, out outputPacket, (int)timeout.TotalMilliseconds);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputPacket, out outputPacket, (int)timeout.TotalMilliseconds);
 				} catch(ComLinkException exception) {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 				}
 				// The same one-value rule applies as in the plain Status.
 				if (outputPacket.Length != 1) {
-					throw new ComLinkException(new HoiResult(HcResult.ServerErrorInvalidReturnParameterCount));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				} else {
 					_rc = IHeaterNamespace.Utils.ConvertProtocolStructToHeatingStatusStruct((StructureWrapper)outputPacket[0]);
                     return _rc;
@@ -325,7 +325,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Status that also returns the resolved warnings alongside the converted reply.
 		/// </summary>
-		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Command)]
 			public IHeaterNamespace.HeatingStatus Status(bool clearOnRead, out HoiResult warnings) {
 			IHeaterNamespace.HeatingStatus _rc = new IHeaterNamespace.HeatingStatus();
 			// Null unless the reply carries warning entries.
@@ -339,7 +339,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] inputPacket = new Object[]{clearOnRead}; 
                 Object[] outputPacket = null;
 				try {
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputPacket, out outputPacket, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputPacket, out outputPacket, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
 					// Warnings are resolved and logged before the reply count is checked. They are
 					// therefore already logged even if the count check then throws.
 					if (warnings != null && warnings.Count > 0) {
@@ -355,7 +355,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 					this.mSPEAccessoryControllerSystem.ResolveException(exception);	
 				}
 				if (outputPacket.Length != 1) {
-					throw new ComLinkException(new HoiResult(HcResult.ServerErrorInvalidReturnParameterCount));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				} else {
 					_rc = IHeaterNamespace.Utils.ConvertProtocolStructToHeatingStatusStruct((StructureWrapper)outputPacket[0]);
                     return _rc;
@@ -366,7 +366,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 		/// <summary>
 		/// Status with both an explicit timeout and warning retrieval.
 		/// </summary>
-		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(1,3,HoiTypeAttribute.HoiMethodType.Command)]
 			public IHeaterNamespace.HeatingStatus Status(bool clearOnRead, TimeSpan timeout, out HoiResult warnings) {
 			IHeaterNamespace.HeatingStatus _rc = new IHeaterNamespace.HeatingStatus();
 			warnings = null;
@@ -380,7 +380,7 @@ namespace Quasavel.SPEAccessoryController.Service {
                 Object[] outputPacket = null;
 				try {
 					// The timeout is cut to whole milliseconds before it is passed to the link.
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputPacket, out outputPacket, out warnings, (int)timeout.TotalMilliseconds);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputPacket, out outputPacket, out warnings, (int)timeout.TotalMilliseconds);
 					if (warnings != null && warnings.Count > 0) {
 						ComLinkException comLinkWarnings = new ComLinkException(warnings);
 						this.mErrorLookup.ResolveError(comLinkWarnings);
@@ -396,7 +396,7 @@ namespace Quasavel.SPEAccessoryController.Service {
 				// The reply count is checked only after any warnings have been resolved and
 				// logged.
 				if (outputPacket.Length != 1) {
-					throw new ComLinkException(new HoiResult(HcResult.ServerErrorInvalidReturnParameterCount));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				} else {
 					_rc = IHeaterNamespace.Utils.ConvertProtocolStructToHeatingStatusStruct((StructureWrapper)outputPacket[0]);
                     return _rc;

@@ -42,7 +42,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Enable Heater
         /// </summary>
-        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(float targetTemperature)
         {
             // sanity check: is there a ComLink instance?
@@ -83,7 +83,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Enable Heater
         /// </summary>
-        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(float targetTemperature, System.TimeSpan timeout)
         {
             // sanity check: is there a ComLink instance?
@@ -119,7 +119,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Enable Heater
         /// </summary>
-        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(float targetTemperature, out HoiResult warnings)
         {
             // initialize all out parameters
@@ -175,7 +175,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Enable Heater
         /// </summary>
-        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(float targetTemperature, System.TimeSpan timeout, out HoiResult warnings)
         {
             // initialize all out parameters
@@ -223,7 +223,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Disable Heater
         /// </summary>
-        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void Disable()
         {
             // sanity check: is there a ComLink instance?
@@ -257,7 +257,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Disable Heater
         /// </summary>
-        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void Disable(System.TimeSpan timeout)
         {
             // sanity check: is there a ComLink instance?
@@ -290,7 +290,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Disable Heater
         /// </summary>
-        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void Disable(out HoiResult warnings)
         {
             // initialize all out parameters
@@ -336,7 +336,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Disable Heater
         /// </summary>
-        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void Disable(System.TimeSpan timeout, out HoiResult warnings)
         {
             // initialize all out parameters
@@ -381,7 +381,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Heater status
         /// </summary>
-        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public HeatingStatus Status(bool clearOnRead)
         {
             // This default value is never returned: every successful path overwrites it, and every
@@ -419,7 +419,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // reported as a malformed packet, not as a bad cast or an index error.
             if (outArgs.Length != 1)
             {
-                HoiResult HoiResult = new HoiResult(HcResult.MalformedPacket);
+                HoiResult HoiResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
                 throw new ComLinkException(HoiResult);
             }
             // The wire structure arrives wrapped and is converted into the public HeatingStatus
@@ -431,7 +431,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Heater status
         /// </summary>
-        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public HeatingStatus Status(bool clearOnRead, System.TimeSpan timeout)
         {
             HeatingStatus retVal = new HeatingStatus();
@@ -464,7 +464,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (outArgs.Length != 1)
             {
-                HoiResult HoiResult = new HoiResult(HcResult.MalformedPacket);
+                HoiResult HoiResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
                 throw new ComLinkException(HoiResult);
             }
             retVal = Utils.ConvertProtocolStructToHeatingStatusStruct((StructureWrapper) outArgs[0]);
@@ -474,7 +474,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Heater status
         /// </summary>
-        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public HeatingStatus Status(bool clearOnRead, out HoiResult warnings)
         {
             HeatingStatus retVal = new HeatingStatus();
@@ -523,7 +523,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // The reply is checked the same way in every Status overload.
             if (outArgs.Length != 1)
             {
-                HoiResult HoiResult = new HoiResult(HcResult.MalformedPacket);
+                HoiResult HoiResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
                 throw new ComLinkException(HoiResult);
             }
             retVal = Utils.ConvertProtocolStructToHeatingStatusStruct((StructureWrapper) outArgs[0]);
@@ -533,7 +533,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Heater status
         /// </summary>
-        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiType((byte) 1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public HeatingStatus Status(bool clearOnRead, System.TimeSpan timeout, out HoiResult warnings)
         {
             HeatingStatus retVal = new HeatingStatus();
@@ -578,7 +578,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (outArgs.Length != 1)
             {
-                HoiResult HoiResult = new HoiResult(HcResult.MalformedPacket);
+                HoiResult HoiResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
                 throw new ComLinkException(HoiResult);
             }
             retVal = Utils.ConvertProtocolStructToHeatingStatusStruct((StructureWrapper) outArgs[0]);

@@ -61,7 +61,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// debugger stops the watch window from reading it and sending calls on its own.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType((byte) 3, 2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType((byte) 3, 2, HoiTypeAttribute.HoiMethodType.Status)]
         public bool FlagInSensor
         {
             get
@@ -98,7 +98,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // malformed packet.
                 if (outArgs.Length != 1)
                 {
-                    HoiResult HoiResult = new HoiResult(HcResult.MalformedPacket);
+                    HoiResult HoiResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
                     throw new ComLinkException(HoiResult);
                 }
                 // The device must return a boolean in this slot. Any other type makes the unboxing

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-using GlobalObjects;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.SPEAccessoryController.Service.GlobalObjects;
 
 namespace Quasavel.SPEAccessoryController.Service
 {
@@ -29,7 +29,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Move the stepper motor to the zero position.
 		/// </summary>
-		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibrationInitialize()
 		{
 			if (mComLink == null)
@@ -49,7 +49,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// The group 0x01 and item 0x0001 passed here must stay equal to the values in the
 				// HoiTypeAttribute above. The empty parameter array is passed by reference, so it
 				// must not be null.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -62,7 +62,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Move the stepper motor to the zero position.
 		/// </summary>
-		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibrationInitialize(global::System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -79,7 +79,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// The timeout is truncated to whole milliseconds, for example 1.5 s gives 1500 and
 				// 2.9 ms gives 2.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -90,7 +90,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Move the stepper motor to the zero position.
 		/// </summary>
-		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibrationInitialize(out HoiResult warnings)
 		{
 			// Assigned first so the out parameter has a defined value on every normal exit path,
@@ -108,7 +108,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			object[] response = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				// A null or empty warning list means the device reported nothing, so no lookup or
 				// logging is done.
 				if (warnings != null && warnings.Count > 0)
@@ -134,7 +134,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Move the stepper motor to the zero position.
 		/// </summary>
-		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x01, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibrationInitialize(global::System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -150,7 +150,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			object[] response = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -170,7 +170,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Calibrate the flow rate using the specified date time.
 		/// </summary>
 		/// <param name="dateTime"> Specifies the date time to save with the reply. </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public float CalibrateFlowRate(SDateTime dateTime)
 		{
 			// The ratio comes only from the device reply. The zero here is replaced before any
@@ -192,7 +192,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			parameter[0] = Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -201,7 +201,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// A successful calibration reply must carry exactly one value, the ratio. Any other
 			// count is reported as a wrong reply parameter rather than read by index.
 			if (response.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// Unboxing requires the reply value to be a boxed float. A boxed double or int would
 			// throw InvalidCastException here.
 			ratio = (float)response[0];
@@ -212,7 +212,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Calibrate the flow rate using the specified date time.
 		/// </summary>
 		/// <param name="dateTime"> Specifies the date time to save with the reply. </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public float CalibrateFlowRate(SDateTime dateTime, global::System.TimeSpan timeout)
 		{
 			float ratio = 0;
@@ -232,14 +232,14 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// This is the same command as the overload without a timeout, but it uses the
 				// caller's limit in place of SystemTimeout.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
 				mSPEAccessoryControllerSystem.ResolveException(ex);
 			}
 			if (response.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ratio = (float)response[0];
 			return ratio;
 		}
@@ -248,7 +248,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Calibrate the flow rate using the specified date time.
 		/// </summary>
 		/// <param name="dateTime"> Specifies the date time to save with the reply. </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public float CalibrateFlowRate(SDateTime dateTime, out HoiResult warnings)
 		{
 			float ratio = 0;
@@ -268,7 +268,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			try
 			{
 				// This transport overload also returns device warnings alongside the reply values.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -285,7 +285,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// The reply length is checked after warning handling, so warnings are resolved and
 			// logged even when the reply is then rejected.
 			if (response.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ratio = (float)response[0];
 			return ratio;
 		}
@@ -294,7 +294,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Calibrate the flow rate using the specified date time.
 		/// </summary>
 		/// <param name="dateTime"> Specifies the date time to save with the reply. </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public float CalibrateFlowRate(SDateTime dateTime, global::System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float ratio = 0;
@@ -313,7 +313,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			parameter[0] = Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0001, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -328,7 +328,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				mSPEAccessoryControllerSystem.ResolveException(ex);
 			}
 			if (response.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ratio = (float)response[0];
 			return ratio;
 		}
@@ -338,7 +338,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// </summary>
 		/// <param name="ratio"> ratio of time to volume </param>
 		/// <param name="dateTime"> Date time representing the date/time of the calibration, to be saved to non-volatile memory </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetFlowRateCalibration(float ratio, SDateTime dateTime)
 		{
 			if (mComLink == null)
@@ -360,7 +360,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// Item 0x0002 stores a ratio the caller already has. Item 0x0001 instead makes the
 				// device measure the ratio and return it.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0002, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -373,7 +373,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// </summary>
 		/// <param name="ratio"> ratio of time to volume </param>
 		/// <param name="dateTime"> Date time representing the date/time of the calibration, to be saved to non-volatile memory </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetFlowRateCalibration(float ratio, SDateTime dateTime, global::System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -392,7 +392,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// The timeout is truncated to whole milliseconds before it is sent to the
 				// transport.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0002, ref parameter, out response, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parameter, out response, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -405,7 +405,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// </summary>
 		/// <param name="ratio"> ratio of time to volume </param>
 		/// <param name="dateTime"> Date time representing the date/time of the calibration, to be saved to non-volatile memory </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetFlowRateCalibration(float ratio, SDateTime dateTime, out HoiResult warnings)
 		{
 			warnings = null;
@@ -425,7 +425,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// No reply values are read for this command. Only the warnings, if any, are passed
 				// back.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0002, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -446,7 +446,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// </summary>
 		/// <param name="ratio"> ratio of time to volume </param>
 		/// <param name="dateTime"> Date time representing the date/time of the calibration, to be saved to non-volatile memory </param>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0002, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetFlowRateCalibration(float ratio, SDateTime dateTime, global::System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -464,7 +464,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			parameter[1] = Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Set, 0x0002, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -487,7 +487,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Get values of numerical parameters,...
 		/// </summary>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetFlowRateCalibration(out float ratio, out SDateTime dateTime)
 		{
 			// Out parameters are given defaults first because C# requires them to be assigned on
@@ -507,7 +507,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			try
 			{
 				// A Get request carries no parameters. The values come back in the reply.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Get, 0x0003, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref parameter, out response, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -516,7 +516,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// The reply must hold exactly two values, the ratio followed by the date. Any other
 			// count is rejected before either value is read.
 			if (response.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The ratio must be a boxed float, or unboxing throws.
 			ratio = (float)response[0];
 			// The second reply value must be a StructureWrapper that holds the protocol date
@@ -528,7 +528,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Get values of numerical parameters,...
 		/// </summary>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetFlowRateCalibration(out float ratio, out SDateTime dateTime, global::System.TimeSpan timeout)
 		{
 			ratio = 0;
@@ -547,14 +547,14 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// The timeout is truncated to whole milliseconds, so a TimeSpan shorter than 1 ms
 				// becomes 0.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Get, 0x0003, ref parameter, out response, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref parameter, out response, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
 				mSPEAccessoryControllerSystem.ResolveException(ex);
 			}
 			if (response.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ratio = (float)response[0];
 			dateTime = Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)response[1]);
 		}
@@ -562,7 +562,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Get values of numerical parameters,...
 		/// </summary>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetFlowRateCalibration(out float ratio, out SDateTime dateTime, out HoiResult warnings)
 		{
 			ratio = 0;
@@ -581,7 +581,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			try
 			{
 				// Warnings are resolved before the reply values are unpacked.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Get, 0x0003, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref parameter, out response, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -597,7 +597,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			}
 			// This length check applies in the same way when warnings were returned.
 			if (response.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ratio = (float)response[0];
 			dateTime = Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)response[1]);
 		}
@@ -605,7 +605,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Get values of numerical parameters,...
 		/// </summary>
-		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)0x02, (ushort)0x0003, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetFlowRateCalibration(out float ratio, out SDateTime dateTime, global::System.TimeSpan timeout, out HoiResult warnings)
 		{
 			ratio = 0;
@@ -625,7 +625,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// This overload applies both the caller's timeout and the warning handling
 				// described above.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.Get, 0x0003, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref parameter, out response, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException cle = new ComLinkException(warnings);
@@ -641,7 +641,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			}
 			// Exactly two reply values, the ratio and the date, are required here as well.
 			if (response.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.HoiTransmissionWrongReplyParameter));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ratio = (float)response[0];
 			// The date conversion relies on the same StructureWrapper layout that
 			// SetFlowRateCalibration sends.

@@ -4,7 +4,7 @@ namespace Quasavel.SPEAccessoryController.Service
 	using System.Diagnostics;
 	using System.Runtime.InteropServices;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.SPEAccessoryController.Service.IReagentPumpRootNamespace;
 

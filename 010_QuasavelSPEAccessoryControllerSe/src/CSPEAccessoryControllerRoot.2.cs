@@ -1,6 +1,6 @@
-namespace Quasavel.SPEAccessoryController.Service
+namespace Quasavel.SPEAccessoryController.Service.ISPEAccessoryControllerRootNamespace
 {
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using Quasavel.Components.TransportLayer.Protocols;
     
@@ -10,7 +10,7 @@ namespace Quasavel.SPEAccessoryController.Service
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("C3F253B0-94BB-450F-BE21-BC8C1FF1D828")]
     [System.Runtime.InteropServices.ComVisible(true)]
-    public interface CSPEAccessoryControllerRoot
+    public interface ISPEAccessoryControllerRoot
     {
         /// <summary>
         /// GetCpuVersions

@@ -2,9 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
+using static Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
 using SourceContainerCalibrationNamespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationNamespace;
 using SourceContainerCalibrationEx05Namespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
 
@@ -31,7 +31,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void StartCalibration( float liquidVolume )
         {
             // Both references are checked before any parameter is built, so nothing is sent
@@ -63,7 +63,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 2 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 2 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -74,7 +74,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void StartCalibration( float liquidVolume , TimeSpan timeout )
         {
             // Same request as the overload above, but the caller's timeout replaces SystemTimeout.
@@ -105,7 +105,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 2 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 2 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -114,7 +114,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void StartCalibration( float liquidVolume ,
                                       out HoiResult warnings )
         {
@@ -144,7 +144,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 2 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 2 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 // Only a non-empty result is processed. An empty one is returned exactly as
                 // received and nothing is logged. This code never throws the ComLinkException it
                 // builds. The exception only carries the result through mErrorLookup.ResolveError,
@@ -173,7 +173,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void StartCalibration( float liquidVolume ,
                                       TimeSpan timeout ,
                                       out HoiResult warnings )
@@ -201,7 +201,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 2 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 2 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -222,7 +222,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void CancelCalibration()
         {
             // Cancels using the same byte as StartCalibration but its own ushort. The request
@@ -246,7 +246,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -255,7 +255,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void CancelCalibration( TimeSpan timeout )
         {
             // Same cancel request with the caller's timeout. Fractions of a millisecond are
@@ -279,7 +279,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -288,7 +288,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void CancelCalibration(
                                       out HoiResult warnings )
         {
@@ -314,7 +314,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 // An empty result is returned unchanged. A non-empty one is replaced by the
                 // resolved result and logged only if errors or warnings remain.
                 if( warnings != null && ( warnings.Count > 0 ) )
@@ -337,7 +337,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void CancelCalibration( TimeSpan timeout ,
                                        out HoiResult warnings )
         {
@@ -363,7 +363,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -384,7 +384,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureEmpty()
         {
             // local variable for return value
@@ -410,7 +410,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 4 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 4 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -424,7 +424,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // the number would fit.
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -435,7 +435,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureEmpty( TimeSpan timeout )
         {
             // local variable for return value
@@ -461,7 +461,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 4 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 4 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -470,7 +470,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -481,7 +481,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureEmpty(
                                       out HoiResult warnings )
         {
@@ -510,7 +510,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 4 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 4 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -533,7 +533,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // ResolveException, even though warnings may already have been resolved.
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -544,7 +544,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 4 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureEmpty( TimeSpan timeout ,
                                        out HoiResult warnings )
         {
@@ -573,7 +573,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 4 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 4 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -594,7 +594,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -605,7 +605,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureFull()
         {
             // local variable for return value
@@ -631,7 +631,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 5 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 5 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -640,7 +640,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -651,7 +651,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureFull( TimeSpan timeout )
         {
             // local variable for return value
@@ -677,7 +677,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 5 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 5 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -686,7 +686,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -697,7 +697,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureFull(
                                       out HoiResult warnings )
         {
@@ -726,7 +726,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 5 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 5 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -747,7 +747,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -758,7 +758,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 1 , (ushort) 5 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public uint MeasureFull( TimeSpan timeout ,
                                        out HoiResult warnings )
         {
@@ -786,7 +786,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 5 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.CommandRequest , (ushort) 5 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -807,7 +807,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 1 )  // must be one output parameter
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -818,7 +818,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SaveCalibration( GlobalObjects.SDateTime dateTime )
         {
             // Sends only the timestamp, converted to the protocol structure. Volume, empty and
@@ -844,7 +844,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 1 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 1 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -853,7 +853,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SaveCalibration( GlobalObjects.SDateTime dateTime ,
                                       TimeSpan timeout )
         {
@@ -879,7 +879,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 1 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 1 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -888,7 +888,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SaveCalibration( GlobalObjects.SDateTime dateTime ,
                                       out HoiResult warnings )
         {
@@ -915,7 +915,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 1 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 1 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -936,7 +936,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SaveCalibration( GlobalObjects.SDateTime dateTime ,
                                       TimeSpan timeout ,
                                       out HoiResult warnings )
@@ -963,7 +963,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 1 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 1 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -984,7 +984,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.GetGenericReadData ) ]
+        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Status ) ]
         public void GetCalibration( out float volume , out uint empty , out uint full , out GlobalObjects.SDateTime dateTime )
         {
             // initialize out parameters so they are always assigned even in cases of Hoi exceptions
@@ -1016,7 +1016,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_READIDEMPOTENTSINGLE , (ushort) 2 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.StatusRequest , (ushort) 2 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -1030,7 +1030,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // defaults.
             if( outParams.Length != 4 )  // must be four output parameters
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -1042,7 +1042,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.GetGenericReadData ) ]
+        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Status ) ]
         public void GetCalibration( out float volume , out uint empty , out uint full , out GlobalObjects.SDateTime dateTime , TimeSpan timeout )
         {
             // initialize out parameters so they are always assigned even in cases of Hoi exceptions
@@ -1072,7 +1072,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_READIDEMPOTENTSINGLE , (ushort) 2 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.StatusRequest , (ushort) 2 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -1081,7 +1081,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 4 )  // must be four output parameters
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
             
             // Convert output parameters
@@ -1093,7 +1093,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.GetGenericReadData ) ]
+        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Status ) ]
         public void GetCalibration( out float volume, out uint empty, out uint full, out GlobalObjects.SDateTime dateTime ,
                                       out HoiResult warnings )
         {
@@ -1125,7 +1125,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_READIDEMPOTENTSINGLE , (ushort) 2 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.StatusRequest , (ushort) 2 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -1148,7 +1148,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // error reaches the caller directly.
             if( outParams.Length != 4 )  // must be four output parameters
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
 
             // Convert output parameters
@@ -1160,7 +1160,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.GetGenericReadData ) ]
+        [ HoiType( (byte) 2 , (ushort) 2 , HoiTypeAttribute.HoiMethodType.Status ) ]
         public void GetCalibration( out float volume, out uint empty, out uint full, out GlobalObjects.SDateTime dateTime , 
                                       TimeSpan timeout ,
                                       out HoiResult warnings )
@@ -1192,7 +1192,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_READIDEMPOTENTSINGLE , (ushort) 2 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.StatusRequest , (ushort) 2 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -1213,7 +1213,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if( outParams.Length != 4 )  // must be four output parameters
             {
-                throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
             }
 
             // Convert output parameters
@@ -1225,7 +1225,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SetCalibration( float volume , uint empty , uint full , GlobalObjects.SDateTime dateTime )
         {
             // Sends volume, empty, full and timestamp in slots 0 to 3. GetCalibration reads them
@@ -1254,7 +1254,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
             }
             catch( ComLinkException exception )
             {
@@ -1263,7 +1263,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SetCalibration( float volume , uint empty , uint full , GlobalObjects.SDateTime dateTime ,
                                       TimeSpan timeout )
         {
@@ -1292,7 +1292,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , (int) timeout.TotalMilliseconds );
             }
             catch( ComLinkException exception )
             {
@@ -1301,7 +1301,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SetCalibration( float volume , uint empty , uint full , GlobalObjects.SDateTime dateTime ,
                                       out HoiResult warnings )
         {
@@ -1331,7 +1331,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , out warnings , mSPEAccessoryControllerSystem.SystemTimeout );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -1352,7 +1352,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a method.
-        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Method ) ]
+        [ HoiType( (byte) 2 , (ushort) 3 , HoiTypeAttribute.HoiMethodType.Command ) ]
         public void SetCalibration( float volume , uint empty , uint full , GlobalObjects.SDateTime dateTime , 
                                       TimeSpan timeout ,
                                       out HoiResult warnings )
@@ -1382,7 +1382,7 @@ namespace Quasavel.SPEAccessoryController.Service
             try
             {
                 // Let's ship it.
-                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.HOI2_ACT_REQUEST_RESPONSE , (ushort) 3 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
+                mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 2 , Hoi2Action.CommandRequest , (ushort) 3 , ref inParams , out outParams , out warnings , (int) timeout.TotalMilliseconds );
                 if( warnings != null && ( warnings.Count > 0 ) )
                 {
                     // Warnings exist convert to an exception
@@ -1403,7 +1403,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         // This is a property.
-        [ HoiType( (byte) 1 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.GetGenericReadData ) , DebuggerBrowsable( DebuggerBrowsableState.Never ) ]
+        [ HoiType( (byte) 1 , (ushort) 1 , HoiTypeAttribute.HoiMethodType.Status ) , DebuggerBrowsable( DebuggerBrowsableState.Never ) ]
         public bool IsCalibrated
         {
             // Every read of this property sends a request to the device and can throw. It is
@@ -1435,7 +1435,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 try
                 {
                     // Let's ship it.
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.HOI2_ACT_READIDEMPOTENTSINGLE , (ushort) 1 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , Hoi2Action.StatusRequest , (ushort) 1 , ref inParams , out outParams , mSPEAccessoryControllerSystem.SystemTimeout );
                 }
                 catch( ComLinkException exception )
                 {
@@ -1446,7 +1446,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // below throws InvalidCastException.
                 if( outParams.Length != 1 )  // must be one output parameter
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.RC_COM_OUT_OF_SYNC ) );  // throw ComLinkException
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );  // throw ComLinkException
                 }
                 
                 // Convert output parameters

@@ -9,7 +9,7 @@ namespace Quasavel.SPEAccessoryController.Service
     using System.Runtime.CompilerServices ;
     using System.Linq ;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication ;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass ;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass ;
     using Quasavel.Components.TransportLayer.Protocols ;
     using Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace ;
 
@@ -57,7 +57,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.UInt32 </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public uint SensorFrequency
         {
@@ -86,17 +86,17 @@ namespace Quasavel.SPEAccessoryController.Service
                     // Method id 1 under interface 1 must match the HoiType attribute. A
                     // ComLinkException goes to ResolveException, which decides whether the error
                     // is rethrown.
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 1 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 1 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
                     mSPEAccessoryControllerSystem.ResolveException( e ) ; 
                 }
-                // A reply with no value or extra values is reported as MethodNotSupported instead
+                // A reply with no value or extra values is reported as ComLinkSizeOfReturnParametersNotValid instead
                 // of being read by position.
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 // This is an unboxing cast, so the reply must carry exactly a boxed uint. Any
                 // other boxed numeric type throws InvalidCastException.
@@ -112,7 +112,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.Single </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public float MaxVolume
         {
@@ -133,7 +133,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] parameters = null ;
                 try
                 {
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 2 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 2 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -141,7 +141,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 // This unboxing cast requires a boxed float. A double or int in the reply throws
                 // InvalidCastException.
@@ -157,7 +157,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.Single </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public float CurrentVolume
         {
@@ -178,7 +178,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] parameters = null ;
                 try
                 {
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 3 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 3 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -186,7 +186,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 returnValue = (float)parameters[0]; 
 
@@ -200,7 +200,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.Single </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public float CurrentPercent
         {
@@ -221,7 +221,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] parameters = null ;
                 try
                 {
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 4 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 4 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -229,7 +229,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 returnValue = (float)parameters[0]; 
 
@@ -243,8 +243,8 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.Single </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Set )]
-        [HoiType( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command )]
+        [HoiType( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public float VolumeLimit
         {
@@ -267,7 +267,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 {
                     // The Get action uses id 6 while the setter uses Set id 5. Both must stay in
                     // step with the HoiType attributes on this property.
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 6 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 6 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -275,7 +275,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 returnValue = (float)parameters[0]; 
 
@@ -300,7 +300,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 {
                     // The value goes out as the single boxed argument of Set id 5. No reply
                     // parameters are checked for a set.
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Set , 5 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.CommandRequest , 5 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -315,8 +315,8 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.Single </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Set )]
-        [HoiType( (byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command )]
+        [HoiType( (byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public float PercentLimit
         {
@@ -339,7 +339,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 {
                     // The Get action uses id 8 while the setter uses Set id 7, matching the
                     // HoiType attributes above.
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 8 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 8 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -347,7 +347,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 returnValue = (float)parameters[0]; 
 
@@ -371,7 +371,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 {
                     // The value goes out as the single boxed argument of Set id 7. The reply is
                     // not inspected.
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Set , 7 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.CommandRequest , 7 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -386,7 +386,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <returns> System.Boolean </returns>
         #region Method Attributes
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Get )]
+        [HoiType( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Status )]
         #endregion
         public bool WithinLimit
         {
@@ -407,7 +407,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] parameters = null ;
                 try
                 {
-                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.Get , 9 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
+                    mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address , mDstAddress , (byte) 1 , HoiPacket2Constants.Hoi2Action.StatusRequest , 9 , ref boxedOutArguments , out parameters , mSPEAccessoryControllerSystem.SystemTimeout ) ;
                 }
                 catch ( ComLinkException e )
                 {
@@ -415,7 +415,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
                 if ( parameters.Length != 1 )
                 {
-                    throw new ComLinkException( new HoiResult( HcResult.MethodNotSupported ) ) ;
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) ) ;
                 }
                 // This unboxing cast requires a boxed bool in the reply. True means the limit
                 // holds, and false means the most recent sample crossed it.

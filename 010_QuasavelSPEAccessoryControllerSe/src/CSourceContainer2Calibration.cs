@@ -3,11 +3,9 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
-using Quasavel.DeviceInterfaces.DeviceInstanceNamespace;
-using Quasavel.DeviceServerBaseNamespace;
 
 using Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationNamespace;
 using Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
@@ -40,7 +38,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// type must match what the device expects. No reply values are read. The four overloads
 		/// differ only in whether the timeout is given and whether warnings are returned.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StartCalibration([In] System.Single liquidVolume)
 		{
 			// The link and the destination address are checked before anything is built. This
@@ -66,7 +64,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// A ComLinkException from the exchange is handed to the system's ResolveException
 				// and is not rethrown here. Whether the caller sees an exception is therefore
 				// decided by ResolveException.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 2, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -78,7 +76,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Same request as the parameterless-timeout overload, except that the caller's timeout
 		/// replaces SystemTimeout.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StartCalibration([In] System.Single liquidVolume, [In] System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -101,7 +99,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// TotalMilliseconds is cast to int, which truncates rather than rounds. For
 				// example, 1.5 s gives 1500, and 2.9 ms gives 2. A TimeSpan below one millisecond
 				// becomes 0. The overloads without a timeout use SystemTimeout instead.
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 2, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -112,7 +110,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Same request; device warnings are resolved, logged and returned through warnings.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StartCalibration([In] System.Single liquidVolume, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			// The out parameter is set first so that it has a defined value, null, on every path
@@ -136,7 +134,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 2, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				// Only a non-empty warning list is processed; a null or empty list is returned as
 				// it is. The list is wrapped in a ComLinkException only so that
 				// mErrorLookup.ResolveError can work on it; the exception is never thrown.
@@ -170,7 +168,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Combines an explicit timeout with warning resolution, using the same steps as the other
 		/// overloads.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StartCalibration([In] System.Single liquidVolume, [In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -192,7 +190,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 2, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -215,7 +213,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Cancels a running calibration, using interface 1, member 3, invoke. It sends an empty
 		/// parameter array and reads no reply.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CancelCalibration()
 		{
 			if (mComLink == null)
@@ -235,7 +233,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -246,7 +244,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Cancel with a caller-supplied timeout, truncated to whole milliseconds.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CancelCalibration([In] System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -264,7 +262,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -275,7 +273,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Cancel that also returns the resolved device warnings.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CancelCalibration([Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -295,7 +293,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -317,7 +315,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Cancel with both an explicit timeout and warning resolution.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CancelCalibration([In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -337,7 +335,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -360,7 +358,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Measures the empty level, using interface 1, member 4, invoke. The raw reading is
 		/// returned as UInt32; no unit or scaling is applied here.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureEmpty()
 		{
 			// This default of 0 is never returned, because every path either throws or assigns the
@@ -381,7 +379,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 4, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -389,10 +387,10 @@ namespace Quasavel.SPEAccessoryController.Service
 			}
 
 			// The device must answer with exactly one value. Any other count throws
-			// COMLINKEX_PARM_COUNT_MISMATCH to the caller.
+			// ComLinkSizeOfReturnParametersNotValid to the caller.
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// This is an unboxing cast: the reply must be a boxed UInt32. A boxed Int32 of the
@@ -405,7 +403,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Empty measurement with a caller-supplied timeout.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureEmpty([In] System.TimeSpan timeout)
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -424,7 +422,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 4, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -433,7 +431,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -445,7 +443,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Empty measurement that also returns resolved warnings. The reading is still returned
 		/// when warnings exist.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureEmpty([Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -466,7 +464,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 4, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -486,7 +484,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -497,7 +495,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Empty measurement with an explicit timeout and warning resolution.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureEmpty([In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -518,7 +516,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 4, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -538,7 +536,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -550,7 +548,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Measures the full level, using interface 1, member 5, invoke. The same one-value UInt32
 		/// reply rules apply as for MeasureEmpty.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureFull()
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -569,7 +567,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 5, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -578,7 +576,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -589,7 +587,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Full measurement with a caller-supplied timeout.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureFull([In] System.TimeSpan timeout)
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -608,7 +606,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 5, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -617,7 +615,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -628,7 +626,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Full measurement that also returns resolved warnings.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureFull([Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -649,7 +647,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 5, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -669,7 +667,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -680,7 +678,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Full measurement with an explicit timeout and warning resolution.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.UInt32 MeasureFull([In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			System.UInt32 __returnValue = (uint)0;
@@ -701,7 +699,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 5, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -721,7 +719,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			__returnValue = (System.UInt32)recvParms[0];
@@ -734,7 +732,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// 2, member 1, invoke. Note that this is interface 2, not interface 1 like the calibration
 		/// steps.
 		/// </summary>
-		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibration([In] GlobalObjects.SDateTime dateTime)
 		{
 			if (mComLink == null)
@@ -756,7 +754,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 1, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -767,7 +765,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Save with a caller-supplied timeout.
 		/// </summary>
-		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibration([In] GlobalObjects.SDateTime dateTime, [In] System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -787,7 +785,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 1, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -798,7 +796,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Save that also returns resolved warnings.
 		/// </summary>
-		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibration([In] GlobalObjects.SDateTime dateTime, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -820,7 +818,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 1, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -842,7 +840,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Save with an explicit timeout and warning resolution.
 		/// </summary>
-		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibration([In] GlobalObjects.SDateTime dateTime, [In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -864,7 +862,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 1, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -887,7 +885,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Reads the stored calibration, using interface 2, member 2, Get. The reply carries four
 		/// values in this fixed order: volume, empty, full and timestamp.
 		/// </summary>
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetCalibration([Out] out System.Single volume, [Out] out System.UInt32 empty, [Out] out System.UInt32 full, [Out] out GlobalObjects.SDateTime dateTime)
 		{
 			// All out values are given defaults before the checks, because C# requires them to be
@@ -912,7 +910,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionGet, 2, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -923,7 +921,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// any out value is overwritten.
 			if (recvParms.Length != 4)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Each cast unboxes by position. The device must send a Single, then two UInt32
@@ -941,7 +939,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Read with a caller-supplied timeout.
 		/// </summary>
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetCalibration([Out] out System.Single volume, [Out] out System.UInt32 empty, [Out] out System.UInt32 full, [Out] out GlobalObjects.SDateTime dateTime, [In] System.TimeSpan timeout)
 		{
 			volume = 0;
@@ -964,7 +962,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionGet, 2, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -973,7 +971,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 4)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			volume = (System.Single)recvParms[0];
@@ -985,7 +983,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Read that also returns resolved warnings alongside the four values.
 		/// </summary>
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetCalibration([Out] out System.Single volume, [Out] out System.UInt32 empty, [Out] out System.UInt32 full, [Out] out GlobalObjects.SDateTime dateTime, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			volume = 0;
@@ -1010,7 +1008,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionGet, 2, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -1030,7 +1028,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 4)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			volume = (System.Single)recvParms[0];
@@ -1042,7 +1040,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Read with an explicit timeout and warning resolution.
 		/// </summary>
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetCalibration([Out] out System.Single volume, [Out] out System.UInt32 empty, [Out] out System.UInt32 full, [Out] out GlobalObjects.SDateTime dateTime, [In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			volume = 0;
@@ -1066,7 +1064,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionGet, 2, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -1086,7 +1084,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			if (recvParms.Length != 4)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			volume = (System.Single)recvParms[0];
@@ -1100,7 +1098,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// are sent in the same order that GetCalibration receives them, so values read from one
 		/// can be written back with the other.
 		/// </summary>
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetCalibration([In] System.Single volume, [In] System.UInt32 empty, [In] System.UInt32 full, [In] GlobalObjects.SDateTime dateTime)
 		{
 			if (mComLink == null)
@@ -1125,7 +1123,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -1136,7 +1134,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Write with a caller-supplied timeout.
 		/// </summary>
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetCalibration([In] System.Single volume, [In] System.UInt32 empty, [In] System.UInt32 full, [In] GlobalObjects.SDateTime dateTime, [In] System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -1159,7 +1157,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -1170,7 +1168,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Write that also returns resolved warnings.
 		/// </summary>
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetCalibration([In] System.Single volume, [In] System.UInt32 empty, [In] System.UInt32 full, [In] GlobalObjects.SDateTime dateTime, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -1195,7 +1193,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -1217,7 +1215,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Write with an explicit timeout and warning resolution.
 		/// </summary>
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Synchronous)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetCalibration([In] System.Single volume, [In] System.UInt32 empty, [In] System.UInt32 full, [In] GlobalObjects.SDateTime dateTime, [In] System.TimeSpan timeout, [Out, MarshalAs(UnmanagedType.Interface)] out HoiResult warnings)
 		{
 			warnings = null;
@@ -1242,7 +1240,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.HoiActionInvoke, 3, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref sendParms, out recvParms, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException wEx = new ComLinkException(warnings);
@@ -1267,7 +1265,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// watch window would generate device traffic and could block while paused.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiType( 1, 1, HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiType( 1, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Boolean IsCalibrated
 		{
 			get
@@ -1290,7 +1288,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				{
 					// Reads the calibrated flag, using interface 1, member 1, Get. It always uses
 					// SystemTimeout, because a property getter cannot take a timeout.
-					mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.HoiActionGet, 1, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref sendParms, out recvParms, mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException e)
 				{
@@ -1302,7 +1300,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// expected for member 1 of interface 1.
 				if (recvParms.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.COMLINKEX_PARM_COUNT_MISMATCH));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// This is an unboxing cast, so the reply value must be boxed as exactly

@@ -4,7 +4,7 @@ namespace Quasavel.SPEAccessoryController.Service
 	using System.Diagnostics;
 	using System.Runtime.InteropServices;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.SPEAccessoryController.Service.IValveControlNamespace;
 
@@ -27,8 +27,8 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// the attributes and the calls below.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.ModuleGetProperty)]
-		[HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.ModuleSetProperty)]
+		[HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Status)]
+		[HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
 		public Boolean Valve1Opened
 		{
 			get 
@@ -42,12 +42,12 @@ namespace Quasavel.SPEAccessoryController.Service
 				if (mDstAddress == null) { throw new System.InvalidOperationException("A reference to a HARP address instance has not been set."); }
 				aoParameters = new object[0];
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.GetProperty,0x0002,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.StatusRequest,0x0002,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
 				// If ResolveException returns without throwing, aoReturn can still be null here,
 				// and this line then throws NullReferenceException.
-				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ParameterError)); }
+				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 				// The cast assumes the device returns a boxed Boolean; any other type throws
 				// InvalidCastException.
 				vReturn = (Boolean)aoReturn[0];
@@ -64,7 +64,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				aoParameters = new object[1];
 				aoParameters[0] = value;
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.SetProperty,0x0001,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.CommandRequest,0x0001,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
 				return;
@@ -75,8 +75,8 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// property.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.ModuleSetProperty)]
-		[HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.ModuleGetProperty)]
+		[HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Status)]
 		public Boolean Valve2Opened
 		{
 			get 
@@ -88,12 +88,12 @@ namespace Quasavel.SPEAccessoryController.Service
 				if (mDstAddress == null) { throw new System.InvalidOperationException("A reference to a HARP address instance has not been set."); }
 				aoParameters = new object[0];
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.GetProperty,0x0004,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.StatusRequest,0x0004,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
 				// Any reply that does not hold exactly one value is reported as a ComLinkException
-				// with ParameterError.
-				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ParameterError)); }
+				// with ComLinkSizeOfReturnParametersNotValid.
+				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 				vReturn = (Boolean)aoReturn[0];
 				return vReturn;
 			}
@@ -106,7 +106,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				aoParameters = new object[1];
 				aoParameters[0] = value;
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.SetProperty,0x0003,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.CommandRequest,0x0003,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
 				return;
@@ -117,8 +117,8 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// property.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.ModuleSetProperty)]
-		[HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.ModuleGetProperty)]
+		[HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Status)]
 		public Boolean Valve3Opened
 		{
 			get 
@@ -130,10 +130,10 @@ namespace Quasavel.SPEAccessoryController.Service
 				if (mDstAddress == null) { throw new System.InvalidOperationException("A reference to a HARP address instance has not been set."); }
 				aoParameters = new object[0];
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.GetProperty,0x0006,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.StatusRequest,0x0006,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
-				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ParameterError)); }
+				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 				vReturn = (Boolean)aoReturn[0];
 				return vReturn;
 			}
@@ -146,7 +146,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				aoParameters = new object[1];
 				aoParameters[0] = value;
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.SetProperty,0x0005,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.CommandRequest,0x0005,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
 				return;
@@ -157,8 +157,8 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// property.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute(0x01, 0x07, HoiTypeAttribute.HoiMethodType.ModuleSetProperty)]
-		[HoiTypeAttribute(0x01, 0x08, HoiTypeAttribute.HoiMethodType.ModuleGetProperty)]
+		[HoiTypeAttribute(0x01, 0x07, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute(0x01, 0x08, HoiTypeAttribute.HoiMethodType.Status)]
 		public Boolean Valve4Opened
 		{
 			get 
@@ -171,10 +171,10 @@ namespace Quasavel.SPEAccessoryController.Service
 				aoParameters = new object[0];
 				// Every valve uses module 0x01; only the property id tells the four valves apart.
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.GetProperty,0x0008,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.StatusRequest,0x0008,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
-				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ParameterError)); }
+				if(aoReturn.Length != (int)1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 				vReturn = (Boolean)aoReturn[0];
 				return vReturn;
 			}
@@ -187,7 +187,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				aoParameters = new object[1];
 				aoParameters[0] = value;
 				try
-				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.SetProperty,0x0007,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
+				{ this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address,this.mDstAddress,0x01,HoiPacket2Constants.Hoi2Action.CommandRequest,0x0007,ref aoParameters,out aoReturn,this.mSPEAccessoryControllerSystem.SystemTimeout); }
 				catch(ComLinkException exception)
 				{ this.mSPEAccessoryControllerSystem.ResolveException(exception); }
 				return;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEAccessoryController.Service.IValveControlServiceNamespace;
 
@@ -19,7 +19,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Command 2 sends no arguments and expects exactly two values back: the reference voltage
         /// and the resolution.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetA2DSpecs(out float referenceVoltage, out uint resolution, out HoiResult warnings)
         {
           // Out parameters are set to zero first so the method can leave by an exception without
@@ -64,10 +64,10 @@ namespace Quasavel.SPEAccessoryController.Service
               // that call returns without throwing.
               mSPEAccessoryControllerSystem.ResolveException(e);
            }
-            // A reply with a different number of values is reported as E_RESPONSELENGTH before any
+            // A reply with a different number of values is reported as ComLinkSizeOfReturnParametersNotValid before any
             // cast is made, so a short reply cannot end in an index error.
             if (outValues.Length != 2)
-                throw(new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             // The casts unbox, so the values must arrive as exactly float and uint; any other
             // boxed type throws InvalidCastException.
             referenceVoltage = (float)outValues[0];
@@ -75,7 +75,7 @@ namespace Quasavel.SPEAccessoryController.Service
           }
 
     
-        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetA2DSpecs(out float referenceVoltage, out uint resolution)
         {
           referenceVoltage = (float)0; resolution = (uint)0; 
@@ -97,13 +97,13 @@ namespace Quasavel.SPEAccessoryController.Service
             mSPEAccessoryControllerSystem.ResolveException(e);
           }
             if (outValues.Length != 2)
-                throw (new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             referenceVoltage = (float)outValues[0];
             resolution = (uint)outValues[1];
         }
 
 
-        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetA2DSpecs(out float referenceVoltage, out uint resolution, System.TimeSpan timeout)
         {
           referenceVoltage = (float)0; resolution = (uint)0; 
@@ -126,12 +126,12 @@ namespace Quasavel.SPEAccessoryController.Service
             mSPEAccessoryControllerSystem.ResolveException(e);
           }
             if (outValues.Length != 2)
-                throw (new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             referenceVoltage = (float)outValues[0];
             resolution = (uint)outValues[1];
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetA2DSpecs(out float referenceVoltage, out uint resolution, System.TimeSpan timeout, out HoiResult warnings)
         {
           referenceVoltage = (float)0; resolution = (uint)0; warnings = null;
@@ -162,7 +162,7 @@ namespace Quasavel.SPEAccessoryController.Service
             mSPEAccessoryControllerSystem.ResolveException(e);
           }
             if (outValues.Length != 2)
-                throw (new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             referenceVoltage = (float)outValues[0];
             resolution = (uint)outValues[1];
         }
@@ -171,7 +171,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Command 3 sends one selector value and expects five values back: raw reading, converted
         /// voltage, lower and upper limit, and the tolerance flag.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance, out HoiResult warnings)
         {
           rawData = (ushort)0; actualVoltage = (float)0; minimum = (float)0; maximum = (float)0; inTolerance = false; warnings = null;
@@ -204,10 +204,10 @@ namespace Quasavel.SPEAccessoryController.Service
            {
               mSPEAccessoryControllerSystem.ResolveException(e);
            }
-            // Exactly five values are required; anything else throws E_RESPONSELENGTH and the
+            // Exactly five values are required; anything else throws ComLinkSizeOfReturnParametersNotValid and the
             // outputs keep their zero and false defaults.
             if (outValues.Length != 5)
-                throw(new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             // Unboxing needs the exact boxed types: ushort, three floats and a bool, in that
             // order.
             rawData = (ushort)outValues[0];
@@ -220,7 +220,7 @@ namespace Quasavel.SPEAccessoryController.Service
           }
 
 
-        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance)
         {
           rawData = (ushort)0; actualVoltage = (float)0; minimum = (float)0; maximum = (float)0; inTolerance = false; 
@@ -242,7 +242,7 @@ namespace Quasavel.SPEAccessoryController.Service
             mSPEAccessoryControllerSystem.ResolveException(e);
           }
             if (outValues.Length != 5)
-                throw (new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             rawData = (ushort)outValues[0];
             actualVoltage = (float)outValues[1];
             minimum = (float)outValues[2];
@@ -251,7 +251,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
 
-        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance, System.TimeSpan timeout)
         {
           rawData = (ushort)0; actualVoltage = (float)0; minimum = (float)0; maximum = (float)0; inTolerance = false; 
@@ -274,7 +274,7 @@ namespace Quasavel.SPEAccessoryController.Service
             mSPEAccessoryControllerSystem.ResolveException(e);
           }
             if (outValues.Length != 5)
-                throw (new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             rawData = (ushort)outValues[0];
             actualVoltage = (float)outValues[1];
             minimum = (float)outValues[2];
@@ -282,7 +282,7 @@ namespace Quasavel.SPEAccessoryController.Service
             inTolerance = (bool)outValues[4];
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetVoltage(Voltages voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out bool inTolerance, System.TimeSpan timeout, out HoiResult warnings)
         {
           rawData = (ushort)0; actualVoltage = (float)0; minimum = (float)0; maximum = (float)0; inTolerance = false; warnings = null;
@@ -314,7 +314,7 @@ namespace Quasavel.SPEAccessoryController.Service
             mSPEAccessoryControllerSystem.ResolveException(e);
           }
             if (outValues.Length != 5)
-                throw (new ComLinkException(new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
             rawData = (ushort)outValues[0];
             actualVoltage = (float)outValues[1];
             minimum = (float)outValues[2];
@@ -326,7 +326,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Read-only property that still goes out to the device, so every read is a round trip
         /// (command 1) and can throw; that is why it is hidden from the debugger.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public byte HardwareRevision  
         {
@@ -364,7 +364,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
               // Exactly one value is expected in the reply.
               if(receiveData.Length !=1)
-                throw(new ComLinkException (new HoiResult(HcResult.E_RESPONSELENGTH)));
+                throw(new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
               #pragma warning disable 0675
                   // The reply must hold a boxed byte; any other boxed integer type fails the cast.
@@ -380,7 +380,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Command 4 sends nothing, and any values that come back are ignored; only a link failure
         /// or warnings tell the caller the check did not pass.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages()
         {
           if (mComLink == null)
@@ -403,7 +403,7 @@ namespace Quasavel.SPEAccessoryController.Service
           }
 
 
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages(System.TimeSpan timeout)
         {
           if (mComLink == null)
@@ -425,7 +425,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
 
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages(out HoiResult warnings)
         {
           warnings = null;
@@ -459,7 +459,7 @@ namespace Quasavel.SPEAccessoryController.Service
            }
           }
 
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages(System.TimeSpan timeout, out HoiResult warnings)
         {
           warnings = null;

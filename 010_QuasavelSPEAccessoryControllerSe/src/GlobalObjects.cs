@@ -191,7 +191,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		// never fills a partial value.
 		if (members.Length != 7)
 		{
-		  throw new ComLinkException(HcResult.RC_TL_INVALID_NUMBER_ARGS);
+		  throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 		}
 		// Unboxing needs the exact boxed type, so a member sent as int instead of ushort or byte
 		// fails here and is reported as a link error.
@@ -207,7 +207,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		}
 		catch (InvalidCastException)
 		{
-		  throw new ComLinkException(HcResult.RC_TL_INVALID_CAST);
+		  throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 		}
         return csStruct;
       }
@@ -262,7 +262,7 @@ namespace Quasavel.SPEAccessoryController.Service
         object[] members = structure.GetMembers();
 		if (members.Length != 8)
 		{
-		  throw new ComLinkException(HcResult.RC_TL_INVALID_NUMBER_ARGS);
+		  throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 		}
 		// Unboxing needs exact types: byte for the source, bool for the flags and float for the
 		// volumes.
@@ -279,7 +279,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		}
 		catch (InvalidCastException)
 		{
-		  throw new ComLinkException(HcResult.RC_TL_INVALID_CAST);
+		  throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 		}
         return csStruct;
       }

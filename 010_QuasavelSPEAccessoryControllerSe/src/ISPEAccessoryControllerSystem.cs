@@ -1,11 +1,10 @@
 namespace Quasavel.SPEAccessoryController.Service
 {
     using System;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.DynamicRuntime;
     
     
     /// <summary>

@@ -1,7 +1,7 @@
 namespace Quasavel.SPEAccessoryController.Service
 {
     using System;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using Quasavel.Components.TransportLayer.Protocols;
@@ -44,7 +44,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// command id, action or arguments must be made in all four. Initialize sends command 1
         /// with the smart flag as its only argument.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart)
         {
             // Both checks run before anything is sent and sit outside the try. A missing link or
@@ -69,7 +69,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // The sender is the system's address and the receiver is this object's address.
                 // The 1, the action and the command id mirror the HoiTypeAttribute on the method,
                 // so keep the two in step when editing.
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 1, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -83,7 +83,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Same request as Initialize(bool); the given timeout replaces SystemTimeout for this one
         /// call only.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -103,7 +103,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // The TimeSpan is cut to whole milliseconds by a plain cast: 1.5 s becomes 1500
                 // and 0.4 ms becomes 0. The span must stay under int.MaxValue milliseconds, about
                 // 24.8 days, to fit. For a larger span the cast gives no defined value.
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 1, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -115,7 +115,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Same request with SystemTimeout. Device warnings are resolved, logged and handed back
         /// through warnings.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, out HoiResult warnings)
         {
             // warnings is cleared before anything else so it has a defined value on every normal
@@ -138,7 +138,7 @@ namespace Quasavel.SPEAccessoryController.Service
             {
                 // This form of SendAndReceive also fills warnings with the device's result. The
                 // check below treats both null and an empty result as nothing to report.
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 1, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 // A non-empty result is not treated as a failure here. The call still returns
                 // normally and the caller receives the result through warnings. The
                 // ComLinkException below only carries the result to the error lookup and is never
@@ -174,7 +174,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Combines an explicit timeout with warning reporting; the request is the same as in the
         /// other three forms.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -192,7 +192,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 1, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -215,7 +215,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// dispenseFlowRate, aspirateFlowRate. Nothing here compares them with GetDispenseLimits or
         /// converts units.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Command)]
         public void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate)
         {
             if (this.mComLink == null)
@@ -234,7 +234,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 4, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -242,7 +242,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Command)]
         public void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -259,7 +259,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 4, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -267,7 +267,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Command)]
         public void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate, out HoiResult warnings)
         {
             warnings = null;
@@ -285,7 +285,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 4, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -303,7 +303,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Command)]
         public void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate, System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -321,7 +321,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 4, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -342,7 +342,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// FillToVolume, command 5, sends volume and then flowRate, unchecked.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
         public void FillToVolume(double volume, double flowRate)
         {
             if (this.mComLink == null)
@@ -359,7 +359,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 5, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -367,7 +367,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
         public void FillToVolume(double volume, double flowRate, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -384,7 +384,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 5, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -392,7 +392,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
         public void FillToVolume(double volume, double flowRate, out HoiResult warnings)
         {
             warnings = null;
@@ -410,7 +410,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 5, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -428,7 +428,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
         public void FillToVolume(double volume, double flowRate, System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -446,7 +446,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 5, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -467,7 +467,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Empty, command 6, sends only the flow rate.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Empty(double flowRate)
         {
             if (this.mComLink == null)
@@ -484,7 +484,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 6, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -492,7 +492,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Empty(double flowRate, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -509,7 +509,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 6, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -517,7 +517,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Empty(double flowRate, out HoiResult warnings)
         {
             warnings = null;
@@ -535,7 +535,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 6, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -553,7 +553,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Empty(double flowRate, System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -571,7 +571,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 6, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -593,7 +593,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// GetDispenseLimits, command 8, is a Property read with no arguments. Its four results
         /// come back through out parameters.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume)
         {
             minFlow = 0;
@@ -614,7 +614,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 8, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -623,11 +623,11 @@ namespace Quasavel.SPEAccessoryController.Service
 
             // The reply must carry exactly four values, in the order minFlow, maxFlow, minVolume,
             // maxFillVolume. Any other count raises a ComLinkException with
-            // RETURNERR_PROPERTY_RET_ARGS. This throw sits outside the try, so it reaches the
+            // ComLinkSizeOfReturnParametersNotValid. This throw sits outside the try, so it reaches the
             // caller directly and is not passed to ResolveException.
             if (retArgs.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // These are unboxing casts, so each value must arrive boxed as exactly double. A boxed
@@ -638,7 +638,7 @@ namespace Quasavel.SPEAccessoryController.Service
             maxFillVolume = ((double)retArgs[3]);
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume, System.TimeSpan timeout)
         {
             minFlow = 0;
@@ -659,7 +659,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 8, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -668,7 +668,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (retArgs.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             minFlow = ((double)retArgs[0]);
@@ -677,7 +677,7 @@ namespace Quasavel.SPEAccessoryController.Service
             maxFillVolume = ((double)retArgs[3]);
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume, out HoiResult warnings)
         {
             minFlow = 0;
@@ -699,7 +699,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 8, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -720,7 +720,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // values still has its warnings resolved and logged before the exception is raised.
             if (retArgs.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             minFlow = ((double)retArgs[0]);
@@ -729,7 +729,7 @@ namespace Quasavel.SPEAccessoryController.Service
             maxFillVolume = ((double)retArgs[3]);
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume, System.TimeSpan timeout, out HoiResult warnings)
         {
             minFlow = 0;
@@ -751,7 +751,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 8, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -770,7 +770,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (retArgs.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             minFlow = ((double)retArgs[0]);
@@ -783,7 +783,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Abort, command 9, has no arguments. It is an ordinary Smart request and uses the same
         /// timeout rules as every other command.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort()
         {
             if (this.mComLink == null)
@@ -800,7 +800,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 9, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -808,7 +808,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -825,7 +825,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 9, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -833,7 +833,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(out HoiResult warnings)
         {
             warnings = null;
@@ -851,7 +851,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 9, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -869,7 +869,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -887,7 +887,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 9, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -909,7 +909,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// GetSourceSensorEnabled, command 14, sends the source number and expects exactly one
         /// value back.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetSourceSensorEnabled(byte source)
         {
             bool value = false;
@@ -927,7 +927,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 14, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -936,7 +936,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (retArgs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The reply value must be a boxed bool; any other boxed type raises
@@ -945,7 +945,7 @@ namespace Quasavel.SPEAccessoryController.Service
             return value;
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetSourceSensorEnabled(byte source, System.TimeSpan timeout)
         {
             bool value = false;
@@ -963,7 +963,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 14, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -972,14 +972,14 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (retArgs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             value = ((bool)retArgs[0]);
             return value;
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetSourceSensorEnabled(byte source, out HoiResult warnings)
         {
             bool value = false;
@@ -998,7 +998,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 14, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -1017,14 +1017,14 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (retArgs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             value = ((bool)retArgs[0]);
             return value;
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetSourceSensorEnabled(byte source, System.TimeSpan timeout, out HoiResult warnings)
         {
             bool value = false;
@@ -1043,7 +1043,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 14, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -1062,7 +1062,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             if (retArgs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             value = ((bool)retArgs[0]);
@@ -1073,7 +1073,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// SetSourceSensorEnabled, command 15, sends source and then enabled. Nothing is read from
         /// the reply.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetSourceSensorEnabled(byte source, bool enabled)
         {
             if (this.mComLink == null)
@@ -1090,7 +1090,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 15, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1098,7 +1098,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetSourceSensorEnabled(byte source, bool enabled, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1115,7 +1115,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 15, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1123,7 +1123,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetSourceSensorEnabled(byte source, bool enabled, out HoiResult warnings)
         {
             warnings = null;
@@ -1141,7 +1141,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 15, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -1159,7 +1159,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetSourceSensorEnabled(byte source, bool enabled, System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -1177,7 +1177,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 15, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -1198,7 +1198,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// ResetEnabledSensors, command 16, sends no arguments and reads nothing back.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetEnabledSensors()
         {
             if (this.mComLink == null)
@@ -1215,7 +1215,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 16, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1223,7 +1223,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetEnabledSensors(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1240,7 +1240,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 16, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref sendArgs, out retArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1248,7 +1248,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetEnabledSensors(out HoiResult warnings)
         {
             warnings = null;
@@ -1266,7 +1266,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 16, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref sendArgs, out retArgs, out warnings, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -1284,7 +1284,7 @@ namespace Quasavel.SPEAccessoryController.Service
             }
         }
 
-        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Smart)]
+        [HoiTypeAttribute((byte)1, (ushort)16, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetEnabledSensors(System.TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -1302,7 +1302,7 @@ namespace Quasavel.SPEAccessoryController.Service
             object[] retArgs = null;
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 16, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref sendArgs, out retArgs, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException exception = new ComLinkException(warnings);
@@ -1326,7 +1326,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// always use SystemTimeout. Hiding them from the debugger keeps it from sending these
         /// requests whenever it displays the object.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool IsInitialized
         {
@@ -1347,7 +1347,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 2, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1355,10 +1355,10 @@ namespace Quasavel.SPEAccessoryController.Service
                 }
 
                 // Exactly one value is expected. Any other count raises
-                // RETURNERR_PROPERTY_RET_ARGS straight to the caller.
+                // ComLinkSizeOfReturnParametersNotValid straight to the caller.
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 value = ((bool)retArgs[0]);
@@ -1370,7 +1370,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// IsConfigurationValid, command 2's neighbour 3, is read fresh from the device each time.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IsConfigurationValid
         {
             get
@@ -1390,7 +1390,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 3, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1399,7 +1399,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 value = ((bool)retArgs[0]);
@@ -1411,7 +1411,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// CurrentVolume, command 7, is read fresh on every get.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Status)]
         public double CurrentVolume
         {
             get
@@ -1431,7 +1431,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 7, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1440,7 +1440,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The value must arrive boxed as double; a boxed float or int raises
@@ -1454,7 +1454,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// AvailableSources, command 10, returns a single byte.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Status)]
         public byte AvailableSources
         {
             get
@@ -1474,7 +1474,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 10, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1483,7 +1483,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The value must arrive boxed as byte; a boxed int raises InvalidCastException
@@ -1497,8 +1497,8 @@ namespace Quasavel.SPEAccessoryController.Service
         /// SelectedSource uses two commands: the getter reads with Property 12 and the setter
         /// writes with Smart 11. Both attributes are needed, one for each direction.
         /// </summary>
-        [HoiTypeAttribute((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Smart)]
-        [HoiTypeAttribute((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiTypeAttribute((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public byte SelectedSource
         {
@@ -1519,7 +1519,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 12, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1528,7 +1528,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 value = ((byte)retArgs[0]);
@@ -1553,7 +1553,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Smart, 11, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1566,7 +1566,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// AvailableSensors, command 13, returns a single byte under the same unboxing rule.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute((byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Status)]
         public byte AvailableSensors
         {
             get
@@ -1586,7 +1586,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 13, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1595,7 +1595,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 value = ((byte)retArgs[0]);
@@ -1607,7 +1607,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// RemainingDispenseVolume, command 17, is read fresh from the device on every get.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute((byte)1, (ushort)17, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiTypeAttribute((byte)1, (ushort)17, HoiTypeAttribute.HoiMethodType.Status)]
         public double RemainingDispenseVolume
         {
             get
@@ -1627,7 +1627,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 object[] retArgs = null;
                 try
                 {
-                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Property, 17, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 17, ref sendArgs, out retArgs, this.mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1636,7 +1636,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
                 if (retArgs.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.RETURNERR_PROPERTY_RET_ARGS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 value = ((double)retArgs[0]);

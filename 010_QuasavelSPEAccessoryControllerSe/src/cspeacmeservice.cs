@@ -4,11 +4,10 @@ using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ObjectInterface;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace;
-using GlobalObjects;
+using static Quasavel.SPEAccessoryController.Service.GlobalObjects;
 
 namespace Quasavel.SPEAccessoryController.Service
 {
@@ -38,7 +37,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Requests error information regarding which dispenser assemblies could not be created, if any.
         /// </summary>
-        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenserAssemblyInstantiationErrors()
         {
             // Every command checks the link and the destination before building a request, so a
@@ -63,7 +62,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // The 1 and the 1 here must match the HoiType attribute on this method (Byte 1,
                 // UInt16 1); the second number selects the remote command. The overloads without a
                 // timeout use the system-wide SystemTimeout.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -74,7 +73,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         /// <param name="timeout">Timeout for COM execution.</param>
-        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenserAssemblyInstantiationErrors(TimeSpan timeout)
         {
             if (mComLink == null)
@@ -95,7 +94,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // TotalMilliseconds is a double and the cast truncates it, so 1.9 ms becomes 1 ms.
                 // A span longer than Int32.MaxValue milliseconds (about 24.8 days) does not fit in
                 // the int this parameter takes.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref packets, out loadedPackets, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref packets, out loadedPackets, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -104,7 +103,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         /// <param name="warnings">Out parameter of type hoiresult.</param>
-        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenserAssemblyInstantiationErrors(out HoiResult warnings)
         {
             // An out parameter must be assigned before any exit, including the throws below, so
@@ -128,7 +127,7 @@ namespace Quasavel.SPEAccessoryController.Service
             {
                 // This overload of SendAndReceive also returns the device's warnings, which the
                 // overloads without warnings do not report.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref packets, out loadedPackets, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref packets, out loadedPackets, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
             
 				// Only a non-empty result is processed. Null or an empty result is returned to the
 				// caller as it came back, and nothing is logged.
@@ -163,7 +162,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
         /// <param name="timeout">Timeout for COM execution.</param>
         /// <param name="warnings">Out parameter of type hoiresult.</param>
-        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetDispenserAssemblyInstantiationErrors(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -185,7 +184,7 @@ namespace Quasavel.SPEAccessoryController.Service
             {
                 // Same command as the other overloads of this method, with the caller's timeout
                 // truncated to whole milliseconds.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref packets, out loadedPackets, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref packets, out loadedPackets, out warnings, (int) timeout.TotalMilliseconds);
             
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -215,7 +214,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <summary>
         /// Requests error information regarding which evaporator assemblies could not be created, if any.
         /// </summary>
-        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetEvaporatorAssemblyInstantiationErrors()
         {
             if (mComLink == null)
@@ -235,7 +234,7 @@ namespace Quasavel.SPEAccessoryController.Service
             {
                 // Command number 2 must stay in step with the HoiType attribute (UInt16 2) above.
                 // The request is empty and the reply is not read.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -244,7 +243,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         /// <param name="timeout">Timeout for COM execution.</param>
-        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetEvaporatorAssemblyInstantiationErrors(TimeSpan timeout)
         {
             if (mComLink == null)
@@ -264,7 +263,7 @@ namespace Quasavel.SPEAccessoryController.Service
             {
                 // Like the parameterless overload, but with the caller's timeout truncated to
                 // whole milliseconds instead of SystemTimeout.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref packets, out loadedPackets, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref packets, out loadedPackets, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -273,7 +272,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         /// <param name="warnings">Out parameter of type hoiresult.</param>
-        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetEvaporatorAssemblyInstantiationErrors(out HoiResult warnings)
         {
             warnings = null;
@@ -295,7 +294,7 @@ namespace Quasavel.SPEAccessoryController.Service
             {
                 // Warnings come back from the device and are resolved and logged below. Errors
                 // raised during the exchange go to the catch.
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref packets, out loadedPackets, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref packets, out loadedPackets, out warnings, mSPEAccessoryControllerSystem.SystemTimeout);
             
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -319,7 +318,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
         /// <param name="timeout">Timeout for COM execution.</param>
         /// <param name="warnings">Out parameter of type hoiresult.</param>
-        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 2, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetEvaporatorAssemblyInstantiationErrors(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -339,7 +338,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
             try
             {
-                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref packets, out loadedPackets, out warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref packets, out loadedPackets, out warnings, (int) timeout.TotalMilliseconds);
             
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -367,7 +366,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		
 		
         /// <param name="reset">Reset flag specifying if the Sources are to be cleared later on.</param>
-		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.MethodBegin )]
+		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.Command )]
 		public void ClearConfiguredSources( Boolean reset )
 		{
 			if (mComLink == null)
@@ -392,7 +391,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Unlike the other commands, this one is sent with ExecuteBegin, which matches the
 				// MethodBegin type in its HoiType attribute (command 4). The attribute and the
 				// action must change together.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ExecuteBegin, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
 			}
 			catch ( ComLinkException ex )
 			{
@@ -402,7 +401,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
         /// <param name="reset">Reset flag specifying if the Sources are to be cleared later on.</param>
 		/// <param name="timeout">Timeout for COM execution.</param>
-		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.MethodBegin )]
+		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.Command )]
 		public void ClearConfiguredSources( Boolean reset, TimeSpan timeout )
 		{
 			if (mComLink == null)
@@ -424,7 +423,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// Same ExecuteBegin request as the overload above, but with the caller's timeout
 				// truncated to whole milliseconds.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ExecuteBegin, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, (int) timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, (int) timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException ex )
 			{
@@ -434,7 +433,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
         /// <param name="reset">Reset flag specifying if the Sources are to be cleared later on.</param>
 		/// <param name="warnings">Out parameter of type hoiresult.</param>
-		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.MethodBegin )]
+		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.Command )]
 		public void ClearConfiguredSources( Boolean reset, out HoiResult warnings )
 		{
 			warnings = null;
@@ -458,7 +457,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// The ExecuteBegin request also collects warnings. These are resolved and logged
 				// in the same way as for the Execute commands.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ExecuteBegin, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
 			
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -483,7 +482,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// <param name="reset">Reset flag specifying if the Sources are to be cleared later on.</param>
 		/// <param name="timeout">Timeout for COM execution.</param>
 		/// <param name="warnings">Out parameter of type hoiresult.</param>
-		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.MethodBegin )]
+		[HoiType((Byte) 1, (UInt16) 4, HoiTypeAttribute.HoiMethodType.Command )]
 		public void ClearConfiguredSources( Boolean reset, TimeSpan timeout, out HoiResult warnings )
 		{
 			warnings = null;
@@ -505,7 +504,7 @@ namespace Quasavel.SPEAccessoryController.Service
             
 			try
 			{
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.ExecuteBegin, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, out warnings, (int) timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, out warnings, (int) timeout.TotalMilliseconds );
 			
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -535,7 +534,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Pings the PMU to check that the voltage values are within the valid ranges.
 		/// </summary>
-		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Status )]
 		public void CheckVoltages()
 		{
 			if (mComLink == null)
@@ -555,7 +554,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Command 5 sends no arguments and reads no reply data. Any voltage problem the
 				// device reports arrives through the exception path or, in the overloads with
 				// warnings, through warnings.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
 			}
 			catch ( ComLinkException ex )
 			{
@@ -567,7 +566,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Pings the PMU to check that the voltage values are within the valid ranges.
 		/// </summary>
 		/// <param name="timeout">Timeout for COM execution.</param>
-		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Status )]
 		public void CheckVoltages( TimeSpan timeout )
 		{
 			if (mComLink == null)
@@ -584,7 +583,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			
 			try
 			{
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, (int) timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, (int) timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException ex )
 			{
@@ -596,7 +595,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Pings the PMU to check that the voltage values are within the valid ranges.
 		/// </summary>
 		/// <param name="warnings">Out parameter of type hoiresult.</param>
-		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Status )]
 		public void CheckVoltages( out HoiResult warnings )
 		{
 			warnings = null;
@@ -617,7 +616,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// The warnings are where a voltage check reports results that are not fatal. They
 				// are resolved and logged below before being returned.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
 			
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -644,7 +643,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// </summary>
 		/// <param name="timeout">Timeout for COM execution.</param>
 		/// <param name="warnings">Out parameter of type hoiresult.</param>
-		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 5, HoiTypeAttribute.HoiMethodType.Status )]
 		public void CheckVoltages( TimeSpan timeout, out HoiResult warnings )
 		{
 			warnings = null;
@@ -663,7 +662,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			
 			try
 			{
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, out warnings, (int) timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref checkVoltagesMethodIn, out checkVoltagesMethodOut, out warnings, (int) timeout.TotalMilliseconds );
 			
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -699,7 +698,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <param name="minimumVoltage">The value of the minimum allowable voltage</param>
 		/// <param name="maximumVoltage">The value of the maximum allowable voltage</param>
 		/// <returns>Returns the True if the voltage  is within the range and false voltage is not within the range.</returns>
-		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool GetVoltage( VoltageID voltage, out UInt32 rawData, out float measuredVoltage, out float minimumVoltage, out float maximumVoltage )
 		{
 			// All out values are zeroed and the result is set to false first. The checks below can
@@ -731,7 +730,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			try
 			{
 				// Command 6 must stay in step with the HoiType attribute (UInt16 6).
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref getVoltageMethodIn, out getVoltageMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref getVoltageMethodIn, out getVoltageMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
 			}
 			catch ( ComLinkException ex )
 			{
@@ -742,7 +741,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// protocol error.
 			if ( getVoltageMethodOut.Length != 5 )
 			{
-				throw new ComLinkException( new HoiResult( HcResult.Com_E_PROTOCOLERROR ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			// These casts unbox, so each element must be boxed as exactly that type: UInt32,
@@ -768,7 +767,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <param name="maximumVoltage">The value of the maximum allowable voltage</param>
 		/// <param name="timeout">Timeout for COM execution.</param>
 		/// <returns>Returns the True if the voltage  is within the range and false voltage is not within the range.</returns>
-		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool GetVoltage( VoltageID voltage, out UInt32 rawData, out float measuredVoltage, out float minimumVoltage, out float maximumVoltage, TimeSpan timeout )
 		{
 			rawData = (UInt32) 0;
@@ -795,7 +794,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// Same request as the overload above, but with the caller's timeout truncated to
 				// whole milliseconds.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref getVoltageMethodIn, out getVoltageMethodOut, (int) timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref getVoltageMethodIn, out getVoltageMethodOut, (int) timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException ex )
 			{
@@ -805,7 +804,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// changes, all four overloads must change together.
 			if ( getVoltageMethodOut.Length != 5 )
 			{
-				throw new ComLinkException( new HoiResult( HcResult.Com_E_PROTOCOLERROR ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			rawData = (UInt32) getVoltageMethodOut[ 0 ];
@@ -826,7 +825,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <param name="maximumVoltage">The value of the maximum allowable voltage</param>
 		/// <param name="warnings">Out parameter of type hoiresult.</param>
 		/// <returns>Returns the True if the voltage  is within the range and false voltage is not within the range.</returns>
-		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool GetVoltage( VoltageID voltage, out UInt32 rawData, out float measuredVoltage, out float minimumVoltage, out float maximumVoltage, out HoiResult warnings )
 		{
 			rawData = (UInt32) 0;
@@ -855,7 +854,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// Warnings are resolved and logged before the reply is unpacked. They are handed
 				// back through warnings even when the voltage is reported out of range.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref getVoltageMethodIn, out getVoltageMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref getVoltageMethodIn, out getVoltageMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
 			
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -879,7 +878,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			// logged by the time a malformed reply throws here.
 			if ( getVoltageMethodOut.Length != 5 )
 			{
-				throw new ComLinkException( new HoiResult( HcResult.Com_E_PROTOCOLERROR ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			rawData = (UInt32) getVoltageMethodOut[ 0 ];
@@ -901,7 +900,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <param name="timeout">Timeout for COM execution.</param>
 		/// <param name="warnings">Out parameter of type hoiresult.</param>
 		/// <returns>Returns the True if the voltage  is within the range and false voltage is not within the range.</returns>
-		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Method )]
+		[HoiType((Byte) 1, (UInt16) 6, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool GetVoltage( VoltageID voltage, out UInt32 rawData, out float measuredVoltage, out float minimumVoltage, out float maximumVoltage, TimeSpan timeout, out HoiResult warnings )
 		{
 			rawData = (UInt32) 0;
@@ -928,7 +927,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			{
 				// Both the caller's timeout (truncated to whole milliseconds) and warnings are
 				// used. The unpacking that follows is the same as in the other overloads.
-				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref getVoltageMethodIn, out getVoltageMethodOut, out warnings, (int) timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref getVoltageMethodIn, out getVoltageMethodOut, out warnings, (int) timeout.TotalMilliseconds );
 			
 				if (warnings != null && warnings.Count > 0 )
 				{
@@ -950,7 +949,7 @@ namespace Quasavel.SPEAccessoryController.Service
 			}
 			if ( getVoltageMethodOut.Length != 5 )
 			{
-				throw new ComLinkException( new HoiResult( HcResult.Com_E_PROTOCOLERROR ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			rawData = (UInt32) getVoltageMethodOut[ 0 ];
@@ -971,7 +970,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// Provides an array of Source channel type and number that are configured within the firmware.
         /// </summary>
         [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((Byte) 1, (UInt16) 3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 3, HoiTypeAttribute.HoiMethodType.Status)]
         public SourceConfiguration[] ConfiguredSources
         {
             // Every read of this property sends command 3 to the device. Nothing is cached, so
@@ -995,7 +994,7 @@ namespace Quasavel.SPEAccessoryController.Service
             
                 try
                 {
-                    mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1006,7 +1005,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // StructureWrapper. Any other count is a protocol error.
                 if(loadedPackets.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.Com_E_PROTOCOLERROR));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 
                 // The cast to StructureWrapper[] throws InvalidCastException if the element is of
@@ -1026,7 +1025,7 @@ namespace Quasavel.SPEAccessoryController.Service
         /// HardwareVersion Hardware version of the firmware detected on the SPE Accessory Controller.
         /// </summary>
         [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((Byte) 1, (UInt16) 7, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((Byte) 1, (UInt16) 7, HoiTypeAttribute.HoiMethodType.Status)]
         public Byte HardwareVersion
         {
             // Each read is a live query using command 7. It sends no arguments and uses
@@ -1049,7 +1048,7 @@ namespace Quasavel.SPEAccessoryController.Service
             
                 try
                 {
-                    mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 7, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref packets, out loadedPackets, mSPEAccessoryControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException ex)
                 {
@@ -1059,7 +1058,7 @@ namespace Quasavel.SPEAccessoryController.Service
                 // Exactly one reply item is expected, as with ConfiguredSources.
                 if(loadedPackets.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.Com_E_PROTOCOLERROR));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 
                 // This is an unbox, so the item must be a boxed Byte. A boxed int holding the same

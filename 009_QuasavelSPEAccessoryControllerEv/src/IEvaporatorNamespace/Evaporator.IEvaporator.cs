@@ -5,9 +5,8 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
 
 namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 {
@@ -38,7 +37,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// module.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize();
 
 		/// <summary>
@@ -53,7 +52,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// module.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize(TimeSpan timeout);
 		/// <summary>
 		/// Initializes communications with the evaporator device.
@@ -67,7 +66,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// module.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize(out HoiResult warnings);
 
 		/// <summary>
@@ -83,7 +82,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// module.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void Initialize(TimeSpan timeout,  out HoiResult warnings);
 		#endregion Initialize
 		#region EvaporateState
@@ -101,7 +100,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// plate.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 2, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		EvaporateState EvaporateState
 		{
@@ -125,7 +124,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// error/warning condition of the heater.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		HeaterStatus GetHeaterStatus(Boolean reset);
 
 		/// <summary>
@@ -144,7 +143,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// error/warning condition of the heater.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		HeaterStatus GetHeaterStatus(Boolean reset,  TimeSpan timeout);
 		/// <summary>
 		/// Gets the current status of the evaporator heater.
@@ -162,7 +161,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// error/warning condition of the heater.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		HeaterStatus GetHeaterStatus(Boolean reset,  out HoiResult warnings);
 
 		/// <summary>
@@ -182,7 +181,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// error/warning condition of the heater.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 3, HoiTypeAttribute.HoiMethodType.Status)]
 		HeaterStatus GetHeaterStatus(Boolean reset,  TimeSpan timeout, out HoiResult warnings);
 		#endregion GetHeaterStatus
 		#region GetTemperatureRange
@@ -200,7 +199,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// value returned in the maximumTemperature parameter.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetTemperatureRange(out Single minimumTemperature, out Single maximumTemperature);
 
 		/// <summary>
@@ -217,7 +216,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// value returned in the maximumTemperature parameter.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetTemperatureRange(out Single minimumTemperature, out Single maximumTemperature,  TimeSpan timeout);
 		/// <summary>
 		/// Gets the supported temperature range for the evaporator.
@@ -233,7 +232,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// value returned in the maximumTemperature parameter.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetTemperatureRange(out Single minimumTemperature, out Single maximumTemperature,  out HoiResult warnings);
 
 		/// <summary>
@@ -251,7 +250,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// value returned in the maximumTemperature parameter.</para>
 		/// 
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.HoiNormal)]
+		[HoiTypeAttribute(0x00, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		void GetTemperatureRange(out Single minimumTemperature, out Single maximumTemperature,  TimeSpan timeout, out HoiResult warnings);
 		#endregion GetTemperatureRange
 		#region EvaporatePrepare
@@ -274,7 +273,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// 68.95 K... <![CDATA[1379.0 KPa]]>. To determine the exact pressure required
 		/// refer to the operator&apos;s manual provided with your hardware.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporatePrepare(Single temperature, Single pressure);
 
 		/// <summary>
@@ -296,7 +295,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// 68.95 K... <![CDATA[1379.0 KPa]]>. To determine the exact pressure required
 		/// refer to the operator&apos;s manual provided with your hardware.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporatePrepare(Single temperature, Single pressure,  TimeSpan timeout);
 		/// <summary>
 		/// This method warms up the evaporators heating element to the correct temperature,
@@ -317,7 +316,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// 68.95 K... <![CDATA[1379.0 KPa]]>. To determine the exact pressure required
 		/// refer to the operator&apos;s manual provided with your hardware.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporatePrepare(Single temperature, Single pressure,  out HoiResult warnings);
 
 		/// <summary>
@@ -340,7 +339,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// 68.95 K... <![CDATA[1379.0 KPa]]>. To determine the exact pressure required
 		/// refer to the operator&apos;s manual provided with your hardware.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporatePrepare(Single temperature, Single pressure,  TimeSpan timeout, out HoiResult warnings);
 		#endregion EvaporatePrepare
 		#region Evaporate
@@ -366,7 +365,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// sets the needle depth by subtracting the needle offset from the plate height.
 		/// Input the needle offset to be lower than the plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime);
 
 		/// <summary>
@@ -391,7 +390,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// sets the needle depth by subtracting the needle offset from the plate height.
 		/// Input the needle offset to be lower than the plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime,  TimeSpan timeout);
 		/// <summary>
 		/// This method evaporates samples in the plate being manipuated by CORE or other robot
@@ -415,7 +414,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// sets the needle depth by subtracting the needle offset from the plate height.
 		/// Input the needle offset to be lower than the plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime,  out HoiResult warnings);
 
 		/// <summary>
@@ -441,7 +440,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// sets the needle depth by subtracting the needle offset from the plate height.
 		/// Input the needle offset to be lower than the plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime,  TimeSpan timeout, out HoiResult warnings);
 		#endregion Evaporate
 		#region Evaporate
@@ -470,7 +469,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// offset from the plate height. Input the needle offset to be lower than the
 		/// actual plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime, Single followRate);
 
 		/// <summary>
@@ -498,7 +497,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// offset from the plate height. Input the needle offset to be lower than the
 		/// actual plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime, Single followRate,  TimeSpan timeout);
 		/// <summary>
 		/// This method evaporates in the plate being manipulated by CORE.
@@ -525,7 +524,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// offset from the plate height. Input the needle offset to be lower than the
 		/// actual plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime, Single followRate,  out HoiResult warnings);
 
 		/// <summary>
@@ -554,7 +553,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// offset from the plate height. Input the needle offset to be lower than the
 		/// actual plate.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		void Evaporate(Single plateHeight, Single needleOffset, Single wellDepth, UInt32 evaporationTime, Single followRate,  TimeSpan timeout, out HoiResult warnings);
 		#endregion Evaporate
 		#region EvaporateEnd
@@ -568,7 +567,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// <remarks>
 		/// <para>The EvaporateEnd command is used to end an evaporation cycle.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporateEnd();
 
 		/// <summary>
@@ -581,7 +580,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// <remarks>
 		/// <para>The EvaporateEnd command is used to end an evaporation cycle.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporateEnd(TimeSpan timeout);
 		/// <summary>
 		/// This method returns the needle to its parked position and returns the software to an
@@ -593,7 +592,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// <remarks>
 		/// <para>The EvaporateEnd command is used to end an evaporation cycle.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporateEnd(out HoiResult warnings);
 
 		/// <summary>
@@ -607,7 +606,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// <remarks>
 		/// <para>The EvaporateEnd command is used to end an evaporation cycle.</para>
 		/// </remarks>
-		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.HoiObsolete)]
+		[HoiTypeAttribute(0x00, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		void EvaporateEnd(TimeSpan timeout, out HoiResult warnings);
 		#endregion EvaporateEnd
 		#endregion Methods

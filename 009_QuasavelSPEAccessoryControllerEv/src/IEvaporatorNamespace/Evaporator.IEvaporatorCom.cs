@@ -4,7 +4,7 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
+using HoiResultEventArgs = Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType.HoiResultEventArgs;
 
 namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 {

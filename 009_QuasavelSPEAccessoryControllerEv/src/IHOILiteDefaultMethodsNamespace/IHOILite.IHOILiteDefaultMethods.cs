@@ -16,64 +16,64 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IHOILiteDefaultMethodsNames
         /// count. The method count gives the range for the method argument of MethodInfo, and the
         /// sub-object count does the same for SubObjectInfo.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects, System.TimeSpan timeout);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(1), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
         /// Action 2 describes one method by index: the interface id and action id it is sent with,
         /// its name, and its parameter types and names, each returned as a string.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames, System.TimeSpan timeout);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(2), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
         /// Action 3 gives the module, node and object ids of one sub-object, which together make up
         /// the address the sub-object is reached at.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(System.UInt16 subObject, out System.UInt16 moduleId, out System.UInt16 nodeId, out System.UInt16 objectId);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(System.UInt16 subObject, out System.UInt16 moduleId, out System.UInt16 nodeId, out System.UInt16 objectId, System.TimeSpan timeout);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(System.UInt16 subObject, out System.UInt16 moduleId, out System.UInt16 nodeId, out System.UInt16 objectId, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(3), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(System.UInt16 subObject, out System.UInt16 moduleId, out System.UInt16 nodeId, out System.UInt16 objectId, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
         /// Action 4 returns two parallel arrays, so an interface id and the descriptor at the same
         /// index belong together.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors, System.TimeSpan timeout);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(4), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -82,16 +82,16 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IHOILiteDefaultMethodsNames
         /// belong to each name. For example, counts of 2 and 3 mean items 0 and 1 belong to the
         /// first name and items 2 to 4 to the second.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions, System.TimeSpan timeout);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(5), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -99,16 +99,16 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IHOILiteDefaultMethodsNames
         /// numberStructureElements gives how many consecutive element types and descriptions belong
         /// to each struct name.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, System.TimeSpan timeout);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.HoiNormal)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)(0), (ushort)(6), Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
     }
 }

@@ -1,9 +1,8 @@
 namespace Quasavel.SPEAccessoryController.Service.IBottleSensorServiceNamespace
 {
     using System;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.DynamicRuntime;
     using Quasavel.Components.TransportLayer.Protocols;
     using System.Runtime.InteropServices;
     
@@ -21,7 +20,7 @@ namespace Quasavel.SPEAccessoryController.Service.IBottleSensorServiceNamespace
         /// its pair, so renumbering one overload without the others splits them apart.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         byte HardwareVersion
         {
             get;
@@ -30,97 +29,97 @@ namespace Quasavel.SPEAccessoryController.Service.IBottleSensorServiceNamespace
         /// <summary>
         /// Retrieves the A2D reference voltage and resolution.
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage , out uint resolution );
         
         /// <summary>
         /// Retrieves the A2D reference voltage and resolution.
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage , out uint resolution , System.TimeSpan timeout);
         
         /// <summary>
         /// Retrieves the A2D reference voltage and resolution.
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage , out uint resolution , out HoiResult warnings );
         
         /// <summary>
         /// Retrieves the A2D reference voltage and resolution.
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage , out uint resolution , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Retrieves the specified voltage.
         /// </summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage , out ushort rawData , out float actualVoltage , out float minimum , out float maximum , out bool inTolerance );
         
         /// <summary>
         /// Retrieves the specified voltage.
         /// </summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage , out ushort rawData , out float actualVoltage , out float minimum , out float maximum , out bool inTolerance , System.TimeSpan timeout);
         
         /// <summary>
         /// Retrieves the specified voltage.
         /// </summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage , out ushort rawData , out float actualVoltage , out float minimum , out float maximum , out bool inTolerance , out HoiResult warnings );
         
         /// <summary>
         /// Retrieves the specified voltage.
         /// </summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(Voltages voltage , out ushort rawData , out float actualVoltage , out float minimum , out float maximum , out bool inTolerance , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Perform a voltage check and cache the results.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages();
         
         /// <summary>
         /// Perform a voltage check and cache the results.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(System.TimeSpan timeout);
         
         /// <summary>
         /// Perform a voltage check and cache the results.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(out HoiResult warnings );
         
         /// <summary>
         /// Perform a voltage check and cache the results.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Retrieves the software major/minor versions for the archive.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive , out byte majorVersion , out byte minorVersion );
         
         /// <summary>
         /// Retrieves the software major/minor versions for the archive.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive , out byte majorVersion , out byte minorVersion , System.TimeSpan timeout);
         
         /// <summary>
         /// Retrieves the software major/minor versions for the archive.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive , out byte majorVersion , out byte minorVersion , out HoiResult warnings );
         
         /// <summary>
         /// Retrieves the software major/minor versions for the archive.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive , out byte majorVersion , out byte minorVersion , System.TimeSpan timeout , out HoiResult warnings );
     }
     

@@ -1,9 +1,8 @@
 namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
 {
     using System;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.DynamicRuntime;
     using Quasavel.Components.TransportLayer.Protocols;
     using System.Runtime.InteropServices;
     
@@ -19,32 +18,32 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
         /// <summary>
         /// Initializes the dispenser and performs a system prime if specified.
         /// </summary>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(WasteContainer waste );
         
         /// <summary>
         /// Initializes the dispenser and performs a system prime if specified.
         /// </summary>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(WasteContainer waste , System.TimeSpan timeout);
         
         /// <summary>
         /// Initializes the dispenser and performs a system prime if specified.
         /// </summary>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(WasteContainer waste , out HoiResult warnings );
         
         /// <summary>
         /// Initializes the dispenser and performs a system prime if specified.
         /// </summary>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(WasteContainer waste , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Indicates if the dispenser is initialized or not.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         bool IsInitialized
         {
             // A false value here can be expected to go along with Error.InvalidPrimeState or
@@ -56,7 +55,7 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
         /// Indicates the objects current prime state.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         PrimeState PrimeState
         {
             // Read-only on the remote side. It moves through PrimeNotReady, PrimeReady and Priming
@@ -67,105 +66,105 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
         /// <summary>
         /// Primes the system based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void Prime(byte source , double volume , double flowRate , WasteContainer waste );
         
         /// <summary>
         /// Primes the system based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void Prime(byte source , double volume , double flowRate , WasteContainer waste , System.TimeSpan timeout);
         
         /// <summary>
         /// Primes the system based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void Prime(byte source , double volume , double flowRate , WasteContainer waste , out HoiResult warnings );
         
         /// <summary>
         /// Primes the system based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void Prime(byte source , double volume , double flowRate , WasteContainer waste , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Flushes/primes the specified valve based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Flush(double volume , double flowRate , WasteContainer waste );
         
         /// <summary>
         /// Flushes/primes the specified valve based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Flush(double volume , double flowRate , WasteContainer waste , System.TimeSpan timeout);
         
         /// <summary>
         /// Flushes/primes the specified valve based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Flush(double volume , double flowRate , WasteContainer waste , out HoiResult warnings );
         
         /// <summary>
         /// Flushes/primes the specified valve based upon the provided parameters.
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Flush(double volume , double flowRate , WasteContainer waste , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , System.TimeSpan timeout);
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , System.TimeSpan timeout);
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRate , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Gets or sets the current source container configuration. A list of 8 sources with their configuration may be obtained or assigned.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.HOIMethod)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Status)]
         GlobalObjects.SourceConfiguration[] ConfiguredSources
         {
             // The getter and setter carry different HoiType identifiers. The setter is bound to
@@ -182,49 +181,49 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses , System.TimeSpan timeout);
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. There is no well location involved.
         /// </summary>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses , System.TimeSpan timeout , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses , System.TimeSpan timeout);
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses , out HoiResult warnings );
         
         /// <summary>
         /// Dispenses the provided volume based upon the provided source and parameters. Well location is accounted for.
         /// </summary>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.HOIMethodLongRun)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void Dispense(byte source , double volume , double flowRateAspirate , double flowRateDispense , float needleOffset , float edgeToWellOffset , float[] wellToWellOffsets , ushort delayBetweenAspirateAndDispense , ushort delayBetweenDispenses , System.TimeSpan timeout , out HoiResult warnings );
     }
     

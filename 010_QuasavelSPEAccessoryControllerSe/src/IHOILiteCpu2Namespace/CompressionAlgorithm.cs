@@ -1,9 +1,8 @@
 namespace Quasavel.SPEAccessoryController.Service.IHOILiteCpu2Namespace
 {
     using System;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.DynamicRuntime;
     using Quasavel.Components.TransportLayer.Protocols;
     using System.Runtime.InteropServices;
     

@@ -70,7 +70,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteCpu2Namespace
       object[] members = structure.GetMembers();
 	  if (members.Length != 5)
 	  {
-	    throw new ComLinkException(HcResult.RC_TL_INVALID_NUMBER_ARGS);
+	    throw new ComLinkException(HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
 	  }
 	  // A member with the wrong boxed type, such as int instead of byte, is reported as an
 	  // invalid-cast link error.
@@ -84,7 +84,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteCpu2Namespace
 	  }
 	  catch (InvalidCastException)
 	  {
-	    throw new ComLinkException(HcResult.RC_TL_INVALID_CAST);
+	    throw new ComLinkException(HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
 	  }
       return csStruct;
     }

@@ -3,7 +3,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
     using System;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     
     /// <summary>
@@ -32,7 +32,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects);
         
         /// <summary>
@@ -56,7 +56,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects, TimeSpan timeout);
         
         /// <summary>
@@ -80,7 +80,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -107,7 +107,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Status)]
         void ObjectInfo(out string name, out string version, out uint methods, out ushort subObjects, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -137,7 +137,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames);
         
         /// <summary>
@@ -170,7 +170,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames, TimeSpan timeout);
         
         /// <summary>
@@ -203,7 +203,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -239,7 +239,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Status)]
         void MethodInfo(uint method, out byte interfaceId, out byte action, out ushort actionId, out string name, out string parameterTypes, out string parameterNames, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -260,7 +260,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(ushort subObject, out ushort moduleId, out ushort nodeId, out ushort objectId);
         
         /// <summary>
@@ -284,7 +284,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(ushort subObject, out ushort moduleId, out ushort nodeId, out ushort objectId, TimeSpan timeout);
         
         /// <summary>
@@ -308,7 +308,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(ushort subObject, out ushort moduleId, out ushort nodeId, out ushort objectId, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -335,7 +335,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Status)]
         void SubObjectInfo(ushort subObject, out ushort moduleId, out ushort nodeId, out ushort objectId, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -350,7 +350,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors);
         
         /// <summary>
@@ -368,7 +368,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors, TimeSpan timeout);
         
         /// <summary>
@@ -386,7 +386,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -407,7 +407,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(4)), HoiTypeAttribute.HoiMethodType.Status)]
         void InterfaceDescriptors(out byte[] interfaceIds, out string[] interfaceDescriptors, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -431,7 +431,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions);
         
         /// <summary>
@@ -458,7 +458,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions, TimeSpan timeout);
         
         /// <summary>
@@ -485,7 +485,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -515,7 +515,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(5)), HoiTypeAttribute.HoiMethodType.Status)]
         void EnumInfo(byte interfaceId, out string[] enumerationNames, out uint[] numberEnumerationValues, out int[] enumerationValues, out string[] enumerationValueDescriptions, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -539,7 +539,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions);
         
         /// <summary>
@@ -566,7 +566,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, TimeSpan timeout);
         
         /// <summary>
@@ -593,7 +593,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -623,7 +623,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespac
         /// <remarks>
         /// BuiltIn 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.BuiltIn)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(6)), HoiTypeAttribute.HoiMethodType.Status)]
         void StructInfo(byte interfaceId, out string[] structNames, out uint[] numberStructureElements, out byte[] structureElementTypes, out string[] structureElementDescriptions, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
     }
 }

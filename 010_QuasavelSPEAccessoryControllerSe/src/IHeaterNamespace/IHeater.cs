@@ -3,7 +3,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
     using System;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     /// <summary>
@@ -56,7 +56,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Command)]
         void Enable(float targetTemperature);
         
         /// <summary>
@@ -71,7 +71,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Command)]
         void Enable(float targetTemperature, TimeSpan timeout);
         
         /// <summary>
@@ -86,7 +86,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Command)]
         void Enable(float targetTemperature, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -104,7 +104,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(1)), HoiTypeAttribute.HoiMethodType.Command)]
         void Enable(float targetTemperature, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -113,7 +113,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Command)]
         void Disable();
         
         /// <summary>
@@ -125,7 +125,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Command)]
         void Disable(TimeSpan timeout);
         
         /// <summary>
@@ -137,7 +137,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Command)]
         void Disable(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -152,7 +152,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(2)), HoiTypeAttribute.HoiMethodType.Command)]
         void Disable(TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -164,7 +164,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Command)]
         HeatingStatus Status(bool clearOnRead);
         
         /// <summary>
@@ -179,7 +179,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Command)]
         HeatingStatus Status(bool clearOnRead, TimeSpan timeout);
         
         /// <summary>
@@ -194,7 +194,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Command)]
         HeatingStatus Status(bool clearOnRead, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
         
         /// <summary>
@@ -212,7 +212,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <remarks>
         /// Action 
         /// </remarks>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Action)]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute(((byte)(0)), ((ushort)(3)), HoiTypeAttribute.HoiMethodType.Command)]
         HeatingStatus Status(bool clearOnRead, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
     }
 }

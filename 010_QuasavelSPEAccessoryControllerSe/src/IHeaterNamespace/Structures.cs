@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.SPEAccessoryController.Service.IHeater;
 
 namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
 {

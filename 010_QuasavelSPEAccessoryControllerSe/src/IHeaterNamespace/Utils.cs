@@ -16,8 +16,8 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         
         /// <summary>
         /// Rebuilds a TemperatureSensor from a wire structure whose members are ordered current,
-        /// minimum, maximum, all Single. A member count other than 3 raises DeserializationFailed;
-        /// a member of the wrong type raises TypeMismatch instead of an InvalidCastException.
+        /// minimum, maximum, all Single. A member count other than 3 raises ComLinkInvalidNumberOfStructureParametersFromNetworkLayer;
+        /// a member of the wrong type raises ComLinkInvalidTypeInStructureFromNetworkLayer instead of an InvalidCastException.
         /// </summary>
         internal static Quasavel.SPEAccessoryController.Service.IHeaterNamespace.TemperatureSensor ConvertProtocolStructToTemperatureSensorStruct(Quasavel.Components.TransportLayer.Protocols.StructureWrapper structure)
         {
@@ -27,19 +27,19 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         	// out of range.
         	if (members.Length != 3)
         	{
-        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.DeserializationFailed);
+        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
         	}
         	try
         	{
         		// Unboxing needs the exact boxed type, so a Double or Int32 member also ends up as
-        		// TypeMismatch, even if its value would fit.
+        		// ComLinkInvalidTypeInStructureFromNetworkLayer, even if its value would fit.
         		temperatureSensor.CurrentTemperature = (System.Single)members[0];
         		temperatureSensor.MinimumTemperature = (System.Single)members[1];
         		temperatureSensor.MaximumTemperature = (System.Single)members[2];
         	}
         	catch (System.InvalidCastException)
         	{
-        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.TypeMismatch);
+        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
         	}
         	return temperatureSensor;
         }
@@ -88,7 +88,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         /// <summary>
         /// Member layout is Heating (Boolean), TargetTemperature, AggregateTemperature (Single),
         /// then a nested TemperatureSensor array. A member count other than 4 raises
-        /// DeserializationFailed.
+        /// ComLinkInvalidNumberOfStructureParametersFromNetworkLayer.
         /// </summary>
         internal static Quasavel.SPEAccessoryController.Service.IHeaterNamespace.HeatingStatus ConvertProtocolStructToHeatingStatusStruct(Quasavel.Components.TransportLayer.Protocols.StructureWrapper structure)
         {
@@ -96,21 +96,21 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         	object[] members = structure.GetMembers();
         	if (members.Length != 4)
         	{
-        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.DeserializationFailed);
+        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
         	}
         	try
         	{
         		heatingStatus.Heating = (System.Boolean)members[0];
         		heatingStatus.TargetTemperature = (System.Single)members[1];
         		heatingStatus.AggregateTemperature = (System.Single)members[2];
-        		// A sensor entry with the wrong member count throws DeserializationFailed from the
+        		// A sensor entry with the wrong member count throws ComLinkInvalidNumberOfStructureParametersFromNetworkLayer from the
         		// nested converter, and this catch does not change it. Only cast failures become
-        		// TypeMismatch.
+        		// ComLinkInvalidTypeInStructureFromNetworkLayer.
         		heatingStatus.Sensors = ConvertProtocolStructArrayToTemperatureSensorStructArray((Quasavel.Components.TransportLayer.Protocols.StructureWrapper[])members[3]);
         	}
         	catch (System.InvalidCastException)
         	{
-        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.TypeMismatch);
+        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
         	}
         	return heatingStatus;
         }

@@ -3,7 +3,7 @@ namespace Quasavel.SPEAccessoryController.Service.IL6470AxisNamespace
     using System;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     /// <summary>

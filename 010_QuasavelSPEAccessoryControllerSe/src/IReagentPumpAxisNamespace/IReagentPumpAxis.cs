@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 
@@ -23,7 +23,7 @@ public interface IReagentPumpAxis
     /// <summary>
     /// This is a read-only property with id 2.
     /// </summary>
-    [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Property)]
+    [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool FlagInSensor{get;}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 
@@ -22,13 +22,13 @@ public interface IReagentPumpCalibration
     /// All four overloads share id 1 and differ only in the optional timeout and warnings out
     /// parameter.
     /// </summary>
-    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrationInitialize();
-    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrationInitialize(System.TimeSpan timeout);
-    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrationInitialize(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
-    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void CalibrationInitialize(System.TimeSpan timeout,out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 }
 

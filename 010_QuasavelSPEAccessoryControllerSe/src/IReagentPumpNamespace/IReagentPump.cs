@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 
@@ -28,7 +28,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="smart">if set to <c>true</c> [smart].</param>
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Initialize([MarshalAs(UnmanagedType.VariantBool)] bool smart);
 
@@ -40,7 +40,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="smart">if set to <c>true</c> [smart].</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Initialize([MarshalAs(UnmanagedType.VariantBool)] bool smart, TimeSpan timeout);
 
@@ -52,7 +52,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="smart">if set to <c>true</c> [smart].</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Initialize([MarshalAs(UnmanagedType.VariantBool)] bool smart, out HoiResult warnings);
 
@@ -65,7 +65,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Initialize([MarshalAs(UnmanagedType.VariantBool)] bool smart, TimeSpan timeout, out HoiResult warnings);
 
@@ -78,7 +78,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// Gets if the device is initialized
         /// </summary>
 
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
@@ -93,7 +93,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// Gets if the configuration is valid
         /// </summary>
 
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
@@ -115,7 +115,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="dispenseFlowRate">Dispense flow rate in [ul/s] to dispense.</param>
         /// <param name="aspirateFlowRate">Aspirate flow rate in [ul/s] used to bubble dispense, set to 0 for normal dispense mode.</param>
 
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate);
 
@@ -129,7 +129,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="aspirateFlowRate">Aspirate flow rate in [ul/s] used to bubble dispense, set to 0 for normal dispense mode.</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate, TimeSpan timeout);
 
@@ -143,7 +143,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="aspirateFlowRate">Aspirate flow rate in [ul/s] used to bubble dispense, set to 0 for normal dispense mode.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate, out HoiResult warnings);
 
@@ -158,7 +158,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Dispense(double volume, double dispenseFlowRate, double aspirateFlowRate, TimeSpan timeout, out HoiResult warnings);
 
@@ -175,7 +175,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="volume">TargetVolume in [ul].</param>
         /// <param name="flowRate">Aspirate flow rate in [ul/s] must be 5.0 to 2000.0</param>
 
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 
         void FillToVolume(double volume, double flowRate);
 
@@ -188,7 +188,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="flowRate">Aspirate flow rate in [ul/s] must be 5.0 to 2000.0</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 
         void FillToVolume(double volume, double flowRate, TimeSpan timeout);
 
@@ -201,7 +201,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="flowRate">Aspirate flow rate in [ul/s] must be 5.0 to 2000.0</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 
         void FillToVolume(double volume, double flowRate, out HoiResult warnings);
 
@@ -215,7 +215,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
 
         void FillToVolume(double volume, double flowRate, TimeSpan timeout, out HoiResult warnings);
 
@@ -231,7 +231,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="flowRate">Flow rate in [ul/s] used to empty the syringe. must be 5.0 to 2000.0</param>
 
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Empty(double flowRate);
 
@@ -243,7 +243,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="flowRate">Flow rate in [ul/s] used to empty the syringe. must be 5.0 to 2000.0</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Empty(double flowRate, TimeSpan timeout);
 
@@ -255,7 +255,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="flowRate">Flow rate in [ul/s] used to empty the syringe. must be 5.0 to 2000.0</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Empty(double flowRate, out HoiResult warnings);
 
@@ -268,7 +268,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Empty(double flowRate, TimeSpan timeout, out HoiResult warnings);
 
@@ -281,7 +281,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// Gets the CurrentVolume 0.0 to MaxFillVolume in microlitres
         /// </summary>
 
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
@@ -304,7 +304,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="minVolume">MinVolume.</param>
         /// <param name="maxFillVolume">MaxFillVolume.</param>
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
 
         void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume);
 
@@ -319,7 +319,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="maxFillVolume">MaxFillVolume.</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
 
         void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume, TimeSpan timeout);
 
@@ -334,7 +334,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="maxFillVolume">MaxFillVolume.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
 
         void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume, out HoiResult warnings);
 
@@ -350,7 +350,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
 
         void GetDispenseLimits(out double minFlow, out double maxFlow, out double minVolume, out double maxFillVolume, TimeSpan timeout, out HoiResult warnings);
 
@@ -365,7 +365,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// Abort an in progress empty, dispense, or fill operation
         /// </summary>
 
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Abort();
 
@@ -376,7 +376,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Abort(TimeSpan timeout);
 
@@ -387,7 +387,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Abort(out HoiResult warnings);
 
@@ -399,7 +399,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
 
         void Abort(TimeSpan timeout, out HoiResult warnings);
 
@@ -412,7 +412,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// a bit mask of available sources
         /// </summary>
 
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
@@ -427,10 +427,10 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// Get or Set the source
         /// </summary>
 
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         [return:MarshalAs(UnmanagedType.I1)]
         byte SelectedSource{get;[param:MarshalAs(UnmanagedType.I1)]set;}
 
@@ -442,7 +442,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// a bit mask of available sensors
         /// </summary>
 
-        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
@@ -460,7 +460,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="source">Source - one of the source constants</param>
 
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
 
         [return: MarshalAs(UnmanagedType.VariantBool)]
         bool GetSourceSensorEnabled(byte source);
@@ -473,7 +473,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="source">Source - one of the source constants</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
 
         [return: MarshalAs(UnmanagedType.VariantBool)]
         bool GetSourceSensorEnabled(byte source, TimeSpan timeout);
@@ -486,7 +486,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="source">Source - one of the source constants</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
 
         [return: MarshalAs(UnmanagedType.VariantBool)]
         bool GetSourceSensorEnabled(byte source, out HoiResult warnings);
@@ -500,7 +500,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
 
         [return: MarshalAs(UnmanagedType.VariantBool)]
         bool GetSourceSensorEnabled(byte source, TimeSpan timeout, out HoiResult warnings);
@@ -518,7 +518,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="source">Source - one of the source constants</param>
         /// <param name="enabled">Enabled - <c>true</c> to enable; <c>false</c> to disable</param>
 
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
 
         void SetSourceSensorEnabled(byte source, [MarshalAs(UnmanagedType.VariantBool)] bool enabled);
 
@@ -531,7 +531,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="enabled">Enabled - <c>true</c> to enable; <c>false</c> to disable</param>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
 
         void SetSourceSensorEnabled(byte source, [MarshalAs(UnmanagedType.VariantBool)] bool enabled, TimeSpan timeout);
 
@@ -544,7 +544,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="enabled">Enabled - <c>true</c> to enable; <c>false</c> to disable</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
 
         void SetSourceSensorEnabled(byte source, [MarshalAs(UnmanagedType.VariantBool)] bool enabled, out HoiResult warnings);
 
@@ -558,7 +558,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Command)]
 
         void SetSourceSensorEnabled(byte source, [MarshalAs(UnmanagedType.VariantBool)] bool enabled, TimeSpan timeout, out HoiResult warnings);
 
@@ -579,7 +579,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         ///
         /// </summary>
 
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Command)]
 
         void ResetEnabledSensors();
 
@@ -596,7 +596,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
 
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Command)]
 
         void ResetEnabledSensors(TimeSpan timeout);
 
@@ -613,7 +613,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// </summary>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Command)]
 
         void ResetEnabledSensors(out HoiResult warnings);
 
@@ -631,7 +631,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// <param name="timeout">Hoi wil throw an excption when the given timeout exceeds.</param>
         /// <param name="warnings">Will receive HoiResult with warnings received from server.</param>
 
-        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiType(0, 16, HoiTypeAttribute.HoiMethodType.Command)]
 
         void ResetEnabledSensors(TimeSpan timeout, out HoiResult warnings);
 
@@ -644,7 +644,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpNamespace
         /// Gets the Remaining Dispense Volume in microlitres
         /// </summary>
 
-        [HoiType(0, 17, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0, 17, HoiTypeAttribute.HoiMethodType.Status)]
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 

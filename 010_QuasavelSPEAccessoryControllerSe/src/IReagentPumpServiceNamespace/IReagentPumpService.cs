@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
 {
@@ -95,7 +95,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(VoltageSupply supply, out UInt16 rawData, out Single actualVoltage, out Single minimum, out Single maximum, out Boolean inTolerance);
         
         /// <summary>
@@ -116,7 +116,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(VoltageSupply supply, out UInt16 rawData, out Single actualVoltage, out Single minimum, out Single maximum, out Boolean inTolerance, TimeSpan timeout);
         
         /// <summary>
@@ -135,7 +135,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(VoltageSupply supply, out UInt16 rawData, out Single actualVoltage, out Single minimum, out Single maximum, out Boolean inTolerance, out HoiResult warnings);
         
         /// <summary>
@@ -157,7 +157,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage(VoltageSupply supply, out UInt16 rawData, out Single actualVoltage, out Single minimum, out Single maximum, out Boolean inTolerance, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -168,7 +168,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages();
         
         /// <summary>
@@ -183,7 +183,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(TimeSpan timeout);
         
         /// <summary>
@@ -196,7 +196,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(out HoiResult warnings);
         
         /// <summary>
@@ -212,7 +212,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -220,7 +220,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// The version of the hardware the firmware was designed for. 
         /// 
         /// </summary>
-        [HoiTypeAttribute(0x00000000, 0x0003, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         
         Byte HardwareRevision { get; }
@@ -238,7 +238,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out Byte majorVersion, out Byte minorVersion);
         
         /// <summary>
@@ -256,7 +256,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out Byte majorVersion, out Byte minorVersion, TimeSpan timeout);
         
         /// <summary>
@@ -272,7 +272,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out Byte majorVersion, out Byte minorVersion, out HoiResult warnings);
         
         /// <summary>
@@ -291,7 +291,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions(NonVolatileArchive archive, out Byte majorVersion, out Byte minorVersion, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -305,7 +305,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution);
         
         /// <summary>
@@ -322,7 +322,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution, TimeSpan timeout);
         
         /// <summary>
@@ -337,7 +337,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution, out HoiResult warnings);
         
         /// <summary>
@@ -355,7 +355,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -368,7 +368,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single voltage);
         
         /// <summary>
@@ -384,7 +384,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single voltage, TimeSpan timeout);
         
         /// <summary>
@@ -398,7 +398,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single voltage, out HoiResult warnings);
         
         /// <summary>
@@ -415,7 +415,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single voltage, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -424,7 +424,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// 
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute(0x00000000, 0x0007, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0007, HoiTypeAttribute.HoiMethodType.Status)]
         
         Boolean HomeFlag { get; }
         
@@ -440,7 +440,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         void SetValveState(Byte valve, Boolean open);
         
         /// <summary>
@@ -457,7 +457,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         void SetValveState(Byte valve, Boolean open, TimeSpan timeout);
         
         /// <summary>
@@ -472,7 +472,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         void SetValveState(Byte valve, Boolean open, out HoiResult warnings);
         
         /// <summary>
@@ -490,7 +490,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0008, HoiTypeAttribute.HoiMethodType.Command)]
         void SetValveState(Byte valve, Boolean open, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -503,7 +503,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetValveState(Byte valve);
         
         /// <summary>
@@ -519,7 +519,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetValveState(Byte valve, TimeSpan timeout);
         
         /// <summary>
@@ -533,7 +533,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetValveState(Byte valve, out HoiResult warnings);
         
         /// <summary>
@@ -550,7 +550,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// <exception cref="Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiException">
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0009, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetValveState(Byte valve, TimeSpan timeout, out HoiResult warnings);
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
 {
@@ -47,7 +47,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out Single referenceVoltage, out UInt32 resolution);
         
         /// <summary>
@@ -67,7 +67,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out Single referenceVoltage, out UInt32 resolution, TimeSpan timeout);
         
         /// <summary>
@@ -83,7 +83,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out Single referenceVoltage, out UInt32 resolution, out HoiResult warnings);
         
         /// <summary>
@@ -104,7 +104,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out Single referenceVoltage, out UInt32 resolution, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -120,7 +120,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single referenceVoltage, UInt32 confirmationCode);
         
         /// <summary>
@@ -141,7 +141,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single referenceVoltage, UInt32 confirmationCode, TimeSpan timeout);
         
         /// <summary>
@@ -158,7 +158,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single referenceVoltage, UInt32 confirmationCode, out HoiResult warnings);
         
         /// <summary>
@@ -180,7 +180,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeDebugNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(Single referenceVoltage, UInt32 confirmationCode, TimeSpan timeout, out HoiResult warnings);
     }
 }

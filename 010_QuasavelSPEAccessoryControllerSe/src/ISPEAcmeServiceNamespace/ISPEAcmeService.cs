@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
 {
@@ -187,7 +187,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetDispenserAssemblyInstantiationErrors();
         
         /// <summary>
@@ -205,7 +205,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetDispenserAssemblyInstantiationErrors(TimeSpan timeout);
         
         /// <summary>
@@ -219,7 +219,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetDispenserAssemblyInstantiationErrors(out HoiResult warnings);
         
         /// <summary>
@@ -238,7 +238,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0001, HoiTypeAttribute.HoiMethodType.Status)]
         void GetDispenserAssemblyInstantiationErrors(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -250,7 +250,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetEvaporatorAssemblyInstantiationErrors();
         
         /// <summary>
@@ -268,7 +268,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetEvaporatorAssemblyInstantiationErrors(TimeSpan timeout);
         
         /// <summary>
@@ -282,7 +282,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetEvaporatorAssemblyInstantiationErrors(out HoiResult warnings);
         
         /// <summary>
@@ -301,7 +301,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         void GetEvaporatorAssemblyInstantiationErrors(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -309,7 +309,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Returns the configured reagent sources in an enumeration. The source assignment for the reagent sources is manipulated in the configuration manager. 
         /// 
         /// </summary>
-        [HoiTypeAttribute(0x00000000, 0x0003, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0003, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         
         GlobalObjects.SourceConfiguration[] ConfiguredSources { get; }
@@ -326,7 +326,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearConfiguredSources(Boolean reset);
         
         /// <summary>
@@ -345,7 +345,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearConfiguredSources(Boolean reset, TimeSpan timeout);
         
         /// <summary>
@@ -360,7 +360,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearConfiguredSources(Boolean reset, out HoiResult warnings);
         
         /// <summary>
@@ -380,7 +380,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiTypeAttribute(0x00000000, 0x0004, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearConfiguredSources(Boolean reset, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -392,7 +392,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages();
         
         /// <summary>
@@ -410,7 +410,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(TimeSpan timeout);
         
         /// <summary>
@@ -424,7 +424,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(out HoiResult warnings);
         
         /// <summary>
@@ -443,7 +443,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -462,7 +462,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetVoltage(VoltageID voltage, out UInt32 rawData, out Single measuredVoltage, out Single minimumVoltage, out Single maximumVoltage);
         
         /// <summary>
@@ -486,7 +486,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetVoltage(VoltageID voltage, out UInt32 rawData, out Single measuredVoltage, out Single minimumVoltage, out Single maximumVoltage, TimeSpan timeout);
         
         /// <summary>
@@ -506,7 +506,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetVoltage(VoltageID voltage, out UInt32 rawData, out Single measuredVoltage, out Single minimumVoltage, out Single maximumVoltage, out HoiResult warnings);
         
         /// <summary>
@@ -531,7 +531,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during
         ///                         Command execution.
         /// </exception>
-        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
         Boolean GetVoltage(VoltageID voltage, out UInt32 rawData, out Single measuredVoltage, out Single minimumVoltage, out Single maximumVoltage, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
@@ -539,7 +539,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         /// The version of the hardware the firmware was designed for. 
         /// 
         /// </summary>
-        [HoiTypeAttribute(0x00000000, 0x0007, HoiTypeAttribute.HoiMethodType.method)]
+        [HoiTypeAttribute(0x00000000, 0x0007, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         
         Byte HardwareVersion { get; }

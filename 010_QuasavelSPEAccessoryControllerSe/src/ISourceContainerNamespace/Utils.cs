@@ -17,7 +17,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace
         
         /// <summary>
         /// The event data structure has exactly one Boolean member, WithinLimit. Any other count
-        /// raises DeserializationFailed, and a non-Boolean member raises TypeMismatch.
+        /// raises ComLinkInvalidNumberOfStructureParametersFromNetworkLayer, and a non-Boolean member raises ComLinkInvalidTypeInStructureFromNetworkLayer.
         /// </summary>
         internal static Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace.SourceVolumeLimitCrossedEventData ConvertProtocolStructToSourceVolumeLimitCrossedEventDataStruct(Quasavel.Components.TransportLayer.Protocols.StructureWrapper structure)
         {
@@ -25,7 +25,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace
         	object[] members = structure.GetMembers();
         	if (members.Length != 1)
         	{
-        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.DeserializationFailed);
+        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidNumberOfStructureParametersFromNetworkLayer);
         	}
         	try
         	{
@@ -33,7 +33,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace
         	}
         	catch (System.InvalidCastException)
         	{
-        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.TypeMismatch);
+        		throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException((Quasavel.Components.TransportLayer.Protocols.HoiResult)Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkInvalidTypeInStructureFromNetworkLayer);
         	}
         	return sourceVolumeLimitCrossedEventData;
         }

@@ -2,7 +2,7 @@ namespace Quasavel.SPEAccessoryController.Service
 {
 	using Quasavel.Components.TransportLayer;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace;
 	using System;
@@ -96,7 +96,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets the frequency used for volume calculations
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)1, (ushort)1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public uint SensorFrequency
 		{
@@ -121,7 +121,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)1 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)1 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -130,7 +130,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.UInt32)FMRetParams[0];
 				return fMReturn;
@@ -140,7 +140,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets the maximum volume available prior to calibration
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)1, (ushort)2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public float MaxVolume
 		{
@@ -165,7 +165,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)2 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)2 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -174,7 +174,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.Single)FMRetParams[0];
 				return fMReturn;
@@ -184,7 +184,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets the current measured volume
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)1, (ushort)3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public float CurrentVolume
 		{
@@ -209,7 +209,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)3 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)3 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -218,7 +218,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.Single)FMRetParams[0];
 				return fMReturn;
@@ -228,7 +228,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets the current measured volume percentage
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)1, (ushort)4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public float CurrentPercent
 		{
@@ -253,7 +253,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)4 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)4 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -262,7 +262,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.Single)FMRetParams[0];
 				return fMReturn;
@@ -272,8 +272,8 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets or sets the maximium volume the container can hold before comming with in a limit
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
-		[HoiTypeAttribute((byte)1, (ushort)5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Set)]
+		[HoiTypeAttribute((byte)1, (ushort)6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
+		[HoiTypeAttribute((byte)1, (ushort)5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public float VolumeLimit
 		{
@@ -299,7 +299,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)6 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)6 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -308,7 +308,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.Single)FMRetParams[0];
 				return fMReturn;
@@ -336,7 +336,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set , (ushort)5 , ref FMSetParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest , (ushort)5 , ref FMSetParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -348,8 +348,8 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets or sets the maximium percentage the container can hold before comming with in a limit
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Set)]
-		[HoiTypeAttribute((byte)1, (ushort)8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)1, (ushort)7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute((byte)1, (ushort)8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public float PercentLimit
 		{
@@ -375,7 +375,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)8 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)8 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -384,7 +384,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.Single)FMRetParams[0];
 				return fMReturn;
@@ -412,7 +412,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set , (ushort)7 , ref FMSetParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest , (ushort)7 , ref FMSetParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -424,7 +424,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// <summary>
 		/// Gets a value indicating if the volume is inside a specific limit
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Get)]
+		[HoiTypeAttribute((byte)1, (ushort)9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
 		public bool WithinLimit
 		{
@@ -449,7 +449,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				// Send the command
 				try
 				{
-					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get , (ushort)9 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
+					this.mComLink.SendAndReceive(this.mSPEAccessoryControllerSystem.Address , this.mDstAddress , (byte)1 , Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest , (ushort)9 , ref FMParams , out FMRetParams , this.mSPEAccessoryControllerSystem.SystemTimeout);
 				}
 				catch(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 				{
@@ -458,7 +458,7 @@ namespace Quasavel.SPEAccessoryController.Service
 
 
 				// Simple type test
-				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.COMLINK_E_INVALID_RESPONSE)));
+				if (FMRetParams.Length != 1) throw(new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 
 				fMReturn = (System.Boolean)FMRetParams[0];
 				return fMReturn;
