@@ -19,7 +19,6 @@ using Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace;
 
 using IEvaporator = Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace.IEvaporator;
 using IEvaporatorCom = Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace.IEvaporatorCom;
-using IEvaporatorSiteCom = Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace.IEvaporatorSiteCom;
 
 #endregion
 
