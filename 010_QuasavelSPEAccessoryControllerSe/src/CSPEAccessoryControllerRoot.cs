@@ -165,6 +165,13 @@ public class CSPEAccessoryControllerRoot : HoiServer, ISPEAccessoryControllerRoo
             return mSPEAcmeService;
         }
     }
+    /// <summary>
+    /// The CPU versions of the whole module, as the system reports them.
+    /// </summary>
+    public DownloadInfo[] GetCpuVersions()
+    {
+        return mSPEAccessoryControllerSystem.GetCpuVersions();
+    }
     #endregion
  };
 
