@@ -3,6 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEAccessoryController.Service.IHeaterNamespace;
 

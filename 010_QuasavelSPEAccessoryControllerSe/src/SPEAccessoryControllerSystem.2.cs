@@ -171,7 +171,7 @@ namespace Quasavel.SPEAccessoryController.Service
             // The key is the address's string form, so a lookup matches only when it builds its
             // key from the same three IDs in the same way. Casting int to HcResult does not check
             // for a defined member, so a code such as 0x8F01 is stored as given.
-            this.mErrorLookup.AddErrorData(hamAddress.ToString(), level, (Quasavel.Components.TransportLayer.Protocols.HcResult)result, description);
+            this.mErrorLookup.AddErrorData(hamAddress.ToString(), (byte)level, (Quasavel.Components.TransportLayer.Protocols.HcResult)result, description);
         }
     }
 }
