@@ -639,13 +639,13 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 
         /// <summary>
         /// Unlike every other member, this carries no HoiType attribute, so it is not mapped to a
-        /// channel and type number. It registers a Quasavel.SPEMainController.ISPEControlCom object
+        /// channel and type number. It registers a Quasavel.SPEMainController.ISPEControlNamespace.ISPEControlCom object
         /// to be notified by this interface. Because this is a COM-visible InterfaceIsIUnknown
         /// interface, its slot is fixed by declaration order, so inserting members above it or
         /// reordering it shifts the vtable for existing clients.
         /// </summary>
         void AddListener(
-            Quasavel.SPEMainController.ISPEControlCom listener);
+            Quasavel.SPEMainController.ISPEControlNamespace.ISPEControlCom listener);
 
         /// <summary>
         /// Counterpart of AddListener and takes the same ISPEControlCom type; pass the instance
@@ -653,6 +653,6 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         /// its vtable slot depends on everything above it staying in order.
         /// </summary>
         void RemoveListener(
-            Quasavel.SPEMainController.ISPEControlCom listener);
+            Quasavel.SPEMainController.ISPEControlNamespace.ISPEControlCom listener);
     }
 }
