@@ -73,7 +73,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.Initialize,
 					ref inParams,
 					ref outParams,
@@ -118,7 +118,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.Initialize,
 					ref inParams,
 					ref outParams,
@@ -164,7 +164,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.Initialize,
 					ref inParams,
 					ref outParams,
@@ -230,7 +230,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.Initialize,
 					ref inParams,
 					ref outParams,
@@ -309,7 +309,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveAbs,
 					ref inParams,
 					ref outParams,
@@ -362,7 +362,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveAbs,
 					ref inParams,
 					ref outParams,
@@ -416,7 +416,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveAbs,
 					ref inParams,
 					ref outParams,
@@ -485,7 +485,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveAbs,
 					ref inParams,
 					ref outParams,
@@ -553,7 +553,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveRel,
 					ref inParams,
 					ref outParams,
@@ -605,7 +605,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveRel,
 					ref inParams,
 					ref outParams,
@@ -659,7 +659,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveRel,
 					ref inParams,
 					ref outParams,
@@ -725,7 +725,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.MoveRel,
 					ref inParams,
 					ref outParams,
@@ -784,7 +784,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -800,9 +800,9 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// The reply must hold exactly one value; none or several are reported as
-				// Comlink_PacketDisassemblyError instead of picking one. This throw sits outside
+				// ComLinkSizeOfReturnParametersNotValid instead of picking one. This throw sits outside
 				// the try, so it reaches the caller without passing through ResolveException.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -848,7 +848,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -865,7 +865,7 @@ namespace Quasavel.ML600
 			{
 				// Any value count other than one is a disassembly error, thrown straight to the
 				// caller.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -912,7 +912,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -941,7 +941,7 @@ namespace Quasavel.ML600
 			{
 				// Checked after the warnings handling; a bad count throws even when warnings were
 				// returned.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -988,7 +988,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -1015,7 +1015,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// The reply must carry exactly one value.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1061,7 +1061,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -1107,7 +1107,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -1154,7 +1154,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -1214,7 +1214,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepPosition,
 					ref inParams,
 					ref outParams,
@@ -1271,7 +1271,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1288,7 +1288,7 @@ namespace Quasavel.ML600
 			{
 				// The reply must carry exactly one value; thrown outside the try, so
 				// ResolveException does not see it.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1333,7 +1333,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1349,7 +1349,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Any count other than one is reported as a disassembly error.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1395,7 +1395,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1422,7 +1422,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// The count check runs after the warnings handling.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1469,7 +1469,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1496,7 +1496,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one reply value is required.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1536,7 +1536,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1578,7 +1578,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1621,7 +1621,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1676,7 +1676,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1739,7 +1739,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1756,7 +1756,7 @@ namespace Quasavel.ML600
 			{
 				// The reply must hold exactly one value, as for the STATUS getters; thrown outside
 				// the try, so it bypasses ResolveException.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1805,7 +1805,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1821,7 +1821,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// A count other than one is a disassembly error.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1871,7 +1871,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1898,7 +1898,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// The count check runs after the warnings handling.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -1949,7 +1949,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetEncoderPosition,
 					ref inParams,
 					ref outParams,
@@ -1976,7 +1976,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one reply value is required.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -2032,7 +2032,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SeekHome,
 					ref inParams,
 					ref outParams,
@@ -2085,7 +2085,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SeekHome,
 					ref inParams,
 					ref outParams,
@@ -2138,7 +2138,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SeekHome,
 					ref inParams,
 					ref outParams,
@@ -2203,7 +2203,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SeekHome,
 					ref inParams,
 					ref outParams,
@@ -2259,7 +2259,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetHomeSensorState,
 					ref inParams,
 					ref outParams,
@@ -2276,7 +2276,7 @@ namespace Quasavel.ML600
 			{
 				// Exactly one value is required; thrown outside the try, so ResolveException does
 				// not see it.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -2321,7 +2321,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetHomeSensorState,
 					ref inParams,
 					ref outParams,
@@ -2336,7 +2336,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -2382,7 +2382,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetHomeSensorState,
 					ref inParams,
 					ref outParams,
@@ -2408,7 +2408,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -2455,7 +2455,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetHomeSensorState,
 					ref inParams,
 					ref outParams,
@@ -2481,7 +2481,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -2522,7 +2522,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopHard,
 					ref inParams,
 					ref outParams,
@@ -2564,7 +2564,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopHard,
 					ref inParams,
 					ref outParams,
@@ -2607,7 +2607,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopHard,
 					ref inParams,
 					ref outParams,
@@ -2662,7 +2662,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopHard,
 					ref inParams,
 					ref outParams,
@@ -2714,7 +2714,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopSoft,
 					ref inParams,
 					ref outParams,
@@ -2756,7 +2756,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopSoft,
 					ref inParams,
 					ref outParams,
@@ -2799,7 +2799,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopSoft,
 					ref inParams,
 					ref outParams,
@@ -2854,7 +2854,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.StopSoft,
 					ref inParams,
 					ref outParams,
@@ -2911,7 +2911,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStallDetection,
 					ref inParams,
 					ref outParams,
@@ -2957,7 +2957,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStallDetection,
 					ref inParams,
 					ref outParams,
@@ -3004,7 +3004,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStallDetection,
 					ref inParams,
 					ref outParams,
@@ -3063,7 +3063,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStallDetection,
 					ref inParams,
 					ref outParams,
@@ -3119,7 +3119,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStallDetectionEnabled,
 					ref inParams,
 					ref outParams,
@@ -3136,7 +3136,7 @@ namespace Quasavel.ML600
 			{
 				// Exactly one value is required; thrown outside the try, so it bypasses
 				// ResolveException.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3181,7 +3181,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStallDetectionEnabled,
 					ref inParams,
 					ref outParams,
@@ -3196,7 +3196,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3242,7 +3242,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStallDetectionEnabled,
 					ref inParams,
 					ref outParams,
@@ -3268,7 +3268,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3315,7 +3315,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStallDetectionEnabled,
 					ref inParams,
 					ref outParams,
@@ -3341,7 +3341,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3386,7 +3386,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3432,7 +3432,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3479,7 +3479,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3538,7 +3538,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3594,7 +3594,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3610,7 +3610,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one value is required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3656,7 +3656,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3671,7 +3671,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3717,7 +3717,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3743,7 +3743,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3790,7 +3790,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallThreshold,
 					ref inParams,
 					ref outParams,
@@ -3816,7 +3816,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3861,7 +3861,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallCount,
 					ref inParams,
 					ref outParams,
@@ -3877,7 +3877,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one value is required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3922,7 +3922,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallCount,
 					ref inParams,
 					ref outParams,
@@ -3937,7 +3937,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -3983,7 +3983,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallCount,
 					ref inParams,
 					ref outParams,
@@ -4009,7 +4009,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -4056,7 +4056,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStallCount,
 					ref inParams,
 					ref outParams,
@@ -4082,7 +4082,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -4122,7 +4122,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetStallCount,
 					ref inParams,
 					ref outParams,
@@ -4164,7 +4164,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetStallCount,
 					ref inParams,
 					ref outParams,
@@ -4207,7 +4207,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetStallCount,
 					ref inParams,
 					ref outParams,
@@ -4262,7 +4262,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.ResetStallCount,
 					ref inParams,
 					ref outParams,
@@ -4319,7 +4319,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4365,7 +4365,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4412,7 +4412,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4471,7 +4471,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4527,7 +4527,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4543,7 +4543,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one value is required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -4588,7 +4588,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4603,7 +4603,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -4649,7 +4649,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4675,7 +4675,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -4722,7 +4722,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetDriveCurrentPercent,
 					ref inParams,
 					ref outParams,
@@ -4748,7 +4748,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -4792,7 +4792,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStepperMotor,
 					ref inParams,
 					ref outParams,
@@ -4838,7 +4838,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStepperMotor,
 					ref inParams,
 					ref outParams,
@@ -4885,7 +4885,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStepperMotor,
 					ref inParams,
 					ref outParams,
@@ -4944,7 +4944,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.EnableStepperMotor,
 					ref inParams,
 					ref outParams,
@@ -5000,7 +5000,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStepperMotorEnabled,
 					ref inParams,
 					ref outParams,
@@ -5016,7 +5016,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one value is required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5061,7 +5061,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStepperMotorEnabled,
 					ref inParams,
 					ref outParams,
@@ -5076,7 +5076,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5122,7 +5122,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStepperMotorEnabled,
 					ref inParams,
 					ref outParams,
@@ -5148,7 +5148,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5195,7 +5195,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.IsStepperMotorEnabled,
 					ref inParams,
 					ref outParams,
@@ -5221,7 +5221,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5274,7 +5274,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.FullStepAlign,
 					ref inParams,
 					ref outParams,
@@ -5324,7 +5324,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.FullStepAlign,
 					ref inParams,
 					ref outParams,
@@ -5375,7 +5375,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.FullStepAlign,
 					ref inParams,
 					ref outParams,
@@ -5438,7 +5438,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.FullStepAlign,
 					ref inParams,
 					ref outParams,
@@ -5495,7 +5495,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5541,7 +5541,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5588,7 +5588,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5647,7 +5647,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_COMMAND,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)HoiMethods.SetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5703,7 +5703,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5719,7 +5719,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 1)
 			{
 				// Exactly one value is required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5764,7 +5764,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5779,7 +5779,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5825,7 +5825,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5851,7 +5851,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5898,7 +5898,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetStepMode,
 					ref inParams,
 					ref outParams,
@@ -5924,7 +5924,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -5969,7 +5969,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAbsolutePositionRange,
 					ref inParams,
 					ref outParams,
@@ -5986,7 +5986,7 @@ namespace Quasavel.ML600
 			{
 				// The reply must hold exactly two values, Min then Max; any other count is a
 				// disassembly error, thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6031,7 +6031,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAbsolutePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6046,7 +6046,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6091,7 +6091,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAbsolutePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6117,7 +6117,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6163,7 +6163,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAbsolutePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6189,7 +6189,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6232,7 +6232,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidRelativePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6248,7 +6248,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 2)
 			{
 				// Exactly two values are required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6291,7 +6291,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidRelativePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6306,7 +6306,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6351,7 +6351,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidRelativePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6377,7 +6377,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6423,7 +6423,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidRelativePositionRange,
 					ref inParams,
 					ref outParams,
@@ -6449,7 +6449,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6492,7 +6492,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -6508,7 +6508,7 @@ namespace Quasavel.ML600
 			if(outParams.Length != 2)
 			{
 				// Exactly two values are required; thrown outside the try.
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6552,7 +6552,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -6567,7 +6567,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6612,7 +6612,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -6638,7 +6638,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6684,7 +6684,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -6710,7 +6710,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6753,7 +6753,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAccelerationRange,
 					ref inParams,
 					ref outParams,
@@ -6768,7 +6768,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6811,7 +6811,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAccelerationRange,
 					ref inParams,
 					ref outParams,
@@ -6826,7 +6826,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6871,7 +6871,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAccelerationRange,
 					ref inParams,
 					ref outParams,
@@ -6897,7 +6897,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -6943,7 +6943,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidAccelerationRange,
 					ref inParams,
 					ref outParams,
@@ -6969,7 +6969,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7012,7 +7012,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidCutoffVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -7027,7 +7027,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7070,7 +7070,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidCutoffVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -7085,7 +7085,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7130,7 +7130,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidCutoffVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -7156,7 +7156,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7202,7 +7202,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidCutoffVelocityRange,
 					ref inParams,
 					ref outParams,
@@ -7228,7 +7228,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7271,7 +7271,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStallThresholdRange,
 					ref inParams,
 					ref outParams,
@@ -7286,7 +7286,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7329,7 +7329,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStallThresholdRange,
 					ref inParams,
 					ref outParams,
@@ -7344,7 +7344,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7389,7 +7389,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStallThresholdRange,
 					ref inParams,
 					ref outParams,
@@ -7415,7 +7415,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7461,7 +7461,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStallThresholdRange,
 					ref inParams,
 					ref outParams,
@@ -7487,7 +7487,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7530,7 +7530,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidDriveCurrentRange,
 					ref inParams,
 					ref outParams,
@@ -7545,7 +7545,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7588,7 +7588,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidDriveCurrentRange,
 					ref inParams,
 					ref outParams,
@@ -7603,7 +7603,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7648,7 +7648,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidDriveCurrentRange,
 					ref inParams,
 					ref outParams,
@@ -7674,7 +7674,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7720,7 +7720,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidDriveCurrentRange,
 					ref inParams,
 					ref outParams,
@@ -7746,7 +7746,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7789,7 +7789,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStepPositionRange,
 					ref inParams,
 					ref outParams,
@@ -7804,7 +7804,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7847,7 +7847,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStepPositionRange,
 					ref inParams,
 					ref outParams,
@@ -7862,7 +7862,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7907,7 +7907,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStepPositionRange,
 					ref inParams,
 					ref outParams,
@@ -7933,7 +7933,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -7979,7 +7979,7 @@ namespace Quasavel.ML600
 				mComLink.SendAndReceive(
 					mAddress,
 					0x01,
-					HoiPacket2Constants.Hoi2Action.HOI2_ACT_STATUS,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)HoiMethods.GetValidStepPositionRange,
 					ref inParams,
 					ref outParams,
@@ -8005,7 +8005,7 @@ namespace Quasavel.ML600
 			//Process the output parameters
 			if(outParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Comlink_PacketDisassemblyError));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{

@@ -66,7 +66,7 @@ namespace Quasavel.ML600
                 // Interface 1, method 1, action Get. This matches HoiType(1, 1, Status) on this
                 // method, and every Status method here uses Get. ML600System.mSystemTimeout takes
                 // the slot that the timeout overloads fill with a millisecond count.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 1, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -122,7 +122,7 @@ namespace Quasavel.ML600
             {
                 // The caller's timeout replaces the system default. The cast truncates toward
                 // zero: TimeSpan.FromSeconds(2.5) sends 2500, and 1.5 ms sends 1.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 1, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -178,7 +178,7 @@ namespace Quasavel.ML600
             {
                 // This SendAndReceive overload also fills warnings. Ids and action are the same as
                 // the warning-free overloads: interface 1, method 1, Get.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 1, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list skips resolution and logging, and the caller gets the list exactly
                 // as SendAndReceive returned it.
                 if (0 < warnings.Count)
@@ -248,7 +248,7 @@ namespace Quasavel.ML600
             {
                 // Combines a caller timeout, truncated to whole milliseconds, with warning
                 // reporting. The other arguments are unchanged.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 1, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Resolution and logging run only when the list is non-empty.
                 if (0 < warnings.Count)
                 {
@@ -304,7 +304,7 @@ namespace Quasavel.ML600
                 // Interface 1, method 2, action Exec, matching HoiType(1, 2, Command); every
                 // Command method here uses Exec. The request carries no arguments, and the reply
                 // is neither length-checked nor read.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 2, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -335,7 +335,7 @@ namespace Quasavel.ML600
             {
                 // Caller's timeout in whole milliseconds. For example,
                 // TimeSpan.FromMilliseconds(750.9) sends 750.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 2, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -367,7 +367,7 @@ namespace Quasavel.ML600
             try
             {
                 // Exec on method 2 with warnings reported; the request still carries no arguments.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 2, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // With no warnings, the raw list is returned untouched and nothing is logged.
                 if (0 < warnings.Count)
                 {
@@ -411,7 +411,7 @@ namespace Quasavel.ML600
             try
             {
                 // Caller timeout plus warnings for method 2.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 2, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -457,7 +457,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 3, action Exec, matching HoiType(1, 3, Command).
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 3, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -490,7 +490,7 @@ namespace Quasavel.ML600
             try
             {
                 // Caller's timeout in whole milliseconds for method 3.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 3, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -525,7 +525,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 3 with warnings reported and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 3, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned as received, and nothing is logged.
                 if (0 < warnings.Count)
                 {
@@ -573,7 +573,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 3 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 3, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -618,7 +618,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 4, action Exec, matching HoiType(1, 4, Command).
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 4, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -651,7 +651,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 4 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 4, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -686,7 +686,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 4 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 4, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -733,7 +733,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 4 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 4, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -778,7 +778,7 @@ namespace Quasavel.ML600
             {
                 // Interface 1, method 5, action Get, matching HoiType(1, 5, Status). The request
                 // has no arguments. The reply must hold exactly one element, a string or null.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 5, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -821,7 +821,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 5 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 5, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -865,7 +865,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 5 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 5, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -922,7 +922,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 5 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 5, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -977,7 +977,7 @@ namespace Quasavel.ML600
             {
                 // Interface 1, method 6, action Get, matching HoiType(1, 6, Status). The single
                 // reply element is unboxed as Boolean, so any other boxed type, or null, throws.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1023,7 +1023,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 6 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1070,7 +1070,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 6 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -1129,7 +1129,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 6 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -1191,7 +1191,7 @@ namespace Quasavel.ML600
                 // Interface 1, method 7, action Exec. It is declared as a Command in HoiType even
                 // though it returns data. The single reply element must be a boxed Byte; a boxed
                 // Int32 or UInt32 throws InvalidCastException.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 7, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1239,7 +1239,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 7 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 7, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1289,7 +1289,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 7 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 7, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -1352,7 +1352,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 7 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 7, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -1414,7 +1414,7 @@ namespace Quasavel.ML600
                 // Interface 1, method 8, action Exec, declared as a Command. The single reply
                 // element must be a boxed UInt32; a boxed Int32 throws even when its value is
                 // non-negative.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 8, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1462,7 +1462,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 8 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 8, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1512,7 +1512,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 8 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 8, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -1574,7 +1574,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 8 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 8, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -1635,7 +1635,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 9, action Exec, matching HoiType(1, 9, Command).
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 9, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1670,7 +1670,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 9 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 9, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1707,7 +1707,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 9 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 9, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -1756,7 +1756,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 9 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 9, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -1804,7 +1804,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 10, action Exec, matching HoiType(1, 10, Command).
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 10, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1839,7 +1839,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 10 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 10, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -1876,7 +1876,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 10 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 10, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -1925,7 +1925,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 10 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Exec, 10, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -1970,7 +1970,7 @@ namespace Quasavel.ML600
             {
                 // Interface 1, method 11, action Get, matching HoiType(1, 11, Status). The request
                 // has no arguments, and the single reply element must be a boxed UInt32.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 11, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -2015,7 +2015,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 11 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 11, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -2062,7 +2062,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 11 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 11, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -2121,7 +2121,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 11 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 11, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {
@@ -2186,7 +2186,7 @@ namespace Quasavel.ML600
             {
                 // Interface 1, method 12, action Get. This is a Status query that still carries an
                 // argument.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -2240,7 +2240,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 12 with the caller's timeout in whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref ParametersStruct, ref ParametersStructBack, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
             {
@@ -2294,7 +2294,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 12 with warnings and the default timeout.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref ParametersStruct, ref ParametersStructBack, ref warnings, ML600System.mSystemTimeout);
                 // An empty list is returned unchanged and not logged.
                 if (0 < warnings.Count)
                 {
@@ -2361,7 +2361,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 12 with the caller's timeout and warnings.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref ParametersStruct, ref ParametersStructBack, ref warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty list is resolved and logged.
                 if (0 < warnings.Count)
                 {

@@ -55,7 +55,7 @@ namespace Quasavel.ML600
             methodArguments[0] = eState;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 1, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -87,7 +87,7 @@ namespace Quasavel.ML600
 			{
 				// TotalMilliseconds is cast to int, which drops any fractional millisecond. A span
 				// of more than about 24.8 days does not fit in an int.
-				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 1, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -114,7 +114,7 @@ namespace Quasavel.ML600
             methodArguments[0] = eState;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 1, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
 				// If SendAndReceive leaves warnings null, this line throws NullReferenceException,
 				// which the ComLinkException catch below does not handle.
 				if ( warnings.Count > 0 )
@@ -158,7 +158,7 @@ namespace Quasavel.ML600
             methodArguments[0] = eState;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 1, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -191,7 +191,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method ID 2 with the Execute action.
-                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 2, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -214,7 +214,7 @@ namespace Quasavel.ML600
             methodArguments[0] = Enabled;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 2, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -239,7 +239,7 @@ namespace Quasavel.ML600
             methodArguments[0] = Enabled;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 2, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -271,7 +271,7 @@ namespace Quasavel.ML600
             methodArguments[0] = Enabled;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 2, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -304,7 +304,7 @@ namespace Quasavel.ML600
             try
             {
                 // The Request action reads state. Commands use Execute.
-                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 3, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -313,7 +313,7 @@ namespace Quasavel.ML600
             // This check runs after the catch. If ResolveException returns instead of throwing,
             // returnArguments may still be null here and Length throws NullReferenceException.
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
             // The direct cast throws InvalidCastException if the device sends back a boxed value
             // that is not a bool.
             bAreButtonsEnabled = (bool)returnArguments[0];
@@ -335,14 +335,14 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 3, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch ( ComLinkException communicationException )
 			{
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
 			bAreButtonsEnabled = (bool)returnArguments[0];
 			return bAreButtonsEnabled;
 		}
@@ -366,7 +366,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 3, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -380,7 +380,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
             bAreButtonsEnabled = (bool)returnArguments[0];
             return bAreButtonsEnabled;
         }
@@ -402,7 +402,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 3, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -416,7 +416,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
 			bAreButtonsEnabled = (bool)returnArguments[0];
 			return bAreButtonsEnabled;
 		}
@@ -442,7 +442,7 @@ namespace Quasavel.ML600
             methodArguments[1] = Percent;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 4, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -467,7 +467,7 @@ namespace Quasavel.ML600
             methodArguments[1] = Percent;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 4, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -493,7 +493,7 @@ namespace Quasavel.ML600
             methodArguments[1] = Percent;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 4, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -527,7 +527,7 @@ namespace Quasavel.ML600
             methodArguments[1] = Percent;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, 4, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -562,7 +562,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 5, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -570,7 +570,7 @@ namespace Quasavel.ML600
 			}
             // The reply must hold exactly two values, the minimum and then the maximum.
             if (returnArguments.Length != 2)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
             // The unboxing cast needs each value to be boxed as a byte. A value boxed as any other
             // integer type throws InvalidCastException.
             Min = (byte)returnArguments[0];
@@ -595,7 +595,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 5, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -603,7 +603,7 @@ namespace Quasavel.ML600
 			}
 			// Same check on the reply length as in the default-timeout overload.
 			if (returnArguments.Length != 2)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
 			Min = (byte)returnArguments[0];
 			Max = (byte)returnArguments[1];
 		}
@@ -626,7 +626,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 5, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -642,7 +642,7 @@ namespace Quasavel.ML600
             // Runs even after warnings have been logged. A warning does not replace the check on
             // the number of values.
             if (returnArguments.Length != 2)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
             Min = (byte)returnArguments[0];
 			Max = (byte)returnArguments[1];
         }
@@ -666,7 +666,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 5, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -680,7 +680,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 2)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
 			Min = (byte)returnArguments[0];
 			Max = (byte)returnArguments[1];
 		}
@@ -703,7 +703,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method ID 6 with the Request action reads the priming flag.
-                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 6, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
 			{
@@ -711,7 +711,7 @@ namespace Quasavel.ML600
 			}
             // One value is expected, the priming flag.
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
             // Returns true while the device reports that it is priming. The cast needs the value
             // to be boxed as a bool.
             bIsPriming = (bool)returnArguments[0];
@@ -733,14 +733,14 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 6, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref methodArguments, ref returnArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch ( ComLinkException communicationException )
 			{
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
 			bIsPriming = (bool)returnArguments[0];
 			return bIsPriming;
 		}
@@ -765,7 +765,7 @@ namespace Quasavel.ML600
 			{
 				// The warnings overload of SendAndReceive fills the warnings argument as well as
 				// returnArguments.
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 6, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref methodArguments, ref returnArguments, ref warnings , ML600System.mSystemTimeout );
 				// Warnings do not stop the status being read. The returned value is still checked
 				// and returned below.
 				if ( warnings.Count > 0 )
@@ -783,7 +783,7 @@ namespace Quasavel.ML600
             // The length check comes after warnings are handled, so the warnings are logged even
             // if the reply is then rejected.
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
             bIsPriming = (bool)returnArguments[0];
             return bIsPriming;
         }
@@ -805,7 +805,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
 			try
 			{
-				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Request, 6, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref methodArguments, ref returnArguments, ref warnings , (int)timeout.TotalMilliseconds );
 				if ( warnings.Count > 0 )
 				{
 					ComLinkException hoiResultComLinkException = new ComLinkException( warnings );
@@ -819,7 +819,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ResultInvalidReturnValues ) );
+				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
 			bIsPriming = (bool)returnArguments[0];
 			return bIsPriming;
 		}

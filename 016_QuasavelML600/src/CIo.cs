@@ -59,7 +59,7 @@ namespace Quasavel.ML600 {
 			try {
 				// The action and id here (HOI2_GET, 1) must match the HoiType attribute above. A
 				// ComLinkException from the transfer is handed to ML600System.ResolveException.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 1, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -67,7 +67,7 @@ namespace Quasavel.ML600 {
 			// directly and never passes through ML600System.ResolveException, unlike errors from
 			// the transfer itself.
 			if(hoiReturns.Length != 3) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// These are unboxing casts, so each reply element must be a boxed byte exactly. A
 			// boxed int or short throws InvalidCastException instead of being converted.
@@ -101,12 +101,12 @@ namespace Quasavel.ML600 {
 			try {
 				// TotalMilliseconds is a double, and the cast to int drops the fraction: 1.5 s
 				// gives 1500, and 2.9 ms gives 2.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 1, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 3) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			Param1 = (byte)hoiReturns[0];
 			Param2 = (byte)hoiReturns[1];
@@ -135,7 +135,7 @@ namespace Quasavel.ML600 {
 				// This SendAndReceive overload also hands back the module's warnings through the
 				// ref argument. Warnings alone raise no exception in this method; they reach the
 				// caller through the out parameter.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 1, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				// A non-empty warning list is wrapped in a ComLinkException only so that
 				// mErrorLookup can resolve it, and that exception is never thrown. The resolved
 				// HoiResult replaces the raw one, so the caller receives the resolved form.
@@ -151,7 +151,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 3) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			Param1 = (byte)hoiReturns[0];
 			Param2 = (byte)hoiReturns[1];
@@ -180,7 +180,7 @@ namespace Quasavel.ML600 {
 			try {
 				// Warnings and an explicit timeout are combined here; reply handling is identical
 				// to the other three overloads.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 1, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -191,7 +191,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 3) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			Param1 = (byte)hoiReturns[0];
 			Param2 = (byte)hoiReturns[1];
@@ -220,7 +220,7 @@ namespace Quasavel.ML600 {
 			param[1] = (object)Param1;
 			param[2] = (object)Param2;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 2, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -241,7 +241,7 @@ namespace Quasavel.ML600 {
 			param[1] = (object)Param1;
 			param[2] = (object)Param2;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 2, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -263,7 +263,7 @@ namespace Quasavel.ML600 {
 			param[1] = (object)Param1;
 			param[2] = (object)Param2;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 2, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -291,7 +291,7 @@ namespace Quasavel.ML600 {
 			param[1] = (object)Param1;
 			param[2] = (object)Param2;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 2, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -319,7 +319,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 3, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -337,7 +337,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 3, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -356,7 +356,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 3, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -383,7 +383,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 3, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -412,12 +412,12 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 4, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Unboxing needs a boxed ushort exactly; any other boxed numeric type throws
 			// InvalidCastException. The counter can therefore report only 0 to 65535.
@@ -437,12 +437,12 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 4, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Same unboxing rule as the base overload: the reply must carry a boxed ushort.
 			nValue = (ushort)hoiReturns[0];
@@ -463,7 +463,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 4, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -475,7 +475,7 @@ namespace Quasavel.ML600 {
 			}
 			if(hoiReturns.Length != 1) {
 				// Thrown outside the try, so it is not passed to ML600System.ResolveException.
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (ushort)hoiReturns[0];
 			return nValue;
@@ -497,7 +497,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 4, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -508,7 +508,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (ushort)hoiReturns[0];
 			return nValue;
@@ -530,7 +530,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 5, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -547,7 +547,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 5, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -566,7 +566,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 5, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -591,7 +591,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 5, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -621,7 +621,7 @@ namespace Quasavel.ML600 {
 			// sent.
 			param[0] = (object)Value;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 6, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -639,7 +639,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)Value;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 6, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -659,7 +659,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)Value;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 6, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -685,7 +685,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)Value;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 6, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -714,7 +714,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)Offset;
 			param[1] = (object)State;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 7, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -733,7 +733,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)Offset;
 			param[1] = (object)State;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 7, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -754,7 +754,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)Offset;
 			param[1] = (object)State;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 7, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -781,7 +781,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)Offset;
 			param[1] = (object)State;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 7, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -809,13 +809,13 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 8, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			// A reply of zero or two values is rejected here before any cast is tried.
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;
@@ -833,12 +833,12 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 8, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;
@@ -858,7 +858,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 8, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -869,7 +869,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;
@@ -889,7 +889,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[0];
 			object[] hoiReturns = null;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 8, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -900,7 +900,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;
@@ -924,12 +924,12 @@ namespace Quasavel.ML600 {
 			// The single parameter is the bit offset, boxed as byte.
 			param[0] = (object)Offset;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 9, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// The reply element must be a boxed bool. A boxed numeric 0 or 1 throws
 			// InvalidCastException here.
@@ -950,12 +950,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)Offset;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 9, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Same unboxing rule as the base overload: a boxed bool is required.
 			bState = (bool)hoiReturns[0];
@@ -977,7 +977,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)Offset;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 9, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -988,7 +988,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			bState = (bool)hoiReturns[0];
 			return bState;
@@ -1009,7 +1009,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)Offset;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 9, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1020,7 +1020,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			bState = (bool)hoiReturns[0];
 			return bState;
@@ -1044,12 +1044,12 @@ namespace Quasavel.ML600 {
 			// The probe side is the only parameter.
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 10, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Returned unchanged; callers interpret the byte.
 			eProbeType = (byte)hoiReturns[0];
@@ -1069,12 +1069,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 10, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeType = (byte)hoiReturns[0];
 			return eProbeType;
@@ -1095,7 +1095,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 10, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1106,7 +1106,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeType = (byte)hoiReturns[0];
 			return eProbeType;
@@ -1127,7 +1127,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 10, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1138,7 +1138,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeType = (byte)hoiReturns[0];
 			return eProbeType;
@@ -1162,7 +1162,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)eProbeSide;
 			param[1] = (object)eProbeLedColor;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 11, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -1181,7 +1181,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)eProbeSide;
 			param[1] = (object)eProbeLedColor;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 11, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
@@ -1202,7 +1202,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)eProbeSide;
 			param[1] = (object)eProbeLedColor;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 11, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1229,7 +1229,7 @@ namespace Quasavel.ML600 {
 			param[0] = (object)eProbeSide;
 			param[1] = (object)eProbeLedColor;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_SET, 11, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1258,12 +1258,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 12, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeLedColor = (byte)hoiReturns[0];
 			return eProbeLedColor;
@@ -1282,12 +1282,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 12, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeLedColor = (byte)hoiReturns[0];
 			return eProbeLedColor;
@@ -1308,7 +1308,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 12, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1319,7 +1319,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeLedColor = (byte)hoiReturns[0];
 			return eProbeLedColor;
@@ -1340,7 +1340,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 12, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1351,7 +1351,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eProbeLedColor = (byte)hoiReturns[0];
 			return eProbeLedColor;
@@ -1374,12 +1374,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 13, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Returned unchanged; no decoding of the version byte happens here.
 			eVersion = (byte)hoiReturns[0];
@@ -1399,12 +1399,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 13, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eVersion = (byte)hoiReturns[0];
 			return eVersion;
@@ -1425,7 +1425,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 13, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1436,7 +1436,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eVersion = (byte)hoiReturns[0];
 			return eVersion;
@@ -1457,7 +1457,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 13, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1468,7 +1468,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			eVersion = (byte)hoiReturns[0];
 			return eVersion;
@@ -1492,12 +1492,12 @@ namespace Quasavel.ML600 {
 			// The probe side is sent as one boxed byte, as in the other probe calls.
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 14, ref param, ref hoiReturns, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Returned unchanged; the meaning of the decoder value is left to the caller.
 			nValue = (byte)hoiReturns[0];
@@ -1517,12 +1517,12 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 14, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;
@@ -1543,7 +1543,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 14, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1554,7 +1554,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;
@@ -1575,7 +1575,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			param[0] = (object)eProbeSide;
 			try {
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.HOI2_GET, 14, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
 					ComLinkException hEX = new ComLinkException(warnings);
 					mErrorLookup.ResolveError(hEX);
@@ -1586,7 +1586,7 @@ namespace Quasavel.ML600 {
 				ML600System.ResolveException(ex);
 			}
 			if(hoiReturns.Length != 1) {
-				throw new ComLinkException(new HoiResult(HcResult.WrongHOIReturnCount));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			nValue = (byte)hoiReturns[0];
 			return nValue;

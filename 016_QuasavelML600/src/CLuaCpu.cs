@@ -80,7 +80,7 @@ namespace Quasavel.ML600
 				// 1, Status) attribute on this method; both name the same HOI method,
 				// DownloadInfo. inParameters is passed by ref as the transport signature needs,
 				// and it is not read again afterwards.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					1, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -99,7 +99,7 @@ namespace Quasavel.ML600
 				// are an unboxing and a reference cast: element 0 must be a boxed Int32 exactly,
 				// and element 1 a string or null; anything else throws InvalidCastException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -149,7 +149,7 @@ namespace Quasavel.ML600
 				// TotalMilliseconds is cast to int, which drops the fraction: 1.5 s gives 1500 and
 				// 250.9 ms gives 250. A span longer than int.MaxValue milliseconds, about 24.8
 				// days, does not fit in an int, so timeouts must stay below that.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					1, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -164,7 +164,7 @@ namespace Quasavel.ML600
 				// FileNameTemplate as a string. The template follows the pattern in the summary,
 				// so major version 1 and minor version 10 give "LUA010A00.BIN".
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -214,7 +214,7 @@ namespace Quasavel.ML600
 			{
 				// Warnings come back through the ref argument. The variants without a warnings
 				// parameter call the overload that has none, so their callers never see warnings.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					1, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				// The ComLinkException built here is never thrown. It is the form
 				// mErrorLookup.ResolveError takes, and after it the call carries on to unpack the
@@ -243,7 +243,7 @@ namespace Quasavel.ML600
 			if (outParameters.Length != 2)
 			{
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -293,7 +293,7 @@ namespace Quasavel.ML600
 			{
 				// Timeout converts as elsewhere: 2 s becomes 2000 milliseconds, and any fraction
 				// of a millisecond is dropped.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					1, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				// With a count of zero nothing is looked up or logged, and warnings keeps whatever
 				// SendAndReceive put there.
@@ -315,7 +315,7 @@ namespace Quasavel.ML600
 			{
 				// Reply must still hold exactly two values even when warnings were reported.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -356,7 +356,7 @@ namespace Quasavel.ML600
 			{
 				// Command action, method ID 2, matching HoiType(1, 2, Command). No input values,
 				// and no output is expected, so there is no reply check after the call.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					2, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -395,7 +395,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Fractional milliseconds are cut off, so 0.9999 ms becomes 0.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					2, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -435,7 +435,7 @@ namespace Quasavel.ML600
 			
 			try
 			{
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					2, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				// Warnings are looked up and logged but do not end the call; the download is still
 				// initiated.
@@ -487,7 +487,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 2 here must match the other DownloadInitiate forms and the attribute.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					2, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -540,7 +540,7 @@ namespace Quasavel.ML600
 			{
 				// Method ID 3, Command action. DownloadData is placed in inParameters[0] as the
 				// same array reference, with no copy and no length check here.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					3, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -585,7 +585,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// 1.25 s becomes 1250 milliseconds here.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					3, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -632,7 +632,7 @@ namespace Quasavel.ML600
 			{
 				// Same method ID 3; only the overload of SendAndReceive differs, in order to
 				// collect warnings.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					3, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				// A warning on one packet is logged and returned but does not stop the call;
 				// deciding whether to go on writing is up to the caller.
@@ -688,7 +688,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout is truncated to whole milliseconds as in the other timeout variants.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					3, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -741,7 +741,7 @@ namespace Quasavel.ML600
 			{
 				// Method ID 4, Command action. Success is boxed as a Boolean in inParameters[0];
 				// no output is expected.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -785,7 +785,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The int cast drops the fraction of a millisecond.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -830,7 +830,7 @@ namespace Quasavel.ML600
 			
 			try
 			{
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				// Warnings here are logged and returned; the call returns normally after them.
 				if (warnings.Count > 0)
@@ -886,7 +886,7 @@ namespace Quasavel.ML600
 			{
 				// Method ID 4 must stay equal across all four DownloadComplete forms and the
 				// attribute.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					4, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -935,7 +935,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Status action, method ID 5, no input values.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					5, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -950,7 +950,7 @@ namespace Quasavel.ML600
 				// a null element gives a null FirmwareVersion and a non-string element throws
 				// InvalidCastException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -990,7 +990,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout converts to whole milliseconds; 3 s becomes 3000.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					5, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -1003,7 +1003,7 @@ namespace Quasavel.ML600
 			{
 				// Exactly one value, a string or null, as in the other Version forms.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1045,7 +1045,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Same Status request, method ID 5, using the overload that returns warnings.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					5, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -1066,7 +1066,7 @@ namespace Quasavel.ML600
 				// Thrown outside the try, so it reaches the caller without going through
 				// ML600System.ResolveException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1108,7 +1108,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The int cast of TotalMilliseconds drops any fraction.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					5, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -1128,7 +1128,7 @@ namespace Quasavel.ML600
 			{
 				// One value is required even when warnings were reported.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1167,7 +1167,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Status action, method ID 6, no input values.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					6, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -1182,7 +1182,7 @@ namespace Quasavel.ML600
 				// element throws NullReferenceException, and a boxed value of another type throws
 				// InvalidCastException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1224,7 +1224,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Fractional milliseconds are dropped in the int cast.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					6, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -1237,7 +1237,7 @@ namespace Quasavel.ML600
 			{
 				// Same one-value rule; the value must be a boxed Boolean.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1281,7 +1281,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 6 with the warnings overload.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					6, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -1302,7 +1302,7 @@ namespace Quasavel.ML600
 				// A wrong reply size is raised here directly, not through
 				// ML600System.ResolveException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1346,7 +1346,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout becomes whole milliseconds, e.g. 500.5 ms gives 500.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					6, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -1365,7 +1365,7 @@ namespace Quasavel.ML600
 			if (outParameters.Length != 1)
 			{
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -1412,7 +1412,7 @@ namespace Quasavel.ML600
 			{
 				// Method ID 7 with the Command action, as in the HOI struct, even though it only
 				// reads. Address is boxed as UInt32 in inParameters[0].
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -1427,7 +1427,7 @@ namespace Quasavel.ML600
 				// boxed Byte: a boxed Int32 holding 200 throws InvalidCastException, while a boxed
 				// Byte holding 200 gives 200.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1473,7 +1473,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The int cast drops fractional milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -1486,7 +1486,7 @@ namespace Quasavel.ML600
 			{
 				// Same rule: one boxed Byte.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1534,7 +1534,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 7 with the warnings overload.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -1554,7 +1554,7 @@ namespace Quasavel.ML600
 			{
 				// Thrown outside the try, so it reaches the caller directly.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1602,7 +1602,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout is truncated to whole milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					7, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -1621,7 +1621,7 @@ namespace Quasavel.ML600
 			if (outParameters.Length != 1)
 			{
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1666,7 +1666,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 8, Command action. Address is boxed as UInt32 in inParameters[0].
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					8, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -1680,7 +1680,7 @@ namespace Quasavel.ML600
 				// Exactly one value is required, and it must be a boxed UInt32; a boxed Int32,
 				// even with the same bits, throws InvalidCastException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1726,7 +1726,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Fractional milliseconds are dropped by the int cast.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					8, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -1739,7 +1739,7 @@ namespace Quasavel.ML600
 			{
 				// Same rule: one boxed UInt32.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1787,7 +1787,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 8 with the warnings overload.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					8, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -1807,7 +1807,7 @@ namespace Quasavel.ML600
 			{
 				// A wrong reply size is raised here, outside the try.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1855,7 +1855,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout converts to whole milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					8, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -1874,7 +1874,7 @@ namespace Quasavel.ML600
 			if (outParameters.Length != 1)
 			{
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -1921,7 +1921,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 9, Command action. No output is expected, so there is no reply check.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					9, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -1969,7 +1969,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The int cast drops fractional milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					9, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -2019,7 +2019,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 9 with the warnings overload; inputs keep the order Address, Value.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					9, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				// Warnings are logged and returned; the write call still returns normally.
 				if (warnings.Count > 0)
@@ -2078,7 +2078,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout converts to whole milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					9, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -2133,7 +2133,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 10, Command action, with no output expected.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -2181,7 +2181,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Fractional milliseconds are dropped.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -2231,7 +2231,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 10 with the warnings overload.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -2289,7 +2289,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout converts to whole milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					10, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -2339,7 +2339,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Status action, method ID 11, no input values.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					11, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -2352,7 +2352,7 @@ namespace Quasavel.ML600
 			{
 				// Exactly one value is required, and it must be a boxed UInt32.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -2394,7 +2394,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The int cast drops fractional milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					11, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -2407,7 +2407,7 @@ namespace Quasavel.ML600
 			{
 				// Same rule: one boxed UInt32.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -2451,7 +2451,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 11 with the warnings overload.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					11, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -2471,7 +2471,7 @@ namespace Quasavel.ML600
 			{
 				// Thrown outside the try, so it reaches the caller directly.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -2515,7 +2515,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout converts to whole milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					11, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -2534,7 +2534,7 @@ namespace Quasavel.ML600
 			if (outParameters.Length != 1)
 			{
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's return.
@@ -2585,7 +2585,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Status action, method ID 12. Entry is boxed as UInt32 in inParameters[0].
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					12, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
@@ -2601,7 +2601,7 @@ namespace Quasavel.ML600
 				// and the last a boxed UInt32; a boxed Int32 in any slot throws
 				// InvalidCastException.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -2660,7 +2660,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Fractional milliseconds are dropped by the int cast.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					12, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
@@ -2673,7 +2673,7 @@ namespace Quasavel.ML600
 			{
 				// Same four-value rule and element types as the other RegTableEntry forms.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -2733,7 +2733,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method ID 12 with the warnings overload.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					12, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
@@ -2754,7 +2754,7 @@ namespace Quasavel.ML600
 				// A wrong reply size is raised here, outside the try, even when warnings were
 				// reported.
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.
@@ -2815,7 +2815,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Timeout converts to whole milliseconds.
-				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status,
+				mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					12, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
@@ -2834,7 +2834,7 @@ namespace Quasavel.ML600
 			if (outParameters.Length != 4)
 			{
 				throw new ComLinkException(new HoiResult(
-					HcResult.RS_HOI_CLIENT_METHOD_RESPONSE));
+					HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			
 			// Give value to method's out parameter.

@@ -268,13 +268,13 @@ namespace Quasavel.ML600
             }
 
             // Replies that are too short and replies that are too long are both rejected. The
-            // check runs before indexing, so a short reply becomes MissingReturnValue instead of
+            // check runs before indexing, so a short reply becomes ComLinkSizeOfReturnParametersNotValid instead of
             // an IndexOutOfRangeException.
             if (pOutParams.Length != 1)
             {
                 // This exception is raised outside the try, so it reaches the caller directly and
                 // does not pass through ResolveException.
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // This is an unboxing cast, so the element must be a boxed bool exactly. A null
@@ -319,7 +319,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Boolean)pOutParams[0];
@@ -376,7 +376,7 @@ namespace Quasavel.ML600
             // makes up for a missing value.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Boolean)pOutParams[0];
@@ -431,7 +431,7 @@ namespace Quasavel.ML600
             // One bool value is still required after the warning handling above.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Boolean)pOutParams[0];
@@ -639,10 +639,10 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(oException);
             }
 
-            // Exactly one value is required; any other count raises MissingReturnValue.
+            // Exactly one value is required; any other count raises ComLinkSizeOfReturnParametersNotValid.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // A reference cast, not an unboxing: null passes through and any non-string element
@@ -685,7 +685,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -740,7 +740,7 @@ namespace Quasavel.ML600
             // The length check still applies after warnings were handled.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -794,7 +794,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -837,7 +837,7 @@ namespace Quasavel.ML600
             // Exactly one value; a longer reply is refused as well as a shorter one.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -878,7 +878,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -932,7 +932,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -986,7 +986,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1025,10 +1025,10 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(oException);
             }
 
-            // One value only; otherwise MissingReturnValue is raised outside the try.
+            // One value only; otherwise ComLinkSizeOfReturnParametersNotValid is raised outside the try.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1069,7 +1069,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1123,7 +1123,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1177,7 +1177,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1394,7 +1394,7 @@ namespace Quasavel.ML600
             // three the extra value would have no output to go to; both are refused.
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Slot 0 is the address and slot 1 the mask. Each is a reference cast, so a null
@@ -1438,7 +1438,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1495,7 +1495,7 @@ namespace Quasavel.ML600
             // Two values are required here too, whatever warnings reported.
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1550,7 +1550,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1593,7 +1593,7 @@ namespace Quasavel.ML600
             // Exactly two values, address first and mask second.
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1634,7 +1634,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1688,7 +1688,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1742,7 +1742,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IpAddress = (System.String)pOutParams[0];
@@ -1782,7 +1782,7 @@ namespace Quasavel.ML600
             // One value only.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1823,7 +1823,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1877,7 +1877,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -1931,7 +1931,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2135,7 +2135,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Unboxing requires a boxed Int32. A reply holding a UInt16 or Int64 would throw
@@ -2178,7 +2178,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Int32)pOutParams[0];
@@ -2232,7 +2232,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Int32)pOutParams[0];
@@ -2286,7 +2286,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Int32)pOutParams[0];
@@ -2485,7 +2485,7 @@ namespace Quasavel.ML600
             // One value only.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2526,7 +2526,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2580,7 +2580,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2634,7 +2634,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2833,7 +2833,7 @@ namespace Quasavel.ML600
             // One value only.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2874,7 +2874,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2928,7 +2928,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -2982,7 +2982,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3181,7 +3181,7 @@ namespace Quasavel.ML600
             // One value only.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3222,7 +3222,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3276,7 +3276,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3330,7 +3330,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3371,7 +3371,7 @@ namespace Quasavel.ML600
             // One value only.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3412,7 +3412,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3466,7 +3466,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -3520,7 +3520,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.String)pOutParams[0];
@@ -4010,7 +4010,7 @@ namespace Quasavel.ML600
             // One value only.
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The element must be a boxed bool. A null element throws NullReferenceException and
@@ -4053,7 +4053,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Boolean)pOutParams[0];
@@ -4107,7 +4107,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Boolean)pOutParams[0];
@@ -4161,7 +4161,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.Boolean)pOutParams[0];
@@ -4204,7 +4204,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The reply must hold a boxed UInt16, which covers every port from 0 to 65535. The
@@ -4247,7 +4247,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.UInt16)pOutParams[0];
@@ -4301,7 +4301,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.UInt16)pOutParams[0];
@@ -4355,7 +4355,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.UInt16)pOutParams[0];
@@ -4555,7 +4555,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Unboxing requires UInt16 exactly; a boxed Int32 of the same value throws
@@ -4598,7 +4598,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.UInt16)pOutParams[0];
@@ -4652,7 +4652,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.UInt16)pOutParams[0];
@@ -4706,7 +4706,7 @@ namespace Quasavel.ML600
 
             if (pOutParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.MissingReturnValue));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             pVar = (System.UInt16)pOutParams[0];

@@ -125,7 +125,7 @@ namespace Quasavel.ML600
 				// fraction is dropped. For example, 2.5 s is sent as 2500, and 0.9 ms is sent as
 				// 0. The timeout must stay below int.MaxValue milliseconds, which is about 24.8
 				// days, to fit the int argument.
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x01), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x01), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -155,7 +155,7 @@ namespace Quasavel.ML600
 			{
 				// Overloads without a timeout argument use the shared ML600System.mSystemTimeout
 				// instead.
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x01), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x01), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -183,7 +183,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x01), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x01), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				// Warnings from the instrument do not make the call fail. A non-empty set is
 				// wrapped in a ComLinkException only so the error lookup can resolve it. The
 				// resolved result then replaces what the caller receives and is also written to
@@ -222,7 +222,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x01), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x01), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -257,7 +257,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x02), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x02), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -282,7 +282,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x02), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x02), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -308,7 +308,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x02), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x02), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -341,7 +341,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x02), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x02), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -380,17 +380,17 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x03), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x03), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
 				ML600System.ResolveException(e);
 			}
 			// The reply must hold exactly one element. Any other count is turned into a
-			// ComLinkException with E_ComLinkOney before the value is read.
+			// ComLinkException with ComLinkSizeOfReturnParametersNotValid before the value is read.
 			if (returnParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// The single reply element is expected to be a boxed bool. The cast throws
 			// InvalidCastException for any other type.
@@ -416,7 +416,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x03), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x03), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -424,7 +424,7 @@ namespace Quasavel.ML600
 			}
 			if (returnParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			IsLocked = (bool)returnParams[0];
 			return IsLocked;
@@ -449,7 +449,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x03), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x03), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -464,7 +464,7 @@ namespace Quasavel.ML600
 			}
 			if (returnParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			IsLocked = (bool)returnParams[0];
 			return IsLocked;
@@ -489,7 +489,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x03), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x03), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -504,7 +504,7 @@ namespace Quasavel.ML600
 			}
 			if (returnParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			IsLocked = (bool)returnParams[0];
 			return IsLocked;
@@ -535,17 +535,17 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x04), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x04), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
 				ML600System.ResolveException(e);
 			}
 			// Exactly two reply elements are required. Any other count raises ComLinkException
-			// with E_ComLinkOney before either value is cast.
+			// with ComLinkSizeOfReturnParametersNotValid before either value is cast.
 			if (returnParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Each element must be a boxed ushort. Unboxing to ushort fails for any other numeric
 			// type, such as a boxed int.
@@ -572,7 +572,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x04), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x04), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -580,7 +580,7 @@ namespace Quasavel.ML600
 			}
 			if (returnParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			LockOwnerModuleId = (ushort)returnParams[0];
 			LockOwnerNodeId = (ushort)returnParams[1];
@@ -606,7 +606,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x04), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x04), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -621,7 +621,7 @@ namespace Quasavel.ML600
 			}
 			if (returnParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			LockOwnerModuleId = (ushort)returnParams[0];
 			LockOwnerNodeId = (ushort)returnParams[1];
@@ -647,7 +647,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, (ushort)(0x04), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(0x04), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -662,7 +662,7 @@ namespace Quasavel.ML600
 			}
 			if (returnParams.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_ComLinkOney));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			LockOwnerModuleId = (ushort)returnParams[0];
 			LockOwnerNodeId = (ushort)returnParams[1];
@@ -689,7 +689,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x05), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x05), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -714,7 +714,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x05), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x05), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -740,7 +740,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x05), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x05), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -773,7 +773,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x05), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x05), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -809,7 +809,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x06), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x06), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -834,7 +834,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x06), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x06), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -860,7 +860,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x06), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x06), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -893,7 +893,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x06), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x06), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -933,7 +933,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x07), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x07), ref hoiParams, ref returnParams, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -959,7 +959,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x07), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x07), ref hoiParams, ref returnParams, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -986,7 +986,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x07), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x07), ref hoiParams, ref returnParams, ref warnings, ML600System.mSystemTimeout);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -1020,7 +1020,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, (ushort)(0x07), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)(0x01), Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(0x07), ref hoiParams, ref returnParams, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					ComLinkException e = new ComLinkException(warnings);

@@ -56,7 +56,7 @@ namespace Quasavel.ML600
         // Interface 0x01, action Command and id 0x0001 must match the HoiType attribute on this
         // method. Every IsValid overload uses the same triple and differs only in timeout and
         // warnings handling. This overload waits for the shared ML600System.mSystemTimeout.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -66,10 +66,10 @@ namespace Quasavel.ML600
           ML600System.ResolveException(ex);
       }
       // The reply must hold exactly one value. An empty reply or extra values are reported as
-      // TransferValueConversionError rather than being read positionally.
+      // ComLinkSizeOfReturnParametersNotValid rather than being read positionally.
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       // This is an unboxing cast, so the boxed reply value must be exactly a Boolean. A boxed byte
       // or int here would throw InvalidCastException instead of converting.
@@ -101,7 +101,7 @@ namespace Quasavel.ML600
         // The timeout is truncated to whole milliseconds and narrowed to int. For example, 1.5 s
         // becomes 1500 and 10.9 ms becomes 10. The documented range starts at 10 ms, so callers
         // should pass at least that.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -109,7 +109,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_IsValid = ((System.Boolean)(parmsOut[0]));
       return ret_IsValid;
@@ -142,7 +142,7 @@ namespace Quasavel.ML600
         // This overload of SendAndReceive also fills warnings with the non-fatal results of the
         // call. The code that follows reads warnings.Count, so it relies on warnings being
         // non-null after a return without an exception.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         // A zero count leaves warnings exactly as the transport returned it, without resolution or
         // logging. Only a non-empty set goes through the error lookup and into the log.
         if (warnings.Count > 0)
@@ -170,7 +170,7 @@ namespace Quasavel.ML600
       // even when the reply then turns out to be malformed.
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_IsValid = ((System.Boolean)(parmsOut[0]));
       return ret_IsValid;
@@ -201,7 +201,7 @@ namespace Quasavel.ML600
       {
         // Same as the timeout-only overload. The TimeSpan is truncated to whole milliseconds, so
         // 250.7 ms is sent as 250.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -216,7 +216,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_IsValid = ((System.Boolean)(parmsOut[0]));
       return ret_IsValid;
@@ -244,7 +244,7 @@ namespace Quasavel.ML600
       {
         // Command id 0x0002 must stay in step with the HoiType attribute, and the four Start
         // overloads must share it.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0002, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -273,7 +273,7 @@ namespace Quasavel.ML600
       {
         // The timeout is converted like this in every overload: whole milliseconds taken as an
         // int. For example, 2 minutes becomes 120000.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0002, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -303,7 +303,7 @@ namespace Quasavel.ML600
       {
         // The warnings variant of Start follows the same order as the other commands: send, then
         // resolve and log any warnings, and all of it inside the try.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0002, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -339,7 +339,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0002, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -374,7 +374,7 @@ namespace Quasavel.ML600
       {
         // Abort has no input and no output values, so its only observable results are an exception
         // or warnings.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -401,7 +401,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -431,7 +431,7 @@ namespace Quasavel.ML600
       {
         // Warnings returned by Abort go through the same resolve-then-log sequence as every other
         // command. Callers that need them must use one of the warnings overloads.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -467,7 +467,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -508,7 +508,7 @@ namespace Quasavel.ML600
       {
         // Status action with id 0x0004. Changing the action to Command while keeping the id would
         // address a different entry on the device.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0004, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -517,7 +517,7 @@ namespace Quasavel.ML600
       // The reply must be a single value, which is read as the state byte.
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       // The reply must be boxed as a Byte. According to the summary, 0 is IDLE, 1 is RUNNING and 2
       // is PAUSED. Any other byte is passed through unchecked.
@@ -551,7 +551,7 @@ namespace Quasavel.ML600
       try
       {
         // Same Status request with a caller-supplied timeout, truncated to whole milliseconds.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0004, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -559,7 +559,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetExecuterState = ((System.Byte)(parmsOut[0]));
       return ret_GetExecuterState;
@@ -593,7 +593,7 @@ namespace Quasavel.ML600
       {
         // The Status action applies to the warnings overloads as well. Only the timeout and the
         // warnings handling differ between the four variants.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0004, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -608,7 +608,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetExecuterState = ((System.Byte)(parmsOut[0]));
       return ret_GetExecuterState;
@@ -641,7 +641,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0004, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -656,7 +656,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetExecuterState = ((System.Byte)(parmsOut[0]));
       return ret_GetExecuterState;
@@ -680,7 +680,7 @@ namespace Quasavel.ML600
       try
       {
         // parmsOut is left unread, so the reply length is never checked for this command.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0005, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -706,7 +706,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0005, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -735,7 +735,7 @@ namespace Quasavel.ML600
       {
         // For this command the warnings out value is the only data returned to the caller apart
         // from an exception.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0005, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -770,7 +770,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0005, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -803,7 +803,7 @@ namespace Quasavel.ML600
       try
       {
         // Erase returns no values, so no reply length is checked.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0006, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -829,7 +829,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0006, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -856,7 +856,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0006, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -891,7 +891,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0006, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -930,7 +930,7 @@ namespace Quasavel.ML600
       {
         // Command 0x0007 sets the flag, and GetAutoRun reads it back through 0x0008. The two ids
         // must stay paired.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0007, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -960,7 +960,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0007, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -992,7 +992,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0007, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1030,7 +1030,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0007, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1066,7 +1066,7 @@ namespace Quasavel.ML600
       try
       {
         // Command 0x0008 with no input. The flag comes back as the single reply value.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0008, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -1075,7 +1075,7 @@ namespace Quasavel.ML600
       // Exactly one reply value is required before the flag is unboxed.
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       // The reply must be a boxed Boolean. According to the summary, true means auto erase or
       // restart from the beginning, and false means only Erase clears the method.
@@ -1104,7 +1104,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0008, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -1112,7 +1112,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetAutoRun = ((System.Boolean)(parmsOut[0]));
       return ret_GetAutoRun;
@@ -1142,7 +1142,7 @@ namespace Quasavel.ML600
       {
         // The warnings overload of GetAutoRun resolves and logs warnings before the reply length
         // is validated.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0008, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1157,7 +1157,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetAutoRun = ((System.Boolean)(parmsOut[0]));
       return ret_GetAutoRun;
@@ -1186,7 +1186,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0008, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1201,7 +1201,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetAutoRun = ((System.Boolean)(parmsOut[0]));
       return ret_GetAutoRun;
@@ -1229,7 +1229,7 @@ namespace Quasavel.ML600
       {
         // Status action with id 0x0009. SetMethodName uses Command with 0x000A, so getting and
         // setting the name are two separate device entries.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0009, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0009, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -1239,7 +1239,7 @@ namespace Quasavel.ML600
       // because the cast below does not reject either.
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       // A reference cast: a null element yields a null string, and a boxed non-string throws
       // InvalidCastException.
@@ -1267,7 +1267,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0009, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0009, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -1275,7 +1275,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetHoiMethodName = ((System.String)(parmsOut[0]));
       return ret_GetHoiMethodName;
@@ -1304,7 +1304,7 @@ namespace Quasavel.ML600
       {
         // The same warnings flow as above, with the reply string read only after warnings have
         // been handled.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0009, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0009, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1319,7 +1319,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetHoiMethodName = ((System.String)(parmsOut[0]));
       return ret_GetHoiMethodName;
@@ -1347,7 +1347,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Status, 0x0009, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0009, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1362,7 +1362,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetHoiMethodName = ((System.String)(parmsOut[0]));
       return ret_GetHoiMethodName;
@@ -1390,7 +1390,7 @@ namespace Quasavel.ML600
       {
         // Command 0x000A. The method set here is the one that IsValid, Start and Erase act on,
         // according to their summaries.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000A, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -1418,7 +1418,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000A, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -1448,7 +1448,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000A, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1484,7 +1484,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000A, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1519,7 +1519,7 @@ namespace Quasavel.ML600
       try
       {
         // Sent with action Command even though it only reads a value, matching the attribute.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000B, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref parmsIn, ref parmsOut, ML600System.mSystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -1528,7 +1528,7 @@ namespace Quasavel.ML600
       // Exactly one reply value is required before unboxing.
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       // The reply must be boxed as an Int32. A boxed short or long would throw
       // InvalidCastException rather than being widened or narrowed.
@@ -1556,7 +1556,7 @@ namespace Quasavel.ML600
       object[] parmsOut = null;
       try
       {
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000B, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref parmsIn, ref parmsOut, ((int)(timeout.TotalMilliseconds)));
       }
       catch (ComLinkException ex)
       {
@@ -1564,7 +1564,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetErrorLineNumber = ((System.Int32)(parmsOut[0]));
       return ret_GetErrorLineNumber;
@@ -1593,7 +1593,7 @@ namespace Quasavel.ML600
       {
         // The warnings overload resolves and logs warnings before the line number is read, so
         // warnings are logged even if the length check then fails.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000B, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref parmsIn, ref parmsOut, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1608,7 +1608,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetErrorLineNumber = ((System.Int32)(parmsOut[0]));
       return ret_GetErrorLineNumber;
@@ -1638,7 +1638,7 @@ namespace Quasavel.ML600
       {
         // The caller's timeout is truncated to whole milliseconds. For example, 5 s is sent as
         // 5000.
-        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x000B, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
+        this.mComLink.SendAndReceive(this.mAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref parmsIn, ref parmsOut, ref warnings, ((int)(timeout.TotalMilliseconds)));
         if (warnings.Count > 0)
         {
           ComLinkException ex = new ComLinkException(warnings);
@@ -1653,7 +1653,7 @@ namespace Quasavel.ML600
       }
       if ((parmsOut.Length != 1))
       {
-        throw new ComLinkException(new HoiResult(HcResult.TransferValueConversionError));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       ret_GetErrorLineNumber = ((System.Int32)(parmsOut[0]));
       return ret_GetErrorLineNumber;

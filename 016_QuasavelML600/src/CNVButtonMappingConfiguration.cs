@@ -109,7 +109,7 @@ namespace Quasavel.ML600
                 // This check runs outside the try block in SendRequest. A reply of the wrong
                 // length therefore reaches the caller as a ComLinkException without passing
                 // through ML600System.ResolveException.
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
         }
         #endregion

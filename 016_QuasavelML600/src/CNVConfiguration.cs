@@ -75,7 +75,7 @@ namespace Quasavel.ML600
 					// The action and method id here must stay equal to the HoiType attribute
 					// above. Otherwise the request reaches a different operation on the
 					// instrument.
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)1, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -108,7 +108,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)1, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -142,7 +142,7 @@ namespace Quasavel.ML600
 					// This overload of SendAndReceive fills warnings with the instrument's
 					// non-fatal results. The Count test below relies on warnings being non-null
 					// after a successful call.
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)1, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					// Warnings are wrapped in a ComLinkException only so mErrorLookup can resolve
 					// their text. The exception is never thrown, and the call still counts as
 					// successful.
@@ -184,7 +184,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)1, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -222,7 +222,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)2, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -248,7 +248,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)2, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -275,7 +275,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)2, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -310,7 +310,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)2, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -347,7 +347,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)3, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -373,7 +373,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)3, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -400,7 +400,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)3, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -435,7 +435,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)3, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -475,7 +475,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)4, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -483,10 +483,10 @@ namespace Quasavel.ML600
 				}
 
 				// The reply must carry exactly one value. Any other count is reported as
-				// InvalidNumberOfReturnParameters instead of reading a wrong or missing slot.
+				// ComLinkSizeOfReturnParametersNotValid instead of reading a wrong or missing slot.
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The cast unboxes, so the returned object must be a boxed bool. A boxed value of
 				// any other type throws InvalidCastException.
@@ -512,7 +512,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)4, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -521,7 +521,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				bIsValid = (bool)(hoiReturns[0]);
 
@@ -548,7 +548,7 @@ namespace Quasavel.ML600
 				{
 					// The warnings path matches the Save overloads: warnings are resolved, logged
 					// and handed back without throwing.
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)4, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -567,7 +567,7 @@ namespace Quasavel.ML600
 				// warnings is still decoded normally.
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				bIsValid = (bool)(hoiReturns[0]);
 
@@ -592,7 +592,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)4, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -609,7 +609,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				bIsValid = (bool)(hoiReturns[0]);
 
@@ -637,7 +637,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)5, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -646,7 +646,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The unbox requires a boxed byte. An int or ushort returned by the transport
 				// throws InvalidCastException even when the value fits.
@@ -672,7 +672,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)5, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -681,7 +681,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				eInstrumentType = (byte)(hoiReturns[0]);
 
@@ -706,7 +706,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)5, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -723,7 +723,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				eInstrumentType = (byte)(hoiReturns[0]);
 
@@ -748,7 +748,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)5, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -765,7 +765,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				eInstrumentType = (byte)(hoiReturns[0]);
 
@@ -798,7 +798,7 @@ namespace Quasavel.ML600
 				{
 					// Only a transport error or the instrument's result signals a rejected
 					// password. This method has no return value to inspect.
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)6, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -825,7 +825,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)6, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -855,7 +855,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)6, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -891,7 +891,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)6, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -929,7 +929,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)7, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -938,7 +938,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The unbox requires a boxed uint, and the value is passed on unchanged with no
 				// scaling.
@@ -964,7 +964,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)7, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -973,7 +973,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				strokeCount = (uint)(hoiReturns[0]);
 
@@ -998,7 +998,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)7, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -1015,7 +1015,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				strokeCount = (uint)(hoiReturns[0]);
 
@@ -1040,7 +1040,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)7, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -1057,7 +1057,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				strokeCount = (uint)(hoiReturns[0]);
 
@@ -1085,7 +1085,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)8, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -1094,7 +1094,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// As on the left side, the single returned value must be a boxed uint.
 				strokeCount = (uint)(hoiReturns[0]);
@@ -1119,7 +1119,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)8, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -1128,7 +1128,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				strokeCount = (uint)(hoiReturns[0]);
 
@@ -1153,7 +1153,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)8, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -1170,7 +1170,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				strokeCount = (uint)(hoiReturns[0]);
 
@@ -1195,7 +1195,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0000, (ushort)8, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -1212,7 +1212,7 @@ namespace Quasavel.ML600
 
 				if (hoiReturns.Length != 1)
 				{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnParameters));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				strokeCount = (uint)(hoiReturns[0]);
 
@@ -1238,7 +1238,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)9, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref hoiParams, ref hoiReturns, ML600System.mSystemTimeout);
 				}
 				catch(ComLinkException exc)
 				{
@@ -1264,7 +1264,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)9, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref hoiParams, ref hoiReturns, (int)timeout.TotalMilliseconds);
 				}
 				catch(ComLinkException exc)
 				{
@@ -1291,7 +1291,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)9, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref hoiParams, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);
@@ -1326,7 +1326,7 @@ namespace Quasavel.ML600
 				object[] hoiReturns = null;
 				try
 				{
-					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Action0003, (ushort)9, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
+					mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref hoiParams, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 					if( warnings.Count > 0 )
 					{
 						ComLinkException exc = new ComLinkException(warnings);

@@ -68,7 +68,7 @@ namespace Quasavel.ML600
             // The reply must hold exactly one value. Any other count is reported as an
             // inconsistent packet instead of being indexed or cast.
             if (outputParametersArray.Length != (int)0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // This unboxes, so the reply value must be a boxed bool. A boxed value of any other
             // type throws InvalidCastException.
@@ -101,7 +101,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != 0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             isValid = (bool)outputParametersArray[0x0];
             return isValid;
@@ -151,7 +151,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != 0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             isValid = (bool)outputParametersArray[0x0];
             return isValid;
@@ -191,7 +191,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != (int)0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             isValid = (bool)outputParametersArray[0x0];
             return isValid;
@@ -224,7 +224,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != (int)0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // Unboxing requires the reply value to be exactly a UInt32. A boxed int or ushort with
             // the same number would still throw InvalidCastException.
@@ -255,7 +255,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != (int)0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // Same unboxing rule as the other GetSize overloads: only a boxed UInt32 is accepted.
             size = (System.UInt32)outputParametersArray[0x0];
@@ -294,7 +294,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != 0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The size is returned even when warnings were reported. Callers should look at
             // warnings to tell the two cases apart.
@@ -334,7 +334,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != 0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             size = (System.UInt32)outputParametersArray[0x0];
             return size;
@@ -375,7 +375,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != (int)0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The byte array from the reply is handed over as is, with no check that its length
             // equals dataLength.
@@ -409,7 +409,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != (int)0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // Same as the other Read overloads: the reply must be a single byte array.
             data = (System.Byte[])outputParametersArray[0x0];
@@ -451,7 +451,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != 0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // Data is assigned only after the length check, so a malformed reply leaves it null.
             data = (System.Byte[])outputParametersArray[0x0];
@@ -493,7 +493,7 @@ namespace Quasavel.ML600
             }
 
             if (outputParametersArray.Length != 0x1)
-                throw new ComLinkException(new HoiResult(HcResult.HC_E_LC_HOI2_PACKET_INCONSISTENT));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             data = (System.Byte[])outputParametersArray[0x0];
 

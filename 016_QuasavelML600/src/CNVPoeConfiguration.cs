@@ -64,7 +64,7 @@ namespace Quasavel.ML600
             {
                 // SaveConfiguration is method 1 on interface 1 and uses Set with no arguments. The
                 // numbers match HoiType(1, 1).
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -97,7 +97,7 @@ namespace Quasavel.ML600
             {
                 // Only the timeout differs from the parameterless overload. A TimeSpan of 0.5 s is
                 // sent as 500.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -130,7 +130,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 1 uses the system-wide timeout, and warnings are filled through ref.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // This exception exists only so mErrorLookup can resolve the warning codes. It
@@ -174,7 +174,7 @@ namespace Quasavel.ML600
             {
                 // SaveConfiguration is method 1 with Set. The caller's timeout is truncated to
                 // whole milliseconds.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -218,7 +218,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 2 on interface 1 matches the HoiType(1, 2) attribute.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -249,7 +249,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is in whole milliseconds. For example,
                 // TimeSpan.FromMilliseconds(250.9) is sent as 250.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -281,7 +281,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 2 uses the default timeout and returns device warnings through ref.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -322,7 +322,7 @@ namespace Quasavel.ML600
             {
                 // LoadConfiguration is method 2 with Set. Per the SetPoeEnable remark, this call
                 // makes an enabled PoE setting take effect.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -366,7 +366,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method 3 on interface 1 has to agree with the HoiType(1, 3) attribute above.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -397,7 +397,7 @@ namespace Quasavel.ML600
             {
                 // The caller-supplied timeout is truncated to whole milliseconds before it is
                 // sent.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -430,7 +430,7 @@ namespace Quasavel.ML600
             {
                 // Method 3 uses the system-wide timeout, and any warnings are returned through
                 // ref.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -471,7 +471,7 @@ namespace Quasavel.ML600
             {
                 // InvalidateConfiguration is method 3 with Set. It sends no arguments and reads no
                 // reply values.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -519,7 +519,7 @@ namespace Quasavel.ML600
             {
                 // IsConfigurationValid is method 4 with Get. The default
                 // ML600System.mSystemTimeout applies here.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -528,12 +528,12 @@ namespace Quasavel.ML600
 
 
             // The reply has to hold exactly one value. A length of 0 or 2 is reported as
-            // Error_Hoi2_Server_PacketFormatInvalid.
+            // ComLinkSizeOfReturnParametersNotValid.
             if (semanticInList.Length != 1)
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             // A reply of one element that is not a Boolean fails at this cast.
@@ -566,7 +566,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -578,7 +578,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             result = (System.Boolean) semanticInList[0];
@@ -612,7 +612,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
                 // Count is read only on the normal path, after SendAndReceive has returned.
                 if (warnings.Count > 0)
                 {
@@ -633,7 +633,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             result = (System.Boolean) semanticInList[0];
@@ -668,7 +668,7 @@ namespace Quasavel.ML600
             {
                 // Method 4 uses Get because it only asks whether the stored configuration is
                 // valid.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -690,7 +690,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             // This is reached only after the length check has guaranteed that exactly one element
@@ -738,7 +738,7 @@ namespace Quasavel.ML600
             {
                 // Method 5 is sent with Set because it changes state. By the remark above,
                 // enabling takes effect only after LoadConfiguration has been called.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -774,7 +774,7 @@ namespace Quasavel.ML600
             {
                 // Only the timeout value differs from the overload that uses
                 // ML600System.mSystemTimeout. Example: TimeSpan.FromSeconds(3) gives 3000.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -810,7 +810,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -861,7 +861,7 @@ namespace Quasavel.ML600
             {
                 // The warnings overload of SetPoeEnable follows the same route as the plain one.
                 // The only difference is that warnings are resolved, handed back and logged.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -912,7 +912,7 @@ namespace Quasavel.ML600
             {
                 // Method 6 on interface 1 is sent with the Get action. The numbers match the
                 // HoiType(1, 6) attribute and have to stay in step with it.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -924,7 +924,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             result = (System.Boolean) semanticInList[0];
@@ -958,7 +958,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is given in whole milliseconds. (int)TotalMilliseconds drops the
                 // fraction, so a TimeSpan of 2.7 ms becomes 2 and one of 1.5 s becomes 1500.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref semanticOutList, ref semanticInList, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -970,7 +970,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             result = (System.Boolean) semanticInList[0];
@@ -1003,7 +1003,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref semanticOutList, ref semanticInList, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException cle = new ComLinkException(warnings);
@@ -1023,7 +1023,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             result = (System.Boolean) semanticInList[0];
@@ -1065,7 +1065,7 @@ namespace Quasavel.ML600
             {
                 // The warnings overload of SendAndReceive fills warnings through ref. The Count
                 // check below assumes it comes back non-null once the call returns normally.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 // A non-empty warnings result means the device carried out the request but
                 // reported conditions along with it. Those codes are turned into a
                 // ComLinkException only so the error lookup can attach readable text. The
@@ -1098,7 +1098,7 @@ namespace Quasavel.ML600
             {
                 //If this exception is generated, it should only mean that the return object passed to this
                 //component was bad. We should not expect things to fall through here
-                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.Error_Hoi2_Server_PacketFormatInvalid));
+                ComLinkException ex = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw ex;
             }
             // The unboxing cast needs a boxed Boolean. A value of any other type in the reply

@@ -67,7 +67,7 @@ namespace Quasavel.ML600
             {
                 // Method number 1 matches the second argument of the HoiType attribute above. Save
                 // sends no data, so the empty output array is the whole request.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 1, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException comE)
             {
@@ -107,7 +107,7 @@ namespace Quasavel.ML600
                 // The TimeSpan becomes whole milliseconds for the link. For example, 2.5 s gives
                 // 2500 and 1.9 ms gives 1, because the fraction is cut off. Spans longer than
                 // int.MaxValue milliseconds, about 24.8 days, do not fit in an int.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 1, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comE)
             {
@@ -148,7 +148,7 @@ namespace Quasavel.ML600
             {
                 // This overload uses the system-wide default timeout, cast to int to match the
                 // overload that takes warnings.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 1, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
                 
                 // Any reply warnings are wrapped as an exception only so the error lookup can fill
                 // in their text. They are then returned and logged, not thrown, so the command
@@ -202,7 +202,7 @@ namespace Quasavel.ML600
             {
                 // This is the same request as the warnings overload above, with the caller's
                 // timeout in milliseconds in place of the system default.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 1, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count > 0)
                 {
@@ -247,7 +247,7 @@ namespace Quasavel.ML600
             {
                 // Method number 2 matches HoiType(1, 2) above. Changing one without the other
                 // would send a different command than the attribute declares.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 2, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException comE)
             {
@@ -283,7 +283,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout is cut to whole milliseconds, as in the Save overloads.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 2, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comE)
             {
@@ -321,7 +321,7 @@ namespace Quasavel.ML600
             try
             {
                 // This uses the system default timeout and collects warnings from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 2, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
                 
                 // Warnings are resolved, returned and logged, but do not fail the load.
                 if (warnings.Count > 0)
@@ -368,7 +368,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout in milliseconds, with warnings collected from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 2, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count > 0)
                 {
@@ -412,7 +412,7 @@ namespace Quasavel.ML600
             try
             {
                 // Method number 3 matches HoiType(1, 3) above.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 3, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException comE)
             {
@@ -448,7 +448,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout is cut to whole milliseconds.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 3, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comE)
             {
@@ -486,7 +486,7 @@ namespace Quasavel.ML600
             try
             {
                 // This uses the system default timeout and collects warnings from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 3, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
                 
                 // Warnings are resolved, returned and logged, but do not fail the invalidate.
                 if (warnings.Count > 0)
@@ -533,7 +533,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout in milliseconds, with warnings collected from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 3, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count > 0)
                 {
@@ -581,7 +581,7 @@ namespace Quasavel.ML600
             {
                 // Method number 4 matches HoiType(1, 4) above. The reply values arrive in
                 // inputParams.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 4, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref outputParams, ref inputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException comE)
             {
@@ -594,13 +594,13 @@ namespace Quasavel.ML600
             if (inputParams.Length != 1)
             {
                 //Exception: Wrong number of parameters
-                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.WrongNumberOfParameters));
+                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             
             // Return value out parameters
             returnValue = (bool) inputParams[0];
             
-            // A reply with zero values or more than one throws WrongNumberOfParameters before this
+            // A reply with zero values or more than one throws ComLinkSizeOfReturnParametersNotValid before this
             // point. A single value that is not a bool fails the cast instead.
             return returnValue;
         }
@@ -636,7 +636,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout is cut to whole milliseconds, for example 0.75 s gives 750.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 4, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref outputParams, ref inputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException comE)
             {
@@ -647,7 +647,7 @@ namespace Quasavel.ML600
             if (inputParams.Length != 1)
             {
                 //Exception: Wrong number of parameters
-                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.WrongNumberOfParameters));
+                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             
             // Return value out parameters
@@ -691,7 +691,7 @@ namespace Quasavel.ML600
             {
                 // This uses the system default timeout and collects both the reply value and any
                 // warnings.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 4, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
                 
                 // Warnings are resolved and logged but still let the bool reply be read and
                 // returned.
@@ -712,7 +712,7 @@ namespace Quasavel.ML600
             if (inputParams.Length != 1)
             {
                 //Exception: Wrong number of parameters
-                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.WrongNumberOfParameters));
+                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             
             // Return value out parameters
@@ -756,7 +756,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout in milliseconds, with warnings collected from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.MethodCommand, 4, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref outputParams, ref inputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count > 0)
                 {
@@ -775,7 +775,7 @@ namespace Quasavel.ML600
             if (inputParams.Length != 1)
             {
                 //Exception: Wrong number of parameters
-                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.WrongNumberOfParameters));
+                throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             
             // Return value out parameters

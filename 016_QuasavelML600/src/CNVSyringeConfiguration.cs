@@ -72,7 +72,7 @@ namespace Quasavel.ML600
             {
                 // ML600System.mSystemTimeout is the shared default. Every overload without a
                 // timeout argument uses it, so a change to that value affects all of them at once.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -109,7 +109,7 @@ namespace Quasavel.ML600
                 // example, 1.9 ms is sent as 1, anything under 1 ms as 0, and 2.5 s as 2500. The
                 // timeout must fit in an int of milliseconds, so the longest usable value is
                 // 2,147,483,647 ms, about 24.8 days.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -148,7 +148,7 @@ namespace Quasavel.ML600
                 // warnings is dereferenced straight after this call, so the call must leave it
                 // non-null. A null here would raise NullReferenceException inside the try, and the
                 // ComLinkException handler would not catch it.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 // When Count is 0, resolution and logging are skipped and warnings is returned
                 // exactly as SendAndReceive left it.
@@ -200,7 +200,7 @@ namespace Quasavel.ML600
                 // The timeout conversion truncates to whole milliseconds as in the timeout
                 // overload above. The warnings argument must already be assigned, which the line
                 // at the top of this method ensures.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 1, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -241,7 +241,7 @@ namespace Quasavel.ML600
             try
             {
                 // No reply values are expected, so TempResults is left unread whatever comes back.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -273,7 +273,7 @@ namespace Quasavel.ML600
             {
                 // This conversion truncates to whole milliseconds, so 0.9 ms becomes 0. The value
                 // must stay within int milliseconds, about 24.8 days.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -306,7 +306,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 // Warnings go through mErrorLookup.ResolveError and not
                 // ML600System.ResolveException. Only link failures caught below take the
@@ -349,7 +349,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 2, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -390,7 +390,7 @@ namespace Quasavel.ML600
             {
                 // The action is Set even though no value is written. Every Command method in this
                 // class uses Set, and every Status method uses Read.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -420,7 +420,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast drops fractions of a millisecond, so a TimeSpan of 100.7 ms waits 100.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -452,7 +452,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 // A warning leaves the invalidate call successful. The caller must inspect
                 // warnings to learn about it.
@@ -494,7 +494,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 3, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -538,18 +538,18 @@ namespace Quasavel.ML600
             {
                 // A Read sends no values, so Parameters is empty. Whatever the device answers
                 // arrives in TempResults.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 4, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
                 ML600System.ResolveException(e);
             }
-            // This check sits outside the try, so the ParameterCountMismatch exception reaches the
+            // This check sits outside the try, so the ComLinkSizeOfReturnParametersNotValid exception reaches the
             // caller directly and does not pass through ML600System.ResolveException. A reply with
             // no values, or with two or more, is rejected.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unbox, not a conversion. TempResults[0] must hold a boxed bool, and any
             // other boxed type, even an integer 1, throws InvalidCastException.
@@ -582,7 +582,7 @@ namespace Quasavel.ML600
             try
             {
                 // Fractions of a millisecond are dropped, so 2.25 ms waits 2.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 4, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -592,7 +592,7 @@ namespace Quasavel.ML600
             // a longer or shorter reply.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The result must be a boxed bool exactly, or the unbox throws.
             Return = (bool)TempResults[0];
@@ -626,7 +626,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 4, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -644,7 +644,7 @@ namespace Quasavel.ML600
             // logged.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Return = (bool)TempResults[0];
             return Return;
@@ -676,7 +676,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 4, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -694,7 +694,7 @@ namespace Quasavel.ML600
             // though warnings above were resolved.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Return = (bool)TempResults[0];
             return Return;
@@ -726,7 +726,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -757,7 +757,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast gives whole milliseconds only, for example 750.6 ms becomes 750.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -791,7 +791,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -834,7 +834,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is truncated to an int of milliseconds, so the upper limit is about
                 // 24.8 days.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 5, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -873,7 +873,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 6, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -882,7 +882,7 @@ namespace Quasavel.ML600
             // This check is outside the try, so a wrong count throws straight to the caller.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unbox. A boxed uint is required, and a boxed int 5 or ushort 5 throws
             // InvalidCastException even though 5 fits in a uint.
@@ -913,7 +913,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 6, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -921,7 +921,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The value must arrive boxed as uint exactly. No numeric conversion is attempted.
             Return = (uint)TempResults[0];
@@ -953,7 +953,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 6, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -969,7 +969,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unbox needs a boxed uint.
             Return = (uint)TempResults[0];
@@ -1001,7 +1001,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 6, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1019,7 +1019,7 @@ namespace Quasavel.ML600
             // logged.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Return = (uint)TempResults[0];
             return Return;
@@ -1049,7 +1049,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 7, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1080,7 +1080,7 @@ namespace Quasavel.ML600
             try
             {
                 // Milliseconds are truncated, so a TimeSpan of 10.99 ms waits 10.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 7, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1113,7 +1113,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 7, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -1154,7 +1154,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 7, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1193,7 +1193,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 8, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1203,7 +1203,7 @@ namespace Quasavel.ML600
             // ML600System.ResolveException.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required, and other integer types fail the unbox even when the value
             // fits.
@@ -1234,7 +1234,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 8, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1242,7 +1242,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unbox accepts only a uint.
             Return = (uint)TempResults[0];
@@ -1273,7 +1273,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 8, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -1289,7 +1289,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Warnings have already been logged by this point, whether or not this unbox succeeds.
             Return = (uint)TempResults[0];
@@ -1321,7 +1321,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 8, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1337,7 +1337,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unbox accepts only a boxed uint.
             Return = (uint)TempResults[0];
@@ -1369,7 +1369,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 9, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1400,7 +1400,7 @@ namespace Quasavel.ML600
             try
             {
                 // Whole milliseconds only, so 3.7 ms waits 3.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 9, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1433,7 +1433,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 9, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -1474,7 +1474,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 9, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1513,17 +1513,17 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 10, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
                 ML600System.ResolveException(e);
             }
-            // Exactly one reply value is required, and anything else throws ParameterCountMismatch
+            // Exactly one reply value is required, and anything else throws ComLinkSizeOfReturnParametersNotValid
             // to the caller.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unbox to byte. A boxed int 50 throws InvalidCastException even though 50
             // fits in a byte.
@@ -1554,7 +1554,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 10, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1562,7 +1562,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply must be boxed as byte exactly.
             Return = (byte)TempResults[0];
@@ -1593,7 +1593,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 10, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -1609,7 +1609,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unbox accepts only a byte, after warnings have been logged.
             Return = (byte)TempResults[0];
@@ -1641,7 +1641,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 10, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1657,7 +1657,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed byte is required here.
             Return = (byte)TempResults[0];
@@ -1688,7 +1688,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1719,7 +1719,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast truncates, so 0.5 ms becomes 0.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1752,7 +1752,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -1793,7 +1793,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1831,7 +1831,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 12, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1840,7 +1840,7 @@ namespace Quasavel.ML600
             // This check is outside the try, so the mismatch reaches the caller as thrown here.
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly, so a boxed long or int fails.
             Return = (uint)TempResults[0];
@@ -1870,7 +1870,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 12, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1878,7 +1878,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -1909,7 +1909,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 12, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -1925,7 +1925,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Warnings are logged before this line, even if the unbox then throws.
             Return = (uint)TempResults[0];
@@ -1957,7 +1957,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 12, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -1973,7 +1973,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2004,7 +2004,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2035,7 +2035,7 @@ namespace Quasavel.ML600
             try
             {
                 // Fractions of a millisecond are dropped before the value is sent.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2068,7 +2068,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -2109,7 +2109,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -2148,7 +2148,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 14, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2156,7 +2156,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unbox to byte, so any other boxed type throws InvalidCastException.
             Return = (byte)TempResults[0];
@@ -2186,7 +2186,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 14, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2194,7 +2194,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed byte is required.
             Return = (byte)TempResults[0];
@@ -2225,7 +2225,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 14, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -2241,7 +2241,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed byte is required, and warnings have already been logged by now.
             Return = (byte)TempResults[0];
@@ -2273,7 +2273,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 14, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -2289,7 +2289,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed byte is required.
             Return = (byte)TempResults[0];
@@ -2319,7 +2319,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 15, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2350,7 +2350,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast truncates to whole milliseconds, so 999.9 ms becomes 999.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 15, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2382,7 +2382,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 15, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -2423,7 +2423,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 15, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -2462,7 +2462,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 16, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2470,7 +2470,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -2500,7 +2500,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 16, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2508,7 +2508,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2539,7 +2539,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 16, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -2555,7 +2555,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2587,7 +2587,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 16, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -2603,7 +2603,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2633,7 +2633,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 17, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2665,7 +2665,7 @@ namespace Quasavel.ML600
             {
                 // This conversion gives whole milliseconds and must stay within int range, about
                 // 24.8 days.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 17, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2698,7 +2698,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 17, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -2739,7 +2739,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 17, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -2778,7 +2778,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 18, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2786,7 +2786,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -2816,7 +2816,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 18, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2824,7 +2824,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2855,7 +2855,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 18, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -2871,7 +2871,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2903,7 +2903,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 18, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -2919,7 +2919,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -2950,7 +2950,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2981,7 +2981,7 @@ namespace Quasavel.ML600
             try
             {
                 // Fractions of a millisecond are dropped.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3013,7 +3013,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -3054,7 +3054,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -3092,7 +3092,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 20, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3100,7 +3100,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -3130,7 +3130,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 20, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3138,7 +3138,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -3169,7 +3169,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 20, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -3185,7 +3185,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -3217,7 +3217,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 20, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -3233,7 +3233,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -3263,7 +3263,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3294,7 +3294,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast truncates, so 1.5 ms waits 1.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3327,7 +3327,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -3368,7 +3368,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -3407,7 +3407,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 22, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3415,7 +3415,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unbox to bool, so a boxed integer 0 or 1 throws InvalidCastException.
             Return = (bool)TempResults[0];
@@ -3445,7 +3445,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 22, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3453,7 +3453,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed bool is required.
             Return = (bool)TempResults[0];
@@ -3484,7 +3484,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 22, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -3500,7 +3500,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed bool is required.
             Return = (bool)TempResults[0];
@@ -3532,7 +3532,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 22, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -3548,7 +3548,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed bool is required.
             Return = (bool)TempResults[0];
@@ -3579,7 +3579,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 23, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3610,7 +3610,7 @@ namespace Quasavel.ML600
             try
             {
                 // Whole milliseconds only.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 23, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3643,7 +3643,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 23, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -3684,7 +3684,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 23, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -3723,7 +3723,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 24, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3731,7 +3731,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -3761,7 +3761,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 24, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3769,7 +3769,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -3800,7 +3800,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 24, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -3816,7 +3816,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -3848,7 +3848,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 24, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -3864,7 +3864,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -3895,7 +3895,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 25, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3926,7 +3926,7 @@ namespace Quasavel.ML600
             try
             {
                 // Fractions of a millisecond are dropped.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 25, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3959,7 +3959,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 25, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4000,7 +4000,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 25, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4039,7 +4039,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 26, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4047,7 +4047,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -4077,7 +4077,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 26, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -4085,7 +4085,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4116,7 +4116,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 26, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4132,7 +4132,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4164,7 +4164,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 26, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4180,7 +4180,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4211,7 +4211,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 27, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4242,7 +4242,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast truncates to whole milliseconds.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 27, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -4274,7 +4274,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 27, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4315,7 +4315,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 27, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4353,7 +4353,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 28, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4361,7 +4361,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -4391,7 +4391,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 28, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -4399,7 +4399,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4430,7 +4430,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 28, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4446,7 +4446,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4478,7 +4478,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 28, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4494,7 +4494,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4524,7 +4524,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 29, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4555,7 +4555,7 @@ namespace Quasavel.ML600
             try
             {
                 // Whole milliseconds only.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 29, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -4588,7 +4588,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 29, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4629,7 +4629,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 29, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4668,7 +4668,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 30, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4676,7 +4676,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -4706,7 +4706,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 30, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -4714,7 +4714,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4745,7 +4745,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 30, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4761,7 +4761,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4793,7 +4793,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 30, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4809,7 +4809,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -4839,7 +4839,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 31, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4870,7 +4870,7 @@ namespace Quasavel.ML600
             try
             {
                 // The cast truncates, so 5.99 ms waits 5.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 31, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref Paramaters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -4902,7 +4902,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 31, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref Paramaters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -4943,7 +4943,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 31, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref Paramaters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -4982,7 +4982,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 32, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -4990,7 +4990,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The unbox needs uint exactly.
             Return = (uint)TempResults[0];
@@ -5020,7 +5020,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 32, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref Parameters, ref TempResults, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -5028,7 +5028,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -5059,7 +5059,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 32, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref Parameters, ref TempResults, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -5075,7 +5075,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];
@@ -5107,7 +5107,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Read, 32, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref Parameters, ref TempResults, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -5123,7 +5123,7 @@ namespace Quasavel.ML600
             }
             if (TempResults.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ParameterCountMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A boxed uint is required.
             Return = (uint)TempResults[0];

@@ -50,7 +50,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 1, executed with the system-wide default timeout.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref data, ref resultData, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, ref resultData, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -77,7 +77,7 @@ namespace Quasavel.ML600
             {
                 // TotalMilliseconds is truncated by the int cast. For example, 1.5 s gives 1500
                 // and 250.9 ms gives 250.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref data, ref resultData, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, ref resultData, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -104,7 +104,7 @@ namespace Quasavel.ML600
             try
             {
                 // This overload also collects device warnings in the warnings result.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
                 // Warnings do not throw here. They are translated through the error lookup,
                 // returned to the caller and logged.
                 if (warnings.Count > 0)
@@ -145,7 +145,7 @@ namespace Quasavel.ML600
             {
                 // Same as the warnings overload, but with the caller's timeout truncated to whole
                 // milliseconds.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException ex = new ComLinkException(warnings);
@@ -180,7 +180,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 2, with no arguments and the default timeout.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref data, ref resultData, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, ref resultData, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -204,7 +204,7 @@ namespace Quasavel.ML600
             try
             {
                 // The explicit timeout is truncated to whole milliseconds.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref data, ref resultData, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, ref resultData, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -229,7 +229,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
                 // Warnings are resolved, returned and logged rather than thrown.
                 if (warnings.Count > 0)
                 {
@@ -261,7 +261,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException ex = new ComLinkException(warnings);
@@ -295,7 +295,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 3, with no arguments.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref data, ref resultData, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, ref resultData, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -318,7 +318,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref data, ref resultData, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, ref resultData, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -343,7 +343,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
                 // A non-empty warning set is resolved through the error lookup and logged, and the
                 // call still completes normally.
                 if (warnings.Count > 0)
@@ -376,7 +376,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException ex = new ComLinkException(warnings);
@@ -412,17 +412,17 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 4, ref data, ref resultData, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref data, ref resultData, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
                 ML600System.ResolveException(ex);
             }
             // The reply must hold exactly one value. Zero or several values raise
-            // USR_INVALID_NUM_OF_ARGS before any cast is tried.
+            // ComLinkSizeOfReturnParametersNotValid before any cast is tried.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing needs a boxed bool. Any other boxed type throws InvalidCastException.
             configurationValid = (bool) resultData[0];
@@ -445,7 +445,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 4, ref data, ref resultData, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref data, ref resultData, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -454,7 +454,7 @@ namespace Quasavel.ML600
             // The same single-value rule applies to the explicit-timeout overload.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply value must be a boxed bool.
             configurationValid = (bool) resultData[0];
@@ -479,7 +479,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 4, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
                 // Warnings are resolved and logged before the reply is examined.
                 if (warnings.Count > 0)
                 {
@@ -497,7 +497,7 @@ namespace Quasavel.ML600
             // the reply is malformed.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply value must be a boxed bool.
             configurationValid = (bool) resultData[0];
@@ -521,7 +521,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 4, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException ex = new ComLinkException(warnings);
@@ -537,7 +537,7 @@ namespace Quasavel.ML600
             // The reply must hold exactly one value.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             configurationValid = (bool) resultData[0];
             return configurationValid;
@@ -565,7 +565,7 @@ namespace Quasavel.ML600
             try
             {
                 // Interface 1, method 5. The reply carries no value, so resultData is not read.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref data, ref resultData, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref data, ref resultData, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -591,7 +591,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is truncated to whole milliseconds. For example, 2.0004 s gives
                 // 2000.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref data, ref resultData, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref data, ref resultData, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -617,7 +617,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
                 // Warnings do not abort the write. They are resolved, returned and logged.
                 if (warnings.Count > 0)
                 {
@@ -651,7 +651,7 @@ namespace Quasavel.ML600
             try
             {
                 // The caller's timeout and warning collection are both used.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException ex = new ComLinkException(warnings);
@@ -686,16 +686,16 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref data, ref resultData, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, ref resultData, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
                 ML600System.ResolveException(ex);
             }
-            // Exactly one reply value is required. Any other count throws USR_INVALID_NUM_OF_ARGS.
+            // Exactly one reply value is required. Any other count throws ComLinkSizeOfReturnParametersNotValid.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing requires a boxed short. A boxed int, even one in range, throws
             // InvalidCastException.
@@ -719,7 +719,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref data, ref resultData, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, ref resultData, (int) timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -728,7 +728,7 @@ namespace Quasavel.ML600
             // The single-value rule also applies with an explicit timeout.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply value must be boxed as short, not as a wider integer.
             Offset = (short) resultData[0];
@@ -753,7 +753,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, ref resultData, ref warnings, ML600System.mSystemTimeout);
                 // Warnings are resolved and logged before the reply value is read.
                 if (warnings.Count > 0)
                 {
@@ -770,7 +770,7 @@ namespace Quasavel.ML600
             // The reply count is validated after warning handling.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply value must be a boxed short.
             Offset = (short) resultData[0];
@@ -794,7 +794,7 @@ namespace Quasavel.ML600
             object[] resultData = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, ref resultData, ref warnings, (int) timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException ex = new ComLinkException(warnings);
@@ -810,7 +810,7 @@ namespace Quasavel.ML600
             // Exactly one reply value is required before the cast.
             if (resultData.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.USR_INVALID_NUM_OF_ARGS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply value must be a boxed short.
             Offset = (short) resultData[0];

@@ -9,7 +9,7 @@ namespace Quasavel.ML600
     /// <summary>
     /// This class is the client side of the valve configuration object at one HARP address. Every
     /// public method sends one HOI packet on interface 0x01, using the method ID named in its
-    /// HoiType attribute. Setters and commands send Hoi2Action.Set; reads send Hoi2Action.Command.
+    /// HoiType attribute. Setters and commands send Hoi2Action.CommandRequest; reads send Hoi2Action.StatusRequest.
     /// Each operation has four overloads: the system timeout, an explicit timeout, and each of
     /// those with a warnings result. When adding or editing one, keep the attribute's ID and the ID
     /// passed to SendAndReceive equal.
@@ -69,7 +69,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 1, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -104,7 +104,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 1, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -137,7 +137,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 1, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -191,7 +191,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 1, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -234,7 +234,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 2, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -265,7 +265,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 2, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -297,7 +297,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 2, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -340,7 +340,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 2, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -382,7 +382,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 3, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -413,7 +413,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 3, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -445,7 +445,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 3, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -488,7 +488,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 3, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -532,20 +532,20 @@ namespace Quasavel.ML600
     
             try
             {
-                // Queries go out as Hoi2Action.Command with an empty argument array. The ID 4 here
+                // Queries go out as Hoi2Action.StatusRequest with an empty argument array. The ID 4 here
                 // must match the HoiType attribute above.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 4, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
                 ML600System.ResolveException(exception);
             }
             // Exactly one return value is required. An empty array or more than one value throws
-            // ComLinkException with InvalidNumberOfOutputParameters. That exception is thrown
+            // ComLinkException with ComLinkSizeOfReturnParametersNotValid. That exception is thrown
             // directly here and does not pass through ML600System.ResolveException.
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The returned element must be a boxed bool. Unboxing any other type, such as an
             // integer 0 or 1, throws InvalidCastException.
@@ -577,7 +577,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 4, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -585,7 +585,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             isConfigurationValid = ((System.Boolean)(arrayOfreturnValues[0]));
             return isConfigurationValid;
@@ -617,7 +617,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 4, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -637,7 +637,7 @@ namespace Quasavel.ML600
             // The single-value check runs whether or not warnings were present.
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             isConfigurationValid = ((System.Boolean)(arrayOfreturnValues[0]));
             return isConfigurationValid;
@@ -668,7 +668,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 4, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -687,7 +687,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             isConfigurationValid = ((System.Boolean)(arrayOfreturnValues[0]));
             return isConfigurationValid;
@@ -720,7 +720,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 5, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -754,7 +754,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 5, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -789,7 +789,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 5, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -834,7 +834,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 5, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -877,7 +877,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 6, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -885,7 +885,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // (System.UInt32) on an object is an unboxing cast. The element must be a boxed UInt32
             // exactly. A boxed Int32 or UInt16 throws InvalidCastException even when the value
@@ -918,7 +918,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 6, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -926,7 +926,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             acceleration = ((System.UInt32)(arrayOfreturnValues[0]));
             return acceleration;
@@ -957,7 +957,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 6, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -976,7 +976,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             acceleration = ((System.UInt32)(arrayOfreturnValues[0]));
             return acceleration;
@@ -1006,7 +1006,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 6, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1025,7 +1025,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             acceleration = ((System.UInt32)(arrayOfreturnValues[0]));
             return acceleration;
@@ -1057,7 +1057,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 7, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1091,7 +1091,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 7, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1126,7 +1126,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 7, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1171,7 +1171,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 7, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1213,7 +1213,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 8, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1221,7 +1221,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unboxing cast needs a boxed Int16. A boxed Int32 holding 90 throws
             // InvalidCastException rather than converting to 90.
@@ -1253,7 +1253,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 8, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1261,7 +1261,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             degrees = ((System.Int16)(arrayOfreturnValues[0]));
             return degrees;
@@ -1292,7 +1292,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 8, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1311,7 +1311,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             degrees = ((System.Int16)(arrayOfreturnValues[0]));
             return degrees;
@@ -1341,7 +1341,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 8, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1360,7 +1360,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             degrees = ((System.Int16)(arrayOfreturnValues[0]));
             return degrees;
@@ -1392,7 +1392,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 9, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1425,7 +1425,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 9, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1459,7 +1459,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 9, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1504,7 +1504,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 9, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1547,7 +1547,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 10, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1555,7 +1555,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unboxing cast needs a boxed Byte. Any other boxed integer type throws
             // InvalidCastException whatever its value.
@@ -1586,7 +1586,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 10, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1594,7 +1594,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             eMoveMode = ((System.Byte)(arrayOfreturnValues[0]));
             return eMoveMode;
@@ -1625,7 +1625,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 10, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1644,7 +1644,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             eMoveMode = ((System.Byte)(arrayOfreturnValues[0]));
             return eMoveMode;
@@ -1674,7 +1674,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 10, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1693,7 +1693,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             eMoveMode = ((System.Byte)(arrayOfreturnValues[0]));
             return eMoveMode;
@@ -1725,7 +1725,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 11, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1758,7 +1758,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 11, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1793,7 +1793,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 11, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1838,7 +1838,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 11, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1881,7 +1881,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 12, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1889,7 +1889,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unboxing cast needs a boxed UInt16. A boxed Int32 or UInt32 throws
             // InvalidCastException even for small values.
@@ -1920,7 +1920,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 12, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1928,7 +1928,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             speed = ((System.UInt16)(arrayOfreturnValues[0]));
             return speed;
@@ -1959,7 +1959,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 12, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -1978,7 +1978,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             speed = ((System.UInt16)(arrayOfreturnValues[0]));
             return speed;
@@ -2008,7 +2008,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 12, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2027,7 +2027,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             speed = ((System.UInt16)(arrayOfreturnValues[0]));
             return speed;
@@ -2059,7 +2059,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 13, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2092,7 +2092,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 13, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2126,7 +2126,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 13, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2171,7 +2171,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 13, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2214,7 +2214,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 14, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2222,7 +2222,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unboxing cast needs a boxed Boolean. A boxed 0 or 1 of an integer type throws
             // InvalidCastException and is not read as false or true.
@@ -2253,7 +2253,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 14, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2261,7 +2261,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             IsEnabled = ((System.Boolean)(arrayOfreturnValues[0]));
             return IsEnabled;
@@ -2292,7 +2292,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 14, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2311,7 +2311,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             IsEnabled = ((System.Boolean)(arrayOfreturnValues[0]));
             return IsEnabled;
@@ -2341,7 +2341,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 14, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2360,7 +2360,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             IsEnabled = ((System.Boolean)(arrayOfreturnValues[0]));
             return IsEnabled;
@@ -2392,7 +2392,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 15, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref inputParams, ref outputParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2425,7 +2425,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 15, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref inputParams, ref outputParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2460,7 +2460,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 15, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref inputParams, ref outputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2505,7 +2505,7 @@ namespace Quasavel.ML600
             try
             {
                 // Send the HOI packet.
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 15, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref inputParams, ref outputParams, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2551,7 +2551,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 16, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref InputParams, ref arrayOfreturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -2561,7 +2561,7 @@ namespace Quasavel.ML600
             // directly.
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This unboxing cast needs a boxed Byte. A boxed Int32 holding a valve type throws
             // InvalidCastException.
@@ -2594,7 +2594,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 16, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref InputParams, ref arrayOfreturnValues, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -2602,7 +2602,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             eValveType = ((System.Byte)(arrayOfreturnValues[0]));
             return eValveType;
@@ -2634,7 +2634,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 16, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref InputParams, ref arrayOfreturnValues, ref warnings, ML600System.mSystemTimeout);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2653,7 +2653,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             eValveType = ((System.Byte)(arrayOfreturnValues[0]));
             return eValveType;
@@ -2684,7 +2684,7 @@ namespace Quasavel.ML600
     
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Command, 16, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref InputParams, ref arrayOfreturnValues, ref warnings, (int)timeout.TotalMilliseconds);
                 
                 // Check if a warning exists.  If so, register the warning code 
                 // with the COM link.
@@ -2703,7 +2703,7 @@ namespace Quasavel.ML600
             }
             if (arrayOfreturnValues.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfOutputParameters));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             eValveType = ((System.Byte)(arrayOfreturnValues[0]));
             return eValveType;

@@ -1,6 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
+using static Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.ML600.IPumpNamespace;
 using System.Runtime.InteropServices;
@@ -74,7 +74,7 @@ namespace Quasavel.ML600
                 // The (Byte)(1) and (UInt16)(1) here must match the HoiType attribute on this
                 // method. ML600System.mSystemTimeout is shared, so changing it changes every
                 // overload that takes no timeout.
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(1), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(1), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -106,7 +106,7 @@ namespace Quasavel.ML600
             {
                 // The cast truncates toward zero: 2.9 ms sends 2, 0.5 ms sends 0, and a negative
                 // TimeSpan gives a negative value.
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(1), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(1), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -137,7 +137,7 @@ namespace Quasavel.ML600
             {
                 // The ref warnings overload of SendAndReceive fills warnings from the reply
                 // alongside the normal return payload.
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(1), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(1), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 // Warnings never throw. An empty result goes back to the caller unchanged and
                 // nothing is logged. This line reads Count directly, so it relies on
                 // SendAndReceive leaving warnings non-null.
@@ -187,7 +187,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is truncated to whole milliseconds, as in the other timeout
                 // overloads.
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(1), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(1), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -226,7 +226,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(2), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(2), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -253,7 +253,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(2), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(2), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -282,7 +282,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(2), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(2), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -320,7 +320,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(2), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(2), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -340,7 +340,7 @@ namespace Quasavel.ML600
         [HoiType((Byte)(1), (UInt16)(3), HoiType.HoiMethodType.Status)]
         public bool IsInitialized()
         {
-            // A Status query: it uses Hoi2Action.Get instead of Call and returns the single
+            // A Status query: it uses Hoi2Action.StatusRequest instead of Call and returns the single
             // boolean in the reply. The initial false never reaches the caller, because every path
             // either throws or overwrites it.
             bool result = false;
@@ -358,7 +358,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Get, (UInt16)(3), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.StatusRequest, (UInt16)(3), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -403,7 +403,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Get, (UInt16)(3), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.StatusRequest, (UInt16)(3), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -444,7 +444,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Get, (UInt16)(3), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.StatusRequest, (UInt16)(3), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -493,7 +493,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Get, (UInt16)(3), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.StatusRequest, (UInt16)(3), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -541,7 +541,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(4), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(4), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -567,7 +567,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(4), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(4), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -595,7 +595,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(4), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(4), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -632,7 +632,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(4), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(4), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -669,7 +669,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(5), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(5), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -695,7 +695,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(5), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(5), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -723,7 +723,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(5), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(5), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -760,7 +760,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(5), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(5), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -799,7 +799,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(6), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(6), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -825,7 +825,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(6), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(6), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -853,7 +853,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(6), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(6), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -890,7 +890,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(6), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(6), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -925,7 +925,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(7), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(7), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -951,7 +951,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(7), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(7), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -979,7 +979,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(7), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(7), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1016,7 +1016,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(7), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(7), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1054,7 +1054,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(8), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(8), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1080,7 +1080,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(8), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(8), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1108,7 +1108,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(8), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(8), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1145,7 +1145,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(8), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(8), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1180,7 +1180,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(9), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(9), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1206,7 +1206,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(9), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(9), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1234,7 +1234,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(9), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(9), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1271,7 +1271,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(9), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(9), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1306,7 +1306,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(10), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(10), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1332,7 +1332,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(10), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(10), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1360,7 +1360,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(10), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(10), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1397,7 +1397,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(10), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(10), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1433,7 +1433,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(11), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(11), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1459,7 +1459,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(11), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(11), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1487,7 +1487,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(11), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(11), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1524,7 +1524,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(11), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(11), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1559,7 +1559,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(12), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(12), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1585,7 +1585,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(12), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(12), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1613,7 +1613,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(12), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(12), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1650,7 +1650,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(12), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(12), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1685,7 +1685,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(13), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(13), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1711,7 +1711,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(13), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(13), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1739,7 +1739,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(13), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(13), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1776,7 +1776,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(13), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(13), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1811,7 +1811,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(14), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(14), ref emptyPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1837,7 +1837,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(14), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(14), ref emptyPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1865,7 +1865,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(14), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(14), ref emptyPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1902,7 +1902,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(14), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(14), ref emptyPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -1940,7 +1940,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(15), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(15), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -1966,7 +1966,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(15), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(15), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -1994,7 +1994,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(15), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(15), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2031,7 +2031,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(15), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(15), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2069,7 +2069,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(16), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(16), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -2095,7 +2095,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(16), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(16), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -2123,7 +2123,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(16), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(16), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2160,7 +2160,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(16), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(16), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2195,7 +2195,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(17), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(17), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -2221,7 +2221,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(17), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(17), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -2249,7 +2249,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(17), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(17), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2286,7 +2286,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(17), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(17), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2323,7 +2323,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(18), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(18), ref inputPayload, ref returnPayload, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -2349,7 +2349,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(18), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(18), ref inputPayload, ref returnPayload, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -2377,7 +2377,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(18), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(18), ref inputPayload, ref returnPayload, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;
@@ -2414,7 +2414,7 @@ namespace Quasavel.ML600
 
             try 
             {
-                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.Call, (UInt16)(18), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, (Byte)(1), Hoi2Action.CommandRequest, (UInt16)(18), ref inputPayload, ref returnPayload, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException;

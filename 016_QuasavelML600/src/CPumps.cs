@@ -27,7 +27,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0001, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -48,7 +48,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0001, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -70,7 +70,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0001, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -102,7 +102,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0001, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -154,7 +154,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0002, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -199,7 +199,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0002, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -244,7 +244,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0002, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -300,7 +300,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0002, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -331,7 +331,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Read, 0x0003, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -339,7 +339,7 @@ namespace Quasavel.ML600
             }
             #region Parse Result
             if (ReturnValues.Length != 1)
-            { throw new ComLinkException(new HoiResult(HcResult.Warning_UnexpectedReadNumberOfResults)); }
+            { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 
             AreInitialized = (bool)ReturnValues[0];
             #endregion
@@ -360,7 +360,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Read, 0x0003, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -368,7 +368,7 @@ namespace Quasavel.ML600
             }
             #region Parse Result
             if (ReturnValues.Length != 1)
-            { throw new ComLinkException(new HoiResult(HcResult.Warning_UnexpectedReadNumberOfResults)); }
+            { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 
             AreInitialized = (bool)ReturnValues[0];
             #endregion
@@ -390,7 +390,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Read, 0x0003, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -407,7 +407,7 @@ namespace Quasavel.ML600
             }
             #region Parse Result
             if (ReturnValues.Length != 1)
-            { throw new ComLinkException(new HoiResult(HcResult.Warning_UnexpectedReadNumberOfResults)); }
+            { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 
             AreInitialized = (bool)ReturnValues[0];
             #endregion
@@ -430,7 +430,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Read, 0x0003, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0003, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -447,7 +447,7 @@ namespace Quasavel.ML600
             }
             #region Parse Result
             if (ReturnValues.Length != 1)
-            { throw new ComLinkException(new HoiResult(HcResult.Warning_UnexpectedReadNumberOfResults)); }
+            { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
 
             AreInitialized = (bool)ReturnValues[0];
             #endregion
@@ -477,7 +477,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0004, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -510,7 +510,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0004, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -543,7 +543,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0004, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -587,7 +587,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0004, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -634,7 +634,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0005, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -673,7 +673,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0005, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -712,7 +712,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0005, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -762,7 +762,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0005, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -803,7 +803,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0006, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -836,7 +836,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0006, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -869,7 +869,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0006, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -913,7 +913,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0006, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0006, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -960,7 +960,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0007, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -999,7 +999,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0007, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1038,7 +1038,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0007, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1088,7 +1088,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0007, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0007, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1124,7 +1124,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0008, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1152,7 +1152,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0008, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1180,7 +1180,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0008, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1219,7 +1219,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0008, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0008, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1249,7 +1249,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0009, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0009, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1270,7 +1270,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0009, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0009, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1292,7 +1292,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0009, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0009, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1324,7 +1324,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0009, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0009, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1354,7 +1354,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000A, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1375,7 +1375,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000A, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1397,7 +1397,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000A, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1429,7 +1429,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000A, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000A, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1458,7 +1458,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000B, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1479,7 +1479,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000B, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1500,7 +1500,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000B, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1532,7 +1532,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000B, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000B, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1561,7 +1561,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000C, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000C, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1582,7 +1582,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000C, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000C, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1603,7 +1603,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000C, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000C, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1635,7 +1635,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000C, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000C, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1665,7 +1665,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000D, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000D, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1687,7 +1687,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000D, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000D, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1709,7 +1709,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000D, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000D, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1741,7 +1741,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000D, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000D, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1770,7 +1770,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000E, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000E, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1791,7 +1791,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000E, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000E, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1812,7 +1812,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000E, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000E, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1844,7 +1844,7 @@ namespace Quasavel.ML600
             object[] ReturnValues = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000E, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000E, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -1897,7 +1897,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000F, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000F, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1942,7 +1942,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000F, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000F, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -1987,7 +1987,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000F, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000F, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2043,7 +2043,7 @@ namespace Quasavel.ML600
             Parameters[7] = eValveNamedPositionOutletRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x000F, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x000F, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2084,7 +2084,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0010, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0010, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2117,7 +2117,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0010, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0010, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2150,7 +2150,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0010, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0010, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2194,7 +2194,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0010, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0010, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2241,7 +2241,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0011, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0011, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2280,7 +2280,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0011, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0011, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2319,7 +2319,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0011, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0011, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2369,7 +2369,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0011, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0011, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2407,7 +2407,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0012, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0012, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2436,7 +2436,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0012, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0012, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2466,7 +2466,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0012, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0012, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2506,7 +2506,7 @@ namespace Quasavel.ML600
             Parameters[3] = eNamedPositionRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0012, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0012, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2550,7 +2550,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0013, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2585,7 +2585,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0013, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2621,7 +2621,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0013, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2667,7 +2667,7 @@ namespace Quasavel.ML600
             Parameters[5] = SyringeDelayRight;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0013, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2705,7 +2705,7 @@ namespace Quasavel.ML600
             Parameters[0] = ePrimeSelectSides;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0014, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0014, ref Parameters, ref ReturnValues, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2735,7 +2735,7 @@ namespace Quasavel.ML600
             Parameters[0] = ePrimeSelectSides;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0014, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0014, ref Parameters, ref ReturnValues, (Int32)(timeout.TotalMilliseconds));
             }
             catch (ComLinkException ComLinkExp)
             {
@@ -2765,7 +2765,7 @@ namespace Quasavel.ML600
             Parameters[0] = ePrimeSelectSides;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0014, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0014, ref Parameters, ref ReturnValues, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device
@@ -2806,7 +2806,7 @@ namespace Quasavel.ML600
             Parameters[0] = ePrimeSelectSides;
             try
             {
-                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Call, 0x0014, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
+                mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0014, ref Parameters, ref ReturnValues, ref warnings, (Int32)(timeout.TotalMilliseconds));
                 if (warnings.Count > 0)
                 {
                     // A warning has been returned from the device

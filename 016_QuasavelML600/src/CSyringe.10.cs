@@ -1,6 +1,5 @@
 using System;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ComLink;
 using Quasavel.Components.TransportLayer.Protocols;
 namespace Quasavel.ML600
 {
@@ -26,7 +25,7 @@ namespace Quasavel.ML600
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // The reply must hold exactly two values, Min first and Max second. Any other count is
             // reported as an invalid command rather than a partial range.
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // Unboxing needs the boxed value to be exactly UInt32. A reply boxed as any other
             // numeric type throws InvalidCastException rather than converting.
             Min = (UInt32) commandReturns[0];
@@ -62,7 +61,7 @@ namespace Quasavel.ML600
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // This runs after the warnings are logged, so warnings are recorded even when the
             // reply has the wrong length.
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -89,7 +88,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -106,7 +105,7 @@ namespace Quasavel.ML600
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 54, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // Min and Max are read by position, so exactly two values are required.
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as Byte, so the device must box both values as Byte. A wider
             // type throws InvalidCastException.
             Min = (Byte) commandReturns[0];
@@ -123,7 +122,7 @@ namespace Quasavel.ML600
             // The TimeSpan is truncated to whole milliseconds, so 10.7 ms becomes 10.
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 54, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
         }
@@ -149,7 +148,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
         }
@@ -173,7 +172,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
         }
@@ -190,7 +189,7 @@ namespace Quasavel.ML600
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 55, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // Exactly two values are expected, Min followed by Max.
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as UInt32, so the reply must box them as UInt32.
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
@@ -206,7 +205,7 @@ namespace Quasavel.ML600
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 55, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -233,7 +232,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -256,7 +255,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -272,7 +271,7 @@ namespace Quasavel.ML600
             // This overload uses the system timeout and does not report warnings.
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 56, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as Byte, so both must arrive boxed as Byte.
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
@@ -288,7 +287,7 @@ namespace Quasavel.ML600
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 56, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
         }
@@ -312,7 +311,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
         }
@@ -335,7 +334,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
             Max = (Byte) commandReturns[1];
         }
@@ -351,7 +350,7 @@ namespace Quasavel.ML600
             // This overload uses the system timeout and does not report warnings.
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 57, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as UInt32, and their order in the reply is Min then Max.
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
@@ -367,7 +366,7 @@ namespace Quasavel.ML600
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 57, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -391,7 +390,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -414,7 +413,7 @@ namespace Quasavel.ML600
                 mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
             }
             }catch (ComLinkException e){ML600System.ResolveException(e);}
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];
         }
@@ -431,7 +430,7 @@ namespace Quasavel.ML600
             try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 58, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // Exactly two values are required, Min followed by Max.
-            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ERROR_INVALID_COMMAND));}
+            if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as UInt32, so the reply must box them as UInt32.
             Min = (UInt32) commandReturns[0];
             Max = (UInt32) commandReturns[1];

@@ -57,7 +57,7 @@ namespace Quasavel.ML600
             // ComLinkException instead of an index error.
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing only succeeds if the device value is boxed as exactly UInt32. Any other
             // numeric type throws InvalidCastException.
@@ -117,7 +117,7 @@ namespace Quasavel.ML600
             // carries the device's HoiResult.
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -166,7 +166,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -206,7 +206,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -244,7 +244,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -294,7 +294,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -342,7 +342,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -382,7 +382,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -420,7 +420,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -468,7 +468,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -515,7 +515,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -555,7 +555,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -593,7 +593,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -642,7 +642,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -688,7 +688,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -728,7 +728,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -766,7 +766,7 @@ namespace Quasavel.ML600
              }
             if (call_out.Length!= (2))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -814,7 +814,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -860,7 +860,7 @@ namespace Quasavel.ML600
             }
             if (call_out.Length!= (3))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
@@ -904,7 +904,7 @@ namespace Quasavel.ML600
             // The reply must contain exactly one value. Any other count raises a ComLinkException.
             if (call_out.Length!= (1))
             {
-                    throw new ComLinkException(new HoiResult((HcResult)QuasavelComponentResult.AUTOSTAR_Z_WRONG_NUMBER_OF_RETURN_PARAMETERS));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Value = (System.UInt32)call_out[0];
             

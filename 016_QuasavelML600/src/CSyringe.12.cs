@@ -1,6 +1,5 @@
 using System;
 using Quasavel.Components.TransportLayer.Protocols;
-using MlCommons;
 using Quasavel.ML600.ISyringeNamespace;
 
 namespace Quasavel.ML600
@@ -106,10 +105,10 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(comErr);
 			}
 			// Exactly one reply element is accepted. An empty reply, or one with extra elements,
-			// is rejected as TLHARP_E_INVALID_RESPONSE.
+			// is rejected as ComLinkSizeOfReturnParametersNotValid.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE) );
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid) );
 			}
 			else
 			{
@@ -165,10 +164,10 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(comErr);
 			}
 			// A single-element reply is required here as well. Any other length throws
-			// TLHARP_E_INVALID_RESPONSE.
+			// ComLinkSizeOfReturnParametersNotValid.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			else
 			{
@@ -251,7 +250,7 @@ namespace Quasavel.ML600
 			// Exactly one element is required in the reply.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE) );
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid) );
 			}
 			else
 			{
@@ -305,10 +304,10 @@ namespace Quasavel.ML600
 			{
 				ML600System.ResolveException(comErr);
 			}
-			// Any reply length other than one throws TLHARP_E_INVALID_RESPONSE.
+			// Any reply length other than one throws ComLinkSizeOfReturnParametersNotValid.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE) );
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid) );
 			}
 			else
 			{
@@ -370,7 +369,7 @@ namespace Quasavel.ML600
 			// Exactly one element is accepted.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE) );
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid) );
 			}
 			else
 			{
@@ -451,7 +450,7 @@ namespace Quasavel.ML600
 			// Exactly one reply element is accepted.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE) );
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid) );
 			}
 			else
 			{
@@ -524,7 +523,7 @@ namespace Quasavel.ML600
 			// Exactly one reply element is accepted.
 			if( response.Length != 1 )
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.TLHARP_E_INVALID_RESPONSE) );
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid) );
 			}
 			else
 			{

@@ -5,7 +5,7 @@ using System;
 
 namespace Quasavel.ML600
 {
-    public partial class CSyringe : Quasavel.Components.TransportLayer.Server.HoiServer, ISyringeNamespace.ISyringe
+    public partial class CSyringe : HoiServer, ISyringeNamespace.ISyringe
     {
         /// <summary>
         /// Overloads of the same request come in four forms: default system timeout or caller
@@ -42,7 +42,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             // Unboxing with (uint) only succeeds when the device link boxed a uint. A boxed int or
             // other numeric type throws InvalidCastException here even when the value would fit.
             Min = (uint)returnValues[0];
@@ -71,7 +71,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             Min = (uint)returnValues[0];
             Max = (uint)returnValues[1];
         }
@@ -117,7 +117,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             Min = (uint)returnValues[0];
             Max = (uint)returnValues[1];
         }
@@ -160,7 +160,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             Min = (uint)returnValues[0];
             Max = (uint)returnValues[1];
         }
@@ -306,7 +306,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             // The value must arrive boxed as a uint, or the unboxing throws.
             ReturnValue = (uint)returnValues[0];
 
@@ -334,7 +334,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
             
             return ReturnValue;
@@ -371,7 +371,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
             
             return ReturnValue;
@@ -408,7 +408,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
             
             return ReturnValue;
@@ -552,7 +552,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
 
             return ReturnValue;
@@ -579,7 +579,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
             
             return ReturnValue;
@@ -616,7 +616,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
             
             return ReturnValue;
@@ -654,7 +654,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 1) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             ReturnValue = (uint)returnValues[0];
             
             return ReturnValue;
@@ -686,7 +686,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             Min = (uint)returnValues[0];
             Max = (uint)returnValues[1];
         }
@@ -717,7 +717,7 @@ namespace Quasavel.ML600
                 ML600System.ResolveException(cle);
             }
             // check return values
-            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.TimeOut)); }
+            if (returnValues.Length != 2) { throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); }
             Min = (uint)returnValues[0];
             Max = (uint)returnValues[1];
         }

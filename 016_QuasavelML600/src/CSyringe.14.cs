@@ -1,7 +1,5 @@
 using System;
 using Quasavel.ML600.ISyringeNamespace;
-using Quasavel.ML600.ML600SystemNamespace;
-using Quasavel.ML600.MediPumpNamespace;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 
@@ -29,7 +27,7 @@ namespace Quasavel.ML600
         /// <param name="Min">The lower limit of the valid range of the cutoff velocity. This value is expressed in encoder counts per seconds(MultiTitration)</param>
         /// <param name="Max">The upper limit of the valid range of the cutoff velocity. This value is expressed in encoder counts per seconds(MultiTitration)</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000050, HoiType.HoiMethodType.Status)]
+        [HoiType((byte)1, 0x00000050, HoiType.HoiMethodType.Status)]
         public void GetValidCutoffVelocityRange(out uint Min, out uint Max, out HoiResult warnings)
         {
             // Out parameters get defaults before any check, so every path that leaves this method
@@ -59,7 +57,7 @@ namespace Quasavel.ML600
             	// The command id passed here must equal the id in the HoiType attribute above,
             	// because the attribute and the wire request describe the same status request.
             	// This overload waits for ML600System.mSystemTimeout.
-            	mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionStatus, 0x00000050, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
+            	mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x00000050, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
                 // Warnings are handled only when the instrument returned at least one.
                 // ResolveError rewrites them in place on a wrapper exception, and the resolved set
                 // replaces what the caller receives. Each ';' becomes a newline, so each warning
@@ -80,11 +78,11 @@ namespace Quasavel.ML600
             }
 
             // The length is checked only after the call and any exception handling. A reply with
-            // other than two values is reported as InvalidType instead of letting the index or
+            // other than two values is reported as ComLinkSizeOfReturnParametersNotValid instead of letting the index or
             // unboxing below fail.
             if (2 != response.Length)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidType));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Unboxing needs the boxed value to be exactly a uint. If the transport boxes another
@@ -102,7 +100,7 @@ namespace Quasavel.ML600
         /// <param name="Max">The upper limit of the valid range of the cutoff velocity. This value is expressed in encoder counts per seconds(MultiTitration)</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000050, HoiType.HoiMethodType.Status)]
+        [HoiType((byte)1, 0x00000050, HoiType.HoiMethodType.Status)]
         public void GetValidCutoffVelocityRange(out uint Min, out uint Max, TimeSpan timeout, out HoiResult warnings)
         {
             // Defaults are set first so the out parameters hold a value on every path.
@@ -126,7 +124,7 @@ namespace Quasavel.ML600
             {
             	// The whole TimeSpan is converted to milliseconds, and any fractional part is
             	// dropped by the cast. For example, 2.5 s becomes 2500 ms, and 0.9 ms becomes 0.
-            	mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionStatus, 0x00000050, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
+            	mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x00000050, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
                 // Non-empty warnings are resolved, handed back to the caller in their resolved
                 // form, and logged one per line.
                 if (warnings.Count > 0)
@@ -142,10 +140,10 @@ namespace Quasavel.ML600
                 ML600System.ResolveException( ex );
             }
 
-            // Any reply length other than two is reported as InvalidType before indexing.
+            // Any reply length other than two is reported as ComLinkSizeOfReturnParametersNotValid before indexing.
             if (2 != response.Length)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidType));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Unboxing needs exactly boxed uint values. The order is lower limit first, then upper
@@ -159,7 +157,7 @@ namespace Quasavel.ML600
         /// Command to dispense fluid from a syringe in probe-controlled dispensing mode
         /// </summary>
         /// <param name="Volume">the volume to dispense from the syringe in nanoliters</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000051, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000051, HoiType.HoiMethodType.Command)]
         public void DispenseVolumeProbeControlled(uint Volume)
         {
             if (null == mComLink)
@@ -184,7 +182,7 @@ namespace Quasavel.ML600
                 // This overload takes no warning collection, so any warnings the instrument
                 // reports are neither resolved nor logged. The response is not inspected, because
                 // a command returns no values here.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000051, ref parameters, ref response, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000051, ref parameters, ref response, ML600System.mSystemTimeout );
             }
             catch ( ComLinkException ex )
             {
@@ -199,7 +197,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="Volume">the volume to dispense from the syringe in nanoliters</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000051, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000051, HoiType.HoiMethodType.Command)]
         public void DispenseVolumeProbeControlled(uint Volume, TimeSpan timeout)
         {
             if (null == mComLink)
@@ -221,7 +219,7 @@ namespace Quasavel.ML600
             {
                 // Fractional milliseconds of the timeout are truncated. For example, 1.75 s waits
                 // 1750 ms.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000051, ref parameters, ref response, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000051, ref parameters, ref response, (int)timeout.TotalMilliseconds );
             }
             catch ( ComLinkException ex )
             {
@@ -235,7 +233,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="Volume">the volume to dispense from the syringe in nanoliters</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000051, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000051, HoiType.HoiMethodType.Command)]
         public void DispenseVolumeProbeControlled(uint Volume, out HoiResult warnings)
         {
             // Warnings start as null so the out parameter is assigned even if a check below throws
@@ -260,7 +258,7 @@ namespace Quasavel.ML600
             {
                 // Using the overload with the warnings argument is what lets the block below see
                 // instrument warnings for this command.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000051, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000051, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
                 // Only a non-empty warning set is resolved, returned in resolved form, and logged
                 // with one warning per line.
                 if (warnings.Count > 0)
@@ -283,7 +281,7 @@ namespace Quasavel.ML600
         /// <param name="Volume">the volume to dispense from the syringe in nanoliters</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000051, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000051, HoiType.HoiMethodType.Command)]
         public void DispenseVolumeProbeControlled(uint Volume, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -306,7 +304,7 @@ namespace Quasavel.ML600
             {
                 // The same request as the other volume overloads, with a caller-chosen wait
                 // converted to whole milliseconds.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000051, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000051, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -326,7 +324,7 @@ namespace Quasavel.ML600
         /// Command to dispense syringe volume as a percent of total syringe volume in probe-controlled dispensing mode
         /// </summary>
         /// <param name="Percent">the percentage of the current full dispense volume of the syringe to dispense from the syringe in probe-controlled mode.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000052, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000052, HoiType.HoiMethodType.Command)]
         public void DispensePercentProbeControlled(byte  Percent)
         {
             if (null == mComLink)
@@ -350,7 +348,7 @@ namespace Quasavel.ML600
             {
                 // The command id 0x00000052 must match the attribute above. No warnings are
                 // collected on this path.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000052, ref parameters, ref response, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000052, ref parameters, ref response, ML600System.mSystemTimeout );
             }
             catch ( ComLinkException ex )
             {
@@ -363,7 +361,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="Percent">the percentage of the current full dispense volume of the syringe to dispense from the syringe in probe-controlled mode.</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000052, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000052, HoiType.HoiMethodType.Command)]
         public void DispensePercentProbeControlled(byte  Percent, TimeSpan timeout)
         {
             if (null == mComLink)
@@ -385,7 +383,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is sent as whole milliseconds. For example, 500 ms stays 500, and
                 // 0.4 ms becomes 0.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000052, ref parameters, ref response, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000052, ref parameters, ref response, (int)timeout.TotalMilliseconds );
             }
             catch ( ComLinkException ex )
             {
@@ -399,7 +397,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="Percent">the percentage of the current full dispense volume of the syringe to dispense from the syringe in probe-controlled mode.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000052, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000052, HoiType.HoiMethodType.Command)]
         public void DispensePercentProbeControlled(byte  Percent, out HoiResult warnings)
         {
             warnings = null;
@@ -421,7 +419,7 @@ namespace Quasavel.ML600
             try
             {
                 // Warnings are requested so that they can be resolved and logged below.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000052, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000052, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
                 // The resolved warnings replace the raw ones in the out parameter, and each ';'
                 // separator becomes a log line break.
                 if (warnings.Count > 0)
@@ -444,7 +442,7 @@ namespace Quasavel.ML600
         /// <param name="Percent">the percentage of the current full dispense volume of the syringe to dispense from the syringe in probe-controlled mode.</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000052, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000052, HoiType.HoiMethodType.Command)]
         public void DispensePercentProbeControlled(byte  Percent, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -466,7 +464,7 @@ namespace Quasavel.ML600
             try
             {
                 // Caller timeout truncated to whole milliseconds, and warnings collected.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000052, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000052, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -486,7 +484,7 @@ namespace Quasavel.ML600
         /// Command to dispense syringe volume as steps in probe-controlled dispensing mode
         /// </summary>
         /// <param name="Steps">the number of steps to dispense from the syringe in probe-controlled mode.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000053, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000053, HoiType.HoiMethodType.Command)]
         public void DispenseStepsProbeControlled(uint  Steps)
         {
             if (null == mComLink)
@@ -509,7 +507,7 @@ namespace Quasavel.ML600
             {
                 // Without a warnings argument, any warnings reported for this command are neither
                 // resolved nor logged.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000053, ref parameters, ref response, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000053, ref parameters, ref response, ML600System.mSystemTimeout );
             }
             catch ( ComLinkException ex )
             {
@@ -522,7 +520,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="Steps">the number of steps to dispense from the syringe in probe-controlled mode.</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000053, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000053, HoiType.HoiMethodType.Command)]
         public void DispenseStepsProbeControlled(uint  Steps, TimeSpan timeout)
         {
             if (null == mComLink)
@@ -544,7 +542,7 @@ namespace Quasavel.ML600
             {
                 // Only the wait time differs from the default-timeout overload. It is converted to
                 // whole milliseconds.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000053, ref parameters, ref response, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000053, ref parameters, ref response, (int)timeout.TotalMilliseconds );
             }
             catch ( ComLinkException ex )
             {
@@ -558,7 +556,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="Steps">the number of steps to dispense from the syringe in probe-controlled mode.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000053, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000053, HoiType.HoiMethodType.Command)]
         public void DispenseStepsProbeControlled(uint  Steps, out HoiResult warnings)
         {
             warnings = null;
@@ -580,7 +578,7 @@ namespace Quasavel.ML600
             try
             {
                 // Warnings are collected for this step dispense and processed below.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000053, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000053, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
                 // Empty warning sets are left as returned. Non-empty ones are resolved, returned,
                 // and logged one per line.
                 if (warnings.Count > 0)
@@ -603,7 +601,7 @@ namespace Quasavel.ML600
         /// <param name="Steps">the number of steps to dispense from the syringe in probe-controlled mode.</param>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000053, HoiType.HoiMethodType.Command)]
+        [HoiType((byte)1, 0x00000053, HoiType.HoiMethodType.Command)]
         public void DispenseStepsProbeControlled(uint  Steps, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -625,7 +623,7 @@ namespace Quasavel.ML600
             try
             {
                 // Caller timeout in whole milliseconds, plus warning collection.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionCommand, 0x00000053, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x00000053, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -645,7 +643,7 @@ namespace Quasavel.ML600
         /// Returns the time difference between initialization of the head and the TOS encoder count during initialization
         /// </summary>
         /// <return Name="TOSEncoderCountDelta">the delta count</return>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000054, HoiType.HoiMethodType.Status)]
+        [HoiType((byte)1, 0x00000054, HoiType.HoiMethodType.Status)]
         public uint GetInitTopOfStrokeEncoderCountDelta()
         {
             // The return value stays 0 until a valid one-element reply has been unboxed.
@@ -668,18 +666,18 @@ namespace Quasavel.ML600
             {
                 // This status request carries no arguments. It is sent with the default system
                 // timeout and no warning collection.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionStatus, 0x00000054, ref parameters, ref response, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x00000054, ref parameters, ref response, ML600System.mSystemTimeout );
             }
             catch ( ComLinkException ex )
             {
                 ML600System.ResolveException( ex );
             }
 
-            // Exactly one value is expected. Any other count is reported as InvalidType before
+            // Exactly one value is expected. Any other count is reported as ComLinkSizeOfReturnParametersNotValid before
             // indexing.
             if (1 != response.Length)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidType));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The single element must be a boxed uint, or the unboxing throws
@@ -693,7 +691,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
         /// <return Name="TOSEncoderCountDelta">the delta count</return>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000054, HoiType.HoiMethodType.Status)]
+        [HoiType((byte)1, 0x00000054, HoiType.HoiMethodType.Status)]
         public uint GetInitTopOfStrokeEncoderCountDelta(TimeSpan timeout)
         {
             uint returnValue = 0;
@@ -715,17 +713,17 @@ namespace Quasavel.ML600
             {
                 // The caller's TimeSpan is cut to whole milliseconds. For example, 3 s becomes
                 // 3000.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionStatus, 0x00000054, ref parameters, ref response, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x00000054, ref parameters, ref response, (int)timeout.TotalMilliseconds );
             }
             catch ( ComLinkException ex )
             {
                 ML600System.ResolveException( ex );
             }
 
-            // A one-element reply is required, and anything else is reported as InvalidType.
+            // A one-element reply is required, and anything else is reported as ComLinkSizeOfReturnParametersNotValid.
             if (1 != response.Length)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidType));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The reply must be a boxed uint to unbox here.
@@ -739,7 +737,7 @@ namespace Quasavel.ML600
         /// </summary>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
         /// <return Name="TOSEncoderCountDelta">the delta count</return>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000054, HoiType.HoiMethodType.Status)]
+        [HoiType((byte)1, 0x00000054, HoiType.HoiMethodType.Status)]
         public uint GetInitTopOfStrokeEncoderCountDelta(out HoiResult warnings)
         {
             uint returnValue = 0;
@@ -760,7 +758,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionStatus, 0x00000054, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x00000054, ref parameters, ref response, ref warnings, ML600System.mSystemTimeout );
                 // Only non-empty warnings are resolved, returned to the caller, and logged one per
                 // line.
                 if (warnings.Count > 0)
@@ -780,7 +778,7 @@ namespace Quasavel.ML600
             // reply shape is then rejected.
             if (1 != response.Length)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidType));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             returnValue = (uint)response[0];
@@ -793,7 +791,7 @@ namespace Quasavel.ML600
         /// <param name="timeout">Time to wait for a response. The operation will throw an exception if no response is contained (or if a response of HcResult = Timeout is received) within the specified time.</param>
         /// <param name="warnings">The collection of warnings the were generated during execution.</param>
         /// <return Name="TOSEncoderCountDelta">the delta count</return>
-        [HoiType(Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, 0x00000054, HoiType.HoiMethodType.Status)]
+        [HoiType((byte)1, 0x00000054, HoiType.HoiMethodType.Status)]
         public uint GetInitTopOfStrokeEncoderCountDelta(TimeSpan timeout, out HoiResult warnings)
         {
             uint returnValue = 0;
@@ -814,7 +812,7 @@ namespace Quasavel.ML600
             try
             {
                 // Caller timeout in whole milliseconds, with warnings collected.
-                mComLink.SendAndReceive(mAddress, Quasavel.Components.TransportLayer.Protocols.Hoi2PacketConstants.HOI_PROTOCOL_CLASS_SYRINGE, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HoiActionStatus, 0x00000054, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
+                mComLink.SendAndReceive(mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x00000054, ref parameters, ref response, ref warnings, (int)timeout.TotalMilliseconds );
                 if (warnings.Count > 0)
                 {
                     ComLinkException warningException = new ComLinkException(warnings);
@@ -828,10 +826,10 @@ namespace Quasavel.ML600
                 ML600System.ResolveException( ex );
             }
 
-            // One value is expected. Any other count is reported as InvalidType.
+            // One value is expected. Any other count is reported as ComLinkSizeOfReturnParametersNotValid.
             if (1 != response.Length)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidType));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Unboxing requires the element to be exactly a boxed uint.

@@ -80,7 +80,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					7,
@@ -180,7 +180,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					7,
@@ -261,7 +261,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					8,
@@ -326,7 +326,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					8,
@@ -399,7 +399,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					8,
@@ -487,7 +487,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					8,
@@ -565,7 +565,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					9,
@@ -630,7 +630,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					9,
@@ -703,7 +703,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					9,
@@ -789,7 +789,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					9,
@@ -868,7 +868,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					10,
@@ -933,7 +933,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					10,
@@ -1003,7 +1003,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					10,
@@ -1091,7 +1091,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					10,
@@ -1169,7 +1169,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					11,
@@ -1234,7 +1234,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					11,
@@ -1305,7 +1305,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					11,
@@ -1393,7 +1393,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					11,
@@ -1471,7 +1471,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					12,
@@ -1534,7 +1534,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					12,
@@ -1604,7 +1604,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					12,
@@ -1691,7 +1691,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					12,
@@ -1764,7 +1764,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					13,
@@ -1823,7 +1823,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					13,
@@ -1888,7 +1888,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					13,
@@ -1972,7 +1972,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					13,
@@ -2045,7 +2045,7 @@ namespace Quasavel.ML600
 					1,
 
 					// the action (command)
-					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Do,
+					Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 
 					// method identifier
 					14,

@@ -29,7 +29,7 @@ namespace Quasavel.ML600
                 // Casting TotalMilliseconds to int truncates the fraction, so 1.9 ms becomes 1. A
                 // span longer than about 24.8 days exceeds int.MaxValue, and the result of the
                 // cast is then unspecified.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 14, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {
@@ -56,7 +56,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 14, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
 
                 // This overload passes warnings by ref to SendAndReceive and reads Count right
                 // after, so it relies on SendAndReceive always setting warnings to a non-null
@@ -97,7 +97,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 14, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -128,7 +128,7 @@ namespace Quasavel.ML600
             {
                 // No warnings are requested in this overload, so device warnings are neither
                 // logged nor returned.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 15, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
             }
             catch (ComLinkException HoiEx)
             {
@@ -145,7 +145,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 15, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {
@@ -164,7 +164,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 15, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -191,7 +191,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 15, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -220,7 +220,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 16, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
             }
             catch (ComLinkException HoiEx)
             {
@@ -237,7 +237,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 16, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {
@@ -256,7 +256,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 16, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -283,7 +283,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 16, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -314,7 +314,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 17, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
             }
             catch (ComLinkException HoiEx)
             {
@@ -331,7 +331,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 17, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {
@@ -350,7 +350,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 17, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -377,7 +377,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 17, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -411,7 +411,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 18, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
             }
             catch (ComLinkException HoiEx)
             {
@@ -445,7 +445,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 18, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {
@@ -474,7 +474,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 18, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
 
                 // On the status path, warnings are resolved and logged before the reply is
                 // checked. A bad reply length still throws after the warnings have been logged.
@@ -513,7 +513,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 18, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -551,7 +551,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
             }
             catch (ComLinkException HoiEx)
             {
@@ -568,7 +568,7 @@ namespace Quasavel.ML600
             object[] methodReturn = null;
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {
@@ -587,7 +587,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref methodArgs, ref methodReturn, ref warnings, ML600System.mSystemTimeout);
 
                 if (warnings.Count > 0)
                 {
@@ -614,7 +614,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref methodArgs, ref methodReturn, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -648,7 +648,7 @@ namespace Quasavel.ML600
 
             try
             {
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 20, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref methodArgs, ref methodReturn, ML600System.mSystemTimeout);
             }
             catch (ComLinkException HoiEx)
             {
@@ -688,7 +688,7 @@ namespace Quasavel.ML600
             {
                 // A negative span gives a negative millisecond count. How the link handles that
                 // value is up to SendAndReceive.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 20, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref methodArgs, ref methodReturn, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException HoiEx)
             {

@@ -53,7 +53,7 @@ namespace Quasavel.ML600
 				// A Set request carries the single value in arrayIn under ID 0x0019. The matching
 				// Get uses 0x001A, so both IDs must change together if the command table changes.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x0019, ref arrayIn, out arrayOut, out warnings, (int)timeout.TotalMilliseconds);
 
 				// A reply can succeed and still carry warning codes. They are wrapped in a
@@ -110,7 +110,7 @@ namespace Quasavel.ML600
 			{
 				// This overload takes no timeout, so it waits for the shared system timeout.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001A, ref arrayIn, out arrayOut, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException exception)
@@ -119,11 +119,11 @@ namespace Quasavel.ML600
 			}
 
 			// A Get reply must carry exactly one value. Any other count is reported as
-			// UnknownCommand, in the same form as a device error, so callers handle one kind of
+			// ComLinkSizeOfReturnParametersNotValid, in the same form as a device error, so callers handle one kind of
 			// exception.
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -164,7 +164,7 @@ namespace Quasavel.ML600
 				// The TimeSpan is truncated to whole milliseconds, so 2.5 s gives 2500 and 1.9 ms
 				// gives 1. A span beyond the Int32 range does not convert to a meaningful wait.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001A, ref arrayIn, out arrayOut, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException exception)
@@ -174,7 +174,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -213,7 +213,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001A, ref arrayIn, out arrayOut, out warnings, ML600System.mSystemTimeout);
 
 				// Warnings are resolved before the reply length is checked. That way they are
@@ -233,7 +233,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -279,7 +279,7 @@ namespace Quasavel.ML600
 				// Warnings are examined first, inside the try block, so that a failure while
 				// resolving them also passes through ResolveException.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001A, ref arrayIn, out arrayOut, out warnings, (int)timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
@@ -297,7 +297,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -335,7 +335,7 @@ namespace Quasavel.ML600
 				// This overload has no warnings output. Any warning codes in a successful reply
 				// are neither resolved nor logged here.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001B, ref arrayIn, out arrayOut, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException exception)
@@ -369,7 +369,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001B, ref arrayIn, out arrayOut, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException exception)
@@ -405,7 +405,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001B, ref arrayIn, out arrayOut, out warnings, ML600System.mSystemTimeout);
 
 				// Only the overloads with a warnings parameter examine the result. The others rely
@@ -454,7 +454,7 @@ namespace Quasavel.ML600
 			{
 				// The caller's timeout replaces the system timeout for this one exchange only.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001B, ref arrayIn, out arrayOut, out warnings, (int)timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
@@ -497,7 +497,7 @@ namespace Quasavel.ML600
 				// This reads the configured cutoff rate under ID 0x001C, which pairs with the Set
 				// command 0x001B.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001C, ref arrayIn, out arrayOut, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException exception)
@@ -507,7 +507,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -544,7 +544,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001C, ref arrayIn, out arrayOut, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException exception)
@@ -554,7 +554,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -593,7 +593,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001C, ref arrayIn, out arrayOut, out warnings, ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
@@ -611,7 +611,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -653,7 +653,7 @@ namespace Quasavel.ML600
 			{
 				// The reply for 0x001C is expected as one boxed UInt32 in half-steps per second.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001C, ref arrayIn, out arrayOut, out warnings, (int)timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
@@ -671,7 +671,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -708,7 +708,7 @@ namespace Quasavel.ML600
 				// ID 0x001D returns the cutoff rate the device reports as measured, not the
 				// configured one from 0x001C. It has no Set counterpart.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001D, ref arrayIn, out arrayOut, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException exception)
@@ -718,7 +718,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -755,7 +755,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001D, ref arrayIn, out arrayOut, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException exception)
@@ -765,7 +765,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -804,7 +804,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001D, ref arrayIn, out arrayOut, out warnings, ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
@@ -822,7 +822,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -865,7 +865,7 @@ namespace Quasavel.ML600
 				// The reply for 0x001D has the same shape as the one for 0x001C, one boxed UInt32,
 				// so the same length check and unboxing apply.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001D, ref arrayIn, out arrayOut, out warnings, (int)timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
@@ -883,7 +883,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -920,7 +920,7 @@ namespace Quasavel.ML600
 			{
 				// The drive current is written under ID 0x001E and read back under 0x001F.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001E, ref arrayIn, out arrayOut, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException exception)
@@ -954,7 +954,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001E, ref arrayIn, out arrayOut, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException exception)
@@ -990,7 +990,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001E, ref arrayIn, out arrayOut, out warnings, ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
@@ -1037,7 +1037,7 @@ namespace Quasavel.ML600
 			{
 				// A Set returns no payload, so arrayOut is not inspected after the call.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.SetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					0x001E, ref arrayIn, out arrayOut, out warnings, (int)timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
@@ -1080,7 +1080,7 @@ namespace Quasavel.ML600
 			{
 				// Like the other untimed overloads, this one uses the shared system timeout.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001F, ref arrayIn, out arrayOut, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException exception)
@@ -1089,10 +1089,10 @@ namespace Quasavel.ML600
 			}
 
 			// The same single-value rule applies as for the UInt32 getters. A short or long reply
-			// becomes UnknownCommand.
+			// becomes ComLinkSizeOfReturnParametersNotValid.
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}
@@ -1133,7 +1133,7 @@ namespace Quasavel.ML600
 				// The timeout is converted to whole milliseconds in the same way as in the other
 				// timed overloads.
 				mComLink.SendAndReceive(mAddress,
-					0x01, HoiPacket2Constants.Hoi2Action.GetRequest,
+					0x01, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					0x001F, ref arrayIn, out arrayOut, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException exception)
@@ -1143,7 +1143,7 @@ namespace Quasavel.ML600
 
 			if (arrayOut.Length != 1)
 			{
-                HoiResult hoiResult = new HoiResult( HcResult.UnknownCommand );
+                HoiResult hoiResult = new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid );
 
                 throw new ComLinkException( hoiResult );
 			}

@@ -4,7 +4,6 @@ using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 
-using MLSD.Servers;
 
 namespace Quasavel.ML600
 {

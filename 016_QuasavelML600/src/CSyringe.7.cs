@@ -1,6 +1,5 @@
 using System;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.Networking.HOI;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.ML600.ISyringeNamespace;
 
@@ -192,7 +191,7 @@ namespace Quasavel.ML600
             // reaches the caller without passing through ML600System.ResolveException.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unboxing cast, so the element must be a boxed UInt32 exactly. A boxed
             // Int32 or Int64 holding the same number throws InvalidCastException rather than
@@ -232,7 +231,7 @@ namespace Quasavel.ML600
             // As in the overload without a timeout, the reply must hold exactly one value.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             FlowRate = (System.UInt32)response[0];
             return FlowRate;
@@ -280,7 +279,7 @@ namespace Quasavel.ML600
             // can still produce a log entry before the throw.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             FlowRate = (System.UInt32)response[0];
             return FlowRate;
@@ -322,7 +321,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             FlowRate = (System.UInt32)response[0];
             return FlowRate;
@@ -488,10 +487,10 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(exception);
             }
-            // Exactly one value is required. Any other length throws InvalidResponse.
+            // Exactly one value is required. Any other length throws ComLinkSizeOfReturnParametersNotValid.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The value must be a boxed UInt32, or the unboxing cast throws.
             Steps = (System.UInt32)response[0];
@@ -526,7 +525,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Steps = (System.UInt32)response[0];
             return Steps;
@@ -570,7 +569,7 @@ namespace Quasavel.ML600
             // The length check is reached only after the try/catch has finished.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Steps = (System.UInt32)response[0];
             return Steps;
@@ -612,7 +611,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Steps = (System.UInt32)response[0];
             return Steps;
@@ -779,7 +778,7 @@ namespace Quasavel.ML600
             // A reply holding anything other than one value is rejected as an invalid response.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing requires a UInt32 element. A boxed value of any other numeric type throws.
             VolumeNl = (System.UInt32)response[0];
@@ -815,7 +814,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             VolumeNl = (System.UInt32)response[0];
             return VolumeNl;
@@ -859,7 +858,7 @@ namespace Quasavel.ML600
             // The length check is applied even after warnings were returned and logged.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidResponse));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             VolumeNl = (System.UInt32)response[0];
             return VolumeNl;

@@ -1,6 +1,5 @@
 using System;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.DynamicData;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 
 namespace Quasavel.ML600
@@ -44,7 +43,7 @@ namespace Quasavel.ML600
                 // The command id 0x002A must match the one in the HoiType attribute above; Status
                 // is the read action, while the setters use Command. The timeout is cut to whole
                 // milliseconds by the cast, so 1.5 s becomes 1500 and 250.9 ms becomes 250.
-                this.mComLink.SendAndReceive(this.mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002A, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002A, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -74,8 +73,8 @@ namespace Quasavel.ML600
             if (objOutArray.Length != 1)
             {
                 // A reply must carry exactly one value for this status. Any other count is
-                // reported as a generic NotSpecified link error rather than being read.
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                // reported as a generic ComLinkSizeOfReturnParametersNotValid link error rather than being read.
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -119,7 +118,7 @@ namespace Quasavel.ML600
                 // The acceleration and stall-detection setters without a timeout parameter use the
                 // shared ML600System.mSystemTimeout. This overload passes no warnings out, so
                 // device warnings in the reply are neither resolved nor logged here.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002B, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002B, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -157,7 +156,7 @@ namespace Quasavel.ML600
 			{
                 // Same command id as the other SetStallDetectionEnable overloads. Only the timeout
                 // source differs: the caller's TimeSpan, truncated to whole milliseconds.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002B, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002B, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -196,7 +195,7 @@ namespace Quasavel.ML600
 			{
                 // This overload also collects the device warnings, so a reply that carries
                 // warnings is resolved and logged, not silently dropped.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002B, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002B, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -251,7 +250,7 @@ namespace Quasavel.ML600
 			{
                 // Combines the caller's timeout, truncated to milliseconds, with the warnings
                 // handling of the overload above.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002B, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002B, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -304,7 +303,7 @@ namespace Quasavel.ML600
 			{
                 // Status 0x002C is the read side of the 0x002B setter; the request carries no
                 // arguments.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002C, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002C, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -316,7 +315,7 @@ namespace Quasavel.ML600
             {
                 // The enable flag is expected as the only reply value. A different count is
                 // treated as a malformed answer.
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -356,7 +355,7 @@ namespace Quasavel.ML600
 			{
                 // The timeout is cast to int milliseconds, so fractions of a millisecond are
                 // dropped before the call.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002C, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002C, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -366,7 +365,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -404,7 +403,7 @@ namespace Quasavel.ML600
 			{
                 // Warnings are requested here, so a successful call can still return a non-empty
                 // warnings list through the out parameter.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002C, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002C, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -430,7 +429,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -468,7 +467,7 @@ namespace Quasavel.ML600
 			{
                 // Caller timeout and warnings handling combined; the reply checks after the try
                 // block are the same as in the other getters.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002C, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002C, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -492,7 +491,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -533,7 +532,7 @@ namespace Quasavel.ML600
 			{
                 // Command 0x002D stores the acceleration for later syringe moves; the value is
                 // sent as a boxed uint. This overload does not inspect warnings in the reply.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002D, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002D, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -571,7 +570,7 @@ namespace Quasavel.ML600
 			{
                 // The caller's timeout is truncated to whole milliseconds, for example 2.0004 s
                 // becomes 2000.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002D, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002D, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -610,7 +609,7 @@ namespace Quasavel.ML600
 			{
                 // With warnings requested, a value the device accepts but flags still comes back
                 // here as a non-empty warnings list.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002D, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002D, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -665,7 +664,7 @@ namespace Quasavel.ML600
 			{
                 // Caller timeout plus warnings handling; the command id must stay in step with the
                 // attribute above.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Command, (ushort)0x002D, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x002D, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -718,7 +717,7 @@ namespace Quasavel.ML600
 			{
                 // Status 0x002E reads back the stored acceleration set through 0x002D. This is the
                 // configured value, not the power-limited maximum from 0x002F.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002E, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002E, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -728,9 +727,9 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                // A single reply value is required; any other count is raised as a NotSpecified
+                // A single reply value is required; any other count is raised as a ComLinkSizeOfReturnParametersNotValid
                 // link error.
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -768,7 +767,7 @@ namespace Quasavel.ML600
 			{
                 // Timeout variant: sub-millisecond parts of the TimeSpan are dropped by the int
                 // cast.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002E, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002E, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -778,7 +777,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -816,7 +815,7 @@ namespace Quasavel.ML600
 			{
                 // Warnings from this read are resolved and logged before the reply length is
                 // checked.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002E, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002E, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -841,7 +840,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -878,7 +877,7 @@ namespace Quasavel.ML600
 			try
 			{
                 // Caller timeout and warnings handling combined for the 0x002E read.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002E, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002E, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -902,7 +901,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -943,7 +942,7 @@ namespace Quasavel.ML600
 			{
                 // Status 0x002F reports the maximum acceleration the available power supply
                 // allows, which can differ from the configured value read by 0x002E.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002F, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002F, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -953,8 +952,8 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                // Exactly one value is expected; anything else becomes a NotSpecified link error.
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                // Exactly one value is expected; anything else becomes a ComLinkSizeOfReturnParametersNotValid link error.
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -992,7 +991,7 @@ namespace Quasavel.ML600
 			try
 			{
                 // The caller's timeout is truncated to whole milliseconds.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002F, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002F, ref objInArray, out objOutArray, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -1002,7 +1001,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -1040,7 +1039,7 @@ namespace Quasavel.ML600
 			{
                 // Warnings are collected, resolved and logged as in the other overloads that take
                 // warnings.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002F, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002F, ref objInArray, out objOutArray, out warnings, ML600System.mSystemTimeout);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -1065,7 +1064,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -1103,7 +1102,7 @@ namespace Quasavel.ML600
 			try
 			{
                 // Timeout and warnings variant of the 0x002F read.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x002F, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x002F, ref objInArray, out objOutArray, out warnings, (int) timeout.TotalMilliseconds);
 
                 // convert any warnings/errors in HOI response string to exception types
                 if (warnings.Count > 0)
@@ -1127,7 +1126,7 @@ namespace Quasavel.ML600
             // Unexpected answer
             if (objOutArray.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments
@@ -1171,7 +1170,7 @@ namespace Quasavel.ML600
                 // Status 0x0030 takes no arguments and answers with the lower and upper bound as
                 // two values. This overload has no timeout or warnings parameter, so it always
                 // uses the shared system timeout.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.Status, (ushort)0x0030, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x0030, ref objInArray, out objOutArray, ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -1183,7 +1182,7 @@ namespace Quasavel.ML600
             {
                 // Two values are required here, the minimum then the maximum; any other count is
                 // treated as a malformed answer.
-                throw new ComLinkException(new HoiResult(HcResult.NotSpecified));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // convert out arguments

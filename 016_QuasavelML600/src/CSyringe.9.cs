@@ -60,10 +60,10 @@ namespace Quasavel.ML600
 			}
 
 			// The reply must carry exactly two values, Min then Max. Any other count is reported
-			// as InvalidReturnData, not read in part.
+			// as ComLinkSizeOfReturnParametersNotValid, not read in part.
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing needs the exact boxed type, so these casts throw InvalidCastException
@@ -126,7 +126,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxed as byte, the same as the timeout-only overload. Both must agree with what
@@ -186,7 +186,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (byte)rets[0];
@@ -231,7 +231,7 @@ namespace Quasavel.ML600
 			{
 				// A reply that does not carry exactly two values is rejected here, the same as for
 				// every other range query.
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Volume bounds are signed ints in nL, unlike the unsigned aspirate ranges. The boxed
@@ -276,7 +276,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (int)rets[0];
@@ -329,7 +329,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Read only after the length check, so both indexes exist.
@@ -385,7 +385,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The int unboxing must match the reply type of command 0x31 in every overload.
@@ -429,7 +429,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// A Max of 254 corresponds to about 100% (254 × 0.3937 ≈ 100.0).
@@ -472,7 +472,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (byte)rets[0];
@@ -525,7 +525,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The byte unboxing throws if the reply values are boxed as any other type.
@@ -580,7 +580,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (byte)rets[0];
@@ -623,7 +623,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply values must be boxed uint. A boxed int, even a positive one, fails this
@@ -667,7 +667,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (uint)rets[0];
@@ -720,7 +720,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Read only after exactly two values have been confirmed.
@@ -774,7 +774,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Same uint unboxing as the other 0x33 overloads. Keep them consistent if the reply
@@ -819,7 +819,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Must be boxed uint. The int reply used by command 0x31 would fail to unbox here.
@@ -862,7 +862,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (uint)rets[0];
@@ -915,7 +915,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Read only after the length check has passed.
@@ -971,7 +971,7 @@ namespace Quasavel.ML600
 
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (uint)rets[0];
@@ -1016,7 +1016,7 @@ namespace Quasavel.ML600
 			// region.
 			if (rets.Length != 2)
 			{
-				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.InvalidReturnData));
+				throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Backoff bounds are unboxed as uint and must arrive boxed as that type.

@@ -66,7 +66,7 @@ namespace Quasavel.ML600
         /// attribute in this class. If one is changed without the other, the method is described as
         /// one device call but sends another.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 1, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 1, HoiType.HoiMethodType.Command)]
         public void InitializeDefault()
         {
             // Check that we have sufficient information to send a message
@@ -102,7 +102,7 @@ namespace Quasavel.ML600
         /// This overload matches the one above, except that the caller's timeout replaces the
         /// system-wide timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 1, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 1, HoiType.HoiMethodType.Command)]
         public void InitializeDefault(System.TimeSpan timeout)
         {
             // Check that we have sufficient information to send a message
@@ -131,7 +131,7 @@ namespace Quasavel.ML600
         /// This overload also hands back any warnings the device reported alongside a successful
         /// reply.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 1, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 1, HoiType.HoiMethodType.Command)]
         public void InitializeDefault(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             // warnings is set before the checks. The catch path returns normally, so the out
@@ -183,7 +183,7 @@ namespace Quasavel.ML600
         /// This combines the caller's timeout with warning reporting. Truncation to milliseconds
         /// and warning handling match the overloads above.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 1, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 1, HoiType.HoiMethodType.Command)]
         public void InitializeDefault(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             // This is assigned first for the same definite-assignment reason as the other warning
@@ -222,7 +222,7 @@ namespace Quasavel.ML600
         /// Command 2 takes three parameters, and their array order is the order the device receives
         /// them: FlowRate, DriveCurrent, then eInitPhase.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 2, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 2, HoiType.HoiMethodType.Command)]
         public void Initialize( //in
             uint FlowRate, //in
             byte DriveCurrent, //in
@@ -261,7 +261,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This overload matches the previous Initialize, except that the caller's timeout is used.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 2, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 2, HoiType.HoiMethodType.Command)]
         public void Initialize( //in
             uint FlowRate, //in
             byte DriveCurrent, //in
@@ -297,7 +297,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This Initialize overload uses the system timeout and also reports resolved warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 2, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 2, HoiType.HoiMethodType.Command)]
         public void Initialize( //in
             uint FlowRate, //in
             byte DriveCurrent, //in
@@ -346,7 +346,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This overload takes both the caller's timeout and reports resolved warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 2, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 2, HoiType.HoiMethodType.Command)]
         public void Initialize( //in
             uint FlowRate, //in
             byte DriveCurrent, //in
@@ -392,7 +392,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// Status 3 takes no parameters and must return exactly one value, which is read as a bool.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 3, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Status)]
+        [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public bool IsInitialized()
         {
             // This default is always overwritten before return, because the method either returns
@@ -424,9 +424,9 @@ namespace Quasavel.ML600
             // Check return array length to determine if the response was parsed properly
             if (returns.Length != 1)
             {
-                // Any count other than one is reported as an OIDMismatch ComLinkException. This
+                // Any count other than one is reported as an ComLinkSizeOfReturnParametersNotValid ComLinkException. This
                 // throw is outside the try, so ResolveException is not applied to it.
-                throw new ComLinkException(new HoiResult((HcResult)HarpErrors.OIDMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Load HOI outputs into the C# method outputs
@@ -440,7 +440,7 @@ namespace Quasavel.ML600
         /// This overload matches the previous IsInitialized, except that the caller's timeout is
         /// used.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 3, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Status)]
+        [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public bool IsInitialized(System.TimeSpan timeout)
         {
             // This default is always replaced by returns[0] or abandoned by a throw.
@@ -469,7 +469,7 @@ namespace Quasavel.ML600
             if (returns.Length != 1)
             {
                 // A reply without exactly one value is treated as a mismatched response.
-                throw new ComLinkException(new HoiResult((HcResult)HarpErrors.OIDMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Load HOI outputs into the C# method outputs
@@ -481,7 +481,7 @@ namespace Quasavel.ML600
         /// This IsInitialized overload also returns resolved warnings while still requiring exactly
         /// one returned value.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 3, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Status)]
+        [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public bool IsInitialized(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             bool result = false;
@@ -523,7 +523,7 @@ namespace Quasavel.ML600
             {
                 // When this throws, the caller gets no warnings, even if they were resolved and
                 // logged above.
-                throw new ComLinkException(new HoiResult((HcResult)HarpErrors.OIDMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Load HOI outputs into the C# method outputs
@@ -534,7 +534,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This overload takes the caller's timeout and reports warnings in the same way.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 3, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Status)]
+        [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public bool IsInitialized(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             bool result = false;
@@ -573,7 +573,7 @@ namespace Quasavel.ML600
             {
                 // The length rule is the same as in the other IsInitialized overloads: exactly one
                 // value.
-                throw new ComLinkException(new HoiResult((HcResult)HarpErrors.OIDMismatch));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Load HOI outputs into the C# method outputs
@@ -585,7 +585,7 @@ namespace Quasavel.ML600
         /// Command 4 sends one uint volume. The value is passed unchanged, and no range or zero
         /// check is made here.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 4, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 4, HoiType.HoiMethodType.Command)]
         public void DispenseVolume( //in
             uint Volume)
         {
@@ -617,7 +617,7 @@ namespace Quasavel.ML600
         /// This overload matches the previous DispenseVolume, except that the caller's timeout is
         /// used.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 4, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 4, HoiType.HoiMethodType.Command)]
         public void DispenseVolume( //in
             uint Volume,
             System.TimeSpan timeout)
@@ -648,7 +648,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This DispenseVolume overload uses the system timeout and returns resolved warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 4, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 4, HoiType.HoiMethodType.Command)]
         public void DispenseVolume( //in
             uint Volume,
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
@@ -689,7 +689,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This overload takes the caller's timeout and also returns resolved warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 4, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 4, HoiType.HoiMethodType.Command)]
         public void DispenseVolume( //in
             uint Volume,
             System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
@@ -732,7 +732,7 @@ namespace Quasavel.ML600
         /// Command 5 sends one uint volume with the same layout as DispenseVolume. Only the method
         /// number, 5, differs.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 5, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 5, HoiType.HoiMethodType.Command)]
         public void AspirateVolume( //in
             uint Volume)
         {
@@ -764,7 +764,7 @@ namespace Quasavel.ML600
         /// This overload matches the previous AspirateVolume, except that the caller's timeout is
         /// used.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 5, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 5, HoiType.HoiMethodType.Command)]
         public void AspirateVolume( //in
             uint Volume,
             System.TimeSpan timeout)
@@ -795,7 +795,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This AspirateVolume overload returns resolved warnings and uses the system timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 5, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 5, HoiType.HoiMethodType.Command)]
         public void AspirateVolume( //in
             uint Volume,
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
@@ -836,7 +836,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This overload takes the caller's timeout and returns resolved warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 5, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 5, HoiType.HoiMethodType.Command)]
         public void AspirateVolume( //in
             uint Volume,
             System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
@@ -879,7 +879,7 @@ namespace Quasavel.ML600
         /// Command 6 sends the percentage as a single byte. Values above 100 are not rejected here,
         /// because the type allows up to 255.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 6, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void DispensePercent( //in
             byte Percent)
         {
@@ -911,7 +911,7 @@ namespace Quasavel.ML600
         /// This overload matches the previous DispensePercent, except that the caller's timeout is
         /// used.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 6, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void DispensePercent( //in
             byte Percent,
             System.TimeSpan timeout)
@@ -942,7 +942,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This DispensePercent overload returns resolved warnings and uses the system timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 6, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void DispensePercent( //in
             byte Percent,
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
@@ -983,7 +983,7 @@ namespace Quasavel.ML600
         /// <summary>
         /// This overload takes the caller's timeout and returns resolved warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 6, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void DispensePercent( //in
             byte Percent,
             System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
@@ -1026,7 +1026,7 @@ namespace Quasavel.ML600
         /// Command 7 sends one percentage byte. It has the same layout as DispensePercent, except
         /// for the method number.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 7, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 7, HoiType.HoiMethodType.Command)]
         public void AspiratePercent( //in
             byte Percent)
         {
@@ -1059,7 +1059,7 @@ namespace Quasavel.ML600
         /// This overload matches the previous AspiratePercent, except that the caller's timeout is
         /// used.
         /// </summary>
-        [Quasavel.Components.TransportLayer.Protocols.HoiType(1, 7, Quasavel.Components.TransportLayer.Protocols.HoiType.HoiMethodType.Command)]
+        [HoiType(1, 7, HoiType.HoiMethodType.Command)]
         public void AspiratePercent( //in
             byte Percent,
             System.TimeSpan timeout)

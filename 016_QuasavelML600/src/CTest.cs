@@ -50,7 +50,7 @@ namespace Quasavel.ML600
         // The HoiType attribute must stay in step with this call: method id 0x1 appears both here
         // and in the attribute, on object 0x01. Status methods send the Response action, which is
         // why their reply is read afterwards.
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x1, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -61,7 +61,7 @@ namespace Quasavel.ML600
       // rather than taking the first value or a default.
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // This is an unboxing cast, so the reply element must be a boxed byte. A boxed int or any
@@ -90,7 +90,7 @@ namespace Quasavel.ML600
         // gives 1.
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x1, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -99,7 +99,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.Byte)returnParameters[0];
@@ -126,7 +126,7 @@ namespace Quasavel.ML600
       {
         // This overload of SendAndReceive also reports warnings. Warnings are non-fatal results,
         // so the call can succeed and still return a non-empty set.
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x1, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         // Warnings are resolved and logged only when there is at least one, so an empty result is
         // passed back to the caller unchanged.
@@ -150,7 +150,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.Byte)returnParameters[0];
@@ -175,7 +175,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x1, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -192,7 +192,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.Byte)returnParameters[0];
@@ -221,7 +221,7 @@ namespace Quasavel.ML600
       try
       {
         var timeout = ML600System.mSystemTimeout;
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x2, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -246,7 +246,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x2, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -270,7 +270,7 @@ namespace Quasavel.ML600
       parameters[0] = (object)eChannel;
       try
       {
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x2, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         if (warnings.Count > 0)
         {
@@ -304,7 +304,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x2, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -340,7 +340,7 @@ namespace Quasavel.ML600
       try
       {
         var timeout = ML600System.mSystemTimeout;
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x3, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -349,7 +349,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // As with every reply here, this is an unboxing cast, so the element has to be a
@@ -376,7 +376,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x3, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -385,7 +385,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.Boolean)returnParameters[0];
@@ -409,7 +409,7 @@ namespace Quasavel.ML600
       parameters[0] = (object)eChannel;
       try
       {
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x3, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         if (warnings.Count > 0)
         {
@@ -426,7 +426,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.Boolean)returnParameters[0];
@@ -452,7 +452,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x3, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -469,7 +469,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.Boolean)returnParameters[0];
@@ -497,7 +497,7 @@ namespace Quasavel.ML600
       {
         var timeout = ML600System.mSystemTimeout;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x4, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -522,7 +522,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x4, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -546,7 +546,7 @@ namespace Quasavel.ML600
       parameters[0] = (object)eChannel;
       try
       {
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x4, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         if (warnings.Count > 0)
         {
@@ -580,7 +580,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x4, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -619,7 +619,7 @@ namespace Quasavel.ML600
       {
         var timeout = ML600System.mSystemTimeout;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x5, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -644,7 +644,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x5, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -668,7 +668,7 @@ namespace Quasavel.ML600
       parameters[0] = (object)Data;
       try
       {
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x5, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         if (warnings.Count > 0)
         {
@@ -702,7 +702,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x5, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -743,7 +743,7 @@ namespace Quasavel.ML600
       {
         var timeout = ML600System.mSystemTimeout;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x6, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -752,7 +752,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // The reply must unbox as an sbyte, which matches the type sent by SendExternalUART.
@@ -782,7 +782,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x6, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -791,7 +791,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.SByte)returnParameters[0];
@@ -815,7 +815,7 @@ namespace Quasavel.ML600
       parameters[0] = (object)TimoutMs;
       try
       {
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x6, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         if (warnings.Count > 0)
         {
@@ -832,7 +832,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.SByte)returnParameters[0];
@@ -858,7 +858,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x6, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -875,7 +875,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       returnValue = (System.SByte)returnParameters[0];
@@ -903,7 +903,7 @@ namespace Quasavel.ML600
       {
         var timeout = ML600System.mSystemTimeout;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x7, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -927,7 +927,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x7, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -950,7 +950,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       try
       {
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x7, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 
         if (warnings.Count > 0)
         {
@@ -983,7 +983,7 @@ namespace Quasavel.ML600
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Execute, 0x7, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -1024,7 +1024,7 @@ namespace Quasavel.ML600
       {
         var timeout = ML600System.mSystemTimeout;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x8, ref parameters, out returnParameters, timeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, timeout);
       }
       catch (ComLinkException ex)
       {
@@ -1035,7 +1035,7 @@ namespace Quasavel.ML600
       // reported as a protocol error.
       if (returnParameters.Length != 3)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       // Each element must be a UInt32 array. An array of another element type, such as int[],
@@ -1065,7 +1065,7 @@ namespace Quasavel.ML600
         // 100.9 ms becomes 100.
         var timeout2 = (int)timeout.TotalMilliseconds;
 
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x8, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, timeout2);
       }
       catch (ComLinkException ex)
       {
@@ -1074,7 +1074,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 3)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       RequestStatData = (System.UInt32[])returnParameters[0];
@@ -1101,7 +1101,7 @@ namespace Quasavel.ML600
       {
         // The warnings overload uses the same method id and reply shape as the plain one. Warnings
         // are resolved and logged before the reply count is checked.
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x8, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
 			
         // The warnings are checked before the reply is unpacked, so a warning is logged even when
         // the reply count check later throws.
@@ -1120,7 +1120,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 3)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       RequestStatData = (System.UInt32[])returnParameters[0];
@@ -1149,7 +1149,7 @@ namespace Quasavel.ML600
 
         // The TimeSpan and warnings overload combines both behaviours: the host wait comes from
         // the caller, and warnings are resolved and logged as in the other overloads.
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.Response, 0x8, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, out warnings, timeout2);
 			
         if (warnings.Count > 0)
         {
@@ -1166,7 +1166,7 @@ namespace Quasavel.ML600
 
       if (returnParameters.Length != 3)
       {
-        throw new ComLinkException(new HoiResult(HCResults.API_NUM_OF_RET_ARGS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
 
       RequestStatData = (System.UInt32[])returnParameters[0];

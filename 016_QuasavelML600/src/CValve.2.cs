@@ -1,6 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
+using static Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
 using Quasavel.Components.TransportLayer.Protocols;
 using System.Resources;
 
@@ -39,7 +39,7 @@ namespace Quasavel.ML600
                 // Interface 1, command 7 must match the HoiType attribute above; the request
                 // carries the single bool, so hard and soft stop differ only in that payload
                 // value.
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 7, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 7, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 // Count is read right after the call, so this relies on SendAndReceive having
                 // replaced the null set above with a HoiResult; the warnings out value is only
                 // rewritten when at least one warning came back.
@@ -87,7 +87,7 @@ namespace Quasavel.ML600
                 // TotalMilliseconds is a double and is truncated toward zero by the cast. For
                 // example 1.9 ms becomes 1 and a timeout under one millisecond becomes 0. Spans
                 // beyond int range do not fit the int parameter.
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 7, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 7, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -123,7 +123,7 @@ namespace Quasavel.ML600
             {
                 // This overload takes no warnings reference, so any warnings in the reply are
                 // neither returned nor logged here.
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 8, ref request, ref response, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 8, ref request, ref response, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -149,7 +149,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 8, ref request, ref response, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 8, ref request, ref response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -176,7 +176,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 8, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 8, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -210,7 +210,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 8, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 8, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -246,7 +246,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 9, ref request, ref response, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 9, ref request, ref response, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -273,7 +273,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 9, ref request, ref response, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 9, ref request, ref response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -301,7 +301,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 9, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 9, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -336,7 +336,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 9, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 9, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -369,7 +369,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 10, ref request, ref response, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 10, ref request, ref response, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -395,7 +395,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 10, ref request, ref response, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 10, ref request, ref response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -422,7 +422,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 10, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 10, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -456,7 +456,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 10, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 10, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -491,7 +491,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 11, ref request, ref response, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 11, ref request, ref response, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -517,7 +517,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 11, ref request, ref response, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 11, ref request, ref response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -544,7 +544,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 11, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 11, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -578,7 +578,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Command, 11, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.CommandRequest, 11, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -614,10 +614,10 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                // Status queries use Hoi2Action.Status instead of Command, with id 12 for the
+                // Status queries use Hoi2Action.StatusRequest instead of Command, with id 12 for the
                 // degree position and id 13 for the numbered position; each id must match its
                 // HoiType attribute.
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 12, ref request, ref response, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 12, ref request, ref response, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -629,7 +629,7 @@ namespace Quasavel.ML600
             // read by index.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing with (ushort) requires the boxed value to be exactly a ushort; a boxed int
             // or short here throws InvalidCastException instead of converting.
@@ -656,7 +656,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 12, ref request, ref response, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 12, ref request, ref response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -664,7 +664,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (ushort)response[0];
             return returnValue;
@@ -690,7 +690,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 12, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 12, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -705,7 +705,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (ushort)response[0];
             return returnValue;
@@ -731,7 +731,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 12, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 12, ref request, ref response, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -746,7 +746,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (ushort)response[0];
             return returnValue;
@@ -771,7 +771,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 13, ref request, ref response, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 13, ref request, ref response, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -781,7 +781,7 @@ namespace Quasavel.ML600
             // is rejected before indexing.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing with (byte) requires the boxed value to be exactly a byte; any other boxed
             // numeric type throws InvalidCastException rather than being narrowed.
@@ -808,7 +808,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 13, ref request, ref response, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 13, ref request, ref response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -816,7 +816,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (byte)response[0];
             return returnValue;
@@ -842,7 +842,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.Status, 13, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 13, ref request, ref response, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0)
                 {
                     ComLinkException e = new ComLinkException(warnings);
@@ -857,7 +857,7 @@ namespace Quasavel.ML600
             }
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ErrorUnknownOperation));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (byte)response[0];
             return returnValue;

@@ -58,7 +58,7 @@ namespace Quasavel.ML600
       // A status reply must hold exactly one value. Any other count is raised as an internal error
       // instead of returning a guessed result.
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       // Unboxing needs the boxed reply to be exactly Byte. A boxed value of any other type throws
       // InvalidCastException, even a wider integer holding 3.
@@ -91,7 +91,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -123,7 +123,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -166,7 +166,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -200,7 +200,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -236,7 +236,7 @@ namespace Quasavel.ML600
 
       // The conversion reply follows the same one-value rule as the other status reads.
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -268,7 +268,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -304,7 +304,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -339,7 +339,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
       return (Byte)result;
@@ -478,7 +478,7 @@ namespace Quasavel.ML600
 
       // A status reply must hold exactly one value.
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       // The same unboxing rule applies to UInt32. A boxed Int32 or Byte reply throws
       // InvalidCastException instead of converting.
@@ -510,7 +510,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
       return (UInt32)result;
@@ -545,7 +545,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
       return (UInt32)result;
@@ -579,7 +579,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
       return (UInt32)result;
@@ -609,7 +609,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       // The boxed reply must be exactly UInt32 or unboxing throws.
       result = (UInt32)rgReturnValues[0];
@@ -641,7 +641,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
       return (UInt32)result;
@@ -676,7 +676,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
       return (UInt32)result;
@@ -711,7 +711,7 @@ namespace Quasavel.ML600
       } // catch
 
       if(rgReturnValues.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.HC_INTERNAL_ERROR_1051));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
       return (UInt32)result;

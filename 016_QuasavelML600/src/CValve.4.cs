@@ -6,7 +6,6 @@ namespace Quasavel.ML600
 
     using Components.TransportLayer.Protocols;
     using Components.TransportLayer.ObjectInterfaceCommunication;
-    using Components.TransportLayer.ComLink;
 
     #endregion
 
@@ -44,7 +43,7 @@ namespace Quasavel.ML600
                 // The timeout is truncated to whole milliseconds: 1.5 s becomes 1500 and 0.9 ms
                 // becomes 0. The number 1 and command 19 must match the HoiType attribute on this
                 // method.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -80,7 +79,7 @@ namespace Quasavel.ML600
             try
             {
                 // With no timeout given, the shared system timeout is used.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
                 // Warnings travel in the reply, not as a thrown exception. A non-empty list is
                 // wrapped in a ComLinkException only so the error lookup can resolve it; nothing
                 // is thrown.
@@ -133,7 +132,7 @@ namespace Quasavel.ML600
             {
                 // The timeout is truncated to whole milliseconds before sending; for example 250.7
                 // ms is sent as 250.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 19, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException comEx = new ComLinkException(warnings);
@@ -174,7 +173,7 @@ namespace Quasavel.ML600
             {
                 // Status 20 reads back the value that command 19 sets. Keep the id in step with
                 // the HoiType attribute.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 20, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -185,7 +184,7 @@ namespace Quasavel.ML600
             // an invalid command rather than picking one of them.
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing must name the exact boxed type, so this cast succeeds only if the link
             // hands back a boxed UInt16; a boxed int or byte with the same value throws
@@ -218,7 +217,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 20, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -229,7 +228,7 @@ namespace Quasavel.ML600
             // error.
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The boxed reply must be a UInt16 exactly, or unboxing throws.
             returnValue = (UInt16)parameterOut[0];
@@ -260,7 +259,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 20, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
                 // Device warnings are resolved and logged without interrupting the read, so the
                 // value is still returned below.
                 if (warnings.Count > 0)
@@ -280,7 +279,7 @@ namespace Quasavel.ML600
             // reply shape is then rejected.
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (UInt16)parameterOut[0];
             return returnValue;
@@ -312,7 +311,7 @@ namespace Quasavel.ML600
             try
             {
                 // The TimeSpan is cut down to whole milliseconds; 2 s becomes 2000.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 20, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException comEx = new ComLinkException(warnings);
@@ -328,7 +327,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (UInt16)parameterOut[0];
             return returnValue;
@@ -360,7 +359,7 @@ namespace Quasavel.ML600
             {
                 // Command 21 sets the drive current and status 22 reads it. Both ids must match
                 // their HoiType attributes.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 21, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -392,7 +391,7 @@ namespace Quasavel.ML600
             try
             {
                 // Fractional milliseconds in the timeout are dropped.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 21, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -425,7 +424,7 @@ namespace Quasavel.ML600
             parameterIn[0] = Percent;
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 21, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
                 // A non-empty warning list is resolved through the error lookup and logged. It
                 // does not fail the call.
                 if (warnings.Count > 0)
@@ -467,7 +466,7 @@ namespace Quasavel.ML600
             parameterIn[0] = Percent;
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 21, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
                 // The caller receives the resolved form of these warnings through the out
                 // parameter.
                 if (warnings.Count > 0)
@@ -509,7 +508,7 @@ namespace Quasavel.ML600
             {
                 // This is a status read with no inputs. The value comes back in the single output
                 // slot.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 22, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -518,7 +517,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply must be a boxed byte. A boxed integer of any other width throws on
             // unboxing.
@@ -549,7 +548,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 22, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -560,7 +559,7 @@ namespace Quasavel.ML600
             // command.
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             returnValue = (byte)parameterOut[0];
             return returnValue;
@@ -590,7 +589,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 22, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
                 // Warnings are logged with one entry per line after resolution.
                 if (warnings.Count > 0)
                 {
@@ -607,7 +606,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The warning path still requires a single boxed byte in the reply.
             returnValue = (byte)parameterOut[0];
@@ -640,7 +639,7 @@ namespace Quasavel.ML600
             try
             {
                 // The timeout is truncated to whole milliseconds; 3.25 s becomes 3250.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 22, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException comEx = new ComLinkException(warnings);
@@ -656,7 +655,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing needs a byte exactly.
             returnValue = (byte)parameterOut[0];
@@ -689,7 +688,7 @@ namespace Quasavel.ML600
             {
                 // Command 23 stores the init position and status 24 reads it back; the ids must
                 // match the attributes.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 23, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -722,7 +721,7 @@ namespace Quasavel.ML600
             try
             {
                 // Sub-millisecond parts of the timeout are discarded.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 23, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -754,7 +753,7 @@ namespace Quasavel.ML600
             parameterIn[0] = Degrees;
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 23, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
                 // Warnings are resolved, handed back and logged. The command is not treated as
                 // failed.
                 if (warnings.Count > 0)
@@ -796,7 +795,7 @@ namespace Quasavel.ML600
             parameterIn[0] = Degrees;
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 23, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
                 // Resolved warnings replace the raw list before logging and return.
                 if (warnings.Count > 0)
                 {
@@ -836,7 +835,7 @@ namespace Quasavel.ML600
             try
             {
                 // Reads the position last stored by command 23.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 24, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref parameterIn, ref parameterOut, ML600.ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -845,7 +844,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The reply must be a boxed short, so negative positions survive the conversion. Any
             // other boxed type throws.
@@ -876,7 +875,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 24, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref parameterIn, ref parameterOut, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -886,7 +885,7 @@ namespace Quasavel.ML600
             // Exactly one value is expected back.
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing must use short, the type the device value is boxed as.
             returnValue = (short)parameterOut[0];
@@ -917,7 +916,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 24, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref parameterIn, ref parameterOut, ref warnings, ML600.ML600System.mSystemTimeout);
                 // Warnings are resolved and logged before the reply is validated.
                 if (warnings.Count > 0)
                 {
@@ -934,7 +933,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Requires a boxed short in the single reply slot.
             returnValue = (short)parameterOut[0];
@@ -967,7 +966,7 @@ namespace Quasavel.ML600
             try
             {
                 // The timeout is truncated to whole milliseconds before sending.
-                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 24, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref parameterIn, ref parameterOut, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
                 {
                     ComLinkException comEx = new ComLinkException(warnings);
@@ -983,7 +982,7 @@ namespace Quasavel.ML600
 
             if (parameterOut.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.SystemResource_InvalidCommand));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing to short fails for any other boxed type.
             returnValue = (short)parameterOut[0];

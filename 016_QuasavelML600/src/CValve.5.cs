@@ -2,7 +2,6 @@ using System;
 
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Shared;
 
 namespace Quasavel.ML600
 {
@@ -41,7 +40,7 @@ namespace Quasavel.ML600
 			{
 				// Only ComLinkException is handed to ML600System.ResolveException. Any other
 				// exception from the link reaches the caller unchanged.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 25, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 }
 			catch(ComLinkException e)
 			{
@@ -71,7 +70,7 @@ namespace Quasavel.ML600
 			{
 				// Fractions of a millisecond are dropped. TimeSpan.FromSeconds(2.5) gives 2500,
 				// and a timeout of 0.4 ms gives 0.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 25, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 }
 			catch(ComLinkException e)
 			{
@@ -103,7 +102,7 @@ namespace Quasavel.ML600
 			inParameters[0] = eMoveMode;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 25, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 // Warnings do not fail the call. The report is wrapped in an exception only so the error table can
 // resolve it, and that exception is never thrown. An empty report comes back as it arrived and
 // nothing is logged.
@@ -151,7 +150,7 @@ if (0 < warnings.Count)
 			{
 				// The timeout is truncated to whole milliseconds. For example, 1.9 ms is sent as
 				// 1.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 25, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 // A non-empty report is resolved and logged but not thrown. The call still counts as a success.
 if (0 < warnings.Count)
 {
@@ -196,7 +195,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 26, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException e)
 			{
@@ -208,7 +207,7 @@ if (0 < warnings.Count)
 			// ML600System.ResolveException.
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing needs the exact boxed type. A reply value that is not a byte throws
@@ -236,7 +235,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 26, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException e)
 			{
@@ -245,7 +244,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (byte)outParameters[0];
@@ -275,7 +274,7 @@ if (0 < warnings.Count)
 				// In the reading variants the warnings are resolved and logged before the reply
 				// count is checked. Warnings are therefore logged even when the reply then fails
 				// that check.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 26, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -291,7 +290,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (byte)outParameters[0];
@@ -319,7 +318,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 26, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -337,7 +336,7 @@ if (0 < warnings.Count)
 			// path.
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (byte)outParameters[0];
@@ -370,7 +369,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Steps;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 27, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 }
 			catch(ComLinkException e)
 			{
@@ -398,7 +397,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Steps;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 27, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 }
 			catch(ComLinkException e)
 			{
@@ -428,7 +427,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Steps;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 27, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -466,7 +465,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Steps;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 27, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -506,7 +505,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 28, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException e)
 			{
@@ -515,7 +514,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply value must be boxed as a ushort. Any other boxed type, even a byte, throws
@@ -543,7 +542,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 28, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException e)
 			{
@@ -552,7 +551,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (ushort)outParameters[0];
@@ -579,7 +578,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 28, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -595,7 +594,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (ushort)outParameters[0];
@@ -625,7 +624,7 @@ if (0 < warnings.Count)
 			{
 				// Warnings are handled before the reply count is checked. They are logged even if
 				// the reading then fails.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 28, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -642,7 +641,7 @@ if (0 < warnings.Count)
 			// Exactly one value is expected, and it must unbox as a ushort.
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (ushort)outParameters[0];
@@ -674,7 +673,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Speed;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 29, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 }
 			catch(ComLinkException e)
 			{
@@ -702,7 +701,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Speed;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 29, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 }
 			catch(ComLinkException e)
 			{
@@ -732,7 +731,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Speed;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 29, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -770,7 +769,7 @@ if (0 < warnings.Count)
 			inParameters[0] = Speed;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 29, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref inParameters, ref outParameters, ref warnings, (int)timeout.TotalMilliseconds);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -810,7 +809,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 30, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref inParameters, ref outParameters, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException e)
 			{
@@ -819,7 +818,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (ushort)outParameters[0];
@@ -845,7 +844,7 @@ if (0 < warnings.Count)
 			object[] outParameters = null;
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 30, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref inParameters, ref outParameters, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException e)
 			{
@@ -854,7 +853,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			result = (ushort)outParameters[0];
@@ -882,7 +881,7 @@ if (0 < warnings.Count)
 			try
 			{
 				// Warnings are resolved and logged before the reply is validated.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Status, 30, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref inParameters, ref outParameters, ref warnings, ML600System.mSystemTimeout);
 if (0 < warnings.Count)
 {
 	ComLinkException ce = new ComLinkException(warnings);
@@ -898,7 +897,7 @@ if (0 < warnings.Count)
 
 			if (1 != outParameters.Length)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.TypeCheckFailed));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// This unbox fails with InvalidCastException unless the reply value is a boxed ushort.

@@ -44,7 +44,7 @@ namespace Quasavel.ML600
 			{			
 				// The shared system timeout applies here. The overload that takes a TimeSpan sends
 				// the same request with a caller-chosen timeout.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 36, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
 
                 // Warnings do not stop the call. They are resolved through the error lookup,
                 // handed back to the caller and logged, and the range is still returned.
@@ -71,7 +71,7 @@ namespace Quasavel.ML600
 			// parameter-count error before either slot is read.
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing needs the exact boxed type. If the reply holds anything other than UInt16
@@ -108,7 +108,7 @@ namespace Quasavel.ML600
 			{			
 				// The timeout is cut to whole milliseconds. For example, 1.5 s becomes 1500 and
 				// 2.7 ms becomes 2, so a sub-millisecond TimeSpan becomes 0.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 36, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -125,7 +125,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt16)outputValues[0];
@@ -159,7 +159,7 @@ namespace Quasavel.ML600
 			{			
 				// This overload passes no warnings argument, so any device warnings are neither
 				// returned nor logged here.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 37, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 37, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -168,7 +168,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply must box these as UInt32. A UInt16 sent for this field would fail the
@@ -204,7 +204,7 @@ namespace Quasavel.ML600
 			{			
 				// The fractional part of the timeout is dropped by the int cast. For example,
 				// 250.9 ms is sent as 250.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 37, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 37, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -213,7 +213,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt32)outputValues[0];
@@ -246,7 +246,7 @@ namespace Quasavel.ML600
 
 			try
 			{			
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 37, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 37, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
 
                 // When there are warnings, they are resolved, returned and logged, and the range
                 // is still read below.
@@ -265,7 +265,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt32)outputValues[0];
@@ -299,7 +299,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The caller's timeout is truncated to whole milliseconds before it is sent.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 37, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 37, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -316,7 +316,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt32)outputValues[0];
@@ -349,7 +349,7 @@ namespace Quasavel.ML600
 			{			
 				// No warnings argument is passed, so device warnings are not reported by this
 				// overload.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 38, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -358,7 +358,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The first slot is always Min and the second Max. Both must be boxed UInt16.
@@ -391,7 +391,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The TimeSpan is truncated to whole milliseconds for the transport call.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 38, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -400,7 +400,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt16)outputValues[0];
@@ -433,7 +433,7 @@ namespace Quasavel.ML600
 
 			try
 			{			
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 38, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
 
                 // Non-empty warnings go through the error lookup before the caller sees them.
                 if (warnings.Count > 0)
@@ -451,7 +451,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt16)outputValues[0];
@@ -484,7 +484,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The timeout is sent as whole milliseconds, with any fraction dropped.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 38, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -501,7 +501,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt16)outputValues[0];
@@ -534,7 +534,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// This overload reports no device warnings.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 39, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 39, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -543,7 +543,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply slots must be boxed bytes. An int holding the same value would make this
@@ -577,7 +577,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The int cast truncates the timeout to whole milliseconds.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 39, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 39, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -586,7 +586,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (byte)outputValues[0];
@@ -619,7 +619,7 @@ namespace Quasavel.ML600
 
 			try
 			{			
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 39, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 39, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
 
                 // Warnings are resolved and logged here but do not keep the range from being
                 // returned.
@@ -638,7 +638,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (byte)outputValues[0];
@@ -672,7 +672,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The timeout goes through in whole milliseconds.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 39, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 39, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -689,7 +689,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (byte)outputValues[0];
@@ -722,7 +722,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// This overload reports no device warnings.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 40, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 40, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -731,7 +731,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Both slots must be boxed Int16. An unsigned value in the reply would fail the cast.
@@ -764,7 +764,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// Any fraction of a millisecond in the timeout is dropped.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 40, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 40, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -773,7 +773,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (Int16)outputValues[0];
@@ -806,7 +806,7 @@ namespace Quasavel.ML600
 
 			try
 			{			
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 40, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 40, ref inputValues, ref outputValues, ref warnings, ML600.ML600System.mSystemTimeout);
 
                 // Warnings are resolved into the returned HoiResult and written to the link log
                 // one per line.
@@ -825,7 +825,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (Int16)outputValues[0];
@@ -859,7 +859,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The caller's timeout is truncated to whole milliseconds.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 40, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 40, ref inputValues, ref outputValues, ref warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings.Count > 0)
                 {
@@ -876,7 +876,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (Int16)outputValues[0];
@@ -909,7 +909,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The shared system timeout applies, and device warnings are not reported.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 41, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 41, ref inputValues, ref outputValues, ML600.ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -918,7 +918,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply must hold boxed UInt16 values in the order Min, then Max.
@@ -951,7 +951,7 @@ namespace Quasavel.ML600
 			try
 			{			
 				// The TimeSpan is sent as whole milliseconds, so for example 0.5 s becomes 500.
-				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.Action, 41, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 41, ref inputValues, ref outputValues, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -960,7 +960,7 @@ namespace Quasavel.ML600
 
 			if (outputValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.COM_E_COMPONENT_EXPECTED_PARAMETER_COUNT));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Min = (UInt16)outputValues[0];

@@ -65,7 +65,7 @@ namespace Quasavel.ML600
             // count is reported as a bad data size instead of being read.
             if (results.Length != 2)
             {
-                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.HcProBadDataSize));
+                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw exception;
             }
             // The unboxing cast needs each element to be a boxed UInt16; a boxed value of any
@@ -116,7 +116,7 @@ namespace Quasavel.ML600
             // Exactly two values must come back, minimum first and maximum second.
             if (results.Length != 2)
             {
-                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.HcProBadDataSize));
+                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw exception;
             }
             Min = (UInt16)results[0];
@@ -156,7 +156,7 @@ namespace Quasavel.ML600
             // bad-data-size ComLinkException.
             if (results.Length != 2)
             {
-                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.HcProBadDataSize));
+                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw exception;
             }
             // Each value must arrive as a boxed UInt16 for these unboxing casts to succeed.
@@ -194,7 +194,7 @@ namespace Quasavel.ML600
             }
             if (results.Length != 2)
             {
-                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.HcProBadDataSize));
+                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw exception;
             }
             Min = (UInt16)results[0];
@@ -243,7 +243,7 @@ namespace Quasavel.ML600
             // The reply must carry exactly the minimum and the maximum, in that order.
             if (results.Length != 2)
             {
-                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.HcProBadDataSize));
+                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw exception;
             }
             Min = (UInt16)results[0];
@@ -291,7 +291,7 @@ namespace Quasavel.ML600
             // Exactly two values are expected: minimum, then maximum.
             if (results.Length != 2)
             {
-                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.HcProBadDataSize));
+                ComLinkException exception = new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 throw exception;
             }
             Min = (UInt16)results[0];

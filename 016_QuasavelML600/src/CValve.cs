@@ -12,6 +12,8 @@ namespace Quasavel.ML600
 
 	#region IValve
 
+	// Placeholder repeat of IValveNamespace/IValve.cs; kept out of the build.
+#if false
 	namespace IValveNamespace
 	{
 		#region IValve
@@ -26,6 +28,7 @@ namespace Quasavel.ML600
 		};
 		#endregion
 	};
+#endif
 
 	#endregion
 
@@ -83,7 +86,7 @@ namespace Quasavel.ML600
 				// member id 0x1 and the parameter list. The member id matches the id in this
 				// method's HoiType attribute. The overloads without a timeout argument use the
 				// shared ML600System.mSystemTimeout.
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x1, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
 			catch(ComLinkException exception)
@@ -107,7 +110,7 @@ namespace Quasavel.ML600
 			{
 				// The TimeSpan is passed to the link as whole milliseconds, and any fraction is
 				// dropped. For example, 2.5 s becomes 2500 and 1.9 ms becomes 1.
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x1, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
 			catch(ComLinkException exception)
@@ -131,7 +134,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x1, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
 
 				// A non-empty warning list is wrapped in a ComLinkException only so that
 				// mErrorLookup can resolve it. Nothing is thrown here, so the command still counts
@@ -176,7 +179,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x1, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -216,7 +219,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x2, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
 			catch(ComLinkException exception)
@@ -238,7 +241,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x2, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
 			catch(ComLinkException exception)
@@ -262,7 +265,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x2, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -299,7 +302,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x2, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -339,7 +342,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x3, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
 			catch(ComLinkException exception)
@@ -361,7 +364,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x3, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
 			catch(ComLinkException exception)
@@ -385,7 +388,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x3, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -422,7 +425,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x3, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -464,7 +467,7 @@ namespace Quasavel.ML600
 				// Unlike the command members, this call reads _returnValues after the try block.
 				// That is why the array starts out as null instead of being left unassigned.
 				mComLink.SendAndReceive(mAddress, 0x1, 
-					HoiPacket2Constants.Hoi2Action.GET_STATUS
+					HoiPacket2Constants.Hoi2Action.StatusRequest
 					, 0x4, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
@@ -477,7 +480,7 @@ namespace Quasavel.ML600
 			// several values are reported as a return type mismatch instead of being read.
 			if(_returnValues.Length != 1)
 			{
-                throw new ComLinkException(new HoiResult(HcResult.E_RETURN_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The single returned value is unboxed as bool. A reply holding any other type throws
@@ -501,7 +504,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress, 0x1, 
-					HoiPacket2Constants.Hoi2Action.GET_STATUS
+					HoiPacket2Constants.Hoi2Action.StatusRequest
 					, 0x4, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
@@ -512,7 +515,7 @@ namespace Quasavel.ML600
 
 			if(_returnValues.Length != 1)
 			{
-                throw new ComLinkException(new HoiResult(HcResult.E_RETURN_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IsInitialized        = (bool)_returnValues[0];
@@ -536,7 +539,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress, 0x1, 
-					HoiPacket2Constants.Hoi2Action.GET_STATUS
+					HoiPacket2Constants.Hoi2Action.StatusRequest
 					, 0x4, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
@@ -560,7 +563,7 @@ namespace Quasavel.ML600
 
 			if(_returnValues.Length != 1)
 			{
-                throw new ComLinkException(new HoiResult(HcResult.E_RETURN_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IsInitialized        = (bool)_returnValues[0];
@@ -584,7 +587,7 @@ namespace Quasavel.ML600
 			try
 			{
 				mComLink.SendAndReceive(mAddress, 0x1, 
-					HoiPacket2Constants.Hoi2Action.GET_STATUS
+					HoiPacket2Constants.Hoi2Action.StatusRequest
 					, 0x4, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
@@ -608,7 +611,7 @@ namespace Quasavel.ML600
 
 			if(_returnValues.Length != 1)
 			{
-                throw new ComLinkException(new HoiResult(HcResult.E_RETURN_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IsInitialized        = (bool)_returnValues[0];
@@ -632,7 +635,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x5, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
 			catch(ComLinkException exception)
@@ -654,7 +657,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x5, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
 			catch(ComLinkException exception)
@@ -678,7 +681,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x5, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -715,7 +718,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x5, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -753,7 +756,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x6, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x6, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
 			catch(ComLinkException exception)
@@ -775,7 +778,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x6, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x6, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
 			catch(ComLinkException exception)
@@ -799,7 +802,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x6, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x6, ref _parameters, out _returnValues, out warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -836,7 +839,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x6, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x6, ref _parameters, out _returnValues, out warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -876,7 +879,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x7, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref _parameters, out _returnValues, ML600System.mSystemTimeout);
 			}
 
 			catch(ComLinkException exception)
@@ -898,7 +901,7 @@ namespace Quasavel.ML600
     
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.METHOD, 0x7, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref _parameters, out _returnValues, (int)timeout.TotalMilliseconds);
 			}
 
 			catch(ComLinkException exception)

@@ -89,7 +89,7 @@ namespace Quasavel.ML600
 				// The call uses interface 0, Status action, method 1, matching the HoiType
 				// attribute above. ML600System.mSystemTimeout supplies the default timeout when
 				// none is passed.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 1, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException ex)
 			{
@@ -99,9 +99,9 @@ namespace Quasavel.ML600
 			}
 			// The reply is positional. Exactly four items are expected, in the order name,
 			// version, method mask, sub-object count. Any other count is reported as
-			// IPC_E_UNREACHABLE instead of being cast.
+			// ComLinkSizeOfReturnParametersNotValid instead of being cast.
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			// The casts below unbox the reply items. Each item must already be of the exact
 			// runtime type, such as string, uint or ushort, or an InvalidCastException follows.
@@ -140,7 +140,7 @@ namespace Quasavel.ML600
 				// The TimeSpan is cast to whole milliseconds, and the fraction is dropped. For
 				// example, 2.5 s gives 2500 and 1.9 ms gives 1. The cast result is an int, so the
 				// timeout has to fit in int milliseconds.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 1, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException ex)
 			{
@@ -149,7 +149,7 @@ namespace Quasavel.ML600
 			// This uses the same four-item layout as the default-timeout overload. The two must
 			// stay in step with the device's ObjectInfo reply.
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			name = (string) replyVector[0];
 			version = (string) replyVector[1];
@@ -188,7 +188,7 @@ namespace Quasavel.ML600
 			{
 				// This overload passes warnings by ref, so SendAndReceive can hand back the
 				// warning result of a call that otherwise succeeded.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 1, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
 
 				// Warnings are processed only when at least one is present. The code expects
 				// SendAndReceive to return a non-null HoiResult here.
@@ -215,7 +215,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			name = (string) replyVector[0];
 			version = (string) replyVector[1];
@@ -253,7 +253,7 @@ namespace Quasavel.ML600
 			{
 				// This is the warnings overload with an explicit timeout. It sends the same
 				// request as above, with the millisecond value truncated from the TimeSpan.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 1, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
 
 				// Warning handling here must mirror the default-timeout overload, so that callers
 				// see identical resolved warnings whichever overload they use.
@@ -270,7 +270,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			name = (string) replyVector[0];
 			version = (string) replyVector[1];
@@ -315,7 +315,7 @@ namespace Quasavel.ML600
 			{
 				// Method number 2 selects MethodInfo on interface 0, matching the HoiType
 				// attribute.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 2, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException ex)
 			{
@@ -324,7 +324,7 @@ namespace Quasavel.ML600
 			// The reply must hold six items: interface id, action, action id, name, parameter
 			// types and parameter names.
 			if(replyVector.Length != 6)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			// The byte casts for interfaceid and action require the device layer to return these
 			// as boxed bytes, not wider integers.
@@ -370,7 +370,7 @@ namespace Quasavel.ML600
 			{
 				// The timeout is converted to int milliseconds here, with the fractional part
 				// truncated.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 2, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException ex)
 			{
@@ -379,7 +379,7 @@ namespace Quasavel.ML600
 			// This overload shares the six-item layout with its sibling. A change to the reply
 			// shape must be made in all four MethodInfo overloads.
 			if(replyVector.Length != 6)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			interfaceid = (byte) replyVector[0];
 			action = (byte) replyVector[1];
@@ -426,7 +426,7 @@ namespace Quasavel.ML600
 			{
 				// The warnings variant of MethodInfo. The warnings are resolved and logged before
 				// the reply is unpacked.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 2, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
 
 				// An empty warning result skips resolution and logging entirely.
 				if(warnings.Count > 0)
@@ -444,7 +444,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 6)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			interfaceid = (byte) replyVector[0];
 			action = (byte) replyVector[1];
@@ -490,7 +490,7 @@ namespace Quasavel.ML600
 			{
 				// This combines the explicit timeout with warnings. Otherwise it is identical to
 				// the default-timeout warnings overload.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 2, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -505,7 +505,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 6)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			interfaceid = (byte) replyVector[0];
 			action = (byte) replyVector[1];
@@ -546,7 +546,7 @@ namespace Quasavel.ML600
 			{
 				// Method number 3 on interface 0. Number 2 belongs to MethodInfo, so the numbers
 				// must not be reused across methods.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 3, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException ex)
 			{
@@ -555,7 +555,7 @@ namespace Quasavel.ML600
 			// Three items are expected: module, node and object identifiers, each as a boxed
 			// ushort.
 			if(replyVector.Length != 3)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			// The three identifiers together form an address of the same shape as the fields
 			// combined in the constructor.
@@ -592,14 +592,14 @@ namespace Quasavel.ML600
 			{
 				// The explicit-timeout variant. A TimeSpan of zero becomes a timeout of 0 ms, and
 				// SendAndReceive decides what that means.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 3, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException ex)
 			{
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 3)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			moduleID = (ushort) replyVector[0];
 			nodeID = (ushort) replyVector[1];
@@ -637,7 +637,7 @@ namespace Quasavel.ML600
 			{
 				// The warnings are collected along with the sub-object reply. The reply check
 				// below runs only after any warnings have been resolved.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 3, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -654,7 +654,7 @@ namespace Quasavel.ML600
 			// The reply length check follows warning handling, so warnings are logged even when
 			// the reply is then rejected as malformed.
 			if(replyVector.Length != 3)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			moduleID = (ushort) replyVector[0];
 			nodeID = (ushort) replyVector[1];
@@ -690,7 +690,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The explicit-timeout warnings variant of SubObjectInfo.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 3, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -705,7 +705,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 3)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			moduleID = (ushort) replyVector[0];
 			nodeID = (ushort) replyVector[1];
@@ -737,7 +737,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method number 4 on interface 0.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 4, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException ex)
 			{
@@ -746,7 +746,7 @@ namespace Quasavel.ML600
 			// Two items are expected: a byte array of interface ids and a parallel string array of
 			// descriptors.
 			if(replyVector.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			// The reply items are cast as whole arrays. Their lengths are not compared with each
 			// other here.
@@ -777,14 +777,14 @@ namespace Quasavel.ML600
 			try
 			{
 				// The explicit-timeout variant, with the TimeSpan truncated to int milliseconds.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 4, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException ex)
 			{
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			interfaceIds = (byte[]) replyVector[0];
 			interfaceDescriptors = (string[]) replyVector[1];
@@ -817,7 +817,7 @@ namespace Quasavel.ML600
 			{
 				// The warnings variant. Resolution and logging follow the same steps as the other
 				// warnings overloads.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 4, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -832,7 +832,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			interfaceIds = (byte[]) replyVector[0];
 			interfaceDescriptors = (string[]) replyVector[1];
@@ -863,7 +863,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The explicit-timeout warnings variant of InterfaceDescriptors.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 4, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -878,7 +878,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 2)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			interfaceIds = (byte[]) replyVector[0];
 			interfaceDescriptors = (string[]) replyVector[1];
@@ -916,7 +916,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Method number 5 on interface 0.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 5, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref parameterVector, ref replyVector, ML600System.mSystemTimeout);
 			}
 			catch(ComLinkException ex)
 			{
@@ -925,7 +925,7 @@ namespace Quasavel.ML600
 			// Four items are expected: names, count per enumeration, values and value
 			// descriptions.
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			// The values and descriptions arrays are flat. numberEnumerationValues gives how many
 			// entries belong to each name in turn. For example, counts {2, 3} mean the first name
@@ -966,14 +966,14 @@ namespace Quasavel.ML600
 			try
 			{
 				// The explicit-timeout variant of EnumInfo.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 5, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref parameterVector, ref replyVector, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException ex)
 			{
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			enumerationNames = (string[]) replyVector[0];
 			numberEnumerationValues = (uint[]) replyVector[1];
@@ -1013,7 +1013,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The warnings variant of EnumInfo.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 5, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref parameterVector, ref replyVector, ref warnings, ML600System.mSystemTimeout);
 
 				if(warnings.Count > 0)
 				{
@@ -1028,7 +1028,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			enumerationNames = (string[]) replyVector[0];
 			numberEnumerationValues = (uint[]) replyVector[1];
@@ -1067,7 +1067,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The explicit-timeout warnings variant of EnumInfo.
-				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.Status, 5, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref parameterVector, ref replyVector, ref warnings, (int)timeout.TotalMilliseconds);
 
 				if(warnings.Count > 0)
 				{
@@ -1082,7 +1082,7 @@ namespace Quasavel.ML600
 				ML600System.ResolveException(ex);
 			}
 			if(replyVector.Length != 4)
-				throw new ComLinkException(new HoiResult(HcResult.IPC_E_UNREACHABLE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			
 			enumerationNames = (string[]) replyVector[0];
 			numberEnumerationValues = (uint[]) replyVector[1];

@@ -3,7 +3,6 @@
 namespace Quasavel.ML600
 {
     using System;
-    using Quasavel.Components.TransportLayer.ComLink;
     using Quasavel.Components.TransportLayer.Protocols;
     
     

@@ -13,6 +13,8 @@ namespace Quasavel.ML600
 {
     // SerialProtocol1Pump
 
+    // Repeat of the ML600.2.1.0.0.cs interfaces (another version); kept out of the build.
+#if false
     namespace ISerialProtocol1PumpNamespace
     {
         /// <summary>
@@ -57,6 +59,7 @@ namespace Quasavel.ML600
                 out string responseData, out ISerialProtocol1PumpNamespace.RESPONSE_TYPE responseType, TimeSpan timeout, out HoiResult warnings);
         }
     }
+#endif
 
     /// <summary>
     /// The Guid is the COM class identity, so changing it stops registered clients from finding the
@@ -119,7 +122,7 @@ namespace Quasavel.ML600
                 // Uses the shared system timeout; the Method action marks this as a command call
                 // rather than a property get or set.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                      (byte)HoiPacket2Constants.Hoi2Action.Method, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
+                      HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
                       ref inputs, out outputs,  ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
@@ -132,7 +135,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 2)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -176,7 +179,7 @@ namespace Quasavel.ML600
                 // The timeout is truncated to whole milliseconds, for example 2.5 s becomes 2500
                 // and 0.9 ms becomes 0; a span above about 24.8 days does not fit in an int.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-              (byte)HoiPacket2Constants.Hoi2Action.Method, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
+              HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
               ref inputs, out outputs,  (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
@@ -187,7 +190,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 2)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -231,7 +234,7 @@ namespace Quasavel.ML600
             try
             {
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                   (byte)HoiPacket2Constants.Hoi2Action.Method, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
+                   HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
                    ref inputs, out outputs, out warnings, ML600System.mSystemTimeout);
                 // Warnings are only processed when at least one is present; an empty result is
                 // returned unchanged.
@@ -254,7 +257,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 2)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -297,7 +300,7 @@ namespace Quasavel.ML600
                 // Same as the overload above but with the caller's timeout, truncated to whole
                 // milliseconds.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                    (byte)HoiPacket2Constants.Hoi2Action.Method, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,
                     ref inputs, out outputs, out warnings, (int)timeout.TotalMilliseconds);
             
             // Warnings are resolved to their text and logged before the reply is checked; the
@@ -319,7 +322,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 2)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -333,6 +336,8 @@ namespace Quasavel.ML600
 
     // SerialProtocol1
 
+    // Repeat of the ML600.2.1.0.0.cs interfaces (another version); kept out of the build.
+#if false
     namespace ISerialProtocol1Namespace
     {
         [ComVisible(true)]
@@ -420,6 +425,7 @@ namespace Quasavel.ML600
             void CreatePumpInstance(UInt16 pumpIndex, TimeSpan timeout, out HoiResult warnings);
         }
     }
+#endif
 
     /// <summary>
     /// The Guid is the COM class identity and AutoDual ties the COM layout to member order, so keep
@@ -470,7 +476,7 @@ namespace Quasavel.ML600
             {
                 // Get reads the property; no arguments are sent, hence the empty inputs array.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                    (byte)HoiPacket2Constants.Hoi2Action.Get, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
+                    HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
                      ref inputs, out outputs, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
@@ -481,7 +487,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -519,7 +525,7 @@ namespace Quasavel.ML600
             {
                 // The caller's timeout is truncated to whole milliseconds before sending.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                    (byte)HoiPacket2Constants.Hoi2Action.Get, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
+                    HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
                      ref inputs, out outputs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
@@ -530,7 +536,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -568,7 +574,7 @@ namespace Quasavel.ML600
             try
             {
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                (byte)HoiPacket2Constants.Hoi2Action.Get, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
+                HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
                 ref inputs, out outputs, out warnings, ML600System.mSystemTimeout);
                 // Only a non-empty warning result is resolved, logged and handed back in resolved
                 // form.
@@ -588,7 +594,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -625,7 +631,7 @@ namespace Quasavel.ML600
             try
             {
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
-                (byte)HoiPacket2Constants.Hoi2Action.Get, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
+                HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.GETBAUDRATE,
                 ref inputs, out outputs, out warnings, (int)timeout.TotalMilliseconds);
                 // Resolved warnings replace the raw ones, and each ';'-separated entry is logged
                 // on its own line.
@@ -645,7 +651,7 @@ namespace Quasavel.ML600
             // Validate the outputs
             if (outputs.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_WRONG_NUMBER_ARGUMENTS));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // Cast the returned objects to the appropriate type.
@@ -688,7 +694,7 @@ namespace Quasavel.ML600
                 // not checked.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
 
-                   (byte)HoiPacket2Constants.Hoi2Action.Set, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
+                   HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
                    ref inputs, out outputs, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ex)
@@ -725,7 +731,7 @@ namespace Quasavel.ML600
                 // The caller's timeout is truncated to whole milliseconds.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
 
-                   (byte)HoiPacket2Constants.Hoi2Action.Set, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
+                   HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
                    ref inputs, out outputs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
@@ -764,7 +770,7 @@ namespace Quasavel.ML600
             {
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
 
-                   (byte)HoiPacket2Constants.Hoi2Action.Set, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
+                   HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
                    ref inputs, out outputs, out warnings, ML600System.mSystemTimeout);
                 // Warnings are returned in resolved form and each entry is logged on its own line.
                 if (warnings.Count > 0)
@@ -814,7 +820,7 @@ namespace Quasavel.ML600
                 // whole milliseconds.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
 
-                   (byte)HoiPacket2Constants.Hoi2Action.Set, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
+                   HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.SETBAUDRATE,
                    ref inputs, out outputs, out warnings, (int)timeout.TotalMilliseconds);
                 // Only a non-empty warning result is resolved and logged.
                 if (warnings.Count > 0)
@@ -840,7 +846,7 @@ namespace Quasavel.ML600
         void ISerialProtocol1Namespace.ISerialProtocol1.CreatePumpInstance(UInt16 pumpIndex)
         {
             //Error HOI message has not been implemented
-            throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_NOT_IMPLEMENTED));
+            throw new ComLinkException(new HoiResult(HcResult.GenericNotImplemented));
         }
 
         /// <summary>
@@ -852,7 +858,7 @@ namespace Quasavel.ML600
         void ISerialProtocol1Namespace.ISerialProtocol1.CreatePumpInstance(UInt16 pumpIndex, TimeSpan timeout)
         {
             //Error HOI message has not been implemented
-            throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_NOT_IMPLEMENTED));
+            throw new ComLinkException(new HoiResult(HcResult.GenericNotImplemented));
         }
 
         /// <summary>
@@ -863,7 +869,7 @@ namespace Quasavel.ML600
         void ISerialProtocol1Namespace.ISerialProtocol1.CreatePumpInstance(UInt16 pumpIndex, out HoiResult warnings)
         {
             //Error HOI message has not been implemented
-            throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_NOT_IMPLEMENTED));
+            throw new ComLinkException(new HoiResult(HcResult.GenericNotImplemented));
         }
 
         /// <summary>
@@ -874,7 +880,7 @@ namespace Quasavel.ML600
         void ISerialProtocol1Namespace.ISerialProtocol1.CreatePumpInstance(UInt16 pumpIndex, TimeSpan timeout, out HoiResult warnings)
         {
             //Error HOI message has not been implemented
-            throw new ComLinkException(new HoiResult((ushort)ErrorCode.ER_M_NOT_IMPLEMENTED));
+            throw new ComLinkException(new HoiResult(HcResult.GenericNotImplemented));
         }
         #endregion
     }

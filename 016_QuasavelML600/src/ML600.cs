@@ -101,7 +101,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlDownloadInfo,
 					ref parameters,
 					ref results,
@@ -120,7 +120,7 @@ namespace Quasavel.ML600
 				// link failure, so callers need one catch for both. The check must run before the
 				// indexing below, which reads exactly two positions.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -165,7 +165,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlDownloadInfo,
 					ref parameters,
 					ref results,
@@ -183,7 +183,7 @@ namespace Quasavel.ML600
 				// The count is checked before any result is read, as in the overload without a
 				// timeout.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -229,7 +229,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlDownloadInfo,
 					ref parameters,
 					ref results,
@@ -265,7 +265,7 @@ namespace Quasavel.ML600
 				// The count check still runs after warnings were handled, so the warnings are
 				// already logged when a malformed reply throws here.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -307,7 +307,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlDownloadInfo,
 					ref parameters,
 					ref results,
@@ -335,7 +335,7 @@ namespace Quasavel.ML600
 			if (results.Length != 2)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -373,7 +373,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadInitiate,
 					ref parameters,
 					ref results,
@@ -413,7 +413,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadInitiate,
 					ref parameters,
 					ref results,
@@ -455,7 +455,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadInitiate,
 					ref parameters,
 					ref results,
@@ -508,7 +508,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadInitiate,
 					ref parameters,
 					ref results,
@@ -564,7 +564,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadWrite,
 					ref parameters,
 					ref results,
@@ -609,7 +609,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadWrite,
 					ref parameters,
 					ref results,
@@ -654,7 +654,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadWrite,
 					ref parameters,
 					ref results,
@@ -710,7 +710,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadWrite,
 					ref parameters,
 					ref results,
@@ -766,7 +766,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadComplete,
 					ref parameters,
 					ref results,
@@ -811,7 +811,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadComplete,
 					ref parameters,
 					ref results,
@@ -857,7 +857,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadComplete,
 					ref parameters,
 					ref results,
@@ -912,7 +912,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlDownloadComplete,
 					ref parameters,
 					ref results,
@@ -966,7 +966,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlVersion,
 					ref parameters,
 					ref results,
@@ -984,7 +984,7 @@ namespace Quasavel.ML600
 				// Exactly one result is required before the cast below. That cast lets a null
 				// through and throws InvalidCastException for any non-string element.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1022,7 +1022,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlVersion,
 					ref parameters,
 					ref results,
@@ -1038,7 +1038,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1076,7 +1076,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlVersion,
 					ref parameters,
 					ref results,
@@ -1102,7 +1102,7 @@ namespace Quasavel.ML600
 			{
 				// Warnings are already logged when a malformed reply throws here.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1140,7 +1140,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlVersion,
 					ref parameters,
 					ref results,
@@ -1165,7 +1165,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1203,7 +1203,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlIsInBoot,
 					ref parameters,
 					ref results,
@@ -1220,7 +1220,7 @@ namespace Quasavel.ML600
 			{
 				// Exactly one result is required before the bool unbox below.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1262,7 +1262,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlIsInBoot,
 					ref parameters,
 					ref results,
@@ -1278,7 +1278,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1318,7 +1318,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlIsInBoot,
 					ref parameters,
 					ref results,
@@ -1343,7 +1343,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1384,7 +1384,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlIsInBoot,
 					ref parameters,
 					ref results,
@@ -1409,7 +1409,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1450,7 +1450,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT8,
 					ref parameters,
 					ref results,
@@ -1466,7 +1466,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1508,7 +1508,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT8,
 					ref parameters,
 					ref results,
@@ -1524,7 +1524,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1564,7 +1564,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT8,
 					ref parameters,
 					ref results,
@@ -1589,7 +1589,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1630,7 +1630,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT8,
 					ref parameters,
 					ref results,
@@ -1655,7 +1655,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1695,7 +1695,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT32,
 					ref parameters,
 					ref results,
@@ -1711,7 +1711,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1752,7 +1752,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT32,
 					ref parameters,
 					ref results,
@@ -1768,7 +1768,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1808,7 +1808,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT32,
 					ref parameters,
 					ref results,
@@ -1833,7 +1833,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1874,7 +1874,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlReadUINT32,
 					ref parameters,
 					ref results,
@@ -1899,7 +1899,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -1938,7 +1938,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT8,
 					ref parameters,
 					ref results,
@@ -1979,7 +1979,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT8,
 					ref parameters,
 					ref results,
@@ -2022,7 +2022,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT8,
 					ref parameters,
 					ref results,
@@ -2074,7 +2074,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT8,
 					ref parameters,
 					ref results,
@@ -2125,7 +2125,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT32,
 					ref parameters,
 					ref results,
@@ -2166,7 +2166,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT32,
 					ref parameters,
 					ref results,
@@ -2209,7 +2209,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT32,
 					ref parameters,
 					ref results,
@@ -2261,7 +2261,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Command,
+					1, HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)MLCommands.mlWriteUINT32,
 					ref parameters,
 					ref results,
@@ -2312,7 +2312,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntries,
 					ref parameters,
 					ref results,
@@ -2328,7 +2328,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2368,7 +2368,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntries,
 					ref parameters,
 					ref results,
@@ -2384,7 +2384,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2423,7 +2423,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntries,
 					ref parameters,
 					ref results,
@@ -2448,7 +2448,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2487,7 +2487,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntries,
 					ref parameters,
 					ref results,
@@ -2512,7 +2512,7 @@ namespace Quasavel.ML600
 			if (results.Length != 1)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2556,7 +2556,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntry,
 					ref parameters,
 					ref results,
@@ -2573,7 +2573,7 @@ namespace Quasavel.ML600
 			{
 				// Four results are required before positions 0 to 3 are read below.
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2620,7 +2620,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntry,
 					ref parameters,
 					ref results,
@@ -2636,7 +2636,7 @@ namespace Quasavel.ML600
 			if (results.Length != 4)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2682,7 +2682,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntry,
 					ref parameters,
 					ref results,
@@ -2707,7 +2707,7 @@ namespace Quasavel.ML600
 			if (results.Length != 4)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results
@@ -2752,7 +2752,7 @@ namespace Quasavel.ML600
 			{
 				// serialize parameters and send request
 				mComLink.SendAndReceive(mAddress,
-					1, HoiPacket2Constants.Hoi2Action.Status,
+					1, HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)MLCommands.mlRegTableEntry,
 					ref parameters,
 					ref results,
@@ -2777,7 +2777,7 @@ namespace Quasavel.ML600
 			if (results.Length != 4)
 			{
 				throw new ComLinkException(
-					new HoiResult(HcResult.MLTBadUserDataType));
+					new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// deserialize results

@@ -1,6 +1,6 @@
 namespace Quasavel.ML600
 {
-	public partial class CSyringe: Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiServer, Quasavel.ML600.ISyringeNamespace.ISyringe
+	public partial class CSyringe: HoiServer, Quasavel.ML600.ISyringeNamespace.ISyringe
     {
 		/// <summary>
 		/// Command for initialize the syringe plunger.
@@ -9,7 +9,7 @@ namespace Quasavel.ML600
 		/// <param name="DriveCurrent">Drive current of plunger.</param>
 		/// <param name="eInitPhase">Initialization action phase.</param>
 		/// <param name="warnings">Warning with user.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)69, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)69, HoiType.HoiMethodType.Command)]
 		public void InitializeWithVelocity(System.UInt32 Velocity, System.Byte DriveCurrent, System.Byte eInitPhase, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// An out parameter must be assigned on every path that returns normally. Setting it
@@ -36,7 +36,7 @@ namespace Quasavel.ML600
 			{
 				// The channel byte 1 and command number 69 must match the HoiType attribute on
 				// this method. The Execute action marks this as a command rather than a read.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)69, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)69, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// Warnings do not throw. They are wrapped in an exception only so the error lookup
 				// can resolve them, and then they are handed back to the caller through the out
 				// parameter.
@@ -68,7 +68,7 @@ namespace Quasavel.ML600
 		/// <param name="eInitPhase">Initialization action phase.</param>
 		/// <param name="warnings">Warning with user.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)69, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)69, HoiType.HoiMethodType.Command)]
 		public void InitializeWithVelocity(System.UInt32 Velocity, System.Byte DriveCurrent, System.Byte eInitPhase, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This overload matches the one above, except the caller supplies the reply timeout
@@ -93,7 +93,7 @@ namespace Quasavel.ML600
 			{
 				// The TimeSpan is cast to whole milliseconds, so fractions are cut off. For
 				// example, 1.5 s becomes 1500 ms and 2.9 ms becomes 2 ms.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)69, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)69, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
 				// As in the default-timeout overload, warnings are resolved through the error
 				// lookup and logged, but they are not thrown.
 				if (warnings.Count > 0)
@@ -115,7 +115,7 @@ namespace Quasavel.ML600
 		/// Command for Set syringe velocity.
 		/// </summary>
 		/// <param name="Velocity">The set velocity value.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)70, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)70, HoiType.HoiMethodType.Command)]
 		public void SetVelocity(System.UInt32 Velocity)
 		{
 			if (this.mComLink == null)
@@ -136,7 +136,7 @@ namespace Quasavel.ML600
 			{
 				// This overload passes no warnings argument, so any warnings the instrument
 				// reports are not handed back to the caller here.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)70, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)70, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -149,7 +149,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="Velocity">The set velocity value.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)70, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)70, HoiType.HoiMethodType.Command)]
 		public void SetVelocity(System.UInt32 Velocity, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -169,7 +169,7 @@ namespace Quasavel.ML600
 			{
 				// The cast to int cuts off fractional milliseconds. For example, a TimeSpan of
 				// 250.7 ms waits 250 ms.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)70, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)70, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -182,7 +182,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="Velocity">The set velocity value.</param>
 		/// <param name="warnings">Warning with user.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)70, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)70, HoiType.HoiMethodType.Command)]
 		public void SetVelocity(System.UInt32 Velocity, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The out parameter is assigned before the guards so that every normal return leaves
@@ -205,7 +205,7 @@ namespace Quasavel.ML600
 			{
 				// This is the same command 70, but it uses the overload that also collects
 				// instrument warnings.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)70, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)70, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// Any warnings reported are resolved and logged, and this call still returns
 				// normally.
 				if (warnings.Count > 0)
@@ -229,7 +229,7 @@ namespace Quasavel.ML600
 		/// <param name="Velocity">The set velocity value.</param>
 		/// <param name="warnings">Warning with user.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)70, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)70, HoiType.HoiMethodType.Command)]
 		public void SetVelocity(System.UInt32 Velocity, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The out parameter must be assigned before any return path, so it starts as null.
@@ -251,7 +251,7 @@ namespace Quasavel.ML600
 			{
 				// The timeout in milliseconds is cut to an int, so fractions of a millisecond are
 				// dropped.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)70, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)70, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -271,7 +271,7 @@ namespace Quasavel.ML600
 		/// Command for Get syringe velocity.
 		/// </summary>
 		/// <returns>System.UInt32 Velocity value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)71, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)71, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetVelocity()
 		{
 			// The method returns this value only after the reply has passed the count check below.
@@ -293,7 +293,7 @@ namespace Quasavel.ML600
 			{
 				// The Read action with status number 71 must match the HoiType attribute marked
 				// Status.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)71, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)71, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -304,7 +304,7 @@ namespace Quasavel.ML600
 			// as a wrong-count link error instead of being read.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing needs the boxed value to be exactly UInt32. Any other numeric type throws
@@ -318,7 +318,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
 		/// <returns>System.UInt32 Velocity value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)71, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)71, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetVelocity(System.TimeSpan timeout)
 		{
 			System.UInt32 Velocity = 0;
@@ -338,7 +338,7 @@ namespace Quasavel.ML600
 			{
 				// This is the same read as above, but it waits for the caller's timeout, cut down
 				// to whole milliseconds.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)71, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)71, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -349,7 +349,7 @@ namespace Quasavel.ML600
 			// reply.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The single element is unboxed as UInt32, as in the default-timeout overload.
@@ -362,7 +362,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="warnings">Warning with user.</param>
 		/// <returns>System.UInt32 Velocity value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)71, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)71, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetVelocity(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// Both out values start defined. Velocity is only replaced once the reply passes the
@@ -384,7 +384,7 @@ namespace Quasavel.ML600
 			object[] aryDataIn = null;
 			try
 			{
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)71, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)71, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// On this read, warnings do not stop the value from being returned. They are only
 				// resolved and logged.
 				if (warnings.Count > 0)
@@ -404,7 +404,7 @@ namespace Quasavel.ML600
 			// logged even when the reply has the wrong count.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The value must arrive boxed as UInt32 for this unboxing to succeed.
@@ -418,7 +418,7 @@ namespace Quasavel.ML600
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
 		/// <param name="warnings">Warning with user.</param>
 		/// <returns>System.UInt32 Velocity value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)71, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)71, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetVelocity(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The value stays 0 until a reply with exactly one element has been read.
@@ -440,7 +440,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The timeout is cut to whole milliseconds. For example, 3 s becomes 3000 ms.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)71, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)71, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -458,7 +458,7 @@ namespace Quasavel.ML600
 			// link error.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Velocity = (System.UInt32)aryDataIn[0];
@@ -470,7 +470,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="Min">The syringe min velocity value.</param>
 		/// <param name="Max">The syringe max velocity value.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)72, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)72, HoiType.HoiMethodType.Status)]
 		public void GetValidVelocityRange(out System.UInt32 Min, out System.UInt32 Max)
 		{
 			// Both out values must be assigned before any return, so they start at 0.
@@ -491,7 +491,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Status number 72 asks for the range and sends no payload.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)72, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)72, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -501,7 +501,7 @@ namespace Quasavel.ML600
 			// The range reply must have exactly two elements.
 			if (aryDataIn.Length != 2)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The order is fixed by the reply: element 0 is the minimum and element 1 is the
@@ -516,7 +516,7 @@ namespace Quasavel.ML600
 		/// <param name="Min">The syringe min velocity value.</param>
 		/// <param name="Max">The syringe max velocity value.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)72, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)72, HoiType.HoiMethodType.Status)]
 		public void GetValidVelocityRange(out System.UInt32 Min, out System.UInt32 Max, System.TimeSpan timeout)
 		{
 			// The outs start at 0, as in the default-timeout overload.
@@ -537,7 +537,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The TimeSpan is cut to whole milliseconds before it is handed to the link.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)72, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)72, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -548,7 +548,7 @@ namespace Quasavel.ML600
 			// error.
 			if (aryDataIn.Length != 2)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Element 0 is the minimum and element 1 is the maximum. Swapping them would report an
@@ -563,7 +563,7 @@ namespace Quasavel.ML600
 		/// <param name="Min">The syringe min velocity value.</param>
 		/// <param name="Max">The syringe max velocity value.</param>
 		/// <param name="warnings">Warning with user.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)72, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)72, HoiType.HoiMethodType.Status)]
 		public void GetValidVelocityRange(out System.UInt32 Min, out System.UInt32 Max, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// All three out parameters are assigned up front to meet the definite-assignment rule.
@@ -585,7 +585,7 @@ namespace Quasavel.ML600
 			object[] aryDataIn = null;
 			try
 			{
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)72, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)72, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// Warnings on a range read are resolved and logged, and then the range is still
 				// read below.
 				if (warnings.Count > 0)
@@ -604,7 +604,7 @@ namespace Quasavel.ML600
 			// Two elements are required here, in the same way as the overloads without warnings.
 			if (aryDataIn.Length != 2)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The positional read depends on the minimum coming before the maximum in the reply.
@@ -619,7 +619,7 @@ namespace Quasavel.ML600
 		/// <param name="Max">The syringe max velocity value.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
 		/// <param name="warnings">Warning with user.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)72, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)72, HoiType.HoiMethodType.Status)]
 		public void GetValidVelocityRange(out System.UInt32 Min, out System.UInt32 Max, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The outs start at 0 and null so that every return path leaves them assigned.
@@ -643,7 +643,7 @@ namespace Quasavel.ML600
 			{
 				// This read uses the caller's timeout and collects warnings. Fractional
 				// milliseconds are cut off.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)72, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)72, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -660,7 +660,7 @@ namespace Quasavel.ML600
 			// Exactly two values must come back for command 72.
 			if (aryDataIn.Length != 2)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Element 0 is the minimum and element 1 is the maximum, and both must be boxed as
@@ -673,7 +673,7 @@ namespace Quasavel.ML600
 		/// Command for Set syringe acceleration.
 		/// </summary>
 		/// <param name="Acceleration">The set acceleration value.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)73, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)73, HoiType.HoiMethodType.Command)]
 		public void SetAcceleration(System.UInt32 Acceleration)
 		{
 			if (this.mComLink == null)
@@ -692,7 +692,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The Execute action and number 73 must stay in line with the HoiType attribute.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)73, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)73, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -705,7 +705,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="Acceleration">The set acceleration value.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)73, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)73, HoiType.HoiMethodType.Command)]
 		public void SetAcceleration(System.UInt32 Acceleration, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -723,7 +723,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The timeout is cut to whole milliseconds. For example, 0.5 s becomes 500 ms.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)73, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)73, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -736,7 +736,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="Acceleration">The set acceleration value.</param>
 		/// <param name="warnings">Warning with user.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)73, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)73, HoiType.HoiMethodType.Command)]
 		public void SetAcceleration(System.UInt32 Acceleration, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The out parameter is assigned first, so it is null unless the link supplies a
@@ -757,7 +757,7 @@ namespace Quasavel.ML600
 			object[] aryDataIn = null;
 			try
 			{
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)73, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)73, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// Warnings reported for command 73 are resolved and logged but are not thrown.
 				if (warnings.Count > 0)
 				{
@@ -779,7 +779,7 @@ namespace Quasavel.ML600
 		/// <param name="Acceleration">The set acceleration value.</param>
 		/// <param name="warnings">Warning with user.</param>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)73, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)73, HoiType.HoiMethodType.Command)]
 		public void SetAcceleration(System.UInt32 Acceleration, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The out parameter starts as null to cover every return path.
@@ -801,7 +801,7 @@ namespace Quasavel.ML600
 			{
 				// This is the same command 73, using the caller's timeout cut to an int and
 				// collecting warnings.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Execute, (ushort)73, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)73, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -820,7 +820,7 @@ namespace Quasavel.ML600
 		/// Command for Get syringe acceleration.
 		/// </summary>
 		/// <returns>System.UInt32 Acceleration value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)74, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)74, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetAcceleration()
 		{
 			// The value stays 0 until a reply with exactly one element has been read.
@@ -840,7 +840,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Status number 74 is a Read with an empty payload.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)74, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)74, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -851,7 +851,7 @@ namespace Quasavel.ML600
 			// a wrong-count link error.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing requires the element to be exactly UInt32.
@@ -864,7 +864,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
 		/// <returns>System.UInt32 Acceleration value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)74, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)74, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetAcceleration(System.TimeSpan timeout)
 		{
 			System.UInt32 Acceleration = 0;
@@ -883,7 +883,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The caller's timeout is cut to whole milliseconds before it is used.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)74, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)74, ref aryDataOut, ref aryDataIn, (int)timeout.TotalMilliseconds);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -893,7 +893,7 @@ namespace Quasavel.ML600
 			// A single-element reply is required, as in the default-timeout read.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Acceleration = (System.UInt32)aryDataIn[0];
@@ -905,7 +905,7 @@ namespace Quasavel.ML600
 		/// </summary>
 		/// <param name="warnings">Warning with user.</param>
 		/// <returns>System.UInt32 Acceleration value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)74, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)74, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetAcceleration(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			System.UInt32 Acceleration = 0;
@@ -926,7 +926,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// This is the same read 74, but it also collects instrument warnings.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)74, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)74, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// Warnings are resolved and logged here, and the value is still returned if the
 				// count check passes.
 				if (warnings.Count > 0)
@@ -946,7 +946,7 @@ namespace Quasavel.ML600
 			// wrong-count error.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Acceleration = (System.UInt32)aryDataIn[0];
@@ -959,7 +959,7 @@ namespace Quasavel.ML600
 		/// <param name="timeout">Specifies the milliseconds to wait for a response for a timeout occurs.</param>
 		/// <param name="warnings">Warning with user.</param>
 		/// <returns>System.UInt32 Acceleration value</returns>
-		[Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType((byte)1, (ushort)74, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.HoiType.HoiMethodType.Status)]
+		[HoiType((byte)1, (ushort)74, HoiType.HoiMethodType.Status)]
 		public System.UInt32 GetAcceleration(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			System.UInt32 Acceleration = 0;
@@ -980,7 +980,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// This uses the caller's timeout, cut to an int, and collects warnings.
-				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Read, (ushort)74, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)74, ref aryDataOut, ref aryDataIn, ref warnings, (int)timeout.TotalMilliseconds);
 				if (warnings.Count > 0)
 				{
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -997,7 +997,7 @@ namespace Quasavel.ML600
 			// The reply must contain exactly one UInt32 element.
 			if (aryDataIn.Length != 1)
 			{
-				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.HoiComLinkResultValues.HC_RESULT_VAROUT_WRONG_COUNT));
+				throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			Acceleration = (System.UInt32)aryDataIn[0];

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ComLink;
 
 namespace Quasavel.ML600.IFrontPanelNamespace
 {

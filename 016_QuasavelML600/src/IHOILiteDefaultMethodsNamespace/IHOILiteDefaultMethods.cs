@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ComLink;
 
 namespace Quasavel.ML600.IHOILiteDefaultMethodsNamespace
 {

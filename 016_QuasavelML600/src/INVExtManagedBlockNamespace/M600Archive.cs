@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ComLink;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.ML600.INVExtManagedBlockNamespace

@@ -1,4 +1,3 @@
-using Quasavel.Components.TransportLayer.ComLink;
 using Quasavel.Components.TransportLayer.Protocols;
 using System;
 using System.Runtime.CompilerServices;

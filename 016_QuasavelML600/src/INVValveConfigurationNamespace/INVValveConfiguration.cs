@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Core.DataTypes;
-using Quasavel.Core.COM;
-using Quasavel.Components.HWI;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.ML600.INVValveConfigurationNamespace

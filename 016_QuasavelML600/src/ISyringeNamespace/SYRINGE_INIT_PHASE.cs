@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.TransportLayer.SocketComLink;
 namespace Quasavel.ML600.ISyringeNamespace
 {
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.TransportLayer.SocketComLink;
 namespace Quasavel.ML600.IValveNamespace
 {
         [ComVisible(true)]
