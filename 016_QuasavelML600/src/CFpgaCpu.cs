@@ -3,6 +3,7 @@ namespace Quasavel.ML600
     using System;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.Protocols;
+    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer.Protocols;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.ML600.ISyringeNamespace;
 
 namespace Quasavel.ML600

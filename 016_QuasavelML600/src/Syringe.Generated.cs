@@ -1,5 +1,7 @@
 namespace Quasavel.ML600
 {
+	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+
 	public partial class CSyringe: HoiServer, Quasavel.ML600.ISyringeNamespace.ISyringe
     {
 		/// <summary>
