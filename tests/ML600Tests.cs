@@ -53,7 +53,7 @@ namespace Quasavel.Tests
         {
             try
             {
-                ComLink.Disconnect();
+                ComLink.Close();
             }
             finally
             {

@@ -27,9 +27,22 @@ namespace Quasavel.Stubs.Instrument
 
         public void AddObjects(RootObjectBase root)
         {
-            ML600Root ml600 = new ML600Root(ModuleId);
+            ML600Module ml600 = new ML600Module(ModuleId);
             root.Add(ml600);
             root.mModules.Add(ml600);
+        }
+    }
+
+    /// <summary>
+    /// The module object, at 0xBF40 as a registered module's object is (the address ComLink
+    /// lists for a module), with the ML600's root object and its tree under it.
+    /// </summary>
+    public class ML600Module : HoiObject
+    {
+        public ML600Module(ushort moduleId)
+            : base("ML600", "2.1.0.0", new HarpAddress(moduleId, 1, 0xBF40))
+        {
+            Add(new ML600Root(moduleId));
         }
     }
 
