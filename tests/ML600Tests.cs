@@ -43,17 +43,29 @@ namespace Quasavel.Tests
             // The stand-in writes its first line once it listens.
             mStandIn.StandardOutput.ReadLine();
 
-            ComLink = new ComLink();
-            ComLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
-            Address = ComLink.GetModuleByName("ML600")[0].Address;
-            System = new ML600System(ComLink, Address);
+            try
+            {
+                ComLink = new ComLink();
+                ComLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+                Address = ComLink.GetModuleByName("ML600")[0].Address;
+                System = new ML600System(ComLink, Address);
+            }
+            catch
+            {
+                // xunit does not dispose a fixture whose constructor threw.
+                Dispose();
+                throw;
+            }
         }
 
         public void Dispose()
         {
             try
             {
-                ComLink.Close();
+                if (ComLink != null && ComLink.Connected)
+                {
+                    ComLink.Close();
+                }
             }
             finally
             {
