@@ -296,6 +296,26 @@ namespace Quasavel.Tests
             return comLink;
         }
 
+        /// <summary>
+        /// Joins two ptys with socat; their names come back as the links a and b in a temp folder.
+        /// </summary>
+        internal static System.Diagnostics.Process StartPtyPair(out string portA, out string portB)
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "comlink-pty-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            portA = System.IO.Path.Combine(folder, "a");
+            portB = System.IO.Path.Combine(folder, "b");
+            System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("socat",
+                string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", portA, portB));
+            psi.UseShellExecute = false;
+            System.Diagnostics.Process socat = System.Diagnostics.Process.Start(psi);
+            for (int i = 0; i < 50 && !(System.IO.File.Exists(portA) && System.IO.File.Exists(portB)); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return socat;
+        }
+
         public void Dispose()
         {
             if (mController.IsRunning)
@@ -551,6 +571,45 @@ namespace Quasavel.Tests
                 Assert.Equal(30, started);
                 ComLink.IdentifyStop("127.0.0.1", instrument.mPort);
                 Assert.Equal(1, stopped);
+            }
+        }
+        // Job 7: connect over RS-232 to the SystemController's serial server through a pty pair
+        // and make one call.
+        [Fact]
+        public void ConnectOverRs232AndCall()
+        {
+            string portA, portB;
+            System.Diagnostics.Process socat = ServedInstrument.StartPtyPair(out portA, out portB);
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(portA, 115200);
+
+                    ComLink comLink = new ComLink();
+                    SerialPortSettings settings = new SerialPortSettings();
+                    settings.Name = portB;
+                    settings.BitRate = 115200;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        Assert.True(comLink.Connected);
+                        object[] input = { 125 };
+                        object[] output;
+                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                        Assert.Equal(125, output[0]);
+                        Assert.Equal(125, instrument.mSyringe.mVolume);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit();
             }
         }
     }
