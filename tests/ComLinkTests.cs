@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.SysCon;
 using Xunit;
@@ -610,6 +611,47 @@ namespace Quasavel.Tests
             {
                 socat.Kill();
                 socat.WaitForExit();
+            }
+        }
+        // Job 8: connect over CAN through the Canalyzer stand-in bus to the SystemController's
+        // CAN server and make one call.
+        [Fact]
+        public void ConnectOverCanAndCall()
+        {
+            // A bus of its own, so nodes of other tests are not on it.
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    // The system controller is node 1 of the bus; the client takes node 2.
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        Assert.True(comLink.Connected);
+                        object[] input = { 75 };
+                        object[] output;
+                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                        Assert.Equal(75, output[0]);
+                        Assert.Equal("75 of 1000", output[1]);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
             }
         }
     }
