@@ -411,13 +411,15 @@ namespace Quasavel.Tests
                     ObjectInformation root = Assert.Single(modules);
                     Assert.Equal("TestInstrument", root.Name);
                     Assert.True(root.Address.IsEqual(instrument.mRoot.Address));
-                    Assert.Equal(1, root.NumberOfSubobjects);
+                    Assert.Equal(2, root.NumberOfSubobjects);
 
                     HarpAddress subobject = comLink.GetSubobjectInformation(root.Address, 0);
                     Assert.True(subobject.IsEqual(instrument.mSyringe.Address));
 
                     ObjectInformation tree = comLink.GetObjectInformation(root.Address, true, true, true);
-                    ObjectInformation syringe = (ObjectInformation)Assert.Single(tree.Subobjects);
+                    Assert.Equal(2, tree.Subobjects.Length);
+                    ObjectInformation syringe = (ObjectInformation)tree.Subobjects[0];
+                    Assert.Equal("CPU", tree.Subobjects[1].Name);
                     Assert.True(syringe.IsValid);
                     Assert.Equal("Syringe", syringe.Name);
                     Assert.Equal("2.1", syringe.Version);

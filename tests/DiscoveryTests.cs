@@ -12,6 +12,7 @@ namespace Quasavel.Tests
     /// Discovery (002) against the stand-in's responder and SystemController (006). Run inside
     /// `unshare -n` with loopback up, so the broadcasts stay on 127.255.255.255.
     /// </summary>
+    [Collection("SystemController")]
     public class DiscoveryTests
     {
         private static int FreePort()

@@ -155,6 +155,7 @@ namespace Quasavel.Tests
         }
     }
 
+    [Collection("SystemController")]
     public class LoggerTests : IClassFixture<LoggerDisplayFixture>
     {
         private const string QuickExit =
