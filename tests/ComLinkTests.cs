@@ -656,5 +656,85 @@ namespace Quasavel.Tests
                 CanIo.BusPort = busPort;
             }
         }
+        // Connecting to a port where nothing listens fails with the refused code.
+        [Fact]
+        public void ConnectToAClosedPortIsRefused()
+        {
+            ComLink comLink = new ComLink();
+            ComLinkException refused = Assert.Throws<ComLinkException>(() =>
+                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", ServedInstrument.FreePort()));
+            Assert.Equal(HcResult.ComLinkTcpConnectionFailedConnectionRefused, refused.HoiResult.Result);
+            Assert.False(comLink.Connected);
+        }
+
+        // The IP 2 layer hands a packet's payload to the protocol it names; a peer's reply that
+        // rejects the version or options goes no further and leaves its error for the sender.
+        [Fact]
+        public void IpLayerDispatchesPayloadsAndKeepsRejections()
+        {
+            RecordingIp ip = new RecordingIp();
+            RecordingProtocol harp = new RecordingProtocol();
+            ip.Introduce(harp);
+            IpProtocolException.Purge();
+
+            harp.mTransport.Send(harp, new byte[] { 1, 2, 3 }, 100);
+            IpPacket2 sent = IpDecoder2.Convert(ip.mSent[0]);
+            Assert.Equal(TransportableProtocol.Harp2, sent.Protocol);
+
+            ip.OnReceive(ip.mSent[0]);
+            Assert.Equal(new byte[] { 1, 2, 3 }, Assert.Single(harp.mReceived));
+
+            // The bytes of a reply that carries an incompatible-version option (code 1).
+            byte[] rejection = { 8, 0, (byte)TransportableProtocol.Harp2, 0x30, 4, 0, 1, 2, 0x30, 0 };
+            ip.OnReceive(rejection);
+            Assert.Single(harp.mReceived);
+            IpProtocolException kept = IpProtocolException.GetException(0);
+            Assert.Equal(HcResult.ComLinkInvalidProtocolVersion, Assert.Single(kept.Errors));
+        }
+
+        private class RecordingIp : IpInterface
+        {
+            internal List<byte[]> mSent = new List<byte[]>();
+
+            [Obsolete("Use the overload that takes an int parameter indicating a timeout value", true)]
+            protected override void OnSend(byte[] data)
+            {
+            }
+
+            protected override void OnSend(byte[] data, int timeout)
+            {
+                mSent.Add(data);
+            }
+
+            protected override bool OnDecodedPacket(IpPacket2 packet)
+            {
+                return false;
+            }
+
+            protected override void OnReceiveError(Exception ex)
+            {
+            }
+        }
+
+        private class RecordingProtocol : ITransportable
+        {
+            internal ITransport mTransport;
+            internal List<byte[]> mReceived = new List<byte[]>();
+
+            public TransportableProtocol Protocol
+            {
+                get { return TransportableProtocol.Harp2; }
+            }
+
+            public void Introduce(ITransport transport)
+            {
+                mTransport = transport;
+            }
+
+            public void OnReceive(byte[] data)
+            {
+                mReceived.Add(data);
+            }
+        }
     }
 }
