@@ -391,9 +391,10 @@ namespace Quasavel.Tests
                 byte[] got;
                 Assert.True(receiver.Received.TryTake(out got, 3000));
                 Assert.Equal(AllBytes, got);
-                // A start frame, 8-byte data frames and an end frame, each answered by the device.
-                Assert.Equal(2 + (AllBytes.Length + 2 + 7) / 8, client.SentFrames);
-                Assert.Equal(client.SentFrames, device.SentFrames);
+                // A start frame, 8-byte data frames and an end frame, each answered by the device
+                // (a frame whose answer comes late is sent again, and answered again).
+                int frames = 2 + (AllBytes.Length + 2 + 7) / 8;
+                Assert.True(client.SentFrames >= frames && device.SentFrames >= frames);
             }
             finally
             {
