@@ -3,7 +3,7 @@ namespace Quasavel.SPEMainController.Service
 	using System;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.SPEMainController.Service.IAXISNamespace;
 	
 	public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXISNamespace.IAXIS
@@ -13,7 +13,7 @@ namespace Quasavel.SPEMainController.Service
 		/// HoiType(1,5) must match the interface id 1 and command id 5 passed to SendAndReceive
 		/// below. Change both together or the remote end receives a different member.
 		/// </summary>
-		[HoiType(1,5,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,5,HoiTypeAttribute.HoiMethodType.Command)]
 		public void DefineByEncPos(System.Int32 pos, out HoiResult warnings)
 		{
 		// The out value is set before anything can fail. If the catch path below returns normally,
@@ -32,7 +32,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Uses the system-wide default timeout. The TimeSpan overload below replaces only
 				// this argument.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 5, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// The instrument can accept the command and still return warnings. A null or empty
 				// result means nothing to report.
 				if ((warnings != null) && (warnings.Count > 0))
@@ -59,7 +59,7 @@ namespace Quasavel.SPEMainController.Service
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,5,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,5,HoiTypeAttribute.HoiMethodType.Command)]
 		public void DefineByEncPos(System.Int32 pos, TimeSpan timeout, out HoiResult warnings)
 		{
 		warnings = null;	
@@ -72,7 +72,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// TotalMilliseconds is truncated toward zero by the cast. For example, 2.5 s
 				// becomes 2500 and 1.9 ms becomes 1.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 5, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -95,7 +95,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Command id 6 defines the axis position from the commanded value. This overload reports
 		/// no warnings; they are neither returned nor logged.
 		/// </summary>
-		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command)]
 		public void DefineByCmdPos(System.Int32 pos)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -107,14 +107,14 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// This SendAndReceive overload has no warnings argument, so any warnings the
 				// instrument returns are not surfaced here.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 6, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command)]
 		public void DefineByCmdPos(System.Int32 pos, TimeSpan timeout)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -126,14 +126,14 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The timeout is converted the same way as in the other overloads: whole
 				// milliseconds, with the fraction dropped.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 6, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command)]
 		public void DefineByCmdPos(System.Int32 pos, out HoiResult warnings)
 		{
 		// Defined before the call so the catch path still leaves the out value assigned.
@@ -146,7 +146,7 @@ namespace Quasavel.SPEMainController.Service
 			try 
 			{
 				// Same flow as DefineByEncPos, but with command id 6.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 6, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -164,7 +164,7 @@ namespace Quasavel.SPEMainController.Service
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command)]
 		public void DefineByCmdPos(System.Int32 pos, TimeSpan timeout, out HoiResult warnings)
 		{
 		warnings = null;	
@@ -175,7 +175,7 @@ namespace Quasavel.SPEMainController.Service
 			in_params[0] = pos;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 6, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -195,27 +195,27 @@ namespace Quasavel.SPEMainController.Service
 		}
 		
 		/// <summary>
-		/// Declared as a property-type member and read with GET. Id 7 returns the encoder position.
+		/// Declared as a property-type member and read with StatusRequest. Id 7 returns the encoder position.
 		/// </summary>
-		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetEncPos()
 		{
 			System.Int32 return_;
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
 			if (mDstAddress == null) { throw new System.InvalidOperationException("A reference to a HARP address instance has not been set."); }
-			// A GET carries no inputs, but an empty array is still passed because the argument is
+			// A StatusRequest carries no inputs, but an empty array is still passed because the argument is
 			// by ref.
 			object[] in_params = new object[0];
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 7, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException(e);
 			}
-			// Exactly one returned value is expected. Any other count is reported as E_UNEXPECTED
+			// Exactly one returned value is expected. Any other count is reported as ComLinkSizeOfReturnParametersNotValid
 			// rather than guessing which element is the position.
 			if (out_params.Length == 1)
 			{
@@ -225,13 +225,13 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				// The E_UNEXPECTED exception is thrown directly, so ResolveException is not
+				// The ComLinkSizeOfReturnParametersNotValid exception is thrown directly, so ResolveException is not
 				// applied to it.
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
-		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetEncPos(TimeSpan timeout)
 		{
 			System.Int32 return_;
@@ -242,7 +242,7 @@ namespace Quasavel.SPEMainController.Service
 			try 
 			{
 				// Same read as above, with the caller's timeout in whole milliseconds.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 7, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -254,11 +254,11 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
-		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetEncPos(out HoiResult warnings)
 		{
 		// Defined first so the out value is assigned even when the catch path continues to the
@@ -271,7 +271,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 7, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -296,11 +296,11 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
-		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,7,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetEncPos(TimeSpan timeout, out HoiResult warnings)
 		{
 		warnings = null;	
@@ -311,7 +311,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 7, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -334,7 +334,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
@@ -343,7 +343,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Id 8 reads the commanded position, which is kept separately from the encoder position
 		/// read through id 7.
 		/// </summary>
-		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetCmdPos()
 		{
 			System.Int32 return_;
@@ -353,25 +353,25 @@ namespace Quasavel.SPEMainController.Service
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 8, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 			// The single-value rule is the same as for the encoder read: one Int32 or
-			// E_UNEXPECTED.
+			// ComLinkSizeOfReturnParametersNotValid.
 			if (out_params.Length == 1)
 			{
 				return_ = (System.Int32) out_params[0];
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
-		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetCmdPos(TimeSpan timeout)
 		{
 			System.Int32 return_;
@@ -381,7 +381,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 8, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -393,11 +393,11 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
-		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetCmdPos(out HoiResult warnings)
 		{
 		// Assigned before the call so every normal return leaves a defined out value.
@@ -409,7 +409,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 8, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -434,11 +434,11 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
-		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.HoiProperty)]
+		[HoiType(1,8,HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetCmdPos(TimeSpan timeout, out HoiResult warnings)
 		{
 		// Assigned early for the same reason as in the other warning overloads.
@@ -450,7 +450,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] out_params = null;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GET, 8, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -473,7 +473,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			else
 			{
-				throw new ComLinkException(new HoiResult(HcResult.E_UNEXPECTED));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			return return_;
 		}
@@ -482,7 +482,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Command id 9 sets the speed. The value is unsigned, so a negative speed cannot be
 		/// requested through this interface.
 		/// </summary>
-		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetVel(System.UInt32 vel)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -494,14 +494,14 @@ namespace Quasavel.SPEMainController.Service
 			in_params[0] = vel;
 			try 
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 9, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref in_params, out out_params, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetVel(System.UInt32 vel, TimeSpan timeout)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -512,14 +512,14 @@ namespace Quasavel.SPEMainController.Service
 			try 
 			{
 				// Caller-supplied timeout, truncated to whole milliseconds.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 9, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref in_params, out out_params, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetVel(System.UInt32 vel, out HoiResult warnings)
 		{
 		// Assigned first so the out value is defined on every normal return.
@@ -532,7 +532,7 @@ namespace Quasavel.SPEMainController.Service
 			try 
 			{
 				// Same warning handling as the define commands, using command id 9.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 9, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref in_params, out out_params, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);
@@ -550,7 +550,7 @@ namespace Quasavel.SPEMainController.Service
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 		}
-		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.HoiMethod)]
+		[HoiType(1,9,HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetVel(System.UInt32 vel, TimeSpan timeout, out HoiResult warnings)
 		{
 		// Assigned before the call for the same reason as in the other warning overloads.
@@ -563,7 +563,7 @@ namespace Quasavel.SPEMainController.Service
 			try 
 			{
 				// Caller timeout, with warnings returned and logged as in the overloads above.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SET, 9, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref in_params, out out_params, out warnings, (Int32)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException e = new ComLinkException(warnings);

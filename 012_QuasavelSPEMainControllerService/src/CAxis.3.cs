@@ -2,17 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Security.Permissions;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ExtensionMethods;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.Hds;
-using Quasavel.Components.TransportLayer.Protocols.Hdsi;
-using Quasavel.Components.TransportLayer.Protocols.Hdsi.ExtensionMethods;
-using Quasavel.Components.TransportLayer.Protocols.Hecp;
-using Quasavel.Components.TransportLayer.Protocols.Hecp.ExtensionMethods;
-using Quasavel.Components.TransportLayer.Protocols.Hpiv;
-using Quasavel.Components.TransportLayer.Protocols.Hpiv.ExtensionMethods;
-using Quasavel.Components.TransportLayer.Protocols.ExtensionMethods;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -28,7 +19,7 @@ namespace Quasavel.SPEMainController.Service
         /// The value is always post interpolated.
         /// </summary>
         /// <returns>0..255 J-Ratio in units.</returns>
-        [HoiType(0x01, 14, HoiTypeAttribute.HoiMethodType.ReadOnly)]
+        [HoiType(0x01, 14, HoiTypeAttribute.HoiMethodType.Status)]
         public byte GetJRatio(out HoiResult warnings)
         {
             // The result stays zero until the reply has been checked, so no partial value is ever
@@ -57,7 +48,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Request, 14, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // An empty or null result means the firmware reported nothing, so lookup and
                 // logging are skipped and the out value stays as the link returned it.
@@ -105,7 +96,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
         /// <returns>0..255 J-Ratio in units.</returns>
-        [HoiType(0x01, 14, HoiTypeAttribute.HoiMethodType.ReadOnly)]
+        [HoiType(0x01, 14, HoiTypeAttribute.HoiMethodType.Status)]
         public byte GetJRatio(TimeSpan timeout, out HoiResult warnings)
         {
             // The result stays zero until the reply count has been checked.
@@ -132,7 +123,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Request, 14, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
 
                 // Lookup and logging run only when the firmware returned at least one entry.
                 if (warnings != null && warnings.Count > 0)
@@ -207,7 +198,7 @@ namespace Quasavel.SPEMainController.Service
         /// 0x040000000L     parameter invalid: device ID
         /// 0x080000000L     parameter invalid: cmd
         /// </returns>
-        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.ReadOnly)]
+        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt32 GetStatus()
         {
             // The status word stays zero until the reply has been validated. Zero is itself listed
@@ -232,7 +223,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Request, 15, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 15, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -290,7 +281,7 @@ namespace Quasavel.SPEMainController.Service
         /// 0x040000000L     parameter invalid: device ID
         /// 0x080000000L     parameter invalid: cmd
         /// </returns>
-        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.ReadOnly)]
+        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt32 GetStatus(TimeSpan timeout)
         {
             // The status word stays zero until the reply has been validated.
@@ -314,7 +305,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Request, 15, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 15, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -370,7 +361,7 @@ namespace Quasavel.SPEMainController.Service
         /// 0x040000000L     parameter invalid: device ID
         /// 0x080000000L     parameter invalid: cmd
         /// </returns>
-        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.ReadOnly)]
+        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt32 GetStatus(out HoiResult warnings)
         {
             // Zero is also the general invalid status, so a caller cannot tell this default from a
@@ -397,7 +388,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Request, 15, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 15, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // Skipped when the firmware sent no entries, leaving warnings as returned by the
                 // link.
@@ -473,7 +464,7 @@ namespace Quasavel.SPEMainController.Service
         /// 0x040000000L     parameter invalid: device ID
         /// 0x080000000L     parameter invalid: cmd
         /// </returns>
-        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.ReadOnly)]
+        [HoiType(0x01, 15, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt32 GetStatus(TimeSpan timeout, out HoiResult warnings)
         {
             // The status word stays zero until the reply has been validated.
@@ -498,7 +489,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Request, 15, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 15, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
 
                 // Lookup and logging run only for a non-empty result.
                 if (warnings != null && warnings.Count > 0)
@@ -541,7 +532,7 @@ namespace Quasavel.SPEMainController.Service
         /// This method will reset the axis back to its init/empty default
         /// location. SPE-SPH only.
         /// </summary>
-        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset()
         {
             // Make certain that a reference to a ComLink instance has been set.
@@ -563,7 +554,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 16, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -579,7 +570,7 @@ namespace Quasavel.SPEMainController.Service
         /// location. SPE-SPH only.
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
-        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(TimeSpan timeout)
         {
             // Make certain that a reference to a ComLink instance has been set.
@@ -600,7 +591,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 16, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -616,7 +607,7 @@ namespace Quasavel.SPEMainController.Service
         /// location. SPE-SPH only.
         /// </summary>
         /// <param name="warnings">HoiResult instance that contains zero to n warnings.</param>
-        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(out HoiResult warnings)
         {
             // Assigned first so the out parameter is set even if a guard throws.
@@ -639,7 +630,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 16, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // An empty result skips resolution, so warnings remain as the link returned them.
                 if (warnings != null && warnings.Count > 0)
@@ -675,7 +666,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
         /// <param name="warnings">HoiResult instance that contains zero to n warnings.</param>
-        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 16, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(TimeSpan timeout, out HoiResult warnings)
         {
             // Set before the guards so every exit path assigns the out parameter.
@@ -698,7 +689,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 16, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
 
                 // Resolution and logging happen only when at least one entry came back.
                 if (warnings != null && warnings.Count > 0)
@@ -729,7 +720,7 @@ namespace Quasavel.SPEMainController.Service
         /// StopHard method to stop a motor immediately. The plunger can have
         /// an overshoot of up to 20 steps.
         /// </summary>
-        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopHard()
         {
             // Make certain that a reference to a ComLink instance has been set.
@@ -750,7 +741,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 17, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -764,7 +755,7 @@ namespace Quasavel.SPEMainController.Service
         /// an overshoot of up to 20 steps.
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
-        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopHard(TimeSpan timeout)
         {
             // Make certain that a reference to a ComLink instance has been set.
@@ -785,7 +776,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 17, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -799,7 +790,7 @@ namespace Quasavel.SPEMainController.Service
         /// an overshoot of up to 20 steps.
         /// </summary>
         /// <param name="warnings">HoiResult instance that contains zero to n warnings.</param>
-        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopHard(out HoiResult warnings)
         {
             // Set first so the out parameter is assigned even when a guard throws.
@@ -822,7 +813,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 17, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // Empty results skip lookup and logging.
                 if (warnings != null && warnings.Count > 0)
@@ -855,7 +846,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
         /// <param name="warnings">HoiResult instance that contains zero to n warnings.</param>
-        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopHard(TimeSpan timeout, out HoiResult warnings)
         {
             // Assigned before any throw.
@@ -878,7 +869,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 17, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
 
                 // Resolution runs only for a non-empty result.
                 if (warnings != null && warnings.Count > 0)
@@ -909,7 +900,7 @@ namespace Quasavel.SPEMainController.Service
         /// StopSoft method to stop a motor gently. The plunger may have an
         /// overshoot of up to 20 steps.
         /// </summary>
-        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopSoft()
         {
             // Make certain that a reference to a ComLink instance has been set.
@@ -930,7 +921,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 18, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -944,7 +935,7 @@ namespace Quasavel.SPEMainController.Service
         /// overshoot of up to 20 steps.
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
-        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopSoft(TimeSpan timeout)
         {
             // Make certain that a reference to a ComLink instance has been set.
@@ -964,7 +955,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 18, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out returnArgs, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -978,7 +969,7 @@ namespace Quasavel.SPEMainController.Service
         /// overshoot of up to 20 steps.
         /// </summary>
         /// <param name="warnings">HoiResult instance that contains zero to n warnings.</param>
-        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopSoft(out HoiResult warnings)
         {
             // Set first so the out parameter is always assigned.
@@ -1001,7 +992,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 18, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // An empty result leaves warnings untouched and writes nothing to the log.
                 if (warnings != null && warnings.Count > 0)
@@ -1035,7 +1026,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">TimeSpan representing the method timeout HOI.</param>
         /// <param name="warnings">HoiResult instance that contains zero to n warnings.</param>
-        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.WriteOnly)]
+        [HoiType(0x01, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void StopSoft(TimeSpan timeout, out HoiResult warnings)
         {
             // Assigned before the guards so every exit path sets the out parameter.
@@ -1058,7 +1049,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Call the method and wait for a response.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Write, 18, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref args, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
 
                 // Lookup and logging run only when the firmware returned entries.
                 if (warnings != null && warnings.Count > 0)

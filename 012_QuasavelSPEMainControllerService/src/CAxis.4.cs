@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.SPEMainController.Service.IAXISNamespace;
 
 namespace Quasavel.SPEMainController.Service
@@ -38,7 +38,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets sensor states.
 		/// </summary>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Byte GetSensorStates(System.TimeSpan timeout)
 		{
 			// Declare variable used to store parsed method return value.
@@ -60,14 +60,14 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The (byte)1 and (ushort)23 must stay equal to the HoiType(1, 23) attribute on
-				// every overload of this action. Get commands go as DefAsyncCmd, while set, stop
-				// and seek go as DefSyncCmd.
+				// every overload of this action. Get commands go as StatusRequest, while set, stop
+				// and seek go as CommandRequest.
 				mComLink.SendAndReceive
 				(
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)23,
 					ref actionInputs,
 					out returnValues,
@@ -83,9 +83,9 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				// Any count other than one is reported as HC_DEF_OBJ_SIZE_ERR, raised as the same
+				// Any count other than one is reported as ComLinkSizeOfReturnParametersNotValid, raised as the same
 				// exception type the link itself throws.
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Byte)returnValues[0];
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Gets sensor states.
 		/// </summary>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Byte GetSensorStates(out HoiResult warnings)
 		{
 			// Declare variable used to store parsed method return value.
@@ -125,7 +125,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)23,
 					ref actionInputs,
 					out returnValues,
@@ -157,7 +157,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Byte)returnValues[0];
@@ -168,7 +168,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets sensor states.
 		/// </summary>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Byte GetSensorStates(System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Declare variable used to store parsed method return value.
@@ -192,7 +192,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)23,
 					ref actionInputs,
 					out returnValues,
@@ -219,7 +219,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Byte)returnValues[0];
@@ -229,7 +229,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Gets J Positive limit
 		/// </summary>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetJPositiveLimit()
 		{
 			// Declare variable used to store parsed method return value.
@@ -252,7 +252,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)24,
 					ref actionInputs,
 					out returnValues,
@@ -266,7 +266,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Int32)returnValues[0];
@@ -279,7 +279,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets J Positive limit
 		/// </summary>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetJPositiveLimit(System.TimeSpan timeout)
 		{
 			// Declare variable used to store parsed method return value.
@@ -301,7 +301,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)24,
 					ref actionInputs,
 					out returnValues,
@@ -315,7 +315,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Int32)returnValues[0];
@@ -325,7 +325,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Gets J Positive limit
 		/// </summary>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetJPositiveLimit(out HoiResult warnings)
 		{
 			// Declare variable used to store parsed method return value.
@@ -350,7 +350,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)24,
 					ref actionInputs,
 					out returnValues,
@@ -378,7 +378,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Int32)returnValues[0];
@@ -389,7 +389,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets J Positive limit
 		/// </summary>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.NoDirOverload)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetJPositiveLimit(System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Declare variable used to store parsed method return value.
@@ -413,7 +413,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefAsyncCmd,
+					HoiPacket2Constants.Hoi2Action.StatusRequest,
 					(ushort)24,
 					ref actionInputs,
 					out returnValues,
@@ -438,7 +438,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			parsedReturnValue = (System.Int32)returnValues[0];
@@ -450,7 +450,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <param name="jPositiveLimit">J Positive limit.</param>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetJPositiveLimit(System.Int32 jPositiveLimit, System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -472,7 +472,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)25,
 					ref actionInputs,
 					out returnValues,
@@ -489,7 +489,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Set J Positive limit
 		/// </summary>
 		/// <param name="jPositiveLimit">J Positive limit.</param>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetJPositiveLimit(System.Int32 jPositiveLimit)
 		{
 			if (mComLink == null)
@@ -510,7 +510,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)25,
 					ref actionInputs,
 					out returnValues,
@@ -527,7 +527,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Set J Positive limit
 		/// </summary>
 		/// <param name="jPositiveLimit">J Positive limit.</param>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetJPositiveLimit(System.Int32 jPositiveLimit, out HoiResult warnings)
 		{
 			// warnings is assigned before the checks so it holds null for the caller if a check or
@@ -550,7 +550,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)25,
 					ref actionInputs,
 					out returnValues,
@@ -582,7 +582,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <param name="jPositiveLimit">J Positive limit.</param>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetJPositiveLimit(System.Int32 jPositiveLimit, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Initialised before the checks so the out value is defined on every exit path.
@@ -603,7 +603,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)25,
 					ref actionInputs,
 					out returnValues,
@@ -633,7 +633,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <param name="acc">Deceleration [0.1 step/ s<sup>2</sup>]</param>
 		/// <param name="bitMask">Bit 0 - stop X axis; Bit 1 - stop Y axis;</param>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StopSoftWDecel(System.UInt32 acc, System.UInt32 bitMask, System.TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -656,7 +656,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)26,
 					ref actionInputs,
 					out returnValues,
@@ -674,7 +674,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <param name="acc">Deceleration [0.1 step/ s<sup>2</sup>]</param>
 		/// <param name="bitMask">Bit 0 - stop X axis; Bit 1 - stop Y axis;</param>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StopSoftWDecel(System.UInt32 acc, System.UInt32 bitMask)
 		{
 			if (mComLink == null)
@@ -695,7 +695,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)26,
 					ref actionInputs,
 					out returnValues,
@@ -713,7 +713,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <param name="acc">Deceleration [0.1 step/ s<sup>2</sup>]</param>
 		/// <param name="bitMask">Bit 0 - stop X axis; Bit 1 - stop Y axis;</param>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StopSoftWDecel(System.UInt32 acc, System.UInt32 bitMask, out HoiResult warnings)
 		{
 			// Set before anything can throw so the caller's variable reads null on failure.
@@ -735,7 +735,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)26,
 					ref actionInputs,
 					out returnValues,
@@ -768,7 +768,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <param name="acc">Deceleration [0.1 step/ s<sup>2</sup>]</param>
 		/// <param name="bitMask">Bit 0 - stop X axis; Bit 1 - stop Y axis;</param>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void StopSoftWDecel(System.UInt32 acc, System.UInt32 bitMask, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Assigned first so warnings is definitely assigned if the send throws and the
@@ -790,7 +790,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)26,
 					ref actionInputs,
 					out returnValues,
@@ -824,7 +824,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <param name="tripPos">Out: Position of the tripping request</param>
 		/// <param name="curEncPos">Out: Final position</param>
 		/// <param name="timeout">Time to wait before timing out. Overrides system timeout.</param>
-		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SeekPosFlag2(System.Int32 offset, System.Boolean travelLimitsEnable, System.SByte tripSense, System.SByte tripFlag, out System.Int32 tripPos, out System.Int32 curEncPos, System.TimeSpan timeout)
 		{
 			// Out writes land in the caller's storage, so both values read 0 if the method throws
@@ -850,7 +850,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)27,
 					ref actionInputs,
 					out returnValues,
@@ -864,7 +864,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			tripPos = (System.Int32)returnValues[0];
@@ -882,7 +882,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <param name="tripFlag">0 - trip position input; 1 - Flags2; 2 - Maintenance dec; for X axis; 0 - trip position input; 1 - First Tube Pos; 2 - Last Tube Pos; for Y axis</param>
 		/// <param name="tripPos">Out: Position of the tripping request</param>
 		/// <param name="curEncPos">Out: Final position</param>
-		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.OutDirOverload)]
+		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SeekPosFlag2(System.Int32 offset, System.Boolean travelLimitsEnable, System.SByte tripSense, System.SByte tripFlag, out System.Int32 tripPos, out System.Int32 curEncPos)
 		{
 			// Zeroed first so the caller's variables read 0 on any failure before the reply is
@@ -906,7 +906,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address,
 					mDstAddress,
 					(byte)1,
-					HoiPacket2Constants.Hoi2Action.DefSyncCmd,
+					HoiPacket2Constants.Hoi2Action.CommandRequest,
 					(ushort)27,
 					ref actionInputs,
 					out returnValues,
@@ -920,7 +920,7 @@ namespace Quasavel.SPEMainController.Service
 			// Verify that didn't receive an unexpected number of return values.
 			if (returnValues.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.HC_DEF_OBJ_SIZE_ERR));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}	
 			// Extract return value.
 			tripPos = (System.Int32)returnValues[0];

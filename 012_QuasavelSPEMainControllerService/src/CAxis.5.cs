@@ -2,7 +2,7 @@ using System;
 using Quasavel.SPEMainController.Service.IAXISNamespace;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -22,7 +22,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="tripPos"></param>
 		///<param name="curEncPos"></param>
 		///<param name="warnings"></param>
-		[HoiTypeAttribute(1, 27, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SeekPosFlag2(int offset, bool travelLimitsEnable, sbyte tripSense, sbyte tripFlag, out int tripPos, out int curEncPos, out HoiResult warnings)
 		{
 			// Same sequence as the overload below, except that it uses the system-wide timeout.
@@ -47,7 +47,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Object 1, method 27 matches the HoiTypeAttribute on this method; the two
 				// SeekPosFlag2 overloads share that id.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 27, ref args, out result, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref args, out result, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -70,7 +70,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (result.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			tripPos = (int)result[0];
@@ -88,7 +88,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="curEncPos"></param>
 		///<param name="timeout"></param>
 		///<param name="warnings"></param>
-		[HoiTypeAttribute(1, 27, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SeekPosFlag2(int offset, bool travelLimitsEnable, sbyte tripSense, sbyte tripFlag, out int tripPos, out int curEncPos, TimeSpan timeout, out HoiResult warnings)
 		{
 			// The outs get defaults first so every normal return path assigns them.
@@ -117,7 +117,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The TimeSpan is truncated to whole milliseconds, so 1.5 s is sent as 1500 and
 				// anything under 1 ms is sent as 0.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 27, ref args, out result, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref args, out result, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -148,7 +148,7 @@ namespace Quasavel.SPEMainController.Service
 			// raised as a ComLinkException.
 			if (result.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// These casts assume the device returns both values boxed as int.
@@ -163,7 +163,7 @@ namespace Quasavel.SPEMainController.Service
 		///An overloaded version of Axis Module's EnableServoErrorNotification method. 
 		///</summary>
 		///<param name="enable"></param>
-		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EnableServoErrorNotification(bool enable)
 		{
 			if (mComLink == null)
@@ -185,7 +185,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// This overload does not ask for warnings, so any warnings in the reply are not
 				// checked or logged here.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 28, ref args, out result, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref args, out result, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -198,7 +198,7 @@ namespace Quasavel.SPEMainController.Service
 		///</summary>
 		///<param name="enable"></param>
 		///<param name="timeout"></param>
-		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EnableServoErrorNotification(bool enable, TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -217,7 +217,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The TimeSpan is truncated to whole milliseconds before it is sent.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 28, ref args, out result, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref args, out result, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -230,7 +230,7 @@ namespace Quasavel.SPEMainController.Service
 		///</summary>
 		///<param name="enable"></param>
 		///<param name="warnings"></param>
-		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EnableServoErrorNotification(bool enable, out HoiResult warnings)
 		{
 			warnings = null;
@@ -252,7 +252,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Same call as the overload without warnings, but it uses the SendAndReceive form
 				// that reports warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 28, ref args, out result, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref args, out result, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -280,7 +280,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="enable"></param>
 		///<param name="timeout"></param>
 		///<param name="warnings"></param>
-		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EnableServoErrorNotification(bool enable, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -300,7 +300,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 28, ref args, out result, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref args, out result, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -327,7 +327,7 @@ namespace Quasavel.SPEMainController.Service
 		///An overloaded version of Axis Module's MoveAtVel method. 
 		///</summary>
 		///<param name="velocity"></param>
-		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAtVel(uint velocity)
 		{
 			if (mComLink == null)
@@ -349,7 +349,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// No warnings are requested, so only failures raised as ComLinkException are
 				// handled here.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 29, ref args, out result, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref args, out result, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -362,7 +362,7 @@ namespace Quasavel.SPEMainController.Service
 		///</summary>
 		///<param name="velocity"></param>
 		///<param name="timeout"></param>
-		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAtVel(uint velocity, TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -382,7 +382,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The TimeSpan is truncated to whole milliseconds; for example, 250.7 ms is sent
 				// as 250.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 29, ref args, out result, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref args, out result, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -395,7 +395,7 @@ namespace Quasavel.SPEMainController.Service
 		///</summary>
 		///<param name="velocity"></param>
 		///<param name="warnings"></param>
-		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAtVel(uint velocity, out HoiResult warnings)
 		{
 			warnings = null;
@@ -417,7 +417,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The resolved warnings are handed back to the caller; an empty reply leaves
 				// warnings as the transport returned it.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 29, ref args, out result, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref args, out result, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -445,7 +445,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="velocity"></param>
 		///<param name="timeout"></param>
 		///<param name="warnings"></param>
-		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAtVel(uint velocity, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -467,7 +467,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Same handling as the overload above, but with a timeout given by the caller in
 				// place of the system timeout.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.OBJECT_METHOD, 29, ref args, out result, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref args, out result, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{

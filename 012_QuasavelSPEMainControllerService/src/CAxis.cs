@@ -3,7 +3,7 @@ namespace Quasavel.SPEMainController.Service
     using System;
     using System.Runtime.InteropServices;
     using Quasavel.SPEMainController.Service.IAXISNamespace;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using Quasavel.Components.TransportLayer.Protocols;
 
@@ -54,7 +54,7 @@ namespace Quasavel.SPEMainController.Service
                 // The source address is the owning system's address and the target is this axis.
                 // Interface 0x01 and member 0x0001 must match the HoiType attribute above, or the
                 // device runs a different member.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -85,7 +85,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The timeout goes to the link as whole milliseconds, and any fraction is dropped.
                 // For example, 2.5 s gives 2500 and 1.9 ms gives 1.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -117,7 +117,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This link overload also fills warnings. A reply can succeed and still carry
                 // non-fatal results from the device.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Only a non-empty result set is resolved and logged. With a null or empty set,
                 // warnings keeps what the link returned.
                 if ((warnings != null) && (warnings.Count > 0))
@@ -166,7 +166,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The caller's timeout is passed as whole milliseconds, and any fraction is
                 // dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0001, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exHoi = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -189,7 +189,7 @@ namespace Quasavel.SPEMainController.Service
         /// Query 0x0002 on interface 0x01. It sends no arguments and expects exactly one value
         /// back, the current servo enable state.
         /// </summary>
-        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public System.Boolean GetServoEnable ()
         {
             // Starts as false. This value is replaced only after the reply passes the length
@@ -209,7 +209,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The query action, not the command action, is used here. Member 0x0002 must match
                 // the attribute.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0002, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.Service
         /// Servo enable query with a caller-given timeout. The reply rules are the same as in the
         /// default-timeout form.
         /// </summary>
-        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public System.Boolean GetServoEnable (System.TimeSpan timeout)
         {
             System.Boolean valGetServoEnable = default(System.Boolean);
@@ -249,7 +249,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The caller's timeout is passed as whole milliseconds, and any fraction is
                 // dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0002, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -268,7 +268,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Servo enable query that also hands back the device warnings, resolved and logged.
         /// </summary>
-        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public System.Boolean GetServoEnable (out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             System.Boolean valGetServoEnable = default(System.Boolean);
@@ -286,7 +286,7 @@ namespace Quasavel.SPEMainController.Service
             object[] objOutputParams = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0002, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Warnings are resolved and logged only when the link reports at least one.
                 if ((warnings != null) && (warnings.Count > 0))
                 {
@@ -319,7 +319,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Servo enable query with both a caller-given timeout and warning output.
         /// </summary>
-        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public System.Boolean GetServoEnable (System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             System.Boolean valGetServoEnable = default(System.Boolean);
@@ -337,7 +337,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The timeout is passed as whole milliseconds, and any fraction is dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0002, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exHoi = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -385,7 +385,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Member 0x0003 must match the attribute. This uses the system default timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -413,7 +413,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The timeout is passed as whole milliseconds, and any fraction is dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -441,7 +441,7 @@ namespace Quasavel.SPEMainController.Service
             object[] objOutputParams = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Warnings are handled only when at least one is present.
                 if ((warnings != null) && (warnings.Count > 0))
                 {
@@ -483,7 +483,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The timeout is passed as whole milliseconds, and any fraction is dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0003, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exHoi = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -505,7 +505,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Query 0x0004 reads back the selected profile. It expects one signed-byte value.
         /// </summary>
-        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public System.SByte GetProfile ()
         {
             // Stays at zero only until a valid reply replaces it.
@@ -523,7 +523,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Sent as a query with no arguments under the system timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0004, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -544,7 +544,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Profile query with a caller-given timeout.
         /// </summary>
-        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public System.SByte GetProfile (System.TimeSpan timeout)
         {
             System.SByte valGetProfile = default(System.SByte);
@@ -561,7 +561,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The timeout is passed as whole milliseconds, and any fraction is dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0004, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -580,7 +580,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Profile query that also returns resolved device warnings.
         /// </summary>
-        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public System.SByte GetProfile (out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             System.SByte valGetProfile = default(System.SByte);
@@ -598,7 +598,7 @@ namespace Quasavel.SPEMainController.Service
             object[] objOutputParams = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0004, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref objInputParams, out objOutputParams, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Resolved and logged only when the link reports warnings.
                 if ((warnings != null) && (warnings.Count > 0))
                 {
@@ -631,7 +631,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Profile query with a caller-given timeout and warning output.
         /// </summary>
-        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public System.SByte GetProfile (System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
         {
             System.SByte valGetProfile = default(System.SByte);
@@ -649,7 +649,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The timeout is passed as whole milliseconds, and any fraction is dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Query, 0x0004, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref objInputParams, out objOutputParams, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exHoi = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
@@ -697,7 +697,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Member 0x0005 must match the attribute. This uses the system default timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0005, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref objInputParams, out objOutputParams, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {
@@ -727,7 +727,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The timeout is passed as whole milliseconds, and any fraction is dropped. For
                 // example, 500 ms stays 500.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Command, 0x0005, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref objInputParams, out objOutputParams, (int)timeout.TotalMilliseconds);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException exc)
             {

@@ -7,9 +7,9 @@ namespace Quasavel.SPEMainController.Service
     using System.Runtime.InteropServices;
     
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.SPEMainController.Service.IAXISCONFIGNamespace;
+    using Quasavel.SPEMainController.IAXISCONFIGNamespace;
 	
     /// <summary>
     /// Contains all axis transport command methods. - ASSIGNED HOI ID: 34D71DBE-D9FB-4AC3-A438-DB1206D46310 (Service).
@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="pol">Polarity factor (-1/0/1).</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetAxisPol(SByte pol)
         {
             // Both preconditions are checked before any packet is built. They are thrown outside
@@ -72,9 +72,9 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The 1 and the command number 1 repeat the two values of the HoiType attribute
-                // above, and AXCSET matches its Set type. Keep all three in step when renumbering.
+                // above, and CommandRequest matches its Command type. Keep all three in step when renumbering.
                 // The timeout is the controller-wide SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 1, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -91,7 +91,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="pol">Polarity factor (-1/0/1).</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetAxisPol(SByte pol, TimeSpan timeout)
         {
             // Same command as SetAxisPol(SByte), but the caller's TimeSpan replaces SystemTimeout
@@ -116,7 +116,7 @@ namespace Quasavel.SPEMainController.Service
                 // The TimeSpan is truncated to whole milliseconds. For example, 2.5 s gives 2500,
                 // 1.9 ms gives 1, TimeSpan.Zero gives 0, and a negative span gives a negative
                 // count.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 1, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -134,7 +134,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="pol">Polarity factor (-1/0/1).</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetAxisPol(SByte pol, out HoiResult warnings)
         {
             // warnings is assigned before anything else because its only other assignments sit
@@ -163,7 +163,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This SendAndReceive form has an extra out HoiResult. Warnings are read from
                 // localWarn only after the call returns normally.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 1, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 // Stored before the count test so that a null or empty result is still handed back
                 // to the caller exactly as returned.
                 warnings = localWarn;
@@ -205,7 +205,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)1, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetAxisPol(SByte pol, TimeSpan timeout, out HoiResult warnings)
         {
             // Combines the per-call timeout with the warning handling described for
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout is truncated to whole milliseconds as in the TimeSpan-only overload.
                 // Warnings arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 1, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 // Raw warnings are stored first. They are replaced by the resolved result only
                 // when there are entries.
                 warnings = localWarn;
@@ -258,7 +258,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetAxisPol()
         {
             // Starts at 0 and is overwritten only after the reply passes the count check.
@@ -281,9 +281,9 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // The 1, the 2 and AXCGET repeat the HoiType attribute (1, 2, Get). The wait is
+                // The 1, the 2 and StatusRequest repeat the HoiType attribute (1, 2, Status). The wait is
                 // bounded by SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 2, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -297,9 +297,9 @@ namespace Quasavel.SPEMainController.Service
             if(retVals.Length != 1)
             {
                 // A wrong value count surfaces as a ComLinkException with
-                // HC_COM_E_RETVALS_MISSING, the same exception type the doc comment names for
+                // ComLinkSizeOfReturnParametersNotValid, the same exception type the doc comment names for
                 // transport failures.
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This is an unboxing cast, so the reply element must be a boxed SByte. A boxed Int32
             // or Byte throws InvalidCastException even when the number would fit.
@@ -316,7 +316,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetAxisPol(TimeSpan timeout)
         {
             // Same read as GetAxisPol(), with the caller's TimeSpan in place of SystemTimeout.
@@ -339,7 +339,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Fractional milliseconds of the timeout are dropped by the int cast.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 2, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -350,7 +350,7 @@ namespace Quasavel.SPEMainController.Service
             // ComLinkException.
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pol = (SByte)(retVals[0]);
 
@@ -363,7 +363,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetAxisPol(out HoiResult warnings)
         {
             // Both pol and warnings are preset. warnings must be definitely assigned even if the
@@ -391,7 +391,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Device warnings on a get arrive in localWarn alongside the reply values. They do
                 // not stop the reply from being unpacked below.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 2, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -413,7 +413,7 @@ namespace Quasavel.SPEMainController.Service
             // resolved warnings and then an exception.
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pol = (SByte)(retVals[0]);
 
@@ -427,7 +427,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)2, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetAxisPol(TimeSpan timeout, out HoiResult warnings)
         {
             // Per-call timeout plus warning handling. The reply checks are the same as in
@@ -452,7 +452,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Timeout truncates to whole milliseconds, for example 750.6 ms sends 750.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 2, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -474,7 +474,7 @@ namespace Quasavel.SPEMainController.Service
             // above.
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Requires a boxed SByte exactly. Any other boxed numeric type throws
             // InvalidCastException.
@@ -489,7 +489,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="pol">Polarity factor (-1/0/1).</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetEncPol(SByte pol)
         {
             // Encoder polarity is a separate command (3) from axis polarity (1). Both take an
@@ -512,8 +512,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 3 with AXCSET matches the HoiType (1, 3, Set) attribute.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 3, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 3 with CommandRequest matches the HoiType (1, 3, Command) attribute.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -528,7 +528,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="pol">Polarity factor (-1/0/1).</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetEncPol(SByte pol, TimeSpan timeout)
         {
             // Encoder polarity set with a per-call timeout instead of SystemTimeout.
@@ -550,7 +550,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The int cast truncates the TimeSpan, so TimeSpan.FromMilliseconds(0.5) sends 0.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 3, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -565,7 +565,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="pol">Polarity factor (-1/0/1).</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetEncPol(SByte pol, out HoiResult warnings)
         {
             // Encoder polarity set with warning handling. warnings is preset for the
@@ -591,7 +591,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Warnings come back in localWarn. Only a non-empty result goes through
                 // ResolveError and the log.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 3, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -618,7 +618,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)3, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetEncPol(SByte pol, TimeSpan timeout, out HoiResult warnings)
         {
             // Encoder polarity set with both a per-call timeout and warning handling.
@@ -642,7 +642,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same truncating timeout conversion as the other TimeSpan overloads.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 3, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -666,7 +666,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetEncPol()
         {
             // Reads encoder polarity (command 4). It starts at 0 and is replaced only by a
@@ -689,8 +689,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 4 with AXCGET matches HoiType (1, 4, Get). No values are sent.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 4, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 4 with StatusRequest matches HoiType (1, 4, Status). No values are sent.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -699,7 +699,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing requires an SByte element. An element of a different boxed type throws
             // InvalidCastException.
@@ -714,7 +714,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetEncPol(TimeSpan timeout)
         {
             // Encoder polarity read with a per-call timeout.
@@ -737,7 +737,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The TimeSpan is converted by truncation to whole milliseconds.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 4, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -746,7 +746,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pol = (SByte)(retVals[0]);
 
@@ -759,7 +759,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetEncPol(out HoiResult warnings)
         {
             // Encoder polarity read with warnings. Both outputs are preset before the
@@ -785,7 +785,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Warnings and reply values come from the same call. The warning handling finishes
                 // before the values are checked.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 4, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -805,7 +805,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Reached only when exactly one value came back.
             pol = (SByte)(retVals[0]);
@@ -820,7 +820,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)4, HoiTypeAttribute.HoiMethodType.Status)] 
         public SByte GetEncPol(TimeSpan timeout, out HoiResult warnings)
         {
             // Encoder polarity read with a per-call timeout and warnings.
@@ -844,7 +844,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Per-call timeout truncated to milliseconds. Warnings arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 4, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -864,7 +864,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pol = (SByte)(retVals[0]);
 
@@ -878,7 +878,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="negLimPos">Negative travel limit position.</param>
         ///<param name="posLimPos">Positive travel limit position</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLim(Int32 negLimPos, Int32 posLimPos)
         {
             // Sets both travel limits in one command (5). One limit cannot be sent without the
@@ -905,8 +905,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 5, AXCSET, both limits, default SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 5, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 5, CommandRequest, both limits, default SystemTimeout.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -922,7 +922,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="posLimPos">Positive travel limit position</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLim(Int32 negLimPos, Int32 posLimPos, TimeSpan timeout)
         {
             // Travel limits set with a per-call timeout.
@@ -945,7 +945,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The TimeSpan is truncated to whole milliseconds before sending.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 5, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -961,7 +961,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="posLimPos">Positive travel limit position</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLim(Int32 negLimPos, Int32 posLimPos, out HoiResult warnings)
         {
             // Travel limits set with warnings. The device may accept the limits and still report
@@ -988,7 +988,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Warnings from the limit command are resolved and logged only when localWarn has
                 // entries.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 5, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1016,7 +1016,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)5, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLim(Int32 negLimPos, Int32 posLimPos, TimeSpan timeout, out HoiResult warnings)
         {
             // Travel limits set with a per-call timeout and warnings.
@@ -1041,7 +1041,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 5 and argument order. Only the timeout source differs.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 5, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1067,7 +1067,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="negLimPos">Negative travel limit position.</param>
         ///<param name="posLimPos">Positive travel limit position</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetTravelLim(out Int32 negLimPos, out Int32 posLimPos)
         {
             // An out parameter aliases the caller's variable, so writing 0 here takes effect at
@@ -1091,7 +1091,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 6, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -1099,10 +1099,10 @@ namespace Quasavel.SPEMainController.Service
             }
             
             // Exactly two values are required. A single value or a third extra value both raise
-            // HC_COM_E_RETVALS_MISSING.
+            // ComLinkSizeOfReturnParametersNotValid.
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // retVals[0] is the negative limit and retVals[1] the positive one, mirroring the
             // order SetTravelLim sends. Each must be a boxed Int32.
@@ -1119,7 +1119,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="posLimPos">Positive travel limit position</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetTravelLim(out Int32 negLimPos, out Int32 posLimPos, TimeSpan timeout)
         {
             // Travel limits read with a per-call timeout. Both outs are zeroed in the caller's
@@ -1143,9 +1143,9 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 6 with AXCGET matches HoiType (1, 6, Get). The wait is the truncated
+                // Command 6 with StatusRequest matches HoiType (1, 6, Status). The wait is the truncated
                 // TimeSpan.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 6, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -1155,7 +1155,7 @@ namespace Quasavel.SPEMainController.Service
             // Both limits must be present, or neither is written beyond the initial zeros.
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             negLimPos = (Int32)(retVals[0]);
             posLimPos = (Int32)(retVals[1]);
@@ -1169,7 +1169,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="posLimPos">Positive travel limit position</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetTravelLim(out Int32 negLimPos, out Int32 posLimPos, out HoiResult warnings)
         {
             // Travel limits read with warnings. All three outputs are preset before anything can
@@ -1195,7 +1195,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 6, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1217,7 +1217,7 @@ namespace Quasavel.SPEMainController.Service
             // exception.
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             negLimPos = (Int32)(retVals[0]);
             posLimPos = (Int32)(retVals[1]);
@@ -1232,7 +1232,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)6, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetTravelLim(out Int32 negLimPos, out Int32 posLimPos, TimeSpan timeout, out HoiResult warnings)
         {
             // Travel limits read with a per-call timeout and warnings.
@@ -1257,7 +1257,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Truncated TimeSpan. Warnings are collected in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 6, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1277,7 +1277,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Negative limit from slot 0, positive from slot 1, each a boxed Int32.
             negLimPos = (Int32)(retVals[0]);
@@ -1290,7 +1290,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="pos">Negative travel limit offset.</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsOffset(Int32 pos)
         {
             // Command 7 sends one Int32 offset relative to the target range limits, as the summary
@@ -1313,8 +1313,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 7 with AXCSET matches HoiType (1, 7, Set). The timeout is SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 7, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 7 with CommandRequest matches HoiType (1, 7, Command). The timeout is SystemTimeout.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -1329,7 +1329,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="pos">Negative travel limit offset.</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsOffset(Int32 pos, TimeSpan timeout)
         {
             // Offset set with a per-call timeout.
@@ -1351,7 +1351,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Whole milliseconds only. Sub-millisecond parts of the TimeSpan are dropped.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 7, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -1366,7 +1366,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="pos">Negative travel limit offset.</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsOffset(Int32 pos, out HoiResult warnings)
         {
             // Offset set with warnings. warnings is preset for definite assignment.
@@ -1390,7 +1390,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Non-empty warnings are resolved and logged. Empty ones are returned as received.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 7, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1417,7 +1417,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)7, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsOffset(Int32 pos, TimeSpan timeout, out HoiResult warnings)
         {
             // Offset set with a per-call timeout and warnings.
@@ -1441,7 +1441,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 7 with a truncated caller timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 7, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1465,7 +1465,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Status)] 
         public Int32 GetTravelLimitsOffset()
         {
             // Reads the offset (command 8). It starts at 0 and is replaced only by a validated
@@ -1488,8 +1488,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 8 with AXCGET matches HoiType (1, 8, Get). No values are sent.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 8, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 8 with StatusRequest matches HoiType (1, 8, Status). No values are sent.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -1498,7 +1498,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The element must be a boxed Int32. Any other boxed type throws InvalidCastException.
             pos = (Int32)(retVals[0]);
@@ -1512,7 +1512,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Status)] 
         public Int32 GetTravelLimitsOffset(TimeSpan timeout)
         {
             // Offset read with a per-call timeout.
@@ -1535,7 +1535,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // TimeSpan truncated to an int millisecond count.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 8, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -1544,7 +1544,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pos = (Int32)(retVals[0]);
 
@@ -1557,7 +1557,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Status)] 
         public Int32 GetTravelLimitsOffset(out HoiResult warnings)
         {
             // Offset read with warnings. pos and warnings are preset.
@@ -1582,7 +1582,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The reply and warnings come from one exchange. The warnings are handled before
                 // the reply is checked.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 8, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1602,7 +1602,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pos = (Int32)(retVals[0]);
 
@@ -1616,7 +1616,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)8, HoiTypeAttribute.HoiMethodType.Status)] 
         public Int32 GetTravelLimitsOffset(TimeSpan timeout, out HoiResult warnings)
         {
             // Offset read with a per-call timeout and warnings.
@@ -1640,7 +1640,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Per-call timeout. Warnings are collected in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 8, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1660,7 +1660,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pos = (Int32)(retVals[0]);
 
@@ -1676,7 +1676,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="nSPLEnable">Negative software limit enable</param>
         ///<param name="nHPLEnable">Negative hardware limit enable</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLimSwitchEnables(Boolean pHPLEnable, Boolean pSPLEnable, Boolean nSPLEnable, Boolean nHPLEnable)
         {
             // All four limit switch enables go out together in command 9. There is no command here
@@ -1705,8 +1705,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 9 with AXCSET matches HoiType (1, 9, Set).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 9, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 9 with CommandRequest matches HoiType (1, 9, Command).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -1724,7 +1724,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="nHPLEnable">Negative hardware limit enable</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLimSwitchEnables(Boolean pHPLEnable, Boolean pSPLEnable, Boolean nSPLEnable, Boolean nHPLEnable, TimeSpan timeout)
         {
             // Switch enables set with a per-call timeout. The argument order is the same as the
@@ -1752,7 +1752,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Truncated TimeSpan replaces SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 9, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -1770,7 +1770,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="nHPLEnable">Negative hardware limit enable</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLimSwitchEnables(Boolean pHPLEnable, Boolean pSPLEnable, Boolean nSPLEnable, Boolean nHPLEnable, out HoiResult warnings)
         {
             // Switch enables set with warnings.
@@ -1798,7 +1798,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings from command 9 arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 9, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1828,7 +1828,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)9, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLimSwitchEnables(Boolean pHPLEnable, Boolean pSPLEnable, Boolean nSPLEnable, Boolean nHPLEnable, TimeSpan timeout, out HoiResult warnings)
         {
             // Switch enables set with a per-call timeout and warnings.
@@ -1856,7 +1856,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 9 with a truncated caller timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 9, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -1884,7 +1884,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="nSPLEnable">Negative software limit enable</param>
         ///<param name="nHPLEnable">Negative hardware limit enable</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetLimSwitchEnables(out Boolean pHPLEnable, out Boolean pSPLEnable, out Boolean nSPLEnable, out Boolean nHPLEnable)
         {
             // All four flags are cleared in the caller's variables first, so an exception from the
@@ -1910,7 +1910,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 10, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -1921,7 +1921,7 @@ namespace Quasavel.SPEMainController.Service
             // stay false.
             if(retVals.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unpacks in the same order SetLimSwitchEnables packs. Each element must be a boxed
             // Boolean, or the cast throws InvalidCastException.
@@ -1941,7 +1941,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="nHPLEnable">Negative hardware limit enable</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetLimSwitchEnables(out Boolean pHPLEnable, out Boolean pSPLEnable, out Boolean nSPLEnable, out Boolean nHPLEnable, TimeSpan timeout)
         {
             // Switch enables read with a per-call timeout. All flags are cleared first.
@@ -1966,7 +1966,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 10, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -1976,7 +1976,7 @@ namespace Quasavel.SPEMainController.Service
             // A partial reply writes no flag beyond the initial false values.
             if(retVals.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pHPLEnable = (Boolean)(retVals[0]);
             pSPLEnable = (Boolean)(retVals[1]);
@@ -1994,7 +1994,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="nHPLEnable">Negative hardware limit enable</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetLimSwitchEnables(out Boolean pHPLEnable, out Boolean pSPLEnable, out Boolean nSPLEnable, out Boolean nHPLEnable, out HoiResult warnings)
         {
             // Switch enables read with warnings. All five outputs are preset before the
@@ -2023,7 +2023,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 10, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2044,7 +2044,7 @@ namespace Quasavel.SPEMainController.Service
             // Count check after warning handling. Logged warnings do not suppress this exception.
             if(retVals.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             pHPLEnable = (Boolean)(retVals[0]);
             pSPLEnable = (Boolean)(retVals[1]);
@@ -2063,7 +2063,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)10, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetLimSwitchEnables(out Boolean pHPLEnable, out Boolean pSPLEnable, out Boolean nSPLEnable, out Boolean nHPLEnable, TimeSpan timeout, out HoiResult warnings)
         {
             // Switch enables read with a per-call timeout and warnings.
@@ -2089,8 +2089,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 10 with AXCGET and a truncated caller timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 10, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                // Command 10 with StatusRequest and a truncated caller timeout.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2110,7 +2110,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 4)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Each element must be a boxed Boolean, in the same order SetLimSwitchEnables sends.
             pHPLEnable = (Boolean)(retVals[0]);
@@ -2126,7 +2126,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="time">Motion settling time in seconds.</param>
         ///<param name="timeLim">Time limit on how long it takes to settle in seconds.</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetSettlingParams(UInt16 time, UInt16 timeLim)
         {
             // Both settling values go out together in command 11.
@@ -2151,8 +2151,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 11 with AXCSET matches HoiType (1, 11, Set).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 11, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 11 with CommandRequest matches HoiType (1, 11, Command).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -2168,7 +2168,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeLim">Time limit on how long it takes to settle in seconds.</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetSettlingParams(UInt16 time, UInt16 timeLim, TimeSpan timeout)
         {
             // Settling parameters set with a per-call timeout.
@@ -2192,7 +2192,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // TimeSpan truncated to whole milliseconds. This is unrelated to the settling
                 // times being sent.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 11, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -2208,7 +2208,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeLim">Time limit on how long it takes to settle in seconds.</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetSettlingParams(UInt16 time, UInt16 timeLim, out HoiResult warnings)
         {
             // Settling parameters set with warnings.
@@ -2233,7 +2233,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings from command 11 arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 11, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2261,7 +2261,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)11, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetSettlingParams(UInt16 time, UInt16 timeLim, TimeSpan timeout, out HoiResult warnings)
         {
             // Settling parameters set with a per-call timeout and warnings.
@@ -2286,7 +2286,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 11 and argument order with the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 11, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2312,7 +2312,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="time">Motion settling time in seconds.</param>
         ///<param name="timeLim">Time limit on how long it takes to settle in seconds.</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetSettlingParams(out UInt16 time, out UInt16 timeLim)
         {
             // Reads both settling values (command 12). Both are zeroed in the caller's variables
@@ -2336,7 +2336,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 12, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -2346,7 +2346,7 @@ namespace Quasavel.SPEMainController.Service
             // Exactly two values are required, time first and timeLim second.
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxes as UInt16 in the order SetSettlingParams sends. A boxed Int32 reply element
             // throws InvalidCastException.
@@ -2362,7 +2362,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeLim">Time limit on how long it takes to settle in seconds.</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetSettlingParams(out UInt16 time, out UInt16 timeLim, TimeSpan timeout)
         {
             // Settling parameters read with a per-call timeout.
@@ -2385,8 +2385,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 12 with AXCGET and the truncated TimeSpan.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 12, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                // Command 12 with StatusRequest and the truncated TimeSpan.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -2395,7 +2395,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             time = (UInt16)(retVals[0]);
             timeLim = (UInt16)(retVals[1]);
@@ -2409,7 +2409,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeLim">Time limit on how long it takes to settle in seconds.</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetSettlingParams(out UInt16 time, out UInt16 timeLim, out HoiResult warnings)
         {
             // Settling parameters read with warnings. All outputs are preset.
@@ -2433,7 +2433,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 12, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2453,7 +2453,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Reached only with exactly two values. Each must be a boxed UInt16.
             time = (UInt16)(retVals[0]);
@@ -2469,7 +2469,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)12, HoiTypeAttribute.HoiMethodType.Status)] 
         public void GetSettlingParams(out UInt16 time, out UInt16 timeLim, TimeSpan timeout, out HoiResult warnings)
         {
             // Settling parameters read with a per-call timeout and warnings.
@@ -2494,7 +2494,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Per-call timeout. Warnings are collected in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 12, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2514,7 +2514,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 2)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             time = (UInt16)(retVals[0]);
             timeLim = (UInt16)(retVals[1]);
@@ -2526,7 +2526,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="enable">boolean( enable/(disable) ).</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsEnable(Boolean enable)
         {
             // One flag for all travel limits (command 13), separate from the per-switch enables of
@@ -2549,8 +2549,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 13 with AXCSET matches HoiType (1, 13, Set).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 13, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 13 with CommandRequest matches HoiType (1, 13, Command).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -2565,7 +2565,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="enable">boolean( enable/(disable) ).</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsEnable(Boolean enable, TimeSpan timeout)
         {
             // Travel limit enable with a per-call timeout.
@@ -2587,7 +2587,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The TimeSpan is truncated to whole milliseconds.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 13, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -2602,7 +2602,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="enable">boolean( enable/(disable) ).</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsEnable(Boolean enable, out HoiResult warnings)
         {
             // Travel limit enable with warnings.
@@ -2626,7 +2626,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings from command 13 arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 13, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2653,7 +2653,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)13, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetTravelLimitsEnable(Boolean enable, TimeSpan timeout, out HoiResult warnings)
         {
             // Travel limit enable with a per-call timeout and warnings.
@@ -2677,7 +2677,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 13 with the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 13, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2701,7 +2701,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean GetTravelLimitsEnable()
         {
             // Reads the overall travel limit flag. It starts false and is replaced only by a
@@ -2724,8 +2724,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 14 with AXCGET matches HoiType (1, 14, Get).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 14, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 14 with StatusRequest matches HoiType (1, 14, Status).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -2734,7 +2734,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Requires a boxed Boolean. Any other boxed type throws InvalidCastException.
             enable = (Boolean)(retVals[0]);
@@ -2748,7 +2748,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean GetTravelLimitsEnable(TimeSpan timeout)
         {
             // Travel limit flag read with a per-call timeout.
@@ -2771,7 +2771,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Truncated TimeSpan replaces SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 14, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -2780,7 +2780,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             enable = (Boolean)(retVals[0]);
 
@@ -2793,7 +2793,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean GetTravelLimitsEnable(out HoiResult warnings)
         {
             // Travel limit flag read with warnings.
@@ -2816,7 +2816,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 14, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2836,7 +2836,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Reached only with exactly one value in the reply.
             enable = (Boolean)(retVals[0]);
@@ -2851,7 +2851,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)14, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean GetTravelLimitsEnable(TimeSpan timeout, out HoiResult warnings)
         {
             // Travel limit flag read with a per-call timeout and warnings.
@@ -2875,7 +2875,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Command 14 with the caller's timeout. Warnings are collected in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 14, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -2895,7 +2895,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             enable = (Boolean)(retVals[0]);
 
@@ -2907,7 +2907,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Command)] 
         public void StoreNonvolatileAxisConfiguration()
         {
             // Stores the device's current axis setup. Values sent by the set commands above are
@@ -2930,10 +2930,10 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Commands 15, 16 and 17 (store, load, erase) all go out as AXCSET with no values
+                // Commands 15, 16 and 17 (store, load, erase) all go out as CommandRequest with no values
                 // either way. Here the even number 16 does not mean a get, unlike the paired
                 // commands 1 to 14.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 15, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -2947,7 +2947,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Command)] 
         public void StoreNonvolatileAxisConfiguration(TimeSpan timeout)
         {
             // Store with a per-call timeout. A longer span can be passed here when the default is
@@ -2969,7 +2969,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 15 with the truncated caller timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 15, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -2983,7 +2983,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Command)] 
         public void StoreNonvolatileAxisConfiguration(out HoiResult warnings)
         {
             // Store with warnings. warnings is preset for definite assignment.
@@ -3007,7 +3007,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Warnings from the store arrive in localWarn and are resolved only when
                 // non-empty.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 15, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3033,7 +3033,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)15, HoiTypeAttribute.HoiMethodType.Command)] 
         public void StoreNonvolatileAxisConfiguration(TimeSpan timeout, out HoiResult warnings)
         {
             // Store with a per-call timeout and warnings.
@@ -3055,8 +3055,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 15 with AXCSET and the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 15, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                // Command 15 with CommandRequest and the caller's timeout.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3080,7 +3080,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Command)] 
         public void LoadNonvolatileAxisConfiguration()
         {
             // Loads the stored setup. No values are sent and none are read back.
@@ -3100,9 +3100,9 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Loading is sent as AXCSET, matching the Set in its HoiType attribute even though
+                // Loading is sent as CommandRequest, matching the Command in its HoiType attribute even though
                 // its command number is even.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 16, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -3116,7 +3116,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Command)] 
         public void LoadNonvolatileAxisConfiguration(TimeSpan timeout)
         {
             // Load with a per-call timeout.
@@ -3136,8 +3136,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 16 with AXCSET and the truncated TimeSpan.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 16, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                // Command 16 with CommandRequest and the truncated TimeSpan.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -3151,7 +3151,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Command)] 
         public void LoadNonvolatileAxisConfiguration(out HoiResult warnings)
         {
             // Load with warnings.
@@ -3174,7 +3174,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings from the load arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 16, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3200,7 +3200,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)16, HoiTypeAttribute.HoiMethodType.Command)] 
         public void LoadNonvolatileAxisConfiguration(TimeSpan timeout, out HoiResult warnings)
         {
             // Load with a per-call timeout and warnings.
@@ -3223,7 +3223,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 16 with the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 16, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3247,7 +3247,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Command)] 
         public void EraseNonvolatileAxisConfiguration()
         {
             // Erases the stored setup (command 17). No values go either way.
@@ -3267,8 +3267,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 17 with AXCSET matches HoiType (1, 17, Set).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 17, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 17 with CommandRequest matches HoiType (1, 17, Command).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -3282,7 +3282,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Command)] 
         public void EraseNonvolatileAxisConfiguration(TimeSpan timeout)
         {
             // Erase with a per-call timeout.
@@ -3303,7 +3303,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The TimeSpan is truncated to whole milliseconds.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 17, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -3317,7 +3317,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Command)] 
         public void EraseNonvolatileAxisConfiguration(out HoiResult warnings)
         {
             // Erase with warnings.
@@ -3340,7 +3340,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings from the erase arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 17, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3366,7 +3366,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)17, HoiTypeAttribute.HoiMethodType.Command)] 
         public void EraseNonvolatileAxisConfiguration(TimeSpan timeout, out HoiResult warnings)
         {
             // Erase with a per-call timeout and warnings.
@@ -3389,7 +3389,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 17 with the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 17, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3413,7 +3413,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean IsNonvolatileAxisConfigurationValid()
         {
             // Asks the device whether the stored setup is valid. The answer is the device's own,
@@ -3438,7 +3438,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 18 is a get with no set partner. It sends nothing and expects exactly
                 // one value back.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 18, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -3447,7 +3447,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Overwrites the initial false with the device's answer. The element must be a boxed
             // Boolean.
@@ -3462,7 +3462,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean IsNonvolatileAxisConfigurationValid(TimeSpan timeout)
         {
             // Validity check with a per-call timeout.
@@ -3484,8 +3484,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 18 with AXCGET and the truncated TimeSpan.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 18, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                // Command 18 with StatusRequest and the truncated TimeSpan.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -3494,7 +3494,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             isValid = (Boolean)(retVals[0]);
 
@@ -3507,7 +3507,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean IsNonvolatileAxisConfigurationValid(out HoiResult warnings)
         {
             // Validity check with warnings. Both outputs are preset.
@@ -3531,7 +3531,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings arrive in localWarn alongside the single Boolean reply.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 18, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3551,7 +3551,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             isValid = (Boolean)(retVals[0]);
 
@@ -3565,7 +3565,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)18, HoiTypeAttribute.HoiMethodType.Status)] 
         public Boolean IsNonvolatileAxisConfigurationValid(TimeSpan timeout, out HoiResult warnings)
         {
             // Validity check with a per-call timeout and warnings.
@@ -3589,7 +3589,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 18 with the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 18, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3609,7 +3609,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             isValid = (Boolean)(retVals[0]);
 
@@ -3622,7 +3622,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="label">Axis label.</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLabel(String label)
         {
             // Sends the label as a single String in command 19.
@@ -3645,8 +3645,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 19 with AXCSET matches HoiType (1, 19, Set).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 19, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 19 with CommandRequest matches HoiType (1, 19, Command).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -3661,7 +3661,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="label">Axis label.</param>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLabel(String label, TimeSpan timeout)
         {
             // Label set with a per-call timeout.
@@ -3683,7 +3683,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The TimeSpan is truncated to whole milliseconds.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 19, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -3698,7 +3698,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="label">Axis label.</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLabel(String label, out HoiResult warnings)
         {
             // Label set with warnings.
@@ -3722,7 +3722,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings from the label command arrive in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 19, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3749,7 +3749,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Set)] 
+        [HoiType((Byte)1, (UInt16)19, HoiTypeAttribute.HoiMethodType.Command)] 
         public void SetLabel(String label, TimeSpan timeout, out HoiResult warnings)
         {
             // Label set with a per-call timeout and warnings.
@@ -3773,7 +3773,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Same command 19 with the caller's timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCSET, 19, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3797,7 +3797,7 @@ namespace Quasavel.SPEMainController.Service
         ///<para>Class Hierarchy: CAxisConfig</para>
         ///</summary>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Status)] 
         public String GetLabel()
         {
             // Reads the label (command 20). It starts null and is replaced only by a validated
@@ -3820,8 +3820,8 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                // Command 20 with AXCGET matches HoiType (1, 20, Get).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 20, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                // Command 20 with StatusRequest matches HoiType (1, 20, Status).
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref args, out retVals, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException expt)
             {
@@ -3830,7 +3830,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Casting a null element to String yields null, so GetLabel can return null. An
             // element of any other type throws InvalidCastException.
@@ -3845,7 +3845,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="timeout">Timeout</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Status)] 
         public String GetLabel(TimeSpan timeout)
         {
             // Label read with a per-call timeout.
@@ -3868,7 +3868,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Truncated TimeSpan replaces SystemTimeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 20, ref args, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref args, out retVals, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException expt)
             {
@@ -3877,7 +3877,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             label = (String)(retVals[0]);
 
@@ -3890,7 +3890,7 @@ namespace Quasavel.SPEMainController.Service
         ///</summary>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Status)] 
         public String GetLabel(out HoiResult warnings)
         {
             // Label read with warnings. Both outputs are preset to null.
@@ -3913,7 +3913,7 @@ namespace Quasavel.SPEMainController.Service
             
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 20, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref args, out retVals, out localWarn, mSPEMainControllerSystem.SystemTimeout);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3933,7 +3933,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // A null element passes the String cast and is returned as null.
             label = (String)(retVals[0]);
@@ -3948,7 +3948,7 @@ namespace Quasavel.SPEMainController.Service
         ///<param name="timeout">Timeout</param>
         ///<param name="warnings">Warnings</param>
         ///<exception cref="ComLinkException">ComLinkException is thrown if an error of any type occurs during the operation of this method, including the case where the operation completes successfully but with errors or warnings.</exception>
-        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Get)] 
+        [HoiType((Byte)1, (UInt16)20, HoiTypeAttribute.HoiMethodType.Status)] 
         public String GetLabel(TimeSpan timeout, out HoiResult warnings)
         {
             // Label read with a per-call timeout and warnings.
@@ -3972,7 +3972,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Command 20 with the caller's timeout. Warnings are collected in localWarn.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.AXCGET, 20, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref args, out retVals, out localWarn, (int)timeout.TotalMilliseconds);
                 warnings = localWarn;
                 if(localWarn != null && localWarn.Count > 0)
                 {
@@ -3992,7 +3992,7 @@ namespace Quasavel.SPEMainController.Service
             
             if(retVals.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.HC_COM_E_RETVALS_MISSING));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Reached only with exactly one value. A non-string element throws
             // InvalidCastException.

@@ -20,7 +20,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKi()
       {
          // The value is overwritten by the unboxed response, so this initial zero is never what
@@ -49,7 +49,7 @@ namespace Quasavel.SPEMainController.Service
             // Command id 10 reads Ki. Get uses 10, 12 and 14 and Set uses 11 and 13, so these ids
             // must stay in step with the HoiType attribute on each overload. This overload uses
             // the system-wide timeout rather than a caller value.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 10, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException ex)
          {
@@ -59,10 +59,10 @@ namespace Quasavel.SPEMainController.Service
          }
 
          // Exactly one returned value is accepted. Zero values or more than one value are reported
-         // as ComLinkException with HC11 instead of being partly read.
+         // as ComLinkException with ComLinkSizeOfReturnParametersNotValid instead of being partly read.
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          // Unboxing needs the boxed value to be exactly UInt32. A boxed Int32 or other numeric
@@ -86,7 +86,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKi(TimeSpan timeout)
       {
          UInt32 ki = 0;
@@ -109,7 +109,7 @@ namespace Quasavel.SPEMainController.Service
             // The TimeSpan is truncated to whole milliseconds by the cast. For example, 1.5 s
             // gives 1500, and 0.9 ms gives 0. Values above int.MaxValue milliseconds (about 24.8
             // days) do not fit in the int argument.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 10, ref request, out response, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref request, out response, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException ex)
          {
@@ -118,7 +118,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          ki = (UInt32)response[0];
@@ -140,7 +140,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKi(out HoiResult warnings)
       {
          UInt32 ki = 0;
@@ -165,7 +165,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // This overload of SendAndReceive also reports non-fatal device status through
             // warnings, which the caller receives after translation.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 10, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
             // A null or empty result means the device reported nothing, so no lookup and no log
             // entry are made.
             if (warnings != null && warnings.Count > 0)
@@ -197,7 +197,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          ki = (UInt32)response[0];
@@ -223,7 +223,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKi(TimeSpan timeout, out HoiResult warnings)
       {
          UInt32 ki = 0;
@@ -248,7 +248,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // This combines a caller timeout, truncated to whole milliseconds, with warning
             // reporting for command 10.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 10, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -270,7 +270,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          ki = (UInt32)response[0];
@@ -287,7 +287,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetKd(UInt32 kd)
       {
          if (mComLink == null)
@@ -308,7 +308,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // No response values are checked for a Set, so a successful exchange returns without
             // inspecting response.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException ex)
          {
@@ -329,7 +329,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetKd(UInt32 kd, TimeSpan timeout)
       {
          if (mComLink == null)
@@ -349,7 +349,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // The timeout is truncated to whole milliseconds, as in the Get overloads. For
             // example, 250.7 ms is sent as 250.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref request, out response, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref request, out response, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException ex)
          {
@@ -369,7 +369,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetKd(UInt32 kd, out HoiResult warnings)
       {
          // Clearing warnings first keeps the out value null whenever a guard throws.
@@ -391,7 +391,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // Warnings from the Kd write are translated and logged in the same way as for the Get
             // overloads.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -428,7 +428,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetKd(UInt32 kd, TimeSpan timeout, out HoiResult warnings)
       {
          warnings = null;
@@ -449,7 +449,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // A caller timeout together with warnings for command 11, with the timeout truncated
             // to whole milliseconds.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 11, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -480,7 +480,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKd()
       {
          UInt32 kd = 0;
@@ -501,7 +501,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // Command id 12 reads Kd. A single UInt32 is expected back.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException ex)
          {
@@ -510,7 +510,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          // The boxed value must be exactly UInt32 to unbox. Any other type throws
@@ -534,7 +534,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKd(TimeSpan timeout)
       {
          UInt32 kd = 0;
@@ -555,7 +555,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // The timeout is truncated to whole milliseconds before it is sent to the exchange.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref request, out response, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref request, out response, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException ex)
          {
@@ -564,7 +564,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          kd = (UInt32)response[0];
@@ -587,7 +587,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKd(out HoiResult warnings)
       {
          UInt32 kd = 0;
@@ -610,7 +610,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // Warnings reported while reading Kd are translated and may be logged before the
             // length check below.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -631,10 +631,10 @@ namespace Quasavel.SPEMainController.Service
          }
 
          // The warnings are already translated and logged at this point, even when the length
-         // check fails with HC11.
+         // check fails with ComLinkSizeOfReturnParametersNotValid.
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          kd = (UInt32)response[0];
@@ -661,7 +661,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
       public UInt32 GetKd(TimeSpan timeout, out HoiResult warnings)
       {
          UInt32 kd = 0;
@@ -683,7 +683,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // A caller timeout with warnings for the Kd read, truncated to whole milliseconds.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 12, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -705,7 +705,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          kd = (UInt32)response[0];
@@ -723,7 +723,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetDSS(byte dSS)
       {
          if (mComLink == null)
@@ -744,7 +744,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // Command id 13 writes DSS using the system-wide timeout.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException ex)
          {
@@ -766,7 +766,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetDSS(byte dSS, TimeSpan timeout)
       {
          if (mComLink == null)
@@ -785,7 +785,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // The timeout is truncated to whole milliseconds. For example, 2.25 s is sent as 2250.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref request, out response, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref request, out response, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException ex)
          {
@@ -806,7 +806,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetDSS(byte dSS, out HoiResult warnings)
       {
          warnings = null;
@@ -826,7 +826,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // Warnings from the DSS write are translated and logged before they are returned.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref request, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -864,7 +864,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </param>
       /// </method>
-      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Set)]
+      [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetDSS(byte dSS, TimeSpan timeout, out HoiResult warnings)
       {
          warnings = null;
@@ -884,7 +884,7 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // A caller timeout with warnings for command 13, truncated to whole milliseconds.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 13, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref request, out response, out warnings, (int)timeout.TotalMilliseconds);
             if (warnings != null && warnings.Count > 0)
             {
                ComLinkException warningEx = new ComLinkException(warnings);
@@ -917,7 +917,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Status)]
       public byte GetDSS()
       {
          // This initial zero is replaced by the device value on every path that returns.
@@ -939,17 +939,17 @@ namespace Quasavel.SPEMainController.Service
          try
          {
             // Command id 14 reads DSS. Exactly one byte-typed value is expected back.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 14, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref request, out response, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException ex)
          {
             mSPEMainControllerSystem.ResolveException(ex);
          }
 
-         // Any count other than one is rejected with HC11 before the value is read.
+         // Any count other than one is rejected with ComLinkSizeOfReturnParametersNotValid before the value is read.
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          // The cast unboxes, so the value must be a boxed byte. A boxed int, even 5, throws
@@ -974,7 +974,7 @@ namespace Quasavel.SPEMainController.Service
       /// </arg>
       /// </return>
       /// </method>
-      [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Get)]
+      [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Status)]
       public byte GetDSS(TimeSpan timeout)
       {
          byte dss = 0;
@@ -996,7 +996,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // The timeout is truncated to whole milliseconds. Keep it under int.MaxValue
             // milliseconds so it fits the int argument.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 14, ref request, out response, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref request, out response, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException ex)
          {
@@ -1005,7 +1005,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (response.Length != 1)
          {
-            throw new ComLinkException(new HoiResult(HcResult.HC11));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          // The same exact-type unboxing rule applies as in the overload without a timeout.

@@ -1,7 +1,7 @@
 using System;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -36,7 +36,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The TimeSpan is truncated to whole milliseconds and cast to int; a span over
 				// about 24.8 days overflows the int, and a sub-millisecond span becomes zero.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0012, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0012, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -70,7 +70,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// A reply with other than one value is reported as a ComLinkException with an
 				// invalid-return-length result, the same exception type the transport raises.
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The unboxing cast needs the boxed value to be exactly UInt32; a boxed value of any
@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Writes the Ks coefficient as a uint using the default system timeout, with no warnings
 		/// reported to the caller.
 		/// </summary>
-		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKs(uint ks)
 		{
 
@@ -103,7 +103,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The reply is ignored; a set only fails through the catch below.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0013, ref objParam, out objReturn, (int)mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref objParam, out objReturn, (int)mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -115,7 +115,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Same as the overload above, but with a caller-given timeout, truncated to whole
 		/// milliseconds.
 		/// </summary>
-		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKs(uint ks, TimeSpan timeout)
 		{
 
@@ -131,7 +131,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0013, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same write, but device warnings are resolved, returned through warnings and logged.
 		/// </summary>
-		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKs(uint ks, out HoiResult warnings)
 		{
             warnings = null;
@@ -161,7 +161,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The system timeout is passed as is here, while the Get overloads without a
 				// timeout cast it to int first.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0013, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -182,7 +182,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Combines a caller-given timeout with warning reporting.
 		/// </summary>
-		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0013, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKs(uint ks, TimeSpan timeout, out HoiResult warnings)
 		{
             warnings = null;
@@ -199,7 +199,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0013, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -235,7 +235,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0014, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0014, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -246,7 +246,7 @@ namespace Quasavel.SPEMainController.Service
 			// NullReferenceException.
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply must hold a boxed UInt32 for this unboxing to succeed.
@@ -273,7 +273,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0014, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0014, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -282,7 +282,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			RetVal = (UInt32)objReturn[0];
@@ -310,7 +310,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0014, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0014, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -329,7 +329,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			RetVal = (UInt32)objReturn[0];
@@ -356,7 +356,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0014, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0014, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -375,7 +375,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			RetVal = (UInt32)objReturn[0];
@@ -386,7 +386,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Writes the Ko coefficient, which unlike Ks is signed.
 		/// </summary>
-		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKo(int ko)
 		{
 
@@ -404,7 +404,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0015, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0015, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -412,7 +412,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKo(int ko, TimeSpan timeout)
 		{
 
@@ -428,7 +428,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0015, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0015, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -436,7 +436,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKo(int ko, out HoiResult warnings)
 		{
             warnings = null;
@@ -453,7 +453,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0015, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0015, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -471,7 +471,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0015, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKo(int ko, TimeSpan timeout, out HoiResult warnings)
 		{
             warnings = null;
@@ -488,7 +488,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0015, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0015, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -524,7 +524,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0016, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0016, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -533,7 +533,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing needs a boxed Int32 in the reply; a UInt32 would throw
@@ -561,7 +561,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0016, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0016, ref objParam, out objReturn, (int)timeout.TotalMilliseconds);
 			}
 			catch(ComLinkException comErr)
 			{
@@ -570,7 +570,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			RetVal = (Int32)objReturn[0];
@@ -597,7 +597,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0016, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0016, ref objParam, out objReturn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -616,7 +616,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			RetVal = (Int32)objReturn[0];
@@ -643,7 +643,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.GetStatus, 0x0016, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0016, ref objParam, out objReturn, out warnings, (int)timeout.TotalMilliseconds);
 				if((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException err = new ComLinkException(warnings);
@@ -662,7 +662,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if(objReturn.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidReturnLength));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			RetVal = (Int32)objReturn[0];
@@ -674,7 +674,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Writes the SPEL setting as a uint using the default system timeout; this class has no
 		/// matching read or other overloads for it.
 		/// </summary>
-		[HoiType(0x01, 0x0017, HoiTypeAttribute.HoiMethodType.SetParameter)]
+		[HoiType(0x01, 0x0017, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetSPEL(uint sPEL)
 		{
 
@@ -692,7 +692,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The reply is discarded; failures are left to ResolveException.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.Set, 0x0017, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0017, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException comErr)
 			{

@@ -1,7 +1,6 @@
 using System;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.DataConversion;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service
@@ -155,7 +154,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Reads back the value written by command 23; the query id is one higher than the matching
 		/// command id.
 		/// </summary>
-		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetSPEL()
 		{
 			UInt32 returnValue = 0;
@@ -187,7 +186,7 @@ namespace Quasavel.SPEMainController.Service
 			// from the device.
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// This is an unboxing cast, so the reply must hold a boxed UInt32 exactly; any other
@@ -201,7 +200,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Same query as the overload above, with the caller's timeout in place of the system
 		/// timeout.
 		/// </summary>
-		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetSPEL(TimeSpan timeout)
 		{
 			UInt32 returnValue = 0;
@@ -230,7 +229,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt32)returnArguments[0];
@@ -241,7 +240,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same query using the system timeout, also returning the resolved device warnings.
 		/// </summary>
-		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetSPEL(out HoiResult warnings)
 		{
 			UInt32 returnValue = 0;
@@ -284,7 +283,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt32)returnArguments[0];
@@ -296,7 +295,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Caller's timeout plus resolved warnings; the value is only returned after the
 		/// reply-length check passes.
 		/// </summary>
-		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 24, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetSPEL(TimeSpan timeout, out HoiResult warnings)
 		{
 			UInt32 returnValue = 0;
@@ -337,7 +336,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt32)returnArguments[0];
@@ -499,7 +498,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Query 26 reads back the value written by command 25.
 		/// </summary>
-		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetDPEL()
 		{
 			UInt32 returnValue = 0;
@@ -529,7 +528,7 @@ namespace Quasavel.SPEMainController.Service
 			// A reply with no values or with extra values is treated the same as a missing reply.
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The returned value is taken as sent by the device; no range check is done here.
@@ -538,7 +537,7 @@ namespace Quasavel.SPEMainController.Service
 			return returnValue;
 		}
 
-		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetDPEL(TimeSpan timeout)
 		{
 			UInt32 returnValue = 0;
@@ -567,7 +566,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt32)returnArguments[0];
@@ -578,7 +577,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same query using the system timeout, also returning the resolved device warnings.
 		/// </summary>
-		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetDPEL(out HoiResult warnings)
 		{
 			UInt32 returnValue = 0;
@@ -621,7 +620,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt32)returnArguments[0];
@@ -629,7 +628,7 @@ namespace Quasavel.SPEMainController.Service
 			return returnValue;
 		}
 
-		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Query)]
+		[GeneratedAssemblyBaseClass.HoiType(1, 26, GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt32 GetDPEL(TimeSpan timeout, out HoiResult warnings)
 		{
 			UInt32 returnValue = 0;
@@ -670,7 +669,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if( returnArguments.Length != 1 )
 			{
-				throw new ComLinkException(new HoiResult(HcResult.CORE_E_NO_RESPONSE));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt32)returnArguments[0];

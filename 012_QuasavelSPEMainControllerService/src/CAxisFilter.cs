@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using HarpAddress = Quasavel.Components.TransportLayer.Protocols.HarpAddress;
 using ComLink = Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLink;
 
@@ -47,7 +47,7 @@ namespace Quasavel.SPEMainController.Service
       {
         // Uses the system-wide timeout. The overloads that take a TimeSpan send their own value in
         // its place.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 1, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -71,7 +71,7 @@ namespace Quasavel.SPEMainController.Service
       {
         // TotalMilliseconds is truncated by the int cast. For example, 1.5 s sends 1500, and 0.9
         // ms sends 0.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 1, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.Service
       {
         // This overload of SendAndReceive also fills warnings. The block below runs only when that
         // result has entries.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 1, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         // A null or empty result skips lookup and logging, and warnings is returned exactly as
         // received.
         if (warnings != null && warnings.Count > 0)
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 1, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
         {
           ComLinkException warningEx = new ComLinkException(warnings);
@@ -163,7 +163,7 @@ namespace Quasavel.SPEMainController.Service
     /// Get methods use action Get and an even method id (2 here). The matching setter uses Command
     /// with id 1.
     /// </summary>
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
     public bool GetAutoUpdateEnable()
     {
       // Placeholder only. It is always overwritten from returnArgs before the return.
@@ -179,7 +179,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 2, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -189,7 +189,7 @@ namespace Quasavel.SPEMainController.Service
       // The reply must hold exactly one value. Any other count is reported as a ComLinkException
       // with INVALIDNUMBEROFARGUMENTS before the cast is attempted.
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       // The cast unboxes the reply, so the element must be a boxed bool. A value boxed as another
       // type throws InvalidCastException.
@@ -197,7 +197,7 @@ namespace Quasavel.SPEMainController.Service
       return(returnValue);
     }
 
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
     public bool GetAutoUpdateEnable(TimeSpan timeout)
     {
       bool returnValue = false;
@@ -213,7 +213,7 @@ namespace Quasavel.SPEMainController.Service
       {
         // Same as the default-timeout overload, except that the caller's TimeSpan is truncated to
         // whole milliseconds.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 2, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -221,7 +221,7 @@ namespace Quasavel.SPEMainController.Service
       }
 
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       returnValue = (bool) returnArgs[0];
       return(returnValue);
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.Service
     /// Adds warning resolution to the Get. The argument-count check still runs after the warnings
     /// are processed.
     /// </summary>
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
     public bool GetAutoUpdateEnable(out HoiResult warnings)
     {
       bool returnValue = false;
@@ -246,7 +246,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 2, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         // The warnings are resolved and logged before the reply length is checked. A Get that
         // fails the count check may already have written a log entry.
         if (warnings != null && warnings.Count > 0)
@@ -267,13 +267,13 @@ namespace Quasavel.SPEMainController.Service
       // Runs outside the try, so the ComLinkException thrown here is not passed to
       // ResolveException.
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       returnValue = (bool) returnArgs[0];
       return(returnValue);
     }
 
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
     public bool GetAutoUpdateEnable(TimeSpan timeout, out HoiResult warnings)
     {
       bool returnValue = false;
@@ -288,7 +288,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 2, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
         {
           ComLinkException warningEx = new ComLinkException(warnings);
@@ -305,7 +305,7 @@ namespace Quasavel.SPEMainController.Service
       }
 
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       returnValue = (bool) returnArgs[0];
       return(returnValue);
@@ -327,7 +327,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 3, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -347,7 +347,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 3, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -369,7 +369,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 3, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
         {
           ComLinkException warningEx = new ComLinkException(warnings);
@@ -400,7 +400,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 3, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
         {
           ComLinkException warningEx = new ComLinkException(warnings);
@@ -417,7 +417,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
     public uint GetKv()
     {
       // new uint() is 0. It is always overwritten from returnArgs before the return.
@@ -432,7 +432,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -440,7 +440,7 @@ namespace Quasavel.SPEMainController.Service
       }
 
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       // The element must be a boxed uint. A boxed int or other numeric type throws
       // InvalidCastException on unboxing even when the value would fit.
@@ -448,7 +448,7 @@ namespace Quasavel.SPEMainController.Service
       return(returnValue);
     }
 
-    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
     public uint GetKv(TimeSpan timeout)
     {
       uint returnValue = new uint();
@@ -464,7 +464,7 @@ namespace Quasavel.SPEMainController.Service
       {
         // The caller's TimeSpan is truncated to whole milliseconds. For example, 250.7 ms sends
         // 250.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -472,13 +472,13 @@ namespace Quasavel.SPEMainController.Service
       }
 
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       returnValue = (uint) returnArgs[0];
       return(returnValue);
     }
 
-    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
     public uint GetKv(out HoiResult warnings)
     {
       uint returnValue = new uint();
@@ -494,7 +494,7 @@ namespace Quasavel.SPEMainController.Service
       try
       {
         // Same flow as GetAutoUpdateEnable(out HoiResult), with method id 4.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref objectArgs, out returnArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
         {
           ComLinkException warningEx = new ComLinkException(warnings);
@@ -511,13 +511,13 @@ namespace Quasavel.SPEMainController.Service
       }
 
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       returnValue = (uint) returnArgs[0];
       return(returnValue);
     }
 
-    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
     public uint GetKv(TimeSpan timeout, out HoiResult warnings)
     {
       uint returnValue = new uint();
@@ -532,7 +532,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref objectArgs, out returnArgs, out warnings, (int)timeout.TotalMilliseconds);
         // Result entries are resolved in place before the count and type checks on returnArgs.
         if (warnings != null && warnings.Count > 0)
         {
@@ -550,7 +550,7 @@ namespace Quasavel.SPEMainController.Service
       }
 
       if (returnArgs.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.DSTSystem_ES_INVALIDNUMBEROFARGUMENTS));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       returnValue = (uint) returnArgs[0];
       return(returnValue);
@@ -573,7 +573,7 @@ namespace Quasavel.SPEMainController.Service
 
       try
       {
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 5, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref objectArgs, out returnArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch (ComLinkException ex)
       {
@@ -594,7 +594,7 @@ namespace Quasavel.SPEMainController.Service
       try
       {
         // Timeout is truncated to whole milliseconds. For example, 2 s sends 2000.
-        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Command, 5, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
+        this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref objectArgs, out returnArgs, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {

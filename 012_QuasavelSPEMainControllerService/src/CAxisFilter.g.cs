@@ -2,10 +2,8 @@ namespace Quasavel.SPEMainController.Service
 {
 	using System;
 	using Quasavel.Components.TransportLayer.Protocols;
-	using Quasavel.Components.TransportLayer.NameResolution;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComEmulation;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.SPEMainController.Service.IFILTERNamespace;
 	using Hoi2Action = Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action;
 
@@ -26,7 +24,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKa(uint ka, out HoiResult warnings)
 		{
 			warnings = null;
@@ -46,7 +44,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 5, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 5, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -82,7 +80,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKa(uint ka, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -102,7 +100,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 5, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 5, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -130,7 +128,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The control-loop algorithm input Ka.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKa()
 		{
 			uint ka = new uint();
@@ -148,7 +146,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 6, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 6, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -156,7 +154,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			ka = (uint)replyArgs[0];
@@ -174,7 +172,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The control-loop algorithm input Ka.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKa(TimeSpan timeout)
 		{
 			uint ka = new uint();
@@ -192,7 +190,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 6, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 6, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -200,7 +198,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			ka = (uint)replyArgs[0];
@@ -222,7 +220,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The control-loop algorithm input Ka.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKa(out HoiResult warnings)
 		{
 			uint ka = new uint();
@@ -241,7 +239,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 6, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 6, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -259,7 +257,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			ka = (uint)replyArgs[0];
@@ -283,7 +281,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The control-loop algorithm input Ka.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKa(TimeSpan timeout, out HoiResult warnings)
 		{
 			uint ka = new uint();
@@ -302,7 +300,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 6, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 6, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -320,7 +318,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			ka = (uint)replyArgs[0];
@@ -336,7 +334,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <param name="kp">The proportional gain Kp.</param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKp(uint kp)
 		{
 			// check the state of the object, to be sure it is initialized
@@ -356,7 +354,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 7, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 7, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
 
 			}
 			catch (ComLinkException e)
@@ -375,7 +373,7 @@ namespace Quasavel.SPEMainController.Service
 		/// default timeout specified by the user.</param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKp(uint kp, TimeSpan timeout)
 		{
 			// check the state of the object, to be sure it is initialized
@@ -395,7 +393,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 7, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 7, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
 
 			}
 			catch (ComLinkException e)
@@ -418,7 +416,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKp(uint kp, out HoiResult warnings)
 		{
 			warnings = null;
@@ -439,7 +437,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 7, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 7, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -475,7 +473,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKp(uint kp, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -496,7 +494,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 7, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 7, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -524,7 +522,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The proportional gain Kp.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKp()
 		{
 			uint kp = new uint();
@@ -542,7 +540,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 8, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 8, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException e)
 			{
@@ -550,7 +548,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			kp = (uint)replyArgs[0];
@@ -568,7 +566,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The proportional gain Kp.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKp(TimeSpan timeout)
 		{
 			uint kp = new uint();
@@ -586,7 +584,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 8, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 8, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException e)
 			{
@@ -594,7 +592,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			kp = (uint)replyArgs[0];
@@ -616,7 +614,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The proportional gain Kp.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKp(out HoiResult warnings)
 		{
 			uint kp = new uint();
@@ -635,7 +633,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 8, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 8, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -653,7 +651,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			kp = (uint)replyArgs[0];
@@ -677,7 +675,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>The proportional gain Kp.</returns>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.HoiSynchronous)]
+		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetKp(TimeSpan timeout, out HoiResult warnings)
 		{
 			uint kp = new uint();
@@ -696,7 +694,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.Get, 8, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.StatusRequest, 8, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -714,7 +712,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if (replyArgs.Length != 1)
-				throw new ComLinkException(new HoiResult(HcResult.Smif_HclWrongNumberOfArguments));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// get the return parameter
 			kp = (uint)replyArgs[0];
@@ -730,7 +728,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <param name="ki">The integral gain Ki.</param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKi(uint ki)
 		{
 			// check the state of the object, to be sure it is initialized
@@ -750,7 +748,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 9, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 9, ref args, out replyArgs, mSPEMainControllerSystem.SystemTimeout);
 
 			}
 			catch (ComLinkException e)
@@ -769,7 +767,7 @@ namespace Quasavel.SPEMainController.Service
 		/// default timeout specified by the user.</param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKi(uint ki, TimeSpan timeout)
 		{
 			// check the state of the object, to be sure it is initialized
@@ -789,7 +787,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 9, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 9, ref args, out replyArgs, (int)timeout.TotalMilliseconds);
 
 			}
 			catch (ComLinkException e)
@@ -812,7 +810,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKi(uint ki, out HoiResult warnings)
 		{
 			warnings = null;
@@ -833,7 +831,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 9, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 9, ref args, out replyArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{
@@ -869,7 +867,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </param>
 		/// <include file='..\..\Doc\TransportLayer_Exceptions.GeneratedXml.xml' path='/root/TransportLayer_HoiExceptions/remark'/>
 		/// <preliminary/>
-		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.HoiAsynchronousStateless)]
+		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetKi(uint ki, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -890,7 +888,7 @@ namespace Quasavel.SPEMainController.Service
 			// make the request
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.AsynchronousStateless, 9, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, Hoi2Action.CommandRequest, 9, ref args, out replyArgs, out warnings, (int)timeout.TotalMilliseconds);
 
 				if ((warnings != null) && (warnings.Count > 0))
 				{

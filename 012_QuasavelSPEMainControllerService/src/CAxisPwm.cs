@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.SPEMainController.Service.IPWMNamespace;
 
 namespace Quasavel.SPEMainController.Service
@@ -35,7 +35,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MaxValue = 100</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetLim(byte lim)
 		{
 			// Every call checks both references before it touches the link, so a misconfigured
@@ -65,7 +65,7 @@ namespace Quasavel.SPEMainController.Service
 				// The timeout is the system-wide default, in milliseconds. The byte is sent as is,
 				// with no range check against the documented maximum of 100, so the device alone
 				// decides what to do with larger values.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0001, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -80,7 +80,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MaxValue = 100</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetLim(byte lim, System.TimeSpan timeout)
 		{
 			// This overload differs from the first only in using the caller's timeout instead of
@@ -103,7 +103,7 @@ namespace Quasavel.SPEMainController.Service
 				// The TimeSpan is cast to Int32 milliseconds, which drops any fraction toward
 				// zero. For example, 1.5 s becomes 1500, and 0.9 ms becomes 0. Only whole
 				// milliseconds reach the transport.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0001, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -118,7 +118,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MaxValue = 100</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetLim(byte lim, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The out parameter gets a definite value before the guard checks. This way the caller
@@ -144,7 +144,7 @@ namespace Quasavel.SPEMainController.Service
 				// This transport overload also returns the warning list carried in the response
 				// packet. A response with no warnings may come back as null or as an empty list,
 				// and both count as "nothing to report".
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0001, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// Both the null check and the count check are needed. A null list would throw on
 				// Count, and an empty list has nothing to resolve, so both skip the lookup and the
 				// log.
@@ -181,7 +181,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MaxValue = 100</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0001, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetLim(byte lim, System.TimeSpan timeout, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// The value is set before the guard checks so the out parameter is defined on every
@@ -206,7 +206,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The cast works the same way as in the timeout-only overload: fractional
 				// milliseconds are dropped. For example, TimeSpan.FromSeconds(2) is sent as 2000.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0001, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0001, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
 				// Empty and null warning lists both skip resolution and logging.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -239,7 +239,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
 		public byte GetLim()
 		{
 			// The zero default is only a placeholder. Every successful path overwrites it from the
@@ -262,8 +262,8 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// A get sends no parameters, so paramsOut is empty. Member 0x0002 pairs with the
-				// HOI_GET attribute on this method.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0002, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
+				// StatusRequest attribute on this method.
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -271,10 +271,10 @@ namespace Quasavel.SPEMainController.Service
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 			// The response must hold exactly one value. Any other count is reported as a
-			// PACKET_MISMATCH ComLinkException, and not through ResolveException, so this failure
+			// ComLinkSizeOfReturnParametersNotValid ComLinkException, and not through ResolveException, so this failure
 			// reaches the caller raw.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -292,7 +292,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
 		public byte GetLim(System.TimeSpan timeout)
 		{
 			// This has the same placeholder role as in the default-timeout GetLim.
@@ -315,7 +315,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The caller's TimeSpan is cut down to whole milliseconds, so 250.7 ms waits 250
 				// ms.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0002, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -324,7 +324,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// A response with zero or several values is rejected before any value is read.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -341,7 +341,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
 		public byte GetLim(out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This is a placeholder that is overwritten from the response on every path that
@@ -367,7 +367,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// This is the same get as before, but it also collects the warnings sent back with
 				// the response packet.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0002, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// Warnings are resolved only when at least one is present. A null or empty list
 				// passes through unchanged.
 				if (warnings != null && warnings.Count > 0)
@@ -391,9 +391,9 @@ namespace Quasavel.SPEMainController.Service
 				mSPEMainControllerSystem.ResolveException(e);
 			}
 			// The mismatch check runs after warning handling, so a response that carries warnings
-			// but not exactly one value still throws PACKET_MISMATCH.
+			// but not exactly one value still throws ComLinkSizeOfReturnParametersNotValid.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -411,7 +411,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
 		public byte GetLim(System.TimeSpan timeout, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This is a placeholder that is replaced by the response value.
@@ -435,7 +435,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// This combines the caller's truncated millisecond timeout with the
 				// warning-returning transport call.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0002, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
 				// A null or empty warning list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -454,9 +454,9 @@ namespace Quasavel.SPEMainController.Service
 				// Resolve the exception back into a meaningful .NET exception and throw it back up to the caller
 				mSPEMainControllerSystem.ResolveException(e);
 			}
-			// Exactly one returned value is required. Otherwise PACKET_MISMATCH is thrown.
+			// Exactly one returned value is required. Otherwise ComLinkSizeOfReturnParametersNotValid is thrown.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -473,7 +473,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 0, MaxValue = 2</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetMode(sbyte mode)
 		{
 			// As with the other setters, no packet goes out until both references exist.
@@ -496,7 +496,7 @@ namespace Quasavel.SPEMainController.Service
 				// Member 0x0003 is the mode setter. The sbyte is sent without checking the
 				// documented range of 0 to 2, so values such as -1 or 3 reach the device
 				// unchanged.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0003, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -511,7 +511,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 0, MaxValue = 2</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetMode(sbyte mode, System.TimeSpan timeout)
 		{
 			// These are the same guards, ahead of the caller-timed send.
@@ -532,7 +532,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The timeout is truncated to whole milliseconds, so 0.5 ms becomes 0.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0003, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -547,7 +547,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 0, MaxValue = 2</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetMode(sbyte mode, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// It is assigned before any exit so the caller never reads an unset warning result.
@@ -572,7 +572,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The mode set also returns the device's warnings. For example, the device might
 				// report a mode value it does not accept.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0003, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// Resolution runs only for a non-empty list.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -601,7 +601,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 0, MaxValue = 2</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0003, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetMode(sbyte mode, System.TimeSpan timeout, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This gives the out parameter a defined value ahead of the guards.
@@ -625,7 +625,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// This uses the caller's timeout, truncated to milliseconds, and returns warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0003, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
 				// Empty and null lists skip resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -656,7 +656,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
 		public sbyte GetMode()
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -679,16 +679,16 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// Member 0x0004 is the mode getter, and it sends no parameters.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0004, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
 				// Resolve the exception back into a meaningful .NET exception and throw it back up to the caller
 				mSPEMainControllerSystem.ResolveException(e);
 			}
-			// The response must carry exactly one value. Otherwise PACKET_MISMATCH is thrown.
+			// The response must carry exactly one value. Otherwise ComLinkSizeOfReturnParametersNotValid is thrown.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -706,7 +706,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
 		public sbyte GetMode(System.TimeSpan timeout)
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -727,7 +727,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The timeout is truncated to whole milliseconds.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0004, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -736,7 +736,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -753,7 +753,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
 		public sbyte GetMode(out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -776,7 +776,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The get also collects the warnings from the response.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0004, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// A null or empty list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -797,7 +797,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// This check runs even when warnings were present.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -815,7 +815,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
 		public sbyte GetMode(System.TimeSpan timeout, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -838,7 +838,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// This uses the caller's timeout, truncated to milliseconds, and returns warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0004, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0004, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
 				// A null or empty list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -859,7 +859,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -876,7 +876,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 200, MaxValue = 20000</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetRate(uint rate)
 		{
 			// No send happens before both references are set.
@@ -898,7 +898,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Member 0x0005 is the rate setter. The uint is sent with no check against the
 				// documented range of 200 to 20000 Hz, so 0 or 50000 reach the device unchanged.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0005, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -913,7 +913,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 200, MaxValue = 20000</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetRate(uint rate, System.TimeSpan timeout)
 		{
 			// These are the guards, ahead of the caller-timed send.
@@ -934,7 +934,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The timeout is truncated to whole milliseconds.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0005, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -949,7 +949,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 200, MaxValue = 20000</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetRate(uint rate, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// It is defined before any exit.
@@ -973,7 +973,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The rate set also returns the warnings from the response.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0005, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// A null or empty list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -1001,7 +1001,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// <para>MinValue = 200, MaxValue = 20000</para>
 		/// </remarks>
-		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.HOI_SET)]
+		[HoiType(0x01, 0x0005, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetRate(uint rate, System.TimeSpan timeout, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// It is defined before any exit.
@@ -1025,7 +1025,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// This uses the caller's timeout, truncated to milliseconds, and returns warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_SET, 0x0005, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0005, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
 				// A null or empty list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -1056,7 +1056,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetRate()
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -1078,7 +1078,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// Member 0x0006 is the rate getter, and it sends no parameters.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0006, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0006, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -1087,7 +1087,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];
@@ -1104,7 +1104,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetRate(System.TimeSpan timeout)
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -1125,7 +1125,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The timeout is truncated to whole milliseconds.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0006, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0006, ref paramsOut, out paramsIn, (Int32)timeout.TotalMilliseconds);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
 			{
@@ -1134,7 +1134,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];
@@ -1151,7 +1151,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetRate(out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -1174,7 +1174,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The get also collects the warnings from the response.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0006, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0006, ref paramsOut, out paramsIn, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// A null or empty list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -1195,7 +1195,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// This check runs even when warnings were present.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];
@@ -1213,7 +1213,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		/// <exception cref="InvalidOperationException">Indicating the ComLink or HARP address reference have not been set</exception>
 		/// <exception cref="ComLinkException">Indicating a transport layer communication error</exception>
-		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.HOI_GET)]
+		[HoiType(0x01, 0x0006, HoiTypeAttribute.HoiMethodType.Status)]
 		public uint GetRate(System.TimeSpan timeout, out Components.TransportLayer.Protocols.HoiResult warnings)
 		{
 			// This is a placeholder that is overwritten from the response.
@@ -1236,7 +1236,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// This uses the caller's timeout, truncated to milliseconds, and returns warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HOI_GET, 0x0006, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0006, ref paramsOut, out paramsIn, out warnings, (Int32)timeout.TotalMilliseconds);
 				// A null or empty list skips resolution.
 				if (warnings != null && warnings.Count > 0)
 				{
@@ -1257,7 +1257,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HoiPacket2Constants.HoiGeneralProgrammingErrorType.PACKET_MISMATCH));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEMainController.Service.IAxisTuningNamespace;
@@ -46,7 +46,7 @@ namespace Quasavel.SPEMainController.Service
         /// The HoiType attribute and the SendAndReceive call below must carry the same object ID,
         /// member ID and action; change them together.
         /// </summary>
-        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(Boolean enable)
         {
 			
@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.Service
             {
 	            // Set request to member 1 with a single Boolean argument and the system-wide
 	            // timeout. A set returns no values, so outputParameters is never read.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)1, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -94,7 +94,7 @@ namespace Quasavel.SPEMainController.Service
             }
         }
 
-        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(Boolean enable, TimeSpan timeout)
         {
 			
@@ -130,7 +130,7 @@ namespace Quasavel.SPEMainController.Service
             {
 	            // The caller's timeout is truncated to whole milliseconds, so 2.5 ms becomes 2 and
 	            // anything under 1 ms becomes 0.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)1, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -138,7 +138,7 @@ namespace Quasavel.SPEMainController.Service
             }
         }
 
-        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(Boolean enable, out HoiResult warnings)
         {
 			// Cleared first so the caller gets null when the call fails before the device answers.
@@ -175,7 +175,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
 	            // This overload also collects any warnings the device reports with the reply.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)1, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 	            // Warnings are processed only when at least one entry came back; a null or empty
 	            // result passes through untouched.
 	            if (warnings != null && warnings.Count > 0)
@@ -201,7 +201,7 @@ namespace Quasavel.SPEMainController.Service
             }
         }
 
-        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void Enable(Boolean enable, TimeSpan timeout, out HoiResult warnings)
         {
 			// Same as the three-argument overload, but with the caller's timeout in place of the
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.Service
             {
 	            // The caller's timeout is truncated to whole milliseconds before it is sent with
 	            // the request.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)1, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -262,7 +262,7 @@ namespace Quasavel.SPEMainController.Service
         /// Get request to member 2 with no arguments. The reply must carry exactly one value, a
         /// boxed UInt16.
         /// </summary>
-        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt16 GetNumberOfDataPoints()
         {
 			// This default is never returned; every path either returns the device value or
@@ -295,7 +295,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
 	            // Empty input list, because member 2 takes no arguments.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)2, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -311,7 +311,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			// Unboxing requires the boxed value to be exactly UInt16; a value of any other numeric
 			// type throws InvalidCastException instead of converting.
@@ -326,7 +326,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Same as the parameterless overload, but with the caller's timeout.
         /// </summary>
-        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt16 GetNumberOfDataPoints(TimeSpan timeout)
         {
 			UInt16 numberOfDataPointsCaptured = (UInt16)0;
@@ -356,7 +356,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)2, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -372,7 +372,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			numberOfDataPointsCaptured = (UInt16)outputParameters[0];
 
@@ -385,7 +385,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Returns the count and also hands back any resolved warnings from the same reply.
         /// </summary>
-        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt16 GetNumberOfDataPoints(out HoiResult warnings)
         {
 			UInt16 numberOfDataPointsCaptured = (UInt16)0;
@@ -417,7 +417,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)2, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 	            // Warnings are resolved and logged before the output values are checked, so they
 	            // are still recorded even if the value-count check then throws.
 	            if (warnings != null && warnings.Count > 0)
@@ -445,7 +445,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			numberOfDataPointsCaptured = (UInt16)outputParameters[0];
 
@@ -459,7 +459,7 @@ namespace Quasavel.SPEMainController.Service
         /// Caller timeout plus warnings; otherwise the same as the other GetNumberOfDataPoints
         /// overloads.
         /// </summary>
-        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 2, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt16 GetNumberOfDataPoints(TimeSpan timeout, out HoiResult warnings)
         {
 			UInt16 numberOfDataPointsCaptured = (UInt16)0;
@@ -490,7 +490,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)2, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -516,7 +516,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			numberOfDataPointsCaptured = (UInt16)outputParameters[0];
 
@@ -529,7 +529,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Get request to member 3. The reply must be one boxed Int32, and it may be negative.
         /// </summary>
-        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public Int32 GetStartingPosition()
         {
 			// This default is never returned; every path either returns the device value or
@@ -561,7 +561,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)3, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -577,7 +577,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			// Unboxing requires the value to be exactly Int32; a boxed Int16 or Int64 here throws
 			// InvalidCastException.
@@ -592,7 +592,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Same as the parameterless overload, but with the caller's timeout.
         /// </summary>
-        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public Int32 GetStartingPosition(TimeSpan timeout)
         {
 			Int32 startingPosition = (Int32)0;
@@ -622,7 +622,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)3, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -638,7 +638,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			startingPosition = (Int32)outputParameters[0];
 
@@ -651,7 +651,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Returns the starting position and any resolved warnings from the same reply.
         /// </summary>
-        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public Int32 GetStartingPosition(out HoiResult warnings)
         {
 			Int32 startingPosition = (Int32)0;
@@ -682,7 +682,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)3, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -708,7 +708,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			startingPosition = (Int32)outputParameters[0];
 
@@ -722,7 +722,7 @@ namespace Quasavel.SPEMainController.Service
         /// Caller timeout plus warnings; otherwise the same as the other GetStartingPosition
         /// overloads.
         /// </summary>
-        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public Int32 GetStartingPosition(TimeSpan timeout, out HoiResult warnings)
         {
 			Int32 startingPosition = (Int32)0;
@@ -753,7 +753,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)3, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -779,7 +779,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 1)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			startingPosition = (Int32)outputParameters[0];
 
@@ -793,7 +793,7 @@ namespace Quasavel.SPEMainController.Service
         /// Get request to member 4, sending the UInt16 index as the only argument. The reply must
         /// hold exactly three Int16 arrays, in the order displacement, position, duty cycle.
         /// </summary>
-        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetData(UInt16 index, out Int16[] displacementDelta, out Int16[] positionsDelta, out Int16[] dutyCycle)
         {
 			// All out arrays are cleared first, so on any failure the caller sees nulls and never
@@ -832,7 +832,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)4, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -848,7 +848,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 3)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			// A null entry casts to a null array without error, but an entry of any other array
 			// type throws InvalidCastException. The three array lengths are not compared with one
@@ -862,7 +862,7 @@ namespace Quasavel.SPEMainController.Service
         /// In this overload the timeout comes after the out parameters, and it replaces the system
         /// timeout for this call only.
         /// </summary>
-        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetData(UInt16 index, out Int16[] displacementDelta, out Int16[] positionsDelta, out Int16[] dutyCycle, TimeSpan timeout)
         {
 			displacementDelta = null;
@@ -901,7 +901,7 @@ namespace Quasavel.SPEMainController.Service
             {
 	            // The caller's timeout is truncated to whole milliseconds before it is sent with
 	            // the request.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)4, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -917,7 +917,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 3)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			displacementDelta = (Int16[])outputParameters[0];
 			positionsDelta = (Int16[])outputParameters[1];
@@ -927,7 +927,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Returns the three arrays and any resolved warnings from the same reply.
         /// </summary>
-        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetData(UInt16 index, out Int16[] displacementDelta, out Int16[] positionsDelta, out Int16[] dutyCycle, out HoiResult warnings)
         {
 			displacementDelta = null;
@@ -967,7 +967,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)4, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -993,7 +993,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 3)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			displacementDelta = (Int16[])outputParameters[0];
 			positionsDelta = (Int16[])outputParameters[1];
@@ -1003,7 +1003,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Caller timeout plus warnings; otherwise the same as the other GetData overloads.
         /// </summary>
-        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetData(UInt16 index, out Int16[] displacementDelta, out Int16[] positionsDelta, out Int16[] dutyCycle, TimeSpan timeout, out HoiResult warnings)
         {
 			displacementDelta = null;
@@ -1041,7 +1041,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)4, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -1067,7 +1067,7 @@ namespace Quasavel.SPEMainController.Service
 		    //
 		    if (outputParameters.Length != 3)
 		    {
-			    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+			    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 		    }
 			displacementDelta = (Int16[])outputParameters[0];
 			positionsDelta = (Int16[])outputParameters[1];
@@ -1078,7 +1078,7 @@ namespace Quasavel.SPEMainController.Service
         /// Set request to member 5 with a single Boolean; it turns data capture on or off on the
         /// device.
         /// </summary>
-        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.Command)]
         public void CaptureData(Boolean capture)
         {
 			
@@ -1114,7 +1114,7 @@ namespace Quasavel.SPEMainController.Service
             {
 	            // No output values are expected; the call returns once the device replies or the
 	            // timeout expires.
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)5, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)5, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -1125,7 +1125,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Same as the single-argument overload, but with the caller's timeout.
         /// </summary>
-        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.Command)]
         public void CaptureData(Boolean capture, TimeSpan timeout)
         {
 			
@@ -1159,7 +1159,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)5, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)5, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
             catch(ComLinkException comLinkExc)
             {
@@ -1170,7 +1170,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Starts or stops capture and hands back any resolved warnings from the same reply.
         /// </summary>
-        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.Command)]
         public void CaptureData(Boolean capture, out HoiResult warnings)
         {
 			// Cleared first so the caller gets null when the call fails before the device answers.
@@ -1206,7 +1206,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)5, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)5, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -1227,7 +1227,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Caller timeout plus warnings; otherwise the same as the other CaptureData overloads.
         /// </summary>
-        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.set)]
+        [HoiType(0x01, 5, HoiTypeAttribute.HoiMethodType.Command)]
         public void CaptureData(Boolean capture, TimeSpan timeout, out HoiResult warnings)
         {
 			warnings = null;
@@ -1262,7 +1262,7 @@ namespace Quasavel.SPEMainController.Service
             //
             try
             {
-	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)5, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+	            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)5, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 	            if (warnings != null && warnings.Count > 0)
 	            {
 		            ComLinkException comLinkExc = new ComLinkException(warnings);
@@ -1289,8 +1289,8 @@ namespace Quasavel.SPEMainController.Service
         /// unlike the UInt16 returned by GetNumberOfDataPoints (member 2). Both accessors always
         /// use the system timeout and report no warnings.
         /// </summary>
-        [HoiType(0x01, 6, HoiTypeAttribute.HoiMethodType.set)]
-        [HoiType(0x01, 7, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 6, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0x01, 7, HoiTypeAttribute.HoiMethodType.Status)]
 	    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	    public UInt32 NumberOfDataPoints
 	    {
@@ -1326,7 +1326,7 @@ namespace Quasavel.SPEMainController.Service
 	            try
 	            {
 		            // Get request to member 7, not the member 6 used by the setter.
-		            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)7, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+		            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
 	            }
 	            catch(ComLinkException comLinkExc)
 	            {
@@ -1342,7 +1342,7 @@ namespace Quasavel.SPEMainController.Service
 			    //
 			    if (outputParameters.Length != 1)
 			    {
-				    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+				    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			    }
 				// Unboxing requires exactly UInt32; a UInt16 reply, as returned by member 2, would
 				// throw InvalidCastException here.
@@ -1388,7 +1388,7 @@ namespace Quasavel.SPEMainController.Service
 	            {
 		            // Set request to member 6 with the system timeout; there is no overload that
 		            // takes a caller timeout.
-		            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Set, (ushort)6, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+		            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
 	            }
 	            catch(ComLinkException comLinkExc)
 	            {
@@ -1401,7 +1401,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Read-only; member 8 has no setter. Always uses the system timeout.
         /// </summary>
-        [HoiType(0x01, 8, HoiTypeAttribute.HoiMethodType.get)]
+        [HoiType(0x01, 8, HoiTypeAttribute.HoiMethodType.Status)]
 	    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	    public Double AxisUnitsPerCount
 	    {
@@ -1436,7 +1436,7 @@ namespace Quasavel.SPEMainController.Service
 	            //
 	            try
 	            {
-		            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, (HoiPacket2Constants.Hoi2Action)HoiAction.Get, (ushort)8, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+		            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
 	            }
 	            catch(ComLinkException comLinkExc)
 	            {
@@ -1452,7 +1452,7 @@ namespace Quasavel.SPEMainController.Service
 			    //
 			    if (outputParameters.Length != 1)
 			    {
-				    throw new ComLinkException(new HoiResult(HcResult.SERVICE_INTERNAL_OBJECT_NULL_REFERENCE));
+				    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			    }
 				// Unboxing requires exactly Double; a Single reply throws InvalidCastException.
 				// Going by the name, a count multiplied by this value gives axis units. For

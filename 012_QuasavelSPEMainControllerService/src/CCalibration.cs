@@ -2,7 +2,6 @@ namespace Quasavel.SPEMainController.Service {
 using System;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.RegisterMachine;
 using Quasavel.SPEMainController.Service.ICalibrationNamespace;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.Protocols;

@@ -58,7 +58,7 @@ namespace Quasavel.SPEMainController.Service
     /// </summary>
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    2,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     MoveToPosition( Single position )
     {
@@ -105,7 +105,7 @@ namespace Quasavel.SPEMainController.Service
 
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    2,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     MoveToPosition( Single      position,
                     TimeSpan    timeout )
@@ -149,7 +149,7 @@ namespace Quasavel.SPEMainController.Service
 
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    2,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     MoveToPosition( Single        position,
                     out HoiResult warnings )
@@ -221,7 +221,7 @@ namespace Quasavel.SPEMainController.Service
 
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    2,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     MoveToPosition( Single        position,
                     TimeSpan      timeout,
@@ -296,7 +296,7 @@ namespace Quasavel.SPEMainController.Service
     /// </summary>
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    3,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     ReturnToHome()
     {
@@ -340,7 +340,7 @@ namespace Quasavel.SPEMainController.Service
 
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    3,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     ReturnToHome( TimeSpan    timeout )
     {
@@ -383,7 +383,7 @@ namespace Quasavel.SPEMainController.Service
 
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    3,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     ReturnToHome( out HoiResult warnings )
     {
@@ -450,7 +450,7 @@ namespace Quasavel.SPEMainController.Service
 
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    3,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.CommandRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command ) ]
     public void
     ReturnToHome( TimeSpan      timeout,
                   out HoiResult warnings )
@@ -520,7 +520,7 @@ namespace Quasavel.SPEMainController.Service
     /// </summary>
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    1,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.StatusRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsableAttribute( DebuggerBrowsableState.Never )]
     public Boolean Present
     {
@@ -558,11 +558,11 @@ namespace Quasavel.SPEMainController.Service
           this.mSPEMainControllerSystem.ResolveException( ex );
         }
 
-        // Any reply that does not hold exactly one value is reported as an HSL_EXCEPTION link
+        // Any reply that does not hold exactly one value is reported as an ComLinkSizeOfReturnParametersNotValid link
         // error.
         if( returnValues.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.HSL_EXCEPTION ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
         // The unboxing cast requires the reply value to be a Boolean; any other type throws
@@ -583,7 +583,7 @@ namespace Quasavel.SPEMainController.Service
     /// </summary>
     [ GeneratedAssemblyBaseClass.HoiTypeAttribute( 2,
                                                    4,
-                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.StatusRequest ) ]
+                                                   GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status ) ]
     [DebuggerBrowsableAttribute( DebuggerBrowsableState.Never )]
     public Int32 EncoderCount
     {
@@ -621,11 +621,11 @@ namespace Quasavel.SPEMainController.Service
           this.mSPEMainControllerSystem.ResolveException( ex );
         }
 
-        // Any reply that does not hold exactly one value is reported as an HSL_EXCEPTION link
+        // Any reply that does not hold exactly one value is reported as an ComLinkSizeOfReturnParametersNotValid link
         // error.
         if( returnValues.Length != 1 )
         {
-          throw new ComLinkException( new HoiResult( HcResult.HSL_EXCEPTION ) );
+          throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
         }
 
         // The unboxing cast requires an Int32 exactly; a boxed value of another integer type

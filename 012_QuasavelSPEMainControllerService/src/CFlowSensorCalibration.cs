@@ -4,7 +4,7 @@ using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEMainController.Service;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 using Quasavel.SPEMainController.Service.IFlowSensorCalibrationNamespace;
 using Quasavel.SPEMainController.Service.IFlowSensorCalibrationEx05Namespace;
 using HoiTypeAttribute = Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute;
@@ -61,7 +61,7 @@ namespace Quasavel.SPEMainController.Service
                 // With no timeout argument, the system-wide SystemTimeout of the owning system
                 // object applies. Interface 0x1 with command 0x1 must agree with the
                 // HoiTypeAttribute on this method.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -99,7 +99,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The timeout is truncated to whole milliseconds. For example, 2.5 s becomes 2500,
                 // and 1.9996 ms becomes 1.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -138,7 +138,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The overload of SendAndReceive with an out HoiResult is used so that device
                 // warnings come back alongside the reply instead of being dropped.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 // A null or empty warning set skips resolution and logging. In that case the out
                 // value is whatever SendAndReceive returned.
                 if (warnings != null && warnings.Count > 0)
@@ -194,7 +194,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Same exchange as the SystemTimeout variant, but bounded by the caller's timeout
                 // truncated to whole milliseconds.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Status 0x2 on interface 0x1 reads the stored offset. It sends no arguments and
                 // expects exactly one value back.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x2, ref localParams, out receivedParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x2, ref localParams, out receivedParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -252,7 +252,7 @@ namespace Quasavel.SPEMainController.Service
                 // A reply that is empty or carries extra values is reported as a ComLinkException
                 // with a parameter error. That is the same exception type the transport raises, so
                 // callers can handle a malformed reply and a failed exchange the same way.
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // This cast unboxes, so the reply element must be a boxed float exactly. A boxed
             // double or int throws InvalidCastException here instead of being converted. The
@@ -288,7 +288,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The caller's timeout replaces SystemTimeout. For example,
                 // TimeSpan.FromSeconds(3) gives 3000.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x2, ref localParams, out receivedParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x2, ref localParams, out receivedParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -297,7 +297,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -329,7 +329,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x2, ref localParams, out receivedParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x2, ref localParams, out receivedParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 // Warnings are resolved and logged before the reply length is checked. A malformed
                 // reply therefore still leaves its warnings in the log before the parameter error
                 // is thrown.
@@ -353,7 +353,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The length check runs after warning handling and outside the try block, so this
                 // parameter error is not passed to ResolveException.
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -386,7 +386,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x2, ref localParams, out receivedParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x2, ref localParams, out receivedParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -405,7 +405,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -434,7 +434,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x3, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -470,7 +470,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x3, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -506,7 +506,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x3, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -552,7 +552,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Command, 0x3, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x3, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -595,7 +595,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Must agree with HoiTypeAttribute(0x1, 0x4) on this method. Changing one without
                 // the other makes the attribute describe a different call than the one sent.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x4, ref localParams, out receivedParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x4, ref localParams, out receivedParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -604,7 +604,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -634,7 +634,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x4, ref localParams, out receivedParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x4, ref localParams, out receivedParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -643,7 +643,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -675,7 +675,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x4, ref localParams, out receivedParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x4, ref localParams, out receivedParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 // Only a non-empty warning set is resolved. An empty set is returned to the caller
                 // unchanged.
                 if (warnings != null && warnings.Count > 0)
@@ -696,7 +696,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -728,7 +728,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x4, ref localParams, out receivedParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x4, ref localParams, out receivedParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -747,7 +747,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -777,7 +777,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The raw reading uses the same reply shape as GetFlow: exactly one boxed float.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x5, ref localParams, out receivedParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x5, ref localParams, out receivedParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -786,7 +786,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -816,7 +816,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x5, ref localParams, out receivedParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x5, ref localParams, out receivedParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -825,7 +825,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -857,7 +857,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x5, ref localParams, out receivedParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x5, ref localParams, out receivedParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -876,7 +876,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Status, 0x5, ref localParams, out receivedParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x5, ref localParams, out receivedParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -927,7 +927,7 @@ namespace Quasavel.SPEMainController.Service
             // Attempt to parse the received parameters.
             if(receivedParams.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HoiParam<EComLinkResult>.ComLinkResultParameterError));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retValue = (float)receivedParams[0];
             return retValue;
@@ -963,7 +963,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This is interface 0x5, command 0x1, which is the DateTime-taking variant that
                 // the obsolete CalibrateFlowSensor overloads point callers to.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -998,7 +998,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The timeout only bounds the wait for the reply; it is not part of the packet.
                 // Only the converted date is sent.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1034,7 +1034,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Interface 0x5 is used here as well, so warnings come from the Ex05 command, not
                 // from the obsolete one.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -1079,7 +1079,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x1, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x1, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -1127,7 +1127,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 0x2 on interface 0x5 is a different method number than the obsolete 0x3
                 // on interface 0x1, although both set the offset.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x2, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref methodParams, out retParams, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1160,7 +1160,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x2, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref methodParams, out retParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1194,7 +1194,7 @@ namespace Quasavel.SPEMainController.Service
             // Send the HOI packet and receive the response.
             try
             {
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x2, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref methodParams, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);
@@ -1242,7 +1242,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The caller's timeout is truncated to whole milliseconds. For example, 750.6 ms
                 // becomes 750.
-                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.Command, 0x2, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 0x5, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref methodParams, out retParams, out warnings, (int)timeout.TotalMilliseconds);
                 if (warnings != null && warnings.Count > 0)
                 {
                     ComLinkException tempException = new ComLinkException(warnings);

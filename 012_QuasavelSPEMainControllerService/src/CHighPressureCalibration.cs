@@ -1,9 +1,8 @@
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using System;
 using System.Runtime.InteropServices;
-using GlobalObjects = Quasavel.Components.ObectInterfaceCommunication.GlobalObjects;
 namespace Quasavel.SPEMainController.Service
 {
     /// <summary>
@@ -37,7 +36,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             1  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -61,10 +60,10 @@ namespace Quasavel.SPEMainController.Service
             object[] response = null;
             try
             {
-                // Commands that return nothing use DEF_REQ throughout this class. The service and
+                // Commands that return nothing use CommandRequest throughout this class. The service and
                 // method ids here match the ones in the HoiTypeAttribute above.
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)1 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -85,7 +84,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             1  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -112,7 +111,7 @@ namespace Quasavel.SPEMainController.Service
                 // becomes 1500 and 2.9 ms becomes 2. Timeouts above int.MaxValue milliseconds
                 // (about 24.8 days) do not fit in the int that SendAndReceive takes.
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)1 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -131,7 +130,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             1  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -158,7 +157,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)1 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -204,7 +203,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             1  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -231,7 +230,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The timeout is truncated to whole milliseconds, as in the timeout-only overload.
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)1 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -262,11 +261,11 @@ namespace Quasavel.SPEMainController.Service
 
         /// <summary>
         /// Service 1, method 2: read the calibration offset as one float. All four reads in this
-        /// class use NOT_THE_DEF, while the commands use DEF_REQ.
+        /// class use StatusRequest, while the commands use CommandRequest.
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             2  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressureSensorCalibration()
@@ -293,7 +292,7 @@ namespace Quasavel.SPEMainController.Service
                 // The response array is filled by SendAndReceive and checked for exactly one
                 // element below.
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)2 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -305,8 +304,8 @@ namespace Quasavel.SPEMainController.Service
             }
 
             // A read must yield exactly one value. A count of zero or two or more is turned into a
-            // ComLinkException carrying COM_E_FAIL.
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            // ComLinkException carrying ComLinkSizeOfReturnParametersNotValid.
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             // This is an unboxing cast, so the element must be a boxed float exactly. A boxed
@@ -323,7 +322,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             2  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressureSensorCalibration(
@@ -347,7 +346,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)2 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -358,7 +357,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -373,7 +372,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             2  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressureSensorCalibration(
@@ -398,7 +397,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)2 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -427,7 +426,7 @@ namespace Quasavel.SPEMainController.Service
 
             // The check runs even when warnings were logged. Logged entries do not excuse a
             // response of the wrong length.
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -441,7 +440,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             2  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressureSensorCalibration(
@@ -467,7 +466,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)2 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -494,7 +493,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -509,7 +508,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             3  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -535,7 +534,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)3 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -553,7 +552,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             3  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -579,7 +578,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)3 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -597,7 +596,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             3  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -624,7 +623,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)3 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -658,7 +657,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             3  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Mandatory   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Command   /* method type */)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
         public
         void
@@ -686,7 +685,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                                            HoiPacket2Constants.Hoi2Action.CommandRequest,
                                             (UInt16)3 ,  /* method id */
                                             ref inParams,
                                             out response, /* no return params */
@@ -720,7 +719,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             4  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressure()
@@ -743,7 +742,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)4 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -754,7 +753,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -768,7 +767,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             4  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressure(
@@ -792,7 +791,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)4 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -803,7 +802,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -817,7 +816,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             4  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressure(
@@ -842,7 +841,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)4 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -869,7 +868,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -883,7 +882,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             4  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetPressure(
@@ -909,7 +908,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)4 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -936,7 +935,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -951,7 +950,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             5  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetRawPressure()
@@ -974,7 +973,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)5 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -985,7 +984,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -999,7 +998,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             5  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetRawPressure(
@@ -1023,7 +1022,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)5 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -1034,7 +1033,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -1048,7 +1047,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             5  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetRawPressure(
@@ -1073,7 +1072,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)5 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -1100,7 +1099,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -1114,7 +1113,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(1   /* service id */,                    // C10
                             5  /* method id */,                    // C10
-            HoiTypeAttribute.HoiMethodType.Optional   /* method type */)]
+            HoiTypeAttribute.HoiMethodType.Status   /* method type */)]
         public
         float
         GetRawPressure(
@@ -1140,7 +1139,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)1,  /* service id */
-                                            HoiPacket2Constants.Hoi2Action.NOT_THE_DEF,
+                                            HoiPacket2Constants.Hoi2Action.StatusRequest,
                                             (UInt16)5 ,  /* method id */
                                             ref inParams,
                                             out response,
@@ -1167,7 +1166,7 @@ namespace Quasavel.SPEMainController.Service
                 this.mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.COM_E_FAIL));
+            if (response.Length != 1) throw new ComLinkException(new HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
             returnParam1 = (float)response[0];
@@ -1185,7 +1184,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
             1,  // CalibratePressureSensor
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibratePressureSensor(GlobalObjects.SDateTime dateTime)
         {
             if (this.mComLink == null)
@@ -1209,7 +1208,7 @@ namespace Quasavel.SPEMainController.Service
                 // Service id 5 selects the dated command set. Changing it to 1 would reach the
                 // undated commands.
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)1,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1226,7 +1225,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
             1,  // CalibratePressureSensor
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibratePressureSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1246,7 +1245,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)1,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1264,7 +1263,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
                             1,  // CalibratePressureSensor
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public
         void
         CalibratePressureSensor(
@@ -1292,7 +1291,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)1,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1325,7 +1324,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
                             1,  // CalibratePressureSensor
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public
         void
         CalibratePressureSensor(
@@ -1352,7 +1351,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)1,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1386,7 +1385,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
                             2,  // SetPressureSensorCalibration
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime)
         {
             if (this.mComLink == null)
@@ -1409,7 +1408,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)2,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1426,7 +1425,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
                             2,  // SetPressureSensorCalibration
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1447,7 +1446,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)2,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1465,7 +1464,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
                             2,  // SetPressureSensorCalibration
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public
         void
         SetPressureSensorCalibration(
@@ -1495,7 +1494,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)2,  /* method id */
                     ref inParams,
                     out response, /* no return params */
@@ -1528,7 +1527,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         [HoiTypeAttribute(5,  // C05
                             2,  // SetPressureSensorCalibration
-            HoiTypeAttribute.HoiMethodType.Mandatory)]
+            HoiTypeAttribute.HoiMethodType.Command)]
         public
         void
         SetPressureSensorCalibration(
@@ -1557,10 +1556,10 @@ namespace Quasavel.SPEMainController.Service
             object[] response = null;
             try
             {
-                // Service 5, method 2 with no return values, so DEF_REQ is used, as for the other
+                // Service 5, method 2 with no return values, so CommandRequest is used, as for the other
                 // commands.
                 this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)5,  /* service id */
-                    HoiPacket2Constants.Hoi2Action.DEF_REQ,
+                    HoiPacket2Constants.Hoi2Action.CommandRequest,
                     (UInt16)2,  /* method id */
                     ref inParams,
                     out response, /* no return params */

@@ -7,7 +7,7 @@ namespace Quasavel.SPEMainController.Service
     /// COM class identity stable for COM clients, so it must not be changed or reused.
     /// </summary>
     [global::System.Runtime.InteropServices.ComVisibleAttribute(true), global::System.Runtime.InteropServices.GuidAttribute("7152A626-C9F8-4D92-9A67-D3222405D58C"), global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
-    public class CHighPressureSensor : global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiServer, IPressureSensor
+    public class CHighPressureSensor : HoiServer, IPressureSensor
     {
         /// <summary>
         /// Creation is limited to this assembly, so callers obtain the sensor through the
@@ -21,7 +21,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Gets the current measured pressure value and the status in one structure
         /// </summary>
-        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)1, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertyGetAccess)]
+        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)1, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         public global::Quasavel.SPEMainController.Service.IPressureSensorNamespace.PressureSensorReading Pressure 
         {
             // Every read is a round trip to the instrument, so repeated reads cost link traffic
@@ -51,7 +51,7 @@ namespace Quasavel.SPEMainController.Service
                     // Interface 1, member 1 must match the HoiType attribute on this property. If
                     // one is changed without the other, the property is routed to a different
                     // member on the instrument.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertyGet, (ushort)(1), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(1), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {
@@ -65,7 +65,7 @@ namespace Quasavel.SPEMainController.Service
                 // reply.
                 if(responseParameters.Length !=1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.EcUnexpectedDeserializationException));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The wire structure is turned into the public reading type here. If the reply
@@ -78,7 +78,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Pressure log
         /// </summary>
-        [global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)2, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertyGetAccess), global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)2, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status), global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         public global::Quasavel.SPEMainController.Service.IPressureSensorNamespace.PressureSensorReading[] PressureLog 
         {
             // Each read fetches the whole log in a single reply. Its size follows LengthOfLog, so
@@ -101,7 +101,7 @@ namespace Quasavel.SPEMainController.Service
                 try
                 {
                     // Member 2 must stay in step with the HoiType attribute on PressureLog.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertyGet, (ushort)(2), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(2), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {
@@ -111,7 +111,7 @@ namespace Quasavel.SPEMainController.Service
                 }
                 if(responseParameters.Length !=1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.EcUnexpectedDeserializationException));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The single reply value must be a StructureWrapper array. Whether an empty log
@@ -124,7 +124,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// When periodic sampling it sets the length of the last pressure reading data log
         /// </summary>
-        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)3, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertySetAccess), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)4, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertyGetAccess)]
+        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)3, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)4, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         public ushort LengthOfLog 
         {
             // The get and set sides of this property use different member numbers: 4 for get and 3
@@ -148,7 +148,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Member 4 is the get side. Sending 3 here would issue a set request with no
                     // value.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertyGet, (ushort)(4), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(4), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {
@@ -156,7 +156,7 @@ namespace Quasavel.SPEMainController.Service
                 }
                 if(responseParameters.Length !=1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.EcUnexpectedDeserializationException));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The reply is unboxed directly as ushort. If the instrument sends any other
@@ -184,7 +184,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Member 3 is the set side. Nothing is read back after the call, so a caller
                     // who wants to confirm the stored length has to read the property again.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertySet, (ushort)(3), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(3), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {

@@ -5,9 +5,9 @@ using Quasavel.Components.TransportLayer;
 using Quasavel.SPEMainController.Service.IPressureCalibrationNamespace;
 using Quasavel.SPEMainController.Service.IPressureCalibrationEx05Namespace;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 namespace Quasavel.SPEMainController.Service
 {
 	/// <summary>
@@ -45,7 +45,7 @@ namespace Quasavel.SPEMainController.Service
 		/// method ids passed to SendAndReceive, here interface 1, method 1. If one changes without
 		/// the other, the attribute describes a different command than the one actually sent.
 		/// </summary>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddCalibrationPoint(float pressure)
 		{
 			// Both references are checked before any packet is built. A proxy that is not yet
@@ -72,7 +72,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -90,7 +90,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is the same command as the overload above, with a caller-chosen timeout in place of
 		/// SystemTimeout.
 		/// </summary>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddCalibrationPoint(float pressure, TimeSpan timeout)
 		{
 			if(mComLink == null)
@@ -113,7 +113,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -129,7 +129,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is the same command, and it also returns the device's warnings after they have been
 		/// resolved into readable form.
 		/// </summary>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddCalibrationPoint(float pressure, out HoiResult warnings)
 		{
 			// This is assigned first so the out parameter is definitely assigned on every path,
@@ -152,7 +152,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -190,7 +190,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines a timeout with warnings. Its warning handling is identical to the
 		/// overload above, so the two must be kept in step.
 		/// </summary>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddCalibrationPoint(float pressure, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -211,7 +211,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -244,7 +244,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is interface 1, method 2, with no parameters. An empty array, not null, stands for
 		/// "no parameters".
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClearAllCalibrationData()
 		{
 			if(mComLink == null)
@@ -263,7 +263,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					2, 
 					ref inputParams, 
 					out returnValue,
@@ -279,7 +279,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is method 2 with a caller-chosen timeout, truncated to whole milliseconds as
 		/// described above.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClearAllCalibrationData(TimeSpan timeout)
 		{
 			if(mComLink == null)
@@ -298,7 +298,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					2, 
 					ref inputParams, 
 					out returnValue,
@@ -313,7 +313,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 2, with resolved warnings returned to the caller.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClearAllCalibrationData(out HoiResult warnings)
 		{
 			// This makes the out value defined on the path that returns through the catch block.
@@ -334,7 +334,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					2, 
 					ref inputParams, 
 					out returnValue,
@@ -364,7 +364,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 2 with both a timeout and resolved warnings.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClearAllCalibrationData(TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -384,7 +384,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					2, 
 					ref inputParams, 
 					out returnValue,
@@ -415,7 +415,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is interface 1, method 5, with no parameters. The default overload uses
 		/// SystemTimeout and does not surface warnings.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void InvalidateNVRAMCalibrationData()
 		{
 			if(mComLink == null)
@@ -434,7 +434,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					5, 
 					ref inputParams, 
 					out returnValue,
@@ -449,7 +449,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 5 with a caller-chosen timeout in whole milliseconds.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void InvalidateNVRAMCalibrationData(TimeSpan timeout)
 		{
 			if(mComLink == null)
@@ -468,7 +468,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					5, 
 					ref inputParams, 
 					out returnValue,
@@ -483,7 +483,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 5, with resolved warnings returned and logged when any remain.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void InvalidateNVRAMCalibrationData(out HoiResult warnings)
 		{
 			warnings = null;
@@ -503,7 +503,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					5, 
 					ref inputParams, 
 					out returnValue,
@@ -533,7 +533,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 5 with both a timeout and resolved warnings.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void InvalidateNVRAMCalibrationData(TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -553,7 +553,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					5, 
 					ref inputParams, 
 					out returnValue,
@@ -585,7 +585,7 @@ namespace Quasavel.SPEMainController.Service
 /// compiler warning whichever one they use.
 /// </summary>
 [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibrationDataToNVRAM()
 		{
 			if(mComLink == null)
@@ -604,7 +604,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					6, 
 					ref inputParams, 
 					out returnValue,
@@ -620,7 +620,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is method 6 with a caller-chosen timeout. The attribute order differs from the
 		/// overload above, but the meaning is the same.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
 		public void SaveCalibrationDataToNVRAM(TimeSpan timeout)
 		{
@@ -640,7 +640,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					6, 
 					ref inputParams, 
 					out returnValue,
@@ -655,7 +655,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 6, with resolved warnings returned.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
 		public void SaveCalibrationDataToNVRAM(out HoiResult warnings)
 		{
@@ -676,7 +676,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					6, 
 					ref inputParams, 
 					out returnValue,
@@ -706,7 +706,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 6 with both a timeout and resolved warnings.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
 		public void SaveCalibrationDataToNVRAM(TimeSpan timeout, out HoiResult warnings)
 		{
@@ -727,7 +727,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					6, 
 					ref inputParams, 
 					out returnValue,
@@ -757,7 +757,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is interface 1, method 7, with no parameters.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RestoreCalibrationDataFromNVRAM()
 		{
 			if(mComLink == null)
@@ -776,7 +776,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					7, 
 					ref inputParams, 
 					out returnValue,
@@ -791,7 +791,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 7 with a caller-chosen timeout in whole milliseconds.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RestoreCalibrationDataFromNVRAM(TimeSpan timeout)
 		{
 			if(mComLink == null)
@@ -810,7 +810,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					7, 
 					ref inputParams, 
 					out returnValue,
@@ -825,7 +825,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 7, with resolved warnings returned and logged when any remain.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RestoreCalibrationDataFromNVRAM(out HoiResult warnings)
 		{
 			warnings = null;
@@ -845,7 +845,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					7, 
 					ref inputParams, 
 					out returnValue,
@@ -875,7 +875,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 7 with both a timeout and resolved warnings.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RestoreCalibrationDataFromNVRAM(TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -895,7 +895,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					7, 
 					ref inputParams, 
 					out returnValue,
@@ -926,7 +926,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is interface 1, method 11. No parameters are sent, so nothing here supplies the
 		/// zero-point values.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddZeroPointCalibrationPoints()
 		{
 			if(mComLink == null)
@@ -945,7 +945,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					11, 
 					ref inputParams, 
 					out returnValue,
@@ -960,7 +960,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 11 with a caller-chosen timeout in whole milliseconds.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddZeroPointCalibrationPoints(TimeSpan timeout)
 		{
 			if(mComLink == null)
@@ -979,7 +979,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					11, 
 					ref inputParams, 
 					out returnValue,
@@ -994,7 +994,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 11, with resolved warnings returned and logged when any remain.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddZeroPointCalibrationPoints(out HoiResult warnings)
 		{
 			warnings = null;
@@ -1014,7 +1014,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					11, 
 					ref inputParams, 
 					out returnValue,
@@ -1044,7 +1044,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is method 11 with both a timeout and resolved warnings.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void AddZeroPointCalibrationPoints(TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1064,7 +1064,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					1, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					11, 
 					ref inputParams, 
 					out returnValue,
@@ -1099,7 +1099,7 @@ namespace Quasavel.SPEMainController.Service
 		/// interface id passed to SendAndReceive is 5 here, not 1, and it must match the HoiType
 		/// attribute.
 		/// </summary>
-		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibrationDataToNVRAM(SDateTime dateTime)
 		{
 			if(mComLink == null)
@@ -1121,7 +1121,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					5, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -1136,7 +1136,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the dated save with a caller-chosen timeout in whole milliseconds.
 		/// </summary>
-		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibrationDataToNVRAM(SDateTime dateTime, TimeSpan timeout)
 		{
 			if(mComLink == null)
@@ -1156,7 +1156,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					5, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -1171,7 +1171,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the dated save, with resolved warnings returned and logged when any remain.
 		/// </summary>
-		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibrationDataToNVRAM(SDateTime dateTime, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1192,7 +1192,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					5, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -1222,7 +1222,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the dated save with both a timeout and resolved warnings.
 		/// </summary>
-		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Do)]
+		[HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SaveCalibrationDataToNVRAM(SDateTime dateTime, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1243,7 +1243,7 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.Address, 
 					mDstAddress, 
 					5, 
-					(byte)HoiPacket2Constants.Hoi2Action.Do, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					1, 
 					ref inputParams, 
 					out returnValue,
@@ -1272,7 +1272,7 @@ namespace Quasavel.SPEMainController.Service
 		
 		#endregion
 		// Properties
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Do), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Get)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public PressureSensorCalibrationPoint[] CalibrationData
 		{
 			// Reading uses Get method 4 and writing uses Do method 3, both on interface 1, which
@@ -1297,7 +1297,7 @@ namespace Quasavel.SPEMainController.Service
 						mSPEMainControllerSystem.Address, 
 						mDstAddress, 
 						1, 
-						(byte)HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						4, 
 						ref _inputParams, 
 						out __returnValue,
@@ -1308,11 +1308,11 @@ namespace Quasavel.SPEMainController.Service
 					mSPEMainControllerSystem.ResolveException(ex);
 				}
 				// The reply must carry exactly one value, and any other count throws
-				// SYSTEM_ERR_INVALID_RETURN_VALUE. This throw sits outside the try, so it reaches
+				// ComLinkSizeOfReturnParametersNotValid. This throw sits outside the try, so it reaches
 				// the caller directly instead of going through ResolveException.
 				if(__returnValue.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.SYSTEM_ERR_INVALID_RETURN_VALUE));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The single value must be a StructureWrapper array, or the cast throws
 				// InvalidCastException.
@@ -1340,7 +1340,7 @@ namespace Quasavel.SPEMainController.Service
 						mSPEMainControllerSystem.Address, 
 						mDstAddress, 
 						1, 
-						(byte)HoiPacket2Constants.Hoi2Action.Do, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						3, 
 						ref inputParams, 
 						out returnValue,
@@ -1358,7 +1358,7 @@ namespace Quasavel.SPEMainController.Service
 		/// costs one device round trip. DebuggerBrowsable Never keeps the debugger from making that
 		/// call.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Get)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Status)]
 		public ushort MaximumNumberOfCalibrationPoints
 		{
 			get
@@ -1380,7 +1380,7 @@ namespace Quasavel.SPEMainController.Service
 						mSPEMainControllerSystem.Address, 
 						mDstAddress, 
 						1, 
-						(byte)HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						8, 
 						ref _inputParams, 
 						out __returnValue,
@@ -1394,7 +1394,7 @@ namespace Quasavel.SPEMainController.Service
 				// directly to the caller.
 				if(__returnValue.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.SYSTEM_ERR_INVALID_RETURN_VALUE));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// This is an unboxing cast, so the reply value must be a boxed ushort exactly. A
 				// boxed int throws InvalidCastException even when it holds a small number. The
@@ -1408,7 +1408,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This count is read fresh from the device on every access, and nothing is cached in this
 		/// object.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Get)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Status)]
 		public ushort CurrentNumberOfCalibrationPoints
 		{
 			get
@@ -1430,7 +1430,7 @@ namespace Quasavel.SPEMainController.Service
 						mSPEMainControllerSystem.Address, 
 						mDstAddress, 
 						1, 
-						(byte)HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						9, 
 						ref _inputParams, 
 						out __returnValue,
@@ -1442,7 +1442,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if(__returnValue.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.SYSTEM_ERR_INVALID_RETURN_VALUE));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The same unboxing rule applies here: the value must arrive as a boxed ushort.
 				returnValue = (ushort)__returnValue[0];
@@ -1454,7 +1454,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This value is queried from the device as method 10, not computed here as Maximum minus
 		/// Current. The three counters come from three separate calls and can change between them.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Get)]
+		[DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
 		public ushort RemainingNumberOfCalibrationPoints
 		{
 			get
@@ -1476,7 +1476,7 @@ namespace Quasavel.SPEMainController.Service
 						mSPEMainControllerSystem.Address, 
 						mDstAddress, 
 						1, 
-						(byte)HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						10, 
 						ref _inputParams, 
 						out __returnValue,
@@ -1488,7 +1488,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if(__returnValue.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.SYSTEM_ERR_INVALID_RETURN_VALUE));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The same unboxing rule applies here: the value must arrive as a boxed ushort.
 				returnValue = (ushort)__returnValue[0];

@@ -9,7 +9,7 @@ using Quasavel;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 using Quasavel.SPEMainController.Service.IHighPressureValvePressureControlNamespace;
 
@@ -67,7 +67,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetSelectedPressurePathGains(DirectionalValveSettings path)
     {
       // Both checks run before anything is sent, so a control without a link or destination fails
@@ -102,7 +102,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetSelectedPressurePathGains(DirectionalValveSettings path,
                                              TimeSpan timeout)
     {
@@ -131,7 +131,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetSelectedPressurePathGains(DirectionalValveSettings path,
                                              out HoiResult warnings)
     {
@@ -179,7 +179,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetSelectedPressurePathGains(DirectionalValveSettings path,
                                              TimeSpan timeout,
                                              out HoiResult warnings)

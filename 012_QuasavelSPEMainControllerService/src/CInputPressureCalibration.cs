@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service
@@ -38,7 +38,7 @@ namespace Quasavel.SPEMainController.Service
       /// logged.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor()
          {
          // Both checks run before any argument is built or sent. A missing link or address
@@ -64,7 +64,7 @@ namespace Quasavel.SPEMainController.Service
             // The numbers here match the HoiType attribute above: interface 1, Execute, method 1.
             // If one is changed without the other, the attribute describes a different call from
             // the one sent.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -80,7 +80,7 @@ namespace Quasavel.SPEMainController.Service
       /// SystemTimeout.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(TimeSpan timeout)
          {
          if (mComLink == null)
@@ -104,7 +104,7 @@ namespace Quasavel.SPEMainController.Service
             // TotalMilliseconds is a double and the cast drops the fraction, so 2.9 ms is sent as
             // 2. The timeout must stay below Int32.MaxValue milliseconds, about 24.8 days, to
             // convert to a meaningful int.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -117,7 +117,7 @@ namespace Quasavel.SPEMainController.Service
       /// after error lookup. Any errors or warnings in it are logged.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(out HoiResult warnings)
          {
          // An out parameter must be assigned on every path. If SendAndReceive throws and
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             // An absent or empty result list skips lookup and logging and is handed back as
             // received.
@@ -176,7 +176,7 @@ namespace Quasavel.SPEMainController.Service
       /// in the overload above.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(TimeSpan timeout, out HoiResult warnings)
          {
          warnings = null;
@@ -201,7 +201,7 @@ namespace Quasavel.SPEMainController.Service
             {
             // Same truncation and Int32 range limit for the timeout as in the timeout overload
             // above.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -224,7 +224,7 @@ namespace Quasavel.SPEMainController.Service
       /// Reads interface 1, method 2 as a Request with no arguments and expects exactly one float
       /// back. It uses SystemTimeout and does not collect device warnings.
       /// </summary>
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressureSensorCalibration()
          {
          float pressureSensorCalibrationInMillibar = default(float);
@@ -249,7 +249,7 @@ namespace Quasavel.SPEMainController.Service
          // it to be definitely assigned on the path through the catch as well.
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 2, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -261,9 +261,9 @@ namespace Quasavel.SPEMainController.Service
          if (outputParameters.Length != 1)
             {
             // A reply with zero values, or with more than one, is reported as
-            // MethodReturnValueCountMismatch, so callers can handle it like any other
+            // ComLinkSizeOfReturnParametersNotValid, so callers can handle it like any other
             // ComLinkException.
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -277,7 +277,7 @@ namespace Quasavel.SPEMainController.Service
       /// Same request as GetPressureSensorCalibration(), but with the caller's timeout. The same
       /// Int32 range limit applies to the timeout.
       /// </summary>
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressureSensorCalibration(TimeSpan timeout)
          {
          float pressureSensorCalibrationInMillibar = default(float);
@@ -300,7 +300,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 2, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -309,7 +309,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -321,7 +321,7 @@ namespace Quasavel.SPEMainController.Service
       /// Same request with SystemTimeout, plus warning lookup and logging as in
       /// CalibratePressureSensor(out HoiResult).
       /// </summary>
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressureSensorCalibration(out HoiResult warnings)
          {
          float pressureSensorCalibrationInMillibar = default(float);
@@ -346,7 +346,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 2, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -368,7 +368,7 @@ namespace Quasavel.SPEMainController.Service
          // exactly one value.
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -379,7 +379,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Caller's timeout plus warning lookup and logging. The single-value rule still applies.
       /// </summary>
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressureSensorCalibration(TimeSpan timeout, out HoiResult warnings)
          {
          float pressureSensorCalibrationInMillibar = default(float);
@@ -404,7 +404,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 2, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -424,7 +424,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -437,7 +437,7 @@ namespace Quasavel.SPEMainController.Service
       /// Obsolete attribute only warns at compile time, and the call still goes out.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset)
          {
          if (mComLink == null)
@@ -461,7 +461,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -473,7 +473,7 @@ namespace Quasavel.SPEMainController.Service
       /// Same as the overload above, with the caller's timeout.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, TimeSpan timeout)
          {
          if (mComLink == null)
@@ -495,7 +495,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -508,7 +508,7 @@ namespace Quasavel.SPEMainController.Service
       /// warnings after lookup.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, out HoiResult warnings)
          {
          warnings = null;
@@ -532,7 +532,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -555,7 +555,7 @@ namespace Quasavel.SPEMainController.Service
       /// Caller's timeout plus warning handling, still with interface 1 and no date.
       /// </summary>
       [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, TimeSpan timeout, out HoiResult warnings)
          {
          warnings = null;
@@ -579,7 +579,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -602,7 +602,7 @@ namespace Quasavel.SPEMainController.Service
       /// Interface 1, method 4 follows the same reply rules as GetPressureSensorCalibration: one
       /// float back, or a count mismatch.
       /// </summary>
-      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressure()
          {
          float pressureInMillibar = default(float);
@@ -625,7 +625,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 4, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -634,7 +634,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -645,7 +645,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// GetPressure with the caller's timeout; the same truncation and range limit apply.
       /// </summary>
-      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressure(TimeSpan timeout)
          {
          float pressureInMillibar = default(float);
@@ -668,7 +668,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 4, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -677,7 +677,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -688,7 +688,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// GetPressure with SystemTimeout, returning and logging warnings after lookup.
       /// </summary>
-      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressure(out HoiResult warnings)
          {
          float pressureInMillibar = default(float);
@@ -713,7 +713,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 4, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -733,7 +733,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -744,7 +744,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// GetPressure with the caller's timeout and warning handling.
       /// </summary>
-      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetPressure(TimeSpan timeout, out HoiResult warnings)
          {
          float pressureInMillibar = default(float);
@@ -769,7 +769,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 4, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -789,7 +789,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -801,7 +801,7 @@ namespace Quasavel.SPEMainController.Service
       /// Interface 1, method 5. It differs from GetPressure only in the method number sent, and the
       /// reply rules are the same.
       /// </summary>
-      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetRawPressure()
          {
          float pressureInMillibar = default(float);
@@ -824,7 +824,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 5, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -833,7 +833,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -844,7 +844,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// GetRawPressure with the caller's timeout.
       /// </summary>
-      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetRawPressure(TimeSpan timeout)
          {
          float pressureInMillibar = default(float);
@@ -867,7 +867,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 5, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -876,7 +876,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -887,7 +887,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// GetRawPressure with SystemTimeout and warning handling.
       /// </summary>
-      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetRawPressure(out HoiResult warnings)
          {
          float pressureInMillibar = default(float);
@@ -912,7 +912,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 5, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -932,7 +932,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -943,7 +943,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// GetRawPressure with the caller's timeout and warning handling.
       /// </summary>
-      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.ParameterlessRequestWithReturnValues)]
+      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
       public float GetRawPressure(TimeSpan timeout, out HoiResult warnings)
          {
          float pressureInMillibar = default(float);
@@ -968,7 +968,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Request, 5, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -988,7 +988,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outputParameters.Length != 1)
             {
-            HoiResult unexpectedResult = new HoiResult(HcResult.MethodReturnValueCountMismatch);
+            HoiResult unexpectedResult = new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid);
             throw new ComLinkException(unexpectedResult);
             }
 
@@ -1003,7 +1003,7 @@ namespace Quasavel.SPEMainController.Service
       /// First member of interface 5. It triggers the same calibration, but it goes to interface 5,
       /// method 1 and carries the date as its only argument.
       /// </summary>
-      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(GlobalObjects.SDateTime dateTime)
          {
          if (mComLink == null)
@@ -1029,7 +1029,7 @@ namespace Quasavel.SPEMainController.Service
             {
             // This goes to interface 5, not 1. The HoiType attribute above carries the same
             // interface and method pair.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -1040,7 +1040,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Date-stamped calibration with the caller's timeout and no warning retrieval.
       /// </summary>
-      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout)
          {
          if (mComLink == null)
@@ -1062,7 +1062,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -1073,7 +1073,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Date-stamped calibration with SystemTimeout, returning and logging warnings after lookup.
       /// </summary>
-      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(GlobalObjects.SDateTime dateTime, out HoiResult warnings)
          {
          warnings = null;
@@ -1097,7 +1097,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -1119,7 +1119,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Date-stamped calibration with the caller's timeout and warning handling.
       /// </summary>
-      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void CalibratePressureSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings)
          {
          warnings = null;
@@ -1143,7 +1143,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -1165,7 +1165,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Interface 5, method 2 sets the offset and stamps it with the date in one Execute call.
       /// </summary>
-      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime)
          {
          if (mComLink == null)
@@ -1192,7 +1192,7 @@ namespace Quasavel.SPEMainController.Service
             {
             // Overloads without a timeout use SystemTimeout, so changing that value changes the
             // wait for every such call in this class.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParameters, out outputParameters, mSPEMainControllerSystem.SystemTimeout);
             }
          catch (ComLinkException ex)
             {
@@ -1203,7 +1203,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Date-stamped offset with the caller's timeout and no warning retrieval.
       /// </summary>
-      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout)
          {
          if (mComLink == null)
@@ -1226,7 +1226,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParameters, out outputParameters, (int)timeout.TotalMilliseconds);
             }
          catch (ComLinkException ex)
             {
@@ -1237,7 +1237,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Date-stamped offset with SystemTimeout, returning and logging warnings after lookup.
       /// </summary>
-      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, out HoiResult warnings)
          {
          warnings = null;
@@ -1262,7 +1262,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParameters, out outputParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             if (warnings != null && warnings.Count > 0)
                {
@@ -1284,7 +1284,7 @@ namespace Quasavel.SPEMainController.Service
       /// <summary>
       /// Date-stamped offset with the caller's timeout and warning handling.
       /// </summary>
-      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.ActionRequest)]
+      [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void SetPressureSensorCalibration(float offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings)
          {
          warnings = null;
@@ -1309,7 +1309,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
             {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputParameters, out outputParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             if (warnings != null && warnings.Count > 0)
                {

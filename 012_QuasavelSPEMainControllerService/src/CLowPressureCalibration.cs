@@ -38,7 +38,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Calibrates the pressure sensor.
 		/// </remarks>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor()
 		{
 			// Both references must be set before any command is sent. Without the link or the
@@ -77,7 +77,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Calibrates the pressure sensor.
 		/// </remarks>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -112,7 +112,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Use the overloaded version that takes a DateTime parameter.")]
 		public void CalibratePressureSensor( out HoiResult warnings)
 		{
@@ -168,7 +168,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -222,7 +222,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration()
 		{
 			// This starting value is always overwritten before return, because every path that
@@ -267,7 +267,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration( System.TimeSpan timeout)
 		{
 			float offset = 0;
@@ -311,7 +311,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration( out HoiResult warnings)
 		{
 			float offset = 0;
@@ -374,7 +374,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float offset = 0;
@@ -434,7 +434,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Sets the offset to the pressure sensor calibration function.
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset)
 		{
 			if (this.mComLink == null)
@@ -471,7 +471,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Sets the offset to the pressure sensor calibration function.
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -506,7 +506,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, out HoiResult warnings)
 		{
 			warnings = null;
@@ -560,7 +560,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -612,7 +612,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure()
 		{
 			float pressure = 0;
@@ -655,7 +655,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure( System.TimeSpan timeout)
 		{
 			float pressure = 0;
@@ -697,7 +697,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure( out HoiResult warnings)
 		{
 			float pressure = 0;
@@ -757,7 +757,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float pressure = 0;
@@ -820,7 +820,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure()
 		{
 			float rawPressure = 0;
@@ -863,7 +863,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure( System.TimeSpan timeout)
 		{
 			float rawPressure = 0;
@@ -905,7 +905,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure( out HoiResult warnings)
 		{
 			float rawPressure = 0;
@@ -965,7 +965,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float rawPressure = 0;
@@ -1027,7 +1027,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime)
 		{
 			if (this.mComLink == null)
@@ -1064,7 +1064,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -1100,7 +1100,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1158,7 +1158,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Cleared first, as in every overload that has a warnings output.
@@ -1215,7 +1215,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime)
 		{
 			if (this.mComLink == null)
@@ -1254,7 +1254,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -1292,7 +1292,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1359,7 +1359,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Cleared before any check so that the out parameter is always assigned.

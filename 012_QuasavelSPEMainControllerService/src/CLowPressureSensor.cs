@@ -7,7 +7,7 @@ namespace Quasavel.SPEMainController.Service
     /// fixed and must stay distinct from the high-pressure class.
     /// </summary>
     [global::System.Runtime.InteropServices.ComVisibleAttribute(true), global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.AutoDual), global::System.Runtime.InteropServices.GuidAttribute("8A85FB01-2178-46DF-A4E1-6CD4FDD5E683")]
-    public class CLowPressureSensor : global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiServer, IPressureSensor
+    public class CLowPressureSensor : HoiServer, IPressureSensor
     {
         /// <summary>
         /// The address passed here decides which sensor receives each request. Creation is limited
@@ -21,7 +21,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Gets the current measured pressure value and the status in one structure
         /// </summary>
-        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)1, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertyGetAccess)]
+        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)1, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status)]
         public global::Quasavel.SPEMainController.Service.IPressureSensorNamespace.PressureSensorReading Pressure 
         {
             // Each read is a separate round trip to the instrument, limited by the system timeout.
@@ -45,7 +45,7 @@ namespace Quasavel.SPEMainController.Service
                 try
                 {
                     // Interface 1, member 1 must match this property's HoiType attribute.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertyGet, (ushort)(1), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(1), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {
@@ -57,7 +57,7 @@ namespace Quasavel.SPEMainController.Service
                 // deserialization ComLinkException.
                 if(responseParameters.Length !=1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.EcUnexpectedDeserializationException));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The cast requires the reply to be a StructureWrapper, otherwise
@@ -70,7 +70,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Pressure log
         /// </summary>
-        [global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)2, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertyGetAccess), global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)2, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status), global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         public global::Quasavel.SPEMainController.Service.IPressureSensorNamespace.PressureSensorReading[] PressureLog 
         {
             // The entire log comes back in one reply, and its length follows LengthOfLog.
@@ -92,7 +92,7 @@ namespace Quasavel.SPEMainController.Service
                 try
                 {
                     // Member 2 must stay in step with the HoiType attribute on PressureLog.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertyGet, (ushort)(2), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(2), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {
@@ -100,7 +100,7 @@ namespace Quasavel.SPEMainController.Service
                 }
                 if(responseParameters.Length !=1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.EcUnexpectedDeserializationException));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The single reply value must be a StructureWrapper array, which is converted
@@ -113,7 +113,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// When periodic sampling it sets the length of the last pressure reading data log
         /// </summary>
-        [global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)3, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertySetAccess), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)4, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.PropertyGetAccess), global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)3, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command), global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute((byte)1, (ushort)4, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status), global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         public ushort LengthOfLog 
         {
             // The get side uses member 4 and the set side uses member 3, matching the two
@@ -136,7 +136,7 @@ namespace Quasavel.SPEMainController.Service
                 try
                 {
                     // Member 4 is the get side of LengthOfLog.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertyGet, (ushort)(4), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)(4), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {
@@ -144,7 +144,7 @@ namespace Quasavel.SPEMainController.Service
                 }
                 if(responseParameters.Length !=1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.EcUnexpectedDeserializationException));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new global::Quasavel.Components.TransportLayer.Protocols.HoiResult(global::Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The reply is unboxed directly, so only a boxed ushort is accepted. Any other
@@ -171,7 +171,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Member 3 is the set side. No reply value is read, so the stored length is
                     // confirmed only by reading the property again.
-                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.PropertySet, (ushort)(3), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
+                    this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, (byte)(1), global::Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(3), ref requestParameters, out responseParameters, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch(global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex) 
                 {

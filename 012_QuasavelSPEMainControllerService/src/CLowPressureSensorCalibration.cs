@@ -5,7 +5,7 @@ namespace Quasavel.SPEMainController.Service
   using System.Runtime.InteropServices;
   using Quasavel.Components.TransportLayer.Protocols;
   using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-  using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+  using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
   /// <summary>
   /// Class <c>LowPressureSensorCalibration</c>
@@ -30,7 +30,7 @@ namespace Quasavel.SPEMainController.Service
     /// Adds one calibration point at the given pressure. The attribute's group and method numbers
     /// must match the ones passed to SendAndReceive below.
     /// </summary>
-    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddCalibrationPoint(float pressure)
     {
       // Both links are checked before anything is sent, so a missing one fails with
@@ -51,7 +51,7 @@ namespace Quasavel.SPEMainController.Service
       {
         // Group 1, method 1 with one argument; the reply carries no values and outArgs is not
         // read.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -64,7 +64,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Same as the one-argument form, but the caller's timeout replaces the system default.
     /// </summary>
-    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddCalibrationPoint(float pressure, TimeSpan timeout)
     {
       if(mComLink == null)
@@ -83,7 +83,7 @@ namespace Quasavel.SPEMainController.Service
         // The timeout is passed on in whole milliseconds, truncated toward zero; for example 2.7
         // ms becomes 2. A TimeSpan longer than about 24.8 days does not fit in Int32 and is
         // unchecked here.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -95,7 +95,7 @@ namespace Quasavel.SPEMainController.Service
     /// Same request as the plain form; device warnings come back through the out value instead of
     /// being dropped.
     /// </summary>
-    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddCalibrationPoint(float pressure,  out HoiResult warnings)
     {
       // The out value is set before the guard checks so it is defined when they throw.
@@ -113,7 +113,7 @@ namespace Quasavel.SPEMainController.Service
       inArgs[0] = pressure;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         // A null or empty result means the device reported nothing, so the out value stays as
         // SendAndReceive left it and nothing is logged.
         if((null != warnings) && (0 < warnings.Count))
@@ -138,7 +138,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddCalibrationPoint(float pressure, TimeSpan timeout,  out HoiResult warnings)
     {
       warnings = null;
@@ -155,7 +155,7 @@ namespace Quasavel.SPEMainController.Service
       inArgs[0] = pressure;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -176,7 +176,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Clears all calibration points; group 1, method 2, no arguments.
     /// </summary>
-    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void ClearAllCalibrationData()
     {
       if(mComLink == null)
@@ -193,7 +193,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -201,7 +201,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void ClearAllCalibrationData(TimeSpan timeout)
     {
       if(mComLink == null)
@@ -216,7 +216,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -224,7 +224,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void ClearAllCalibrationData( out HoiResult warnings)
     {
       warnings = null;
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -258,7 +258,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void ClearAllCalibrationData(TimeSpan timeout,  out HoiResult warnings)
     {
       warnings = null;
@@ -274,7 +274,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -295,7 +295,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Invalidates the calibration stored in non-volatile memory; group 1, method 5, no arguments.
     /// </summary>
-    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
     public void InvalidateNVRAMCalibrationData()
     {
       if(mComLink == null)
@@ -310,7 +310,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -318,7 +318,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
     public void InvalidateNVRAMCalibrationData(TimeSpan timeout)
     {
       if(mComLink == null)
@@ -333,7 +333,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -341,7 +341,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
     public void InvalidateNVRAMCalibrationData( out HoiResult warnings)
     {
       warnings = null;
@@ -357,7 +357,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -375,7 +375,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
     public void InvalidateNVRAMCalibrationData(TimeSpan timeout,  out HoiResult warnings)
     {
       warnings = null;
@@ -391,7 +391,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -413,7 +413,7 @@ namespace Quasavel.SPEMainController.Service
     /// Saves to non-volatile memory with group 1, method 6 and no timestamp; the dated overloads
     /// use group 5, method 1 instead.
     /// </summary>
-    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
     [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
     public void SaveCalibrationDataToNVRAM()
     {
@@ -429,7 +429,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -437,7 +437,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
     [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
     public void SaveCalibrationDataToNVRAM(TimeSpan timeout)
     {
@@ -453,7 +453,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -461,7 +461,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
     [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
     public void SaveCalibrationDataToNVRAM( out HoiResult warnings)
     {
@@ -478,7 +478,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -496,7 +496,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
     [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
     public void SaveCalibrationDataToNVRAM(TimeSpan timeout,  out HoiResult warnings)
     {
@@ -513,7 +513,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 6, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -534,7 +534,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Restores calibration from non-volatile memory; group 1, method 7, no arguments.
     /// </summary>
-    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void RestoreCalibrationDataFromNVRAM()
     {
       if(mComLink == null)
@@ -549,7 +549,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 7, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -557,7 +557,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void RestoreCalibrationDataFromNVRAM(TimeSpan timeout)
     {
       if(mComLink == null)
@@ -572,7 +572,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 7, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -580,7 +580,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void RestoreCalibrationDataFromNVRAM( out HoiResult warnings)
     {
       warnings = null;
@@ -596,7 +596,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 7, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -614,7 +614,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void RestoreCalibrationDataFromNVRAM(TimeSpan timeout,  out HoiResult warnings)
     {
       warnings = null;
@@ -630,7 +630,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 7, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -651,7 +651,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Adds the zero-point calibration points; group 1, method 11, no arguments.
     /// </summary>
-    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddZeroPointCalibrationPoints()
     {
       if(mComLink == null)
@@ -666,7 +666,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 11, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -674,7 +674,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddZeroPointCalibrationPoints(TimeSpan timeout)
     {
       if(mComLink == null)
@@ -689,7 +689,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 11, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -697,7 +697,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddZeroPointCalibrationPoints( out HoiResult warnings)
     {
       warnings = null;
@@ -713,7 +713,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 11, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -731,7 +731,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
     public void AddZeroPointCalibrationPoints(TimeSpan timeout,  out HoiResult warnings)
     {
       warnings = null;
@@ -747,7 +747,7 @@ namespace Quasavel.SPEMainController.Service
       object[] outArgs = null;
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 11, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -769,7 +769,7 @@ namespace Quasavel.SPEMainController.Service
     /// Saves to non-volatile memory with a timestamp through group 5, method 1, not the group 1,
     /// method 6 call of the undated overloads.
     /// </summary>
-    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime)
     {
       if(mComLink == null)
@@ -787,7 +787,7 @@ namespace Quasavel.SPEMainController.Service
       inArgs[0] = GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
       }
       catch(ComLinkException e)
       {
@@ -795,7 +795,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime,TimeSpan timeout)
     {
       if(mComLink == null)
@@ -811,7 +811,7 @@ namespace Quasavel.SPEMainController.Service
       inArgs[0] = GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, (Int32)(timeout.TotalMilliseconds));
       }
       catch(ComLinkException e)
       {
@@ -819,7 +819,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime,out HoiResult warnings)
     {
       warnings = null;
@@ -836,7 +836,7 @@ namespace Quasavel.SPEMainController.Service
       inArgs[0] = GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, out warnings, mSPEMainControllerSystem.SystemTimeout);
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -854,7 +854,7 @@ namespace Quasavel.SPEMainController.Service
       }
     }
 
-    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime,TimeSpan timeout,out HoiResult warnings)
     {
       warnings = null;
@@ -871,7 +871,7 @@ namespace Quasavel.SPEMainController.Service
       inArgs[0] = GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
       try
       {
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Execute, 1, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref inArgs, out outArgs, out warnings, (Int32)(timeout.TotalMilliseconds));
         if((null != warnings) && (0 < warnings.Count))
         {
           ComLinkException e = new ComLinkException(warnings);
@@ -893,8 +893,8 @@ namespace Quasavel.SPEMainController.Service
     /// Reads and writes use different device members: reading is Get on member 4, writing is
     /// Execute on method 3, both in group 1.
     /// </summary>
-    [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Get)]
-    [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Method)]
+    [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
+    [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public Quasavel.SPEMainController.Service.IPressureCalibrationNamespace.PressureSensorCalibrationPoint[] CalibrationData
     {
@@ -913,7 +913,7 @@ namespace Quasavel.SPEMainController.Service
         object[] outArgs = null;
         try
         {
-          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
         }
         catch(ComLinkException e)
         {
@@ -925,7 +925,7 @@ namespace Quasavel.SPEMainController.Service
         {
           // The device must return exactly one value for this read; any other count is reported as
           // a ComLinkException rather than indexing into a short or padded reply.
-          throw new ComLinkException(new HoiResult(HcResult.UnexepctedResult));
+          throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
         }
         // The single reply value is cast to StructureWrapper[]; a reply of another type throws
         // InvalidCastException here, outside the ComLinkException handler.
@@ -951,7 +951,7 @@ namespace Quasavel.SPEMainController.Service
         try
         {
           // No reply values are read after a table write.
-          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
         }
         catch(ComLinkException e)
         {
@@ -964,7 +964,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// The capacity reported by the device, read fresh on every access.
     /// </summary>
-    [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Status)]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public UInt16 MaximumNumberOfCalibrationPoints
     {
@@ -983,7 +983,7 @@ namespace Quasavel.SPEMainController.Service
         object[] outArgs = null;
         try
         {
-          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 8, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
         }
         catch(ComLinkException e)
         {
@@ -993,7 +993,7 @@ namespace Quasavel.SPEMainController.Service
         // ResolveException returned without throwing.
         if(outArgs.Length != 1)
         {
-          throw new ComLinkException(new HoiResult(HcResult.UnexepctedResult));
+          throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
         }
         // Unboxing requires the reply to be a boxed UInt16 exactly; a boxed Int32 or other integer
         // type throws InvalidCastException rather than converting.
@@ -1007,7 +1007,7 @@ namespace Quasavel.SPEMainController.Service
     /// Read fresh from the device on every access, so two reads can differ if points are added in
     /// between.
     /// </summary>
-    [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Status)]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public UInt16 CurrentNumberOfCalibrationPoints
     {
@@ -1026,7 +1026,7 @@ namespace Quasavel.SPEMainController.Service
         object[] outArgs = null;
         try
         {
-          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 9, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 9, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
         }
         catch(ComLinkException e)
         {
@@ -1036,7 +1036,7 @@ namespace Quasavel.SPEMainController.Service
         // returned without throwing.
         if(outArgs.Length != 1)
         {
-          throw new ComLinkException(new HoiResult(HcResult.UnexepctedResult));
+          throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
         }
         // The reply must be a boxed UInt16 exactly, or the unbox throws InvalidCastException.
         csValue = (UInt16)(outArgs[0]);
@@ -1049,7 +1049,7 @@ namespace Quasavel.SPEMainController.Service
     /// Also read fresh from the device on every access; this proxy does not derive it from the
     /// maximum and current counts.
     /// </summary>
-    [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Get)]
+    [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public UInt16 RemainingNumberOfCalibrationPoints
     {
@@ -1068,7 +1068,7 @@ namespace Quasavel.SPEMainController.Service
         object[] outArgs = null;
         try
         {
-          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 10, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
+          mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref inArgs, out outArgs, mSPEMainControllerSystem.SystemTimeout);
         }
         catch(ComLinkException e)
         {
@@ -1078,7 +1078,7 @@ namespace Quasavel.SPEMainController.Service
         // returned without throwing.
         if(outArgs.Length != 1)
         {
-          throw new ComLinkException(new HoiResult(HcResult.UnexepctedResult));
+          throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
         }
         // The reply must be a boxed UInt16 exactly, or the unbox throws InvalidCastException.
         csValue = (UInt16)(outArgs[0]);

@@ -9,7 +9,7 @@ using Quasavel;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 using Quasavel.SPEMainController.Service.ILowPressureValvePressureControlNamespace;
 
@@ -63,7 +63,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetDesiredManifoldPressure(float pressure) 
     {
       // A missing link or destination fails fast with InvalidOperationException before any packet
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetDesiredManifoldPressure(float pressure,
                                            TimeSpan timeout)
     {
@@ -126,7 +126,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetDesiredManifoldPressure(float pressure,
                                            out HoiResult warnings)
     {
@@ -174,7 +174,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetDesiredManifoldPressure(float pressure,
                                            TimeSpan timeout,
                                            out HoiResult warnings)
@@ -216,7 +216,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void AdjustDesiredManifoldPressure(float pressure) 
     {
       if (this.mComLink == null)
@@ -244,7 +244,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void AdjustDesiredManifoldPressure(float pressure,
                                               TimeSpan timeout)
     {
@@ -272,7 +272,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void AdjustDesiredManifoldPressure(float pressure,
                                               out HoiResult warnings)
     {
@@ -314,7 +314,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     //------------------------------------------------------------------------
-    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Function)]
+    [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public void AdjustDesiredManifoldPressure(float pressure,
                                               TimeSpan timeout,
                                               out HoiResult warnings)

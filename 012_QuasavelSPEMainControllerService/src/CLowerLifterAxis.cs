@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -37,7 +37,7 @@ namespace Quasavel.SPEMainController.Service
         /// <code>Description: Moves the axis up from its current position.</code>
         /// <code>Parm In: Height (R4):  The height to move the holder upwards in units of millimeters.</code>
         ///</summary>
-        [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+        [HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveUp (Single height)
 		{
 			// Both checks run before any packet is built, so a partly wired object fails with
@@ -58,7 +58,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Interface 0x02, member 0x0002 selects Lift control.MoveUp; hResults is not read
 				// because this call returns no values.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0002, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ComLinkEx)
 			{
@@ -68,7 +68,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		 public void MoveUp (Single height, TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -86,7 +86,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The timeout is truncated to whole milliseconds and cast to int: 1.5 s becomes
 				// 1500, and spans above about 24.8 days overflow the int.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0002, ref hParms, out hResults, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref hParms, out hResults, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ComLinkEx)
 			{
@@ -94,7 +94,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveUp (Single height, out HoiResult warnings)
 		{
 			// The out value is assigned first so it is defined even when a precondition check
@@ -113,7 +113,7 @@ namespace Quasavel.SPEMainController.Service
 			hParms[0] = height;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0002, ref hParms, out hResults, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref hParms, out hResults, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// A null or empty warnings list skips resolution and logging and is returned
 				// unchanged.
 				if (warnings != null && warnings.Count > 0)
@@ -135,7 +135,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveUp (Single height, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -154,7 +154,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// This is the same MoveUp call as above with a caller-set timeout and returned
 				// warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0002, ref hParms, out hResults, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0002, ref hParms, out hResults, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					var ex = new ComLinkException(warnings);
@@ -174,7 +174,7 @@ namespace Quasavel.SPEMainController.Service
 		///<code><b> Method </b> <c> Remote call </c> Node="Lift control.MoveDown (0x02030000) Type=10</code>
 		/// <code>Description: Moves the axis down relatively to its current position.</code>
 		///</summary>
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown ()
 		{
 			if (mComLink == null)
@@ -192,7 +192,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// Member 0x0003 selects Lift control.MoveDown.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0003, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ComLinkEx)
 			{
@@ -200,7 +200,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown (TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -215,7 +215,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] hResults = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0003, ref hParms, out hResults, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref hParms, out hResults, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ComLinkEx)
 			{
@@ -223,7 +223,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown (out HoiResult warnings)
 		{
 			warnings = null;
@@ -241,7 +241,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Warnings are handled as in MoveUp: resolved, returned, and logged when errors or
 				// warnings remain.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0003, ref hParms, out hResults, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref hParms, out hResults, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					var ex = new ComLinkException(warnings);
@@ -256,7 +256,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown (TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -272,7 +272,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] hResults = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0003, ref hParms, out hResults, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0003, ref hParms, out hResults, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					var ex = new ComLinkException(warnings);
@@ -293,7 +293,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <code>Parm In: Offset (IEEE64): The relative offset to move the axis in units of millimeters.</code>
 		/// <code>Parm In: Velocity (IEEE64): The velocity to move the axis in units per 10s.</code>
 		///</summary>
-		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRelative (Double offset, Double velocity)
 		{
 			if (mComLink == null)
@@ -314,7 +314,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// MoveRelative is addressed on interface 0x03, not 0x02 as the other lift calls
 				// are, consistent with its HoiType(3, 4) attribute.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0004, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ComLinkEx)
 			{
@@ -322,7 +322,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		 public void MoveRelative (Double offset, Double velocity, TimeSpan timeout)
 		{
 			if (mComLink == null)
@@ -339,7 +339,7 @@ namespace Quasavel.SPEMainController.Service
 			hParms[1] = velocity;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0004, ref hParms, out hResults, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref hParms, out hResults, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ComLinkEx)
 			{
@@ -347,7 +347,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRelative (Double offset, Double velocity, out HoiResult warnings)
 		{
 			warnings = null;
@@ -365,7 +365,7 @@ namespace Quasavel.SPEMainController.Service
 			hParms[1] = velocity;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0004, ref hParms, out hResults, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref hParms, out hResults, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					var ex = new ComLinkException(warnings);
@@ -380,7 +380,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.CfRemoteCall)]
+		[HoiType(3, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRelative (Double offset, Double velocity, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -398,7 +398,7 @@ namespace Quasavel.SPEMainController.Service
 			hParms[1] = velocity;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CfRemoteCall, 0x0004, ref hParms, out hResults, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x03, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0004, ref hParms, out hResults, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					var ex = new ComLinkException(warnings);
@@ -418,7 +418,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <code>Description: Gets the encoder count of the axis.</code>
 		/// <code>Return Value: The current encoder count of the axis.</code>
 		///</summary>
-		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.CfDeclaredData)]
+		[HoiType(2, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public System.Int32 EncoderCount
 		{
@@ -439,7 +439,7 @@ namespace Quasavel.SPEMainController.Service
 				object[] hResults = null;
 				try
 				{
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.CfDeclaredData, 0x0001, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x02, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0001, ref hParms, out hResults, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ComLinkEx)
 				{
@@ -447,10 +447,10 @@ namespace Quasavel.SPEMainController.Service
 					// length check below dereferences it.
 					mSPEMainControllerSystem.ResolveException(ComLinkEx);
 				}
-				// Any result count other than one is reported as Exh_TLMissingResults.
+				// Any result count other than one is reported as ComLinkSizeOfReturnParametersNotValid.
 				if (hResults.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.Exh_TLMissingResults)); 
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)); 
 				}
 				// The unboxing cast requires the boxed value to be exactly Int32; any other
 				// numeric type throws InvalidCastException.

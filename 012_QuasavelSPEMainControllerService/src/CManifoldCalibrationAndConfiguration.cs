@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.Service
 {
     using System;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     using QuasavelGlob = GlobalObjects;
     using Hoi2Action = Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action;
@@ -26,7 +26,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's high pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearHighPressureValvePIDParams()
         {
             // Every member of this class follows the same steps. It checks mComLink and then
@@ -54,7 +54,7 @@ namespace Quasavel.SPEMainController.Service
                 // HoiType(1, 3) attribute. All four overloads of this operation send the same pair
                 // and differ only in timeout and warning handling. HighPressureValvePIDParams
                 // writes the same data with method 1 and reads it with method 2.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 3, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 3, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -64,7 +64,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's high pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearHighPressureValvePIDParams(TimeSpan timeout)
         {
             // This is the same request as the overload above, with the caller's timeout in place
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service
                 // TotalMilliseconds is a double, and the cast drops the fraction: a span of 1.9 ms
                 // becomes 1, and anything under 1 ms becomes 0. A span longer than int.MaxValue
                 // milliseconds, about 24.8 days, does not fit in the int this cast produces.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 3, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 3, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's high pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearHighPressureValvePIDParams(out HoiResult warnings)
         {
             // An out parameter is passed by reference, so setting it here gives the caller's
@@ -119,7 +119,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 3, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 3, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 // Resolution and logging run only when the device reported at least one entry. A
                 // null or empty list goes back to the caller as it arrived.
                 if ((warnings != null) && (warnings.Count > 0))
@@ -153,7 +153,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's high pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearHighPressureValvePIDParams(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting. The out value is
@@ -174,7 +174,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 3, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 3, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -193,7 +193,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's low pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearLowPressureValvePIDParams()
         {
             // This clears the low pressure PID parameters with method 6. LowPressureValvePIDParams
@@ -213,7 +213,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 6, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 6, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -223,7 +223,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's low pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearLowPressureValvePIDParams(TimeSpan timeout)
         {
             // This is the same request as the overload above, with the caller's timeout in place
@@ -243,7 +243,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 6, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 6, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -253,7 +253,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's low pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearLowPressureValvePIDParams(out HoiResult warnings)
         {
             // This is the warning-reporting variant using SystemTimeout. The out value is set
@@ -274,7 +274,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 6, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 6, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -293,7 +293,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears valve's low pressure PID parameters that are stored in the manifold.</p>
         /// </summary>
-        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearLowPressureValvePIDParams(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -313,7 +313,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 6, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 6, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -333,7 +333,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Fetches the contents of the valve predictive gain table.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId)
         {
             // This reads one predictive gain table selected by gainTableId, using method 7 of
@@ -357,7 +357,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 7, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 7, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -367,9 +367,9 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                // A reply with no values or several values is rejected as ErrorCorruptedData
+                // A reply with no values or several values is rejected as ComLinkSizeOfReturnParametersNotValid
                 // before any cast is attempted.
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The single reply value must be a StructureWrapper array, or this cast throws
@@ -383,7 +383,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Fetches the contents of the valve predictive gain table.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout)
         {
             // This is the same read as above, with the caller's timeout in place of SystemTimeout.
@@ -404,7 +404,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 7, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 7, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -414,7 +414,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToPredictiveGainStructArray((StructureWrapper[])return_data[0]);
@@ -426,7 +426,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Fetches the contents of the valve predictive gain table.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, out HoiResult warnings)
         {
             // This is the warning-reporting variant. warnings is cleared before the guards, and
@@ -449,7 +449,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 7, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 7, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -468,7 +468,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToPredictiveGainStructArray((StructureWrapper[])return_data[0]);
@@ -480,7 +480,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Fetches the contents of the valve predictive gain table.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting. The reply checks
@@ -503,7 +503,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 7, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 7, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -522,7 +522,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToPredictiveGainStructArray((StructureWrapper[])return_data[0]);
@@ -535,7 +535,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
         /// <param name="gains">Predictive Gains.</param>
-        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains)
         {
             // This writes a whole predictive gain table with method 8. The same table id selects
@@ -559,7 +559,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[1] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPredictiveGainStructArrayToProtocolStructArray(gains);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 8, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 8, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -571,7 +571,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
         /// <param name="gains">Predictive Gains.</param>
-        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains, TimeSpan timeout)
         {
             // This is the same write as above, with the caller's timeout in place of
@@ -593,7 +593,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[1] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPredictiveGainStructArrayToProtocolStructArray(gains);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 8, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 8, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -605,7 +605,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
         /// <param name="gains">Predictive Gains.</param>
-        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the gain table write, using SystemTimeout.
@@ -627,7 +627,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[1] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPredictiveGainStructArrayToProtocolStructArray(gains);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 8, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 8, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -648,7 +648,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
         /// <param name="gains">Predictive Gains.</param>
-        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -670,7 +670,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[1] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPredictiveGainStructArrayToProtocolStructArray(gains);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 8, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 8, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -690,7 +690,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Clears valve predictive gain table that are stored in the manifold.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId)
         {
             // This clears the table selected by gainTableId with method 9. The id is converted the
@@ -711,7 +711,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 9, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 9, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -722,7 +722,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Clears valve predictive gain table that are stored in the manifold.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout)
         {
             // This is the same clear as above, with the caller's timeout in place of
@@ -743,7 +743,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 9, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 9, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -754,7 +754,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Clears valve predictive gain table that are stored in the manifold.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the table clear, using SystemTimeout.
@@ -775,7 +775,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 9, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 9, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -795,7 +795,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Clears valve predictive gain table that are stored in the manifold.</p>
         /// </summary>
         /// <param name="gainTableId">Selectable valve gain table.</param>
-        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -816,7 +816,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertValveGainTableIdToEnumValue(gainTableId);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 9, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 9, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -839,7 +839,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out string calibrationDate, out uint numberOfPorts)
         {
             // This is the obsolete form on interface 1, method 10: the date comes back as a string
@@ -863,7 +863,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 10, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 10, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -874,8 +874,8 @@ namespace Quasavel.SPEMainController.Service
             if (return_data.Length != 3)
             {
                 // Exactly three values are expected. Any other count is reported as
-                // ErrorCorruptedData.
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                // ComLinkSizeOfReturnParametersNotValid.
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
@@ -892,7 +892,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out string calibrationDate, out uint numberOfPorts, TimeSpan timeout)
         {
             // This is the same read as above, with the caller's timeout in place of SystemTimeout.
@@ -914,7 +914,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 10, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 10, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -924,7 +924,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
@@ -938,7 +938,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out string calibrationDate, out uint numberOfPorts, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the obsolete read. All four outs are preset
@@ -962,7 +962,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 10, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 10, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -981,7 +981,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
@@ -995,7 +995,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out string calibrationDate, out uint numberOfPorts, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1018,7 +1018,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 10, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 10, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1037,7 +1037,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
@@ -1051,7 +1051,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, string calibrationDate, uint numberOfPorts)
         {
             // This is the obsolete write on interface 1, method 11. It pairs with the method 10
@@ -1076,7 +1076,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 11, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 11, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1090,7 +1090,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, string calibrationDate, uint numberOfPorts, TimeSpan timeout)
         {
             // This is the same write as above, with the caller's timeout in place of
@@ -1113,7 +1113,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 11, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 11, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1127,7 +1127,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, string calibrationDate, uint numberOfPorts, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the obsolete write.
@@ -1150,7 +1150,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 11, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 11, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1173,7 +1173,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="calibrationDate">Date when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, string calibrationDate, uint numberOfPorts, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1196,7 +1196,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 11, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 11, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1215,7 +1215,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration.</p>
         /// </summary>
-        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationInfo()
         {
             // This clears the calibration details with method 12 of interface 1. It takes no
@@ -1236,7 +1236,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 12, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 12, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1246,7 +1246,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration.</p>
         /// </summary>
-        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationInfo(TimeSpan timeout)
         {
             // This is the same clear as above, with the caller's timeout in place of
@@ -1266,7 +1266,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 12, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 12, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1276,7 +1276,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration.</p>
         /// </summary>
-        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationInfo(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the clear.
@@ -1296,7 +1296,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 12, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 12, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1315,7 +1315,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration.</p>
         /// </summary>
-        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationInfo(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1335,7 +1335,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 12, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 12, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1354,7 +1354,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints()
         {
             // This reads the manifold flow calibration points with method 13. The standard curve
@@ -1375,7 +1375,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 13, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 13, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1385,7 +1385,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The single reply value must be a StructureWrapper array, or this cast throws
@@ -1398,7 +1398,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(TimeSpan timeout)
         {
             // This is the same read as above, with the caller's timeout in place of SystemTimeout.
@@ -1418,7 +1418,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 13, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 13, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1428,7 +1428,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -1439,7 +1439,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(out HoiResult warnings)
         {
             // This is the warning-reporting variant. The reply count is still checked after
@@ -1461,7 +1461,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 13, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 13, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1480,7 +1480,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -1491,7 +1491,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1512,7 +1512,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 13, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 13, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1531,7 +1531,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -1543,7 +1543,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points)
         {
             // This stores the manifold flow calibration points with method 14. The points are
@@ -1565,7 +1565,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 14, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 14, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1576,7 +1576,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout)
         {
             // This is the same write as above, with the caller's timeout in place of
@@ -1597,7 +1597,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 14, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 14, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1608,7 +1608,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the points write.
@@ -1629,7 +1629,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 14, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 14, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1649,7 +1649,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1670,7 +1670,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 14, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 14, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1689,7 +1689,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationPoints()
         {
             // This clears the manifold flow calibration points with method 15. The standard curve
@@ -1709,7 +1709,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 15, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 15, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1719,7 +1719,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationPoints(TimeSpan timeout)
         {
             // This is the same clear as above, with the caller's timeout in place of
@@ -1739,7 +1739,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 15, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 15, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1749,7 +1749,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationPoints(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the points clear.
@@ -1769,7 +1769,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 15, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 15, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1788,7 +1788,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears details of the manifold calibration points.</p>
         /// </summary>
-        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearManifoldCalibrationPoints(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1808,7 +1808,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 15, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 15, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1827,7 +1827,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints()
         {
             // This reads the standard curve points with method 16. Reply handling matches
@@ -1848,7 +1848,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 16, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 16, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -1858,7 +1858,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -1869,7 +1869,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(TimeSpan timeout)
         {
             // This is the same read as above, with the caller's timeout in place of SystemTimeout.
@@ -1889,7 +1889,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 16, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 16, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -1899,7 +1899,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -1910,7 +1910,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the standard curve read.
@@ -1931,7 +1931,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 16, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 16, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -1950,7 +1950,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -1961,7 +1961,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Fetches manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -1982,7 +1982,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 16, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 16, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2001,7 +2001,7 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got a return value.
             if (return_data.Length != 1)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructArrayToFlowCalibrationPointStructArray((StructureWrapper[])return_data[0]);
@@ -2013,7 +2013,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold standard curve calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points)
         {
             // This stores the standard curve points with method 17. The manifold calibration
@@ -2034,7 +2034,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 17, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 17, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2045,7 +2045,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold standard curve calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout)
         {
             // This is the same write as above, with the caller's timeout in place of
@@ -2066,7 +2066,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 17, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 17, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2077,7 +2077,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold standard curve calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the standard curve write.
@@ -2098,7 +2098,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 17, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 17, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2118,7 +2118,7 @@ namespace Quasavel.SPEMainController.Service
         /// <p>Stores manifold standard curve calibration points.</p>
         /// </summary>
         /// <param name="points">Calibration points.</param>
-        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -2139,7 +2139,7 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertFlowCalibrationPointStructArrayToProtocolStructArray(points);
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 17, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 17, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2158,7 +2158,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearStandardCurvePoints()
         {
             // This clears the standard curve points with method 18.
@@ -2177,7 +2177,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 18, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 18, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2187,7 +2187,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearStandardCurvePoints(TimeSpan timeout)
         {
             // This is the same clear as above, with the caller's timeout in place of
@@ -2207,7 +2207,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 18, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 18, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2217,7 +2217,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearStandardCurvePoints(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the standard curve clear.
@@ -2237,7 +2237,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 18, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 18, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2256,7 +2256,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Clears manifold standard curve calibration points.</p>
         /// </summary>
-        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClearStandardCurvePoints(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -2276,7 +2276,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 18, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 18, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2295,7 +2295,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for high pressure valves. For more information, see SetHighPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultHighPressureValveMaximum()
         {
             // This restores the high pressure valve maximum with method 21.
@@ -2315,7 +2315,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 21, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 21, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2325,7 +2325,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for high pressure valves. For more information, see SetHighPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultHighPressureValveMaximum(TimeSpan timeout)
         {
             // This is the same restore as above, with the caller's timeout in place of
@@ -2345,7 +2345,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 21, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 21, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2355,7 +2355,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for high pressure valves. For more information, see SetHighPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultHighPressureValveMaximum(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the restore.
@@ -2375,7 +2375,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 21, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 21, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2394,7 +2394,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for high pressure valves. For more information, see SetHighPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultHighPressureValveMaximum(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -2414,7 +2414,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 21, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 21, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2433,7 +2433,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure valves. For more information, see SetLowPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureValveMaximum()
         {
             // This restores the low pressure valve maximum with method 24. LowPressureValveMaximum
@@ -2453,7 +2453,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 24, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 24, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2463,7 +2463,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure valves. For more information, see SetLowPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureValveMaximum(TimeSpan timeout)
         {
             // This is the same restore as above, with the caller's timeout in place of
@@ -2483,7 +2483,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 24, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 24, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2493,7 +2493,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure valves. For more information, see SetLowPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureValveMaximum(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the restore.
@@ -2513,7 +2513,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 24, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 24, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2532,7 +2532,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure valves. For more information, see SetLowPressureValveMaximum.</p>
         /// </summary>
-        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureValveMaximum(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -2552,7 +2552,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 24, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 24, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2571,7 +2571,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure inputs. For more information, see SetLowPressureInput.</p>
         /// </summary>
-        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureInput()
         {
             // This restores the low pressure input maximum with method 27. LowPressureInput writes
@@ -2591,7 +2591,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 27, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 27, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2601,7 +2601,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure inputs. For more information, see SetLowPressureInput.</p>
         /// </summary>
-        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureInput(TimeSpan timeout)
         {
             // This is the same restore as above, with the caller's timeout in place of
@@ -2621,7 +2621,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 27, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 27, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2631,7 +2631,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure inputs. For more information, see SetLowPressureInput.</p>
         /// </summary>
-        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureInput(out HoiResult warnings)
         {
             // This is the warning-reporting variant of the restore.
@@ -2651,7 +2651,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 27, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 27, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2670,7 +2670,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// <p>Restores the default dynamic maximum for low pressure inputs. For more information, see SetLowPressureInput.</p>
         /// </summary>
-        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
         public void RestoreDefaultLowPressureInput(TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -2690,7 +2690,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 27, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 27, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2713,7 +2713,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out uint numberOfPorts)
         {
             // This obsolete form sits on interface 5, method 1. It returns the date as an
@@ -2739,7 +2739,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Interface 5 is used here instead of 1, matching HoiType(5, 1). The interface 1
                 // methods with the same name stay separate requests.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 1, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 1, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2749,13 +2749,13 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
             // The middle reply value must be a single StructureWrapper, not an array.
             // GlobalObjects.Utils turns it into the SDateTime.
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             numberOfPorts = (uint)return_data[2];
         }
         /// <summary>
@@ -2765,7 +2765,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out uint numberOfPorts, TimeSpan timeout)
         {
             // This is the same read as above, with the caller's timeout in place of SystemTimeout.
@@ -2787,7 +2787,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 1, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 1, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2797,11 +2797,11 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             numberOfPorts = (uint)return_data[2];
         }
         /// <summary>
@@ -2811,7 +2811,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out uint numberOfPorts, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the interface 5 method 1 read.
@@ -2834,7 +2834,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 1, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 1, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2853,11 +2853,11 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             numberOfPorts = (uint)return_data[2];
         }
         /// <summary>
@@ -2867,7 +2867,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out uint numberOfPorts, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -2890,7 +2890,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 1, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 1, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -2909,11 +2909,11 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 3)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             numberOfPorts = (uint)return_data[2];
         }
         /// <summary>
@@ -2923,7 +2923,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, uint numberOfPorts)
         {
             // This obsolete write uses interface 5, method 2, and pairs with the method 1 read.
@@ -2943,11 +2943,11 @@ namespace Quasavel.SPEMainController.Service
             call_parameters[0] = serialNumber;
             // Only the date needs converting to a protocol structure. The serial number and port
             // count go as given, in slots 0 and 2.
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 2, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 2, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -2961,7 +2961,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, uint numberOfPorts, TimeSpan timeout)
         {
             // This is the same write as above, with the caller's timeout in place of
@@ -2980,11 +2980,11 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[3];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 2, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 2, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -2998,7 +2998,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, uint numberOfPorts, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the interface 5 method 2 write.
@@ -3017,11 +3017,11 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[3];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 2, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 2, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -3044,7 +3044,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="numberOfPorts">Number of ports in the manifold switchbox.</param>
         [System.Obsolete("Use the overloaded version that takes rows and columns.")]
-        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, uint numberOfPorts, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -3063,11 +3063,11 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[3];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = numberOfPorts;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 2, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 2, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -3090,7 +3090,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows)
         {
             // This is the current read form, on interface 5, method 3. It returns the size as
@@ -3114,7 +3114,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 3, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 3, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3126,11 +3126,11 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This form expects exactly four values, one more than the obsolete forms because
                 // the size is split into columns and rows.
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             // Unboxing needs the reply to carry boxed bytes in slots 2 and 3; any other numeric
             // type throws InvalidCastException. As bytes, each dimension lies between 0 and 255.
             manifoldColumns = (byte)return_data[2];
@@ -3143,7 +3143,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows, TimeSpan timeout)
         {
             // This is the same read as above, with the caller's timeout in place of SystemTimeout.
@@ -3166,7 +3166,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 3, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 3, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3176,11 +3176,11 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 4)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             manifoldColumns = (byte)return_data[2];
             manifoldRows = (byte)return_data[3];
         }
@@ -3191,7 +3191,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the current read.
@@ -3215,7 +3215,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 3, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 3, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -3234,11 +3234,11 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 4)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             manifoldColumns = (byte)return_data[2];
             manifoldRows = (byte)return_data[3];
         }
@@ -3249,7 +3249,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(5, 3, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetManifoldCalibrationInfo(out string serialNumber, out QuasavelGlob.SDateTime dateTime, out byte manifoldColumns, out byte manifoldRows, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -3273,7 +3273,7 @@ namespace Quasavel.SPEMainController.Service
             object[] return_data = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.get, 3, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.StatusRequest, 3, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -3292,11 +3292,11 @@ namespace Quasavel.SPEMainController.Service
             // Verify that we got the right number of return values.
             if (return_data.Length != 4)
             {
-                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             serialNumber = (string)return_data[0];
-            dateTime = global::GlobalObjects.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
+            dateTime = QuasavelGlob.Utils.ConvertProtocolStructToSDateTimeStruct((StructureWrapper)return_data[1]);
             manifoldColumns = (byte)return_data[2];
             manifoldRows = (byte)return_data[3];
         }
@@ -3307,7 +3307,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, byte manifoldColumns, byte manifoldRows)
         {
             // This is the current write form, on interface 5, method 4. It pairs with the method 3
@@ -3326,14 +3326,14 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[4];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             // Columns come before rows, the same order the method 3 read unpacks them in. Swapping
             // these slots would swap the stored dimensions.
             call_parameters[2] = manifoldColumns;
             call_parameters[3] = manifoldRows;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 4, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 4, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -3347,7 +3347,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, byte manifoldColumns, byte manifoldRows, TimeSpan timeout)
         {
             // This is the same write as above, with the caller's timeout in place of
@@ -3366,12 +3366,12 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[4];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = manifoldColumns;
             call_parameters[3] = manifoldRows;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 4, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 4, ref call_parameters, out return_data, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException e)
             {
@@ -3385,7 +3385,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, byte manifoldColumns, byte manifoldRows, out HoiResult warnings)
         {
             // This is the warning-reporting variant of the current write.
@@ -3404,12 +3404,12 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[4];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = manifoldColumns;
             call_parameters[3] = manifoldRows;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 4, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 4, ref call_parameters, out return_data, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -3432,7 +3432,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="dateTime">Date and time when the manifold was calibrated.</param>
         /// <param name="manifoldColumns">Number of manifold columns.</param>
         /// <param name="manifoldRows">Number of manifold rows.</param>
-        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.SetMethod)]
+        [HoiType(5, 4, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetManifoldCalibrationInfo(string serialNumber, QuasavelGlob.SDateTime dateTime, byte manifoldColumns, byte manifoldRows, TimeSpan timeout, out HoiResult warnings)
         {
             // This variant combines the caller's timeout with warning reporting.
@@ -3451,12 +3451,12 @@ namespace Quasavel.SPEMainController.Service
             object[] call_parameters = new object[4];
             object[] return_data = null;
             call_parameters[0] = serialNumber;
-            call_parameters[1] = global::GlobalObjects.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
+            call_parameters[1] = QuasavelGlob.Utils.ConvertSDateTimeStructToProtocolStruct(dateTime);
             call_parameters[2] = manifoldColumns;
             call_parameters[3] = manifoldRows;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.call, 4, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 5, Hoi2Action.CommandRequest, 4, ref call_parameters, out return_data, out warnings, (int)timeout.TotalMilliseconds);
                 if ((warnings != null) && (warnings.Count > 0))
                 {
                     ComLinkException w = new ComLinkException(warnings);
@@ -3473,8 +3473,8 @@ namespace Quasavel.SPEMainController.Service
             }
         }
         /// <summary><p>Stores PID parameters for the valve connected on the high pressure regulator.</p></summary>
-        [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.SetMethod)]
-        [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PIDParameters HighPressureValvePIDParams
         {
@@ -3500,7 +3500,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // The read uses the get action with method 2, as named in the GetMethod
                     // attribute.
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 2, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 2, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3510,7 +3510,7 @@ namespace Quasavel.SPEMainController.Service
                 // Verify that we got the property value.
                 if (return_data.Length != 1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // This reply is a single StructureWrapper, not an array, and is converted into one
@@ -3541,7 +3541,7 @@ namespace Quasavel.SPEMainController.Service
                 setValue[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPIDParametersStructToProtocolStruct(value);
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 1, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 1, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3550,8 +3550,8 @@ namespace Quasavel.SPEMainController.Service
             }
         }
         /// <summary><p>Stores PID parameters for the valve connected on the low pressure regulator.</p></summary>
-        [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.SetMethod)]
-        [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PIDParameters LowPressureValvePIDParams
         {
@@ -3575,7 +3575,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] return_data = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 5, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 5, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3585,7 +3585,7 @@ namespace Quasavel.SPEMainController.Service
                 // Verify that we got the property value.
                 if (return_data.Length != 1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 _ret_val_ = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertProtocolStructToPIDParametersStruct((StructureWrapper)return_data[0]);
@@ -3613,7 +3613,7 @@ namespace Quasavel.SPEMainController.Service
                 setValue[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPIDParametersStructToProtocolStruct(value);
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 4, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 4, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3622,7 +3622,7 @@ namespace Quasavel.SPEMainController.Service
             }
         }
         /// <summary><p>Fetches details about the manifold calibration.</p></summary>
-        [HoiType(1, 19, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ManifoldCalibrationDataInfo ManifoldCalibrationStorageInformation
         {
@@ -3646,7 +3646,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] return_data = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 19, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 19, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3656,7 +3656,7 @@ namespace Quasavel.SPEMainController.Service
                 // Verify that we got the property value.
                 if (return_data.Length != 1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The single reply value must be a StructureWrapper, which is converted into
@@ -3668,7 +3668,7 @@ namespace Quasavel.SPEMainController.Service
             }
         }
         /// <summary><p>Gets the Rated High Pressure max value for valves.</p><p>The dynamic maximum is how it is currently operating. The rated maximum is how it is initialized and reset back to. It may sometimes be higher or lower than the initial value because it can be adjusted to meet calibration requirements.</p><p> Rated is for high pressure valves </p></summary>
-        [HoiType(1, 20, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public float HighPressureValveMaximum
         {
@@ -3693,7 +3693,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] return_data = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 20, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 20, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3703,7 +3703,7 @@ namespace Quasavel.SPEMainController.Service
                 // Verify that we got the property value.
                 if (return_data.Length != 1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The reply must be a boxed float. A boxed double or int throws
@@ -3715,8 +3715,8 @@ namespace Quasavel.SPEMainController.Service
             }
         }
         /// <summary><p>Gets the Rated Low Pressure max value for valves.</p><p>The dynamic maximum is how it is currently operating. The rated maximum is how it is initialized and reset back to. It may sometimes be higher or lower than the initial value because it can be adjusted to meet calibration requirements.</p><p> Rated is for low pressure valves </p></summary>
-        [HoiType(1, 22, HoiTypeAttribute.HoiMethodType.SetMethod)]
-        [HoiType(1, 23, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public float LowPressureValveMaximum
         {
@@ -3740,7 +3740,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] return_data = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 23, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 23, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3750,7 +3750,7 @@ namespace Quasavel.SPEMainController.Service
                 // Verify that we got the property value.
                 if (return_data.Length != 1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The reply must be a boxed float, or this unboxing cast throws
@@ -3780,7 +3780,7 @@ namespace Quasavel.SPEMainController.Service
                 setValue[0] = value;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 22, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 22, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3789,8 +3789,8 @@ namespace Quasavel.SPEMainController.Service
             }
         }
         /// <summary><p>Gets the Rated Low Pressure max value for inputs (used by Inline regulators).</p><p>The dynamic maximum is how it is currently operating. The rated maximum is how it is initialized and reset back to. It may sometimes be higher or lower than the initial value because it can be adjusted to meet calibration requirements.</p><p> Rated is for low pressure inputs </p></summary>
-        [HoiType(1, 25, HoiTypeAttribute.HoiMethodType.SetMethod)]
-        [HoiType(1, 26, HoiTypeAttribute.HoiMethodType.GetMethod)]
+        [HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public float LowPressureInput
         {
@@ -3814,7 +3814,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] return_data = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.get, 26, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 26, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {
@@ -3824,7 +3824,7 @@ namespace Quasavel.SPEMainController.Service
                 // Verify that we got the property value.
                 if (return_data.Length != 1)
                 {
-                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(ResultCodes.ErrorCorruptedData));
+                    throw new global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
 
                 // The reply must be a boxed float, or this unboxing cast throws
@@ -3854,7 +3854,7 @@ namespace Quasavel.SPEMainController.Service
                 setValue[0] = value;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.call, 25, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.CommandRequest, 25, ref setValue, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException e)
                 {

@@ -9,7 +9,7 @@ using Quasavel;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 namespace Quasavel.SPEMainController.Service
 {

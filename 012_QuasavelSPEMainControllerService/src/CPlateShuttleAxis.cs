@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using Quasavel.SPEMainController.Service.IPlateShuttleAxisNamespace;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -34,7 +34,7 @@ namespace Quasavel.SPEMainController.Service
         /// Command id 2 is the move to the integration area; all four overloads below must keep the
         /// same id so they reach the same remote method.
         /// </summary>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)2, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToIntegrationArea()
         {
             // Both checks run before any send, so a half-built object fails with a local error
@@ -56,7 +56,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Uses the system-wide timeout; the overload below lets the caller choose a longer
                 // one for a slow move.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
 
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)
@@ -68,7 +68,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
 
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)2, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToIntegrationArea(TimeSpan timeout)
         {
             if ((mComLink == null))
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The timeout is truncated to whole milliseconds and cast to int, so spans above
                 // about 24.8 days overflow.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, (int)timeout.TotalMilliseconds);
 
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)
@@ -98,7 +98,7 @@ namespace Quasavel.SPEMainController.Service
 
 
         /// <param name="warnings">Result class containing warning messages.</param>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)2, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToIntegrationArea(out HoiResult warnings)
         {
             // Set first so the out value is defined even when a precondition check throws.
@@ -118,7 +118,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // This overload also collects remote warnings, which do not fail the call.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // check for warnings
                 if (((warnings != null) && (warnings.Count > 0)))
                 {
@@ -145,7 +145,7 @@ namespace Quasavel.SPEMainController.Service
 
 
         /// <param name="warnings">Result class containing warning messages.</param>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)2, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToIntegrationArea(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -165,7 +165,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Same warning handling as above, with a caller-supplied timeout truncated to
                 // whole milliseconds.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref hoiParams, out retVals, out warnings, (int)timeout.TotalMilliseconds);
                 // check for warnings
                 if (((warnings != null) && (warnings.Count > 0)))
                 {
@@ -191,7 +191,7 @@ namespace Quasavel.SPEMainController.Service
         /// Command id 3 is the move to the process area; keep it identical across the four
         /// overloads.
         /// </summary>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)3, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToProcessArea()
         {
             if ((mComLink == null))
@@ -208,7 +208,7 @@ namespace Quasavel.SPEMainController.Service
             object[] retVals = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
 
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)
@@ -218,7 +218,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
 
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)3, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToProcessArea(TimeSpan timeout)
         {
             if ((mComLink == null))
@@ -236,7 +236,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Caller timeout in whole milliseconds; spans beyond int range overflow.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, (int)timeout.TotalMilliseconds);
 
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)
@@ -247,7 +247,7 @@ namespace Quasavel.SPEMainController.Service
 
 
         /// <param name="warnings">Result class containing warning messages.</param>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)3, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToProcessArea(out HoiResult warnings)
         {
             warnings = null;
@@ -266,7 +266,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Warnings are resolved and logged as in the integration-area move.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // check for warnings
                 if (((warnings != null) && (warnings.Count > 0)))
                 {
@@ -289,7 +289,7 @@ namespace Quasavel.SPEMainController.Service
 
 
         /// <param name="warnings">Result class containing warning messages.</param>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)3, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
         public void MoveToProcessArea(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -307,7 +307,7 @@ namespace Quasavel.SPEMainController.Service
             object[] retVals = null;
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref hoiParams, out retVals, out warnings, (int)timeout.TotalMilliseconds);
                 // check for warnings
                 if (((warnings != null) && (warnings.Count > 0)))
                 {
@@ -333,28 +333,28 @@ namespace Quasavel.SPEMainController.Service
         /// Initialize is hidden behind the interface and always throws method-not-available; no
         /// request is sent to the instrument.
         /// </summary>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)8, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize()
         {
             throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
         }
 
 
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)8, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize(TimeSpan timeout)
         {
             throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
         }
 
 
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)8, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize(out HoiResult warnings)
         {
             throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
         }
 
 
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)8, HoiTypeAttribute.HoiMethodType.CommandRequest)]
+        [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize(TimeSpan timeout, out HoiResult warnings)
         {
             throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
@@ -366,7 +366,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Status id 4 reads the integration-area position sensor.
         /// </summary>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)4, HoiTypeAttribute.HoiMethodType.StatusRequest)]
+        [HoiType((byte)2, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool FlagInIntegrationSensor
         {
@@ -387,7 +387,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // If ResolveException returns instead of throwing, retVals stays null and the
                     // length check below throws a NullReferenceException.
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)
                 {
@@ -410,7 +410,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Status id 5 reads the process-area position sensor; same one-value rule as above.
         /// </summary>
-        [HoiType((byte)(HoiPacket2Constants.Hoi2GroupId.Control), (ushort)5, HoiTypeAttribute.HoiMethodType.StatusRequest)]
+        [HoiType((byte)2, (ushort)5, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool FlagInProcessSensor
         {
@@ -429,7 +429,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] retVals = null;
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)(HoiPacket2Constants.Hoi2GroupId.Control), HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)2, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref hoiParams, out retVals, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)
                 {

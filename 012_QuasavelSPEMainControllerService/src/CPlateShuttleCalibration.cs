@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 namespace Quasavel.SPEMainController.Service
 {
@@ -28,7 +28,7 @@ namespace Quasavel.SPEMainController.Service
     /// Runs command 1 of interface 1 with no arguments and no return values, using the system-wide
     /// timeout.
     /// </summary>
-    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void PreparePlateShuttleForCalibration()
     {
       // Both references are checked before anything is sent, so a proxy that is not fully wired
@@ -59,7 +59,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Same request as the overload above, but with a timeout chosen by the caller.
     /// </summary>
-    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void PreparePlateShuttleForCalibration(TimeSpan timeout)
     {
       if (mComLink == null)
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Variant that also hands back the warnings the instrument attached to a successful reply.
     /// </summary>
-    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void PreparePlateShuttleForCalibration(out HoiResult warnings)
     {
       // Set before the guard checks so the out value is defined on every path. It stays null when
@@ -131,7 +131,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex2);
       }
     }
-    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void PreparePlateShuttleForCalibration(TimeSpan timeout, out HoiResult warnings)
     {
       warnings = null;
@@ -168,7 +168,7 @@ namespace Quasavel.SPEMainController.Service
     /// Runs command 2 and returns the single double value the instrument sends back as the
     /// integration position it set.
     /// </summary>
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleIntegrationPosition()
     {
       // The default of 0 is never returned, because every path either assigns the reply value or
@@ -196,14 +196,14 @@ namespace Quasavel.SPEMainController.Service
       // rather than reading a wrong slot.
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       // This unboxes, so the value must be boxed as a double exactly. A boxed int or float would
       // raise InvalidCastException here.
       _SetPlateShuttleIntegrationPosition = (double) outArgs[0];
       return _SetPlateShuttleIntegrationPosition;
     }
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleIntegrationPosition(TimeSpan timeout)
     {
       double _SetPlateShuttleIntegrationPosition = 0;
@@ -227,7 +227,7 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleIntegrationPosition = (double) outArgs[0];
       return _SetPlateShuttleIntegrationPosition;
@@ -236,7 +236,7 @@ namespace Quasavel.SPEMainController.Service
     /// The warnings are resolved and logged before the count check. They are already in the
     /// caller's out value even when the reply then fails the count check.
     /// </summary>
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleIntegrationPosition(out HoiResult warnings)
     {
       double _SetPlateShuttleIntegrationPosition = 0;
@@ -271,12 +271,12 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleIntegrationPosition = (double) outArgs[0];
       return _SetPlateShuttleIntegrationPosition;
     }
-    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleIntegrationPosition(TimeSpan timeout, out HoiResult warnings)
     {
       double _SetPlateShuttleIntegrationPosition = 0;
@@ -311,7 +311,7 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleIntegrationPosition = (double) outArgs[0];
       return _SetPlateShuttleIntegrationPosition;
@@ -320,7 +320,7 @@ namespace Quasavel.SPEMainController.Service
     /// Runs command 3 and returns the process position the instrument reports after setting it.
     /// Apart from the command id it is identical to the integration-position command.
     /// </summary>
-    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleProcessPosition()
     {
       double _SetPlateShuttleProcessPosition = 0;
@@ -344,12 +344,12 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleProcessPosition = (double) outArgs[0];
       return _SetPlateShuttleProcessPosition;
     }
-    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleProcessPosition(TimeSpan timeout)
     {
       double _SetPlateShuttleProcessPosition = 0;
@@ -373,12 +373,12 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleProcessPosition = (double) outArgs[0];
       return _SetPlateShuttleProcessPosition;
     }
-    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleProcessPosition(out HoiResult warnings)
     {
       double _SetPlateShuttleProcessPosition = 0;
@@ -413,12 +413,12 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleProcessPosition = (double) outArgs[0];
       return _SetPlateShuttleProcessPosition;
     }
-    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
     public double SetPlateShuttleProcessPosition(TimeSpan timeout, out HoiResult warnings)
     {
       double _SetPlateShuttleProcessPosition = 0;
@@ -453,7 +453,7 @@ namespace Quasavel.SPEMainController.Service
       }
       if (outArgs.Length != 1)
       {
-        throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       }
       _SetPlateShuttleProcessPosition = (double) outArgs[0];
       return _SetPlateShuttleProcessPosition;
@@ -462,7 +462,7 @@ namespace Quasavel.SPEMainController.Service
     /// Runs command 4 of interface 1 with no date. Obsolete with error=false, so callers get a
     /// compiler warning but still build. The dated overloads go through interface 5.
     /// </summary>
-    [Obsolete("Use the overloaded version that takes a DateTime parameter.", false), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Run)]
+    [Obsolete("Use the overloaded version that takes a DateTime parameter.", false), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData()
     {
       if (mComLink == null)
@@ -484,7 +484,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex);
       }
     }
-    [Obsolete("Use the overloaded version that takes a DateTime parameter.", false), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Run)]
+    [Obsolete("Use the overloaded version that takes a DateTime parameter.", false), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData(TimeSpan timeout)
     {
       if (mComLink == null)
@@ -506,7 +506,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex);
       }
     }
-    [Obsolete("Use the overloaded version that takes a DateTime parameter.", false), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Run)]
+    [Obsolete("Use the overloaded version that takes a DateTime parameter.", false), HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData(out HoiResult warnings)
     {
       warnings = null;
@@ -539,7 +539,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex2);
       }
     }
-    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Run), Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
+    [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command), Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
     public void SavePlateShuttleCalibrationData(TimeSpan timeout, out HoiResult warnings)
     {
       warnings = null;
@@ -576,7 +576,7 @@ namespace Quasavel.SPEMainController.Service
     /// Runs command 7 with no arguments to cancel on the instrument. It uses the same request path
     /// as the other commands, so it waits for a reply up to the timeout.
     /// </summary>
-    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void Cancel()
     {
       if (mComLink == null)
@@ -598,7 +598,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex);
       }
     }
-    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void Cancel(TimeSpan timeout)
     {
       if (mComLink == null)
@@ -620,7 +620,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex);
       }
     }
-    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void Cancel(out HoiResult warnings)
     {
       warnings = null;
@@ -653,7 +653,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex2);
       }
     }
-    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
     public void Cancel(TimeSpan timeout, out HoiResult warnings)
     {
       warnings = null;
@@ -690,7 +690,7 @@ namespace Quasavel.SPEMainController.Service
     /// Runs member 1 of interface 5, which is the Ex05 form of saving the calibration data with a
     /// timestamp.
     /// </summary>
-    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime)
     {
       if (mComLink == null)
@@ -716,7 +716,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex);
       }
     }
-    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime, TimeSpan timeout)
     {
       if (mComLink == null)
@@ -739,7 +739,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex);
       }
     }
-    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime, out HoiResult warnings)
     {
       warnings = null;
@@ -773,7 +773,7 @@ namespace Quasavel.SPEMainController.Service
         mSPEMainControllerSystem.ResolveException(ex2);
       }
     }
-    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Run)]
+    [HoiType(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
     public void SavePlateShuttleCalibrationData(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings)
     {
       warnings = null;
@@ -811,7 +811,7 @@ namespace Quasavel.SPEMainController.Service
     /// Hidden from debugger views because reading the value sends a request to the instrument.
     /// Browsing it in a watch window would cause device traffic.
     /// </summary>
-    [DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Get)]
+    [DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
     public double PlateShuttleIntegrationPosition
     {
       get
@@ -840,7 +840,7 @@ namespace Quasavel.SPEMainController.Service
         // Same single-value rule as the Set commands. The value must arrive boxed as a double.
         if (outArgs.Length != 1)
         {
-          throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+          throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
         }
         _PlateShuttleIntegrationPosition = (double) outArgs[0];
         return _PlateShuttleIntegrationPosition;
@@ -850,7 +850,7 @@ namespace Quasavel.SPEMainController.Service
     /// Reads the process position through status id 6. It has the same debugger hiding and
     /// single-double reply rule as the integration position.
     /// </summary>
-    [DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Get)]
+    [DebuggerBrowsable(DebuggerBrowsableState.Never), HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Status)]
     public double PlateShuttleProcessPosition
     {
       get
@@ -876,7 +876,7 @@ namespace Quasavel.SPEMainController.Service
         }
         if (outArgs.Length != 1)
         {
-          throw new ComLinkException(new HoiResult(HcResult.HC_UNEXPECTED_NUMBER_OF_RETURN_VALUES));
+          throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
         }
         _PlateShuttleProcessPosition = (double) outArgs[0];
         return _PlateShuttleProcessPosition;

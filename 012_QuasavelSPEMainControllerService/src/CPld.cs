@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service
@@ -50,7 +50,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Read the value of a Pld register.
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt16 ReadRegister(UInt16 address)
 		{
 			// This is the value a reader gets before the reply overwrites it. A completed read
@@ -93,7 +93,7 @@ namespace Quasavel.SPEMainController.Service
 			// ParameterMissing instead of being truncated or padded.
 			if (tempOut.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// Unboxing needs the reply element to be boxed as exactly UInt16. Any other boxed
@@ -108,7 +108,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Read the value of a Pld register.
 		/// </summary>
 		/// <param name="timeout">Determines how long to wait until the command is timed out.</param>
-		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt16 ReadRegister(UInt16 address, TimeSpan timeout)
 		{
 			UInt16 returnValue = (UInt16)0;
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (tempOut.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt16)tempOut[0];
@@ -155,7 +155,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Read the value of a Pld register.
 		/// </summary>
 		/// <param name="warnings">Collection of warning messages that occurred in the previous HOI call.</param>
-		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt16 ReadRegister(UInt16 address, out HoiResult warnings)
 		{
 			UInt16 returnValue = (UInt16)0;
@@ -210,7 +210,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (tempOut.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt16)tempOut[0];
@@ -224,7 +224,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <param name="timeout">Determines how long to wait until the command is timed out.</param>
 		/// <param name="warnings">Collection of warning messages that occurred in the previous HOI call.</param>
-		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt16 ReadRegister(UInt16 address, TimeSpan timeout, out HoiResult warnings)
 		{
 			UInt16 returnValue = (UInt16)0;
@@ -269,7 +269,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (tempOut.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			returnValue = (UInt16)tempOut[0];
@@ -282,7 +282,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is a command with no response. The reply array is never inspected, so a successful
 		/// return only means the request was accepted by the link.
 		/// </summary>
-		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void WriteRegister(UInt16 address, UInt16 value)
 		{
 			#region Logic inserted inside of generated code.
@@ -319,7 +319,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <param name="timeout">Determines how long to wait until the command is timed out.</param>
-		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void WriteRegister(UInt16 address, UInt16 value, TimeSpan timeout)
 		{
 			#region Logic inserted inside of generated code.
@@ -352,7 +352,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <param name="warnings">Collection of warning messages that occurred in the previous HOI call.</param>
-		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void WriteRegister(UInt16 address, UInt16 value, out HoiResult warnings)
 		{
 			warnings = null;
@@ -400,7 +400,7 @@ namespace Quasavel.SPEMainController.Service
 
 		/// <param name="timeout">Determines how long to wait until the command is timed out.</param>
 		/// <param name="warnings">Collection of warning messages that occurred in the previous HOI call.</param>
-		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void WriteRegister(UInt16 address, UInt16 value, TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -452,7 +452,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Reset the Dem I2C interface.
 		/// </summary>
-		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ResetI2C()
 		{
 			#region Logic inserted inside of generated code.
@@ -489,7 +489,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Reset the Dem I2C interface.
 		/// </summary>
 		/// <param name="timeout">Determines how long to wait until the command is timed out.</param>
-		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ResetI2C(TimeSpan timeout)
 		{
 			#region Logic inserted inside of generated code.
@@ -522,7 +522,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Reset the Dem I2C interface.
 		/// </summary>
 		/// <param name="warnings">Collection of warning messages that occurred in the previous HOI call.</param>
-		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ResetI2C(out HoiResult warnings)
 		{
 			warnings = null;
@@ -570,7 +570,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <param name="timeout">Determines how long to wait until the command is timed out.</param>
 		/// <param name="warnings">Collection of warning messages that occurred in the previous HOI call.</param>
-		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
+		[HoiTypeAttribute((byte)3, (ushort)1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ResetI2C(TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -621,8 +621,8 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <value>Value returned from BasicHOI.ReadRegister(Object Name: "ProgrammedVerificationCounter Property", Object ID: 0x3, Address: "0A")</value>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
-		[HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt16 ProgrammedVerificationCounter
 		{
 			
@@ -659,7 +659,7 @@ namespace Quasavel.SPEMainController.Service
 
 				if (tempOut.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				returnValue = (UInt16)tempOut[0];
@@ -706,8 +706,8 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <value>Value returned from BasicHOI.ReadRegister(Object Name: "ControlRegister Property", Object ID: 0x5, Address: "0C")</value>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
-		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
 		public UInt16 ControlRegister
 		{
 			
@@ -742,7 +742,7 @@ namespace Quasavel.SPEMainController.Service
 
 				if (tempOut.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				returnValue = (UInt16)tempOut[0];
@@ -787,8 +787,8 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <value>Value returned from BasicHOI.ReadRegister(Object Name: "LowerLifterEncoderValue Property", Object ID: 0x7, Address: "0E")</value>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
-		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public Int32 LowerLifterEncoderValue
 		{
 			
@@ -823,7 +823,7 @@ namespace Quasavel.SPEMainController.Service
 
 				if (tempOut.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// The reply must be boxed as exactly Int32. A UInt16 or Int64 reply would throw
@@ -872,8 +872,8 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <value>Value returned from BasicHOI.ReadRegister(Object Name: "PlateShuttleEncoderValue Property", Object ID: 0x9, Address: "10")</value>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
-		[HoiTypeAttribute((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Status)]
 		public Int32 PlateShuttleEncoderValue
 		{
 			
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController.Service
 
 				if (tempOut.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// The reply must be boxed as exactly Int32, otherwise unboxing throws.
@@ -954,8 +954,8 @@ namespace Quasavel.SPEMainController.Service
 		/// </summary>
 		/// <value>Value returned from BasicHOI.ReadRegister(Object Name: "DispenseEncoderValue Property", Object ID: 0xb, Address: "12")</value>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		[HoiTypeAttribute((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.CommandWithoutResponse)]
-		[HoiTypeAttribute((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiTypeAttribute((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiTypeAttribute((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Status)]
 		public Int32 DispenseEncoderValue
 		{
 			
@@ -990,7 +990,7 @@ namespace Quasavel.SPEMainController.Service
 
 				if (tempOut.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult(HcResult.Sch1050_ParameterMissing));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// The reply must be boxed as exactly Int32, otherwise unboxing throws.

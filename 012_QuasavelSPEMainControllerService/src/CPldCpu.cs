@@ -44,7 +44,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="bufferSize"> integer [out] - Buffer size.</param>
         /// <param name="fileNameTemplate"> string [out] - File name template.</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(
             out Int32 bufferSize
             , out String fileNameTemplate
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 2) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The count check above must run before any indexing. Without it, a reply with one
 			// value would throw IndexOutOfRangeException at index 1. A reply with three values is
 			// rejected the same way, even though the error code says too few. Unboxing needs a
@@ -106,7 +106,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="fileNameTemplate"> string [out] - File name template.</param>
         /// <param name="timeout">Timeout override</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(
             out Int32 bufferSize
             , out String fileNameTemplate
@@ -141,7 +141,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 2) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			bufferSize = (Int32)returnValues[0];
 			fileNameTemplate = (String)returnValues[1];
         }
@@ -153,7 +153,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="fileNameTemplate"> string [out] - File name template.</param>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(
             out Int32 bufferSize
             , out String fileNameTemplate
@@ -210,7 +210,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 2) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			bufferSize = (Int32)returnValues[0];
 			fileNameTemplate = (String)returnValues[1];
         }
@@ -223,7 +223,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x01, HoiTypeAttribute.HoiMethodType.Status)]
         public void DownloadInfo(
             out Int32 bufferSize
             , out String fileNameTemplate
@@ -270,7 +270,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 2) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The same two-value rule applies: exactly two elements, the first a boxed Int32 and
 			// the second a string or null.
 			bufferSize = (Int32)returnValues[0];
@@ -282,7 +282,7 @@ namespace Quasavel.SPEMainController.Service
         /// DownloadWrite or DownloadWriteCompressedData calls, then DownloadComplete. Nothing in
         /// this class tracks or enforces that order; each call is an independent request.
         /// </summary>
-        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(
             )
         {
@@ -317,7 +317,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">Timeout override</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(
             System.TimeSpan timeout
             )
@@ -349,7 +349,7 @@ namespace Quasavel.SPEMainController.Service
 			// Parse the return values.
 		}
 		
-        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
             )
@@ -397,7 +397,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x02, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadInitiate(
             System.TimeSpan timeout
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -443,7 +443,7 @@ namespace Quasavel.SPEMainController.Service
         /// Sends data to the download buffer.
         /// </summary>
         /// <param name="downloadData"> byte[] - The download data.</param>
-        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(
             Byte[] downloadData
             )
@@ -482,7 +482,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="downloadData"> byte[] - The download data.</param>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(
             Byte[] downloadData
             , System.TimeSpan timeout
@@ -520,7 +520,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="downloadData"> byte[] - The download data.</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(
             Byte[] downloadData
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -569,7 +569,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="downloadData"> byte[] - The download data.</param>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x03, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWrite(
             Byte[] downloadData
             , System.TimeSpan timeout
@@ -616,7 +616,7 @@ namespace Quasavel.SPEMainController.Service
         /// Completes the downloading for a single file. Subsequent calls to DownloadWrite is not allowed until the next file is initiated with the DownloadInitiate method.
         /// </summary>
         /// <param name="success"> boolean - Indication of whether the download succeeded or failed.</param>
-        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(
             Boolean success
             )
@@ -654,7 +654,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="success"> boolean - Indication of whether the download succeeded or failed.</param>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(
             Boolean success
             , System.TimeSpan timeout
@@ -692,7 +692,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="success"> boolean - Indication of whether the download succeeded or failed.</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(
             Boolean success
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -740,7 +740,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="success"> boolean - Indication of whether the download succeeded or failed.</param>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x01, 0x04, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadComplete(
             Boolean success
             , System.TimeSpan timeout
@@ -788,7 +788,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="firmwareVersion"> string [out] - Firmware version.</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(
             out String firmwareVersion
             )
@@ -821,7 +821,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The reply must hold exactly one element. A non-string element throws
 			// InvalidCastException, and a null element is returned as null.
 			firmwareVersion = (String)returnValues[0];
@@ -833,7 +833,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="firmwareVersion"> string [out] - Firmware version.</param>
         /// <param name="timeout">Timeout override</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(
             out String firmwareVersion
             , System.TimeSpan timeout
@@ -865,7 +865,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			firmwareVersion = (String)returnValues[0];
         }
 		
@@ -875,7 +875,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="firmwareVersion"> string [out] - Firmware version.</param>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(
             out String firmwareVersion
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -917,7 +917,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// This parse runs after the warnings step, so the version and the resolved warnings
 			// come back together.
 			firmwareVersion = (String)returnValues[0];
@@ -930,7 +930,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public void Version(
             out String firmwareVersion
             , System.TimeSpan timeout
@@ -972,7 +972,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			firmwareVersion = (String)returnValues[0];
         }
 		
@@ -981,7 +981,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <returns> boolean - Indicates whether the CPU is currently in boot.</returns>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Status)]
         public Boolean IsInBoot(
             )
         {
@@ -1010,7 +1010,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The element must be a boxed Boolean. A device reply of 0 or 1 as an integer would
 			// throw InvalidCastException rather than convert.
 			returnValue = (Boolean)returnValues[0];
@@ -1024,7 +1024,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns> boolean - Indicates whether the CPU is currently in boot.</returns>
         /// <param name="timeout">Timeout override</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Status)]
         public Boolean IsInBoot(
             System.TimeSpan timeout
             )
@@ -1055,7 +1055,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = (Boolean)returnValues[0];
             
 			return returnValue;
@@ -1067,7 +1067,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns> boolean - Indicates whether the CPU is currently in boot.</returns>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Status)]
         public Boolean IsInBoot(
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
             )
@@ -1107,7 +1107,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The unboxing rule is the same as in the other IsInBoot overloads: only a boxed
 			// Boolean is accepted.
 			returnValue = (Boolean)returnValues[0];
@@ -1122,7 +1122,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
         /// <remarks>Note: The recommended timeout is 1 second (default).</remarks>
-        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x01, 0x06, HoiTypeAttribute.HoiMethodType.Status)]
         public Boolean IsInBoot(
             System.TimeSpan timeout
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -1163,7 +1163,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = (Boolean)returnValues[0];
             
 			return returnValue;
@@ -1173,7 +1173,7 @@ namespace Quasavel.SPEMainController.Service
         /// Resets the PLD
         /// </summary>
         /// <param name="delayMs"> uint - delay time in milliseconds</param>
-        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(
             UInt32 delayMs
             )
@@ -1211,7 +1211,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="delayMs"> uint - delay time in milliseconds</param>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(
             UInt32 delayMs
             , System.TimeSpan timeout
@@ -1249,7 +1249,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="delayMs"> uint - delay time in milliseconds</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(
             UInt32 delayMs
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -1297,7 +1297,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="delayMs"> uint - delay time in milliseconds</param>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void Reset(
             UInt32 delayMs
             , System.TimeSpan timeout
@@ -1343,7 +1343,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Reports the boot loader version.
         /// </summary>
-        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Status)]
         public String BootLoaderVersion(
             )
         {
@@ -1373,7 +1373,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// There must be exactly one reply element, either a string or null; any other type
 			// throws InvalidCastException.
 			returnValue = (String)returnValues[0];
@@ -1385,7 +1385,7 @@ namespace Quasavel.SPEMainController.Service
         /// Reports the boot loader version.
         /// </summary>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Status)]
         public String BootLoaderVersion(
             System.TimeSpan timeout
             )
@@ -1416,7 +1416,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = (String)returnValues[0];
             
 			return returnValue;
@@ -1426,7 +1426,7 @@ namespace Quasavel.SPEMainController.Service
         /// Reports the boot loader version.
         /// </summary>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Status)]
         public String BootLoaderVersion(
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
             )
@@ -1466,7 +1466,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = (String)returnValues[0];
             
 			return returnValue;
@@ -1477,7 +1477,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x02, HoiTypeAttribute.HoiMethodType.Status)]
         public String BootLoaderVersion(
             System.TimeSpan timeout
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -1517,7 +1517,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = (String)returnValues[0];
             
 			return returnValue;
@@ -1526,7 +1526,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Gets the compression algorithm.
         /// </summary>
-        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.CompressionAlgorithm GetCompressionAlgorithm(
             )
         {
@@ -1557,7 +1557,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// The raw reply element is passed as object to the converter rather than cast here.
 			// How the protocol value is mapped to the enum is decided entirely by Utils.
 			returnValue = Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.Utils.ConvertCompressionAlgorithmToEnumValue(returnValues[0]);
@@ -1569,7 +1569,7 @@ namespace Quasavel.SPEMainController.Service
         /// Gets the compression algorithm.
         /// </summary>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.CompressionAlgorithm GetCompressionAlgorithm(
             System.TimeSpan timeout
             )
@@ -1600,7 +1600,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.Utils.ConvertCompressionAlgorithmToEnumValue(returnValues[0]);
             
 			return returnValue;
@@ -1610,7 +1610,7 @@ namespace Quasavel.SPEMainController.Service
         /// Gets the compression algorithm.
         /// </summary>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.CompressionAlgorithm GetCompressionAlgorithm(
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
             )
@@ -1649,7 +1649,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.Utils.ConvertCompressionAlgorithmToEnumValue(returnValues[0]);
             
 			return returnValue;
@@ -1660,7 +1660,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x05, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.CompressionAlgorithm GetCompressionAlgorithm(
             System.TimeSpan timeout
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -1700,7 +1700,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// Parse the return values.
 			if (returnValues.Length != 1) 
-                throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			returnValue = Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.Utils.ConvertCompressionAlgorithmToEnumValue(returnValues[0]);
             
 			return returnValue;
@@ -1710,7 +1710,7 @@ namespace Quasavel.SPEMainController.Service
         /// Sends data to the download buffer. Use a call to the GetCompressionAlgorithm method to determine which compression algorithm is required by the CPU.
         /// </summary>
         /// <param name="downloadData"> byte[] - Data to be downloaded.</param>
-        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(
             Byte[] downloadData
             )
@@ -1748,7 +1748,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="downloadData"> byte[] - Data to be downloaded.</param>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(
             Byte[] downloadData
             , System.TimeSpan timeout
@@ -1785,7 +1785,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="downloadData"> byte[] - Data to be downloaded.</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(
             Byte[] downloadData
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -1833,7 +1833,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="downloadData"> byte[] - Data to be downloaded.</param>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x02, 0x06, HoiTypeAttribute.HoiMethodType.Command)]
         public void DownloadWriteCompressedData(
             Byte[] downloadData
             , System.TimeSpan timeout
@@ -1878,7 +1878,7 @@ namespace Quasavel.SPEMainController.Service
         /// <summary>
         /// Resets I2C interface
         /// </summary>
-        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetI2C(
             )
         {
@@ -1913,7 +1913,7 @@ namespace Quasavel.SPEMainController.Service
         /// Resets I2C interface
         /// </summary>
         /// <param name="timeout">Timeout override</param>
-        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetI2C(
             System.TimeSpan timeout
             )
@@ -1949,7 +1949,7 @@ namespace Quasavel.SPEMainController.Service
         /// Resets I2C interface
         /// </summary>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetI2C(
             out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
             )
@@ -1995,7 +1995,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="timeout">Timeout override</param>
         /// <param name="warnings">Warnings [out]</param>
-        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(0x03, 0x01, HoiTypeAttribute.HoiMethodType.Command)]
         public void ResetI2C(
             System.TimeSpan timeout
             , out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings
@@ -2051,7 +2051,7 @@ namespace Quasavel.SPEMainController.Service
         /// Reports the up time.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute(0x02, 0x03, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x03, HoiTypeAttribute.HoiMethodType.Status)]
         public Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.SUpTime UpTime
         {
             // Every read of this property is a full blocking round trip with SystemTimeout. There
@@ -2084,7 +2084,7 @@ namespace Quasavel.SPEMainController.Service
 
 				// Parse the return values.
 				if (returnValues.Length != 1) 
-                    throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// The element must be a StructureWrapper, otherwise the cast throws
 				// InvalidCastException. Mapping its fields into SUpTime is left to Utils.
 				returnValue = Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace.Utils.ConvertProtocolStructToSUpTimeStruct((StructureWrapper)returnValues[0]);
@@ -2097,7 +2097,7 @@ namespace Quasavel.SPEMainController.Service
         /// Reports the test address.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiTypeAttribute(0x02, 0x04, HoiTypeAttribute.HoiMethodType.Blocking)]
+        [HoiTypeAttribute(0x02, 0x04, HoiTypeAttribute.HoiMethodType.Status)]
         public UInt32 TestAddress
         {
             // Like UpTime, each read sends one blocking request with SystemTimeout, and the
@@ -2129,7 +2129,7 @@ namespace Quasavel.SPEMainController.Service
 
 				// Parse the return values.
 				if (returnValues.Length != 1) 
-                    throw new ComLinkException(new HoiResult(HcResult.DriverMethodReturnedTooFewArguments));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// The element must be a boxed UInt32 exactly. A boxed Int32 throws
 				// InvalidCastException even when its value is non-negative.
 				returnValue = (UInt32)returnValues[0];

@@ -6,7 +6,7 @@ namespace Quasavel.SPEMainController.Service {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     using Quasavel.SPEMainController.Service.IPressureControllerNamespace;
     
@@ -46,7 +46,7 @@ namespace Quasavel.SPEMainController.Service {
         /// timeout. The second attribute number must match the command number passed to
         /// SendAndReceive.
         /// </summary>
-        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS) {
             // Both references are checked before anything is built, so a proxy with no link or
             // address fails here and never reaches the transport.
@@ -57,14 +57,14 @@ namespace Quasavel.SPEMainController.Service {
                 throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
             }
             object[] params0 = new object[1];
-            // The transport fills this in. A SEND action carries no result, so it is never read
+            // The transport fills this in. A CommandRequest action carries no result, so it is never read
             // here.
             object[] return0 = null;	// required to be defined for SendAndReceive call.
             
             // The value is boxed as a ushort, which limits the period to the range 0 to 65535 ms.
             params0[0] = timeBetweenMessagesMS;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 1, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exc0) {
                 // Transport failures go to the system object for handling instead of being thrown
@@ -75,7 +75,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Same as the first overload, but the caller sets the timeout.
         /// </summary>
-        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, System.TimeSpan timeout) {
             if ((mComLink == null)) {
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -90,7 +90,7 @@ namespace Quasavel.SPEMainController.Service {
             try {
                 // The timeout is truncated to whole milliseconds, so 1.5 s gives 1500 and 999.9 ms
                 // gives 999.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 1, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
@@ -100,7 +100,7 @@ namespace Quasavel.SPEMainController.Service {
         /// Same as the first overload, but link warnings are handed back to the caller instead of
         /// being dropped.
         /// </summary>
-        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, out HoiResult warnings) {
             // An out parameter must be assigned before the guard clauses can throw, so warnings is
             // set to null first. A caller sees null when the link reported nothing.
@@ -116,7 +116,7 @@ namespace Quasavel.SPEMainController.Service {
             
             params0[0] = timeBetweenMessagesMS;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 1, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 // Only a non-empty result is resolved. A null or empty result is handed back
                 // unchanged.
                 if (((warnings != null) 
@@ -143,7 +143,7 @@ namespace Quasavel.SPEMainController.Service {
         /// Caller-set timeout plus warnings. The timeout is truncated to whole milliseconds as in
         /// the other timeout overloads.
         /// </summary>
-        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, System.TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if ((mComLink == null)) {
@@ -157,7 +157,7 @@ namespace Quasavel.SPEMainController.Service {
             
             params0[0] = timeBetweenMessagesMS;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 1, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -177,7 +177,7 @@ namespace Quasavel.SPEMainController.Service {
         /// This two-argument form is a separate command (2), not command 1 with an extra field.
         /// Both values go to the device in this order.
         /// </summary>
-        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength) {
             if ((mComLink == null)) {
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -194,7 +194,7 @@ namespace Quasavel.SPEMainController.Service {
             // logLength is boxed as a ushort, so it is limited to 0 to 65535.
             params0[1] = logLength;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 2, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
@@ -203,7 +203,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 2 with a caller-set timeout, truncated to whole milliseconds.
         /// </summary>
-        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength, System.TimeSpan timeout) {
             if ((mComLink == null)) {
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -217,7 +217,7 @@ namespace Quasavel.SPEMainController.Service {
             params0[0] = timeBetweenMessagesMS;
             params0[1] = logLength;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 2, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
@@ -226,7 +226,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 2, returning the resolved link warnings to the caller.
         /// </summary>
-        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength, out HoiResult warnings) {
             warnings = null;
             if ((mComLink == null)) {
@@ -241,7 +241,7 @@ namespace Quasavel.SPEMainController.Service {
             params0[0] = timeBetweenMessagesMS;
             params0[1] = logLength;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 2, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -260,7 +260,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 2 with a caller-set timeout and resolved warnings.
         /// </summary>
-        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
         public void EnablePressureMessages(ushort timeBetweenMessagesMS, ushort logLength, System.TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if ((mComLink == null)) {
@@ -275,7 +275,7 @@ namespace Quasavel.SPEMainController.Service {
             params0[0] = timeBetweenMessagesMS;
             params0[1] = logLength;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 2, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -294,7 +294,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 3 takes no arguments, so an empty array is sent, not null.
         /// </summary>
-        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void DisablePressureMessages() {
             if ((mComLink == null)) {
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -306,7 +306,7 @@ namespace Quasavel.SPEMainController.Service {
             object[] return0 = null;	// required to be defined for SendAndReceive call.
             
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 3, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
@@ -315,7 +315,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 3 with a caller-set timeout, truncated to whole milliseconds.
         /// </summary>
-        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void DisablePressureMessages(System.TimeSpan timeout) {
             if ((mComLink == null)) {
                 throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -327,7 +327,7 @@ namespace Quasavel.SPEMainController.Service {
             object[] return0 = null;	// required to be defined for SendAndReceive call.
             
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 3, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
@@ -336,7 +336,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 3, returning the resolved link warnings to the caller.
         /// </summary>
-        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void DisablePressureMessages(out HoiResult warnings) {
             warnings = null;
             if ((mComLink == null)) {
@@ -349,7 +349,7 @@ namespace Quasavel.SPEMainController.Service {
             object[] return0 = null;	// required to be defined for SendAndReceive call.
             
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 3, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -368,7 +368,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 3 with a caller-set timeout and resolved warnings.
         /// </summary>
-        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Action)]
+        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
         public void DisablePressureMessages(System.TimeSpan timeout, out HoiResult warnings) {
             warnings = null;
             if ((mComLink == null)) {
@@ -381,7 +381,7 @@ namespace Quasavel.SPEMainController.Service {
             object[] return0 = null;	// required to be defined for SendAndReceive call.
             
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SEND, 3, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -398,11 +398,11 @@ namespace Quasavel.SPEMainController.Service {
             }
         }
         /// <summary>
-        /// Command 4 is an EXECUTE, so unlike the SEND actions it returns data. When
+        /// Command 4 is an StatusRequest, so unlike the CommandRequest actions it returns data. When
         /// resetProcessLimit is true, the request itself asks the device to reset, so calling this
         /// is not free of side effects.
         /// </summary>
-        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit) {
             PressureControlStatusIndications retVal = default(PressureControlStatusIndications);
             if ((mComLink == null)) {
@@ -416,7 +416,7 @@ namespace Quasavel.SPEMainController.Service {
             
             params0[0] = resetProcessLimit;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 4, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
@@ -424,7 +424,7 @@ namespace Quasavel.SPEMainController.Service {
             // The reply must hold exactly one value. Any other count is reported as a type
             // mismatch instead of being read.
             if ((return0.Length != 1)) {
-                throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // The single reply value must be a StructureWrapper. Any other type makes this cast
             // throw InvalidCastException.
@@ -434,7 +434,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 4 with a caller-set timeout, truncated to whole milliseconds.
         /// </summary>
-        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit, System.TimeSpan timeout) {
             PressureControlStatusIndications retVal = default(PressureControlStatusIndications);
             if ((mComLink == null)) {
@@ -448,13 +448,13 @@ namespace Quasavel.SPEMainController.Service {
             
             params0[0] = resetProcessLimit;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 4, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref params0, out return0, ((int)(timeout.TotalMilliseconds)));
             }
             catch (ComLinkException exc0) {
                 mSPEMainControllerSystem.ResolveException(exc0);
             }
             if ((return0.Length != 1)) {
-                throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retVal = Utils.ConvertProtocolStructToPressureControlStatusIndicationsStruct(((StructureWrapper)(return0[0])));
             return retVal;
@@ -463,7 +463,7 @@ namespace Quasavel.SPEMainController.Service {
         /// Command 4, returning the resolved link warnings to the caller. The status is still
         /// decoded when warnings are present.
         /// </summary>
-        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit, out HoiResult warnings) {
             PressureControlStatusIndications retVal = default(PressureControlStatusIndications);
             warnings = null;
@@ -478,7 +478,7 @@ namespace Quasavel.SPEMainController.Service {
             
             params0[0] = resetProcessLimit;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 4, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref params0, out return0, out warnings, mSPEMainControllerSystem.SystemTimeout);
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -494,7 +494,7 @@ namespace Quasavel.SPEMainController.Service {
                 mSPEMainControllerSystem.ResolveException(exc0);
             }
             if ((return0.Length != 1)) {
-                throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retVal = Utils.ConvertProtocolStructToPressureControlStatusIndicationsStruct(((StructureWrapper)(return0[0])));
             return retVal;
@@ -502,7 +502,7 @@ namespace Quasavel.SPEMainController.Service {
         /// <summary>
         /// Command 4 with a caller-set timeout and resolved warnings.
         /// </summary>
-        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureControlStatusIndications GetPressureControlStatus(bool resetProcessLimit, System.TimeSpan timeout, out HoiResult warnings) {
             PressureControlStatusIndications retVal = default(PressureControlStatusIndications);
             warnings = null;
@@ -517,7 +517,7 @@ namespace Quasavel.SPEMainController.Service {
             
             params0[0] = resetProcessLimit;
             try {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 4, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref params0, out return0, out warnings, ((int)(timeout.TotalMilliseconds)));
                 if (((warnings != null) 
                             && (warnings.Count > 0))) {
                     ComLinkException ex0 = new ComLinkException(warnings);
@@ -533,7 +533,7 @@ namespace Quasavel.SPEMainController.Service {
                 mSPEMainControllerSystem.ResolveException(exc0);
             }
             if ((return0.Length != 1)) {
-                throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             retVal = Utils.ConvertProtocolStructToPressureControlStatusIndicationsStruct(((StructureWrapper)(return0[0])));
             return retVal;
@@ -542,7 +542,7 @@ namespace Quasavel.SPEMainController.Service {
         /// Every read of this property is a round trip to the device, which is why the debugger is
         /// kept from evaluating it.
         /// </summary>
-        [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float MaximumReadablePressure {
             get {
@@ -557,14 +557,14 @@ namespace Quasavel.SPEMainController.Service {
                 object[] return0 = null;	// required to be defined for SendAndReceive call.
                 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 5, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException exc0) {
                     mSPEMainControllerSystem.ResolveException(exc0);
                 }
                 // The reply must hold exactly one value, as with the status command.
                 if ((return0.Length != 1)) {
-                    throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Unboxing needs the boxed value to be exactly a float. A boxed double or int
                 // would throw InvalidCastException instead of converting.
@@ -576,7 +576,7 @@ namespace Quasavel.SPEMainController.Service {
         /// Also a device round trip on every read (command 6), hidden from the debugger for the
         /// same reason.
         /// </summary>
-        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float MinimumReadablePressure {
             get {
@@ -591,13 +591,13 @@ namespace Quasavel.SPEMainController.Service {
                 object[] return0 = null;	// required to be defined for SendAndReceive call.
                 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 6, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException exc0) {
                     mSPEMainControllerSystem.ResolveException(exc0);
                 }
                 if ((return0.Length != 1)) {
-                    throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Needs a boxed float, as with the maximum.
                 retVal = ((float)(return0[0]));
@@ -608,7 +608,7 @@ namespace Quasavel.SPEMainController.Service {
         /// Reads the device's current message period (command 7). It comes back as a float even
         /// though the enable commands take it as a ushort.
         /// </summary>
-        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Execute)]
+        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float TimeBetweenMessagesMS {
             get {
@@ -623,13 +623,13 @@ namespace Quasavel.SPEMainController.Service {
                 object[] return0 = null;	// required to be defined for SendAndReceive call.
                 
                 try {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.EXECUTE, 7, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref params0, out return0, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException exc0) {
                     mSPEMainControllerSystem.ResolveException(exc0);
                 }
                 if ((return0.Length != 1)) {
-                    throw new ComLinkException(new HoiResult(HcResult.APP_TYPE_MISMATCH));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Needs a boxed float. The ushort set by the enable commands is not converted for
                 // this.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEMainController.Service.ISPEControlNamespace;
 using System.Diagnostics;
@@ -60,7 +60,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize()
         {
             // Both references are checked before anything is sent. InvalidOperationException is
@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.Service
                 // action, then the command id 6. The id and the attribute must change together.
                 // This overload waits for mSPEMainControllerSystem.SystemTimeout.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             6, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -106,7 +106,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(System.TimeSpan timeout)
         {
             // Same checks as the overload above; only the wait time differs.
@@ -126,7 +126,7 @@ namespace Quasavel.SPEMainController.Service
                 // zero: 2.5 seconds sends 2500, 0.9 ms sends 0. Spans above int.MaxValue
                 // milliseconds (about 24.8 days) do not fit an int.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             6, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -146,7 +146,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(out HoiResult warnings)
         {
             // warnings is assigned before any check so the method can also return normally through
@@ -169,7 +169,7 @@ namespace Quasavel.SPEMainController.Service
                 // The overload with an out HoiResult lets the transport return non-fatal results
                 // alongside the reply.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             6, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -214,7 +214,7 @@ namespace Quasavel.SPEMainController.Service
         ///      <para>  This routine must be called after labware is placed in the SPE Main Controller.  This is because the initialize routine attempts to determine if the deck is in a known/safe state.  
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
-        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
         public void Initialize(System.TimeSpan timeout, out HoiResult warnings)
         {
@@ -236,7 +236,7 @@ namespace Quasavel.SPEMainController.Service
                 // Combines the caller's timeout with warning reporting. The timeout is truncated
                 // to whole milliseconds as in the TimeSpan overload.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             6, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -271,7 +271,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Specifies the height of the dispense nozzles from the deck.  An empty entry will default the software to use the default value selected during the wizard operation.  This nozzle height can be overriden on a per-row basis by using the Pipette method ValveState parameter.  The value entered in the ValveState parameter will override what is strored in Nozzle Height.</para>
        /// </param>
        /// <seealso cref="P:Quasavel.SPEMainController.Service.CSPEControl.ControlState" />
-        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight)
         {
             // Command 7. Like every command, the link and address checks run before the arguments
@@ -292,7 +292,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 7 must match HoiTypeAttribute(1, 7).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             7, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -314,7 +314,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
        /// <seealso cref="P:Quasavel.SPEMainController.Service.CSPEControl.ControlState" />
-        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight, System.TimeSpan timeout)
         {
             // Timeout overload of command 7.
@@ -333,7 +333,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The caller's TimeSpan is truncated to whole milliseconds before sending.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             7, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -355,7 +355,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Non-fatal errors received.</para>
        /// </param>
        /// <seealso cref="P:Quasavel.SPEMainController.Service.CSPEControl.ControlState" />
-        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight, out HoiResult warnings)
         {
             // Out value set first so the catch path can return normally.
@@ -374,7 +374,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             7, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -415,7 +415,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Non-fatal errors received.</para>
        /// </param>
        /// <seealso cref="P:Quasavel.SPEMainController.Service.CSPEControl.ControlState" />
-        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlatePlaced(float filterHeight, float nozzleHeight, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Out value defaulted before the checks.
@@ -435,7 +435,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and warnings together for command 7.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             7, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -461,7 +461,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
        /// <summary>Method to send when filter plate must be removed from deck due to carrier/labware error, user aborting method, or other abnormal event.</summary>
-        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved()
         {
             if (this.mComLink == null)
@@ -479,7 +479,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 8 must match HoiTypeAttribute(1, 8).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             8, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -494,7 +494,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -512,7 +512,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Truncated to whole milliseconds: 1500.7 ms sends 1500.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             8, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -526,7 +526,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved(out HoiResult warnings)
         {
             // Defaulted so a transport failure still returns null warnings.
@@ -544,7 +544,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             8, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -577,7 +577,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
         public void FilterPlateRemoved(System.TimeSpan timeout, out HoiResult warnings)
         {
             // Out value set before anything can throw or return.
@@ -596,7 +596,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 8 with the caller's timeout and warning reporting.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             8, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -625,7 +625,7 @@ namespace Quasavel.SPEMainController.Service
         /// <remarks>
         ///      <para>  This function will throw an error if SPE is not in proper FilterClamping state.</para>
         /// </remarks>
-        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate()
         {
             if (this.mComLink == null)
@@ -644,7 +644,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 9 must match HoiTypeAttribute(1, 9).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             9, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -663,7 +663,7 @@ namespace Quasavel.SPEMainController.Service
        /// <remarks>
        ///      <para>  This function will throw an error if SPE is not in proper FilterClamping state.</para>
        /// </remarks>
-        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -680,7 +680,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout overload of command 9, truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             9, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -698,7 +698,7 @@ namespace Quasavel.SPEMainController.Service
        /// <remarks>
        ///      <para>  This function will throw an error if SPE is not in proper FilterClamping state.</para>
        /// </remarks>
-        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate(out HoiResult warnings)
         {
             // Defaulted for the catch path.
@@ -717,7 +717,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 9 with warning reporting.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             9, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -753,7 +753,7 @@ namespace Quasavel.SPEMainController.Service
        /// <remarks>
        ///      <para>  This function will throw an error if SPE is not in proper FilterClamping state.</para>
        /// </remarks>
-        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
         public void ClampFilterPlate(System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted for the catch path.
@@ -772,7 +772,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and warnings for command 9.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             9, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -798,7 +798,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
        /// <summary>Method to send after filter plate has been removed from the waste or collection plate.  This method will deactivate vacuum.</summary>
-        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate()
         {
             if (this.mComLink == null)
@@ -816,7 +816,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 10 must match HoiTypeAttribute(1, 10).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             10, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -831,7 +831,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -848,7 +848,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             10, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -863,7 +863,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate(out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -882,7 +882,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 10 with warning reporting.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             10, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -915,7 +915,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
         public void RetrieveFilterPlate(System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -934,7 +934,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout with warnings for command 10.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             10, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -966,7 +966,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="offsetFromNozzles">
        ///      <para>Specifies the offset from the recommended filter nozzle height for the collection plate.  If left empty, the default value from the wizard will be used.</para>
        /// </param>
-        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles)
         {
             if (this.mComLink == null)
@@ -985,7 +985,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 11 must match HoiTypeAttribute(1, 11).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             11, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -1006,7 +1006,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1024,7 +1024,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             11, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -1045,7 +1045,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles, out HoiResult warnings)
         {
             // Defaulted so the catch path can return.
@@ -1064,7 +1064,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             11, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -1103,7 +1103,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlatePlaced(float collectionPlateHeight, float offsetFromNozzles, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1122,7 +1122,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             11, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -1148,7 +1148,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
        /// <summary>Method to send after collection plate has been removed from the SPE.</summary>
-        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved()
         {
             if (this.mComLink == null)
@@ -1166,7 +1166,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 12 must match HoiTypeAttribute(1, 12).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             12, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -1181,7 +1181,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1198,7 +1198,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             12, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -1212,7 +1212,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved(out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1231,7 +1231,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 12 with warning reporting.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             12, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -1263,7 +1263,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
         public void CollectionPlateRemoved(System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1282,7 +1282,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and warnings for command 12.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             12, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -1320,7 +1320,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Specifies the waste container in which the filter plate should be placed.</para>
        /// </param>
         [global::System.Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
-        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer)
         {
             if (this.mComLink == null)
@@ -1342,7 +1342,7 @@ namespace Quasavel.SPEMainController.Service
                 // Id 13 must match HoiTypeAttribute(1, 13); ids 20, 23 and 24 are the other waste
                 // variants and take different argument lists.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             13, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -1369,7 +1369,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         [global::System.Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, System.TimeSpan timeout)
         {
@@ -1388,7 +1388,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             13, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -1414,7 +1414,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         [global::System.Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, out HoiResult warnings)
         {
@@ -1434,7 +1434,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             13, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -1478,7 +1478,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
         [global::System.Obsolete("Methods taking a vacuum timeout have been obsoleted.")]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, System.TimeSpan timeout, out HoiResult warnings)
         {
@@ -1498,7 +1498,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             13, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -1530,7 +1530,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="returnFilterPlateToIntegrationArea">
        ///      <para>If set to true, the plate will be placed on the integration area at the end of the method, possibly replacing the collection plate.</para>
        /// </param>
-        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea)
         {
             if (this.mComLink == null)
@@ -1549,7 +1549,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 14 must match HoiTypeAttribute(1, 14).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             14, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -1570,7 +1570,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1588,7 +1588,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             14, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -1608,7 +1608,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1627,7 +1627,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             14, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -1665,7 +1665,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToCollection(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1685,7 +1685,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and warnings for command 14.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             14, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -1714,7 +1714,7 @@ namespace Quasavel.SPEMainController.Service
         ///      <para>  The active command will return with its current Process Results.</para>
         /// </remarks>
         /// <seealso cref="M:Quasavel.SPEMainController.Service.CSPEControl.GetLastCommandResults" />
-        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort()
         {
             if (this.mComLink == null)
@@ -1733,7 +1733,7 @@ namespace Quasavel.SPEMainController.Service
                 // Id 15 must match HoiTypeAttribute(1, 15). The interrupted command's results are
                 // read through GetLastCommandResults, not returned here.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             15, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -1752,7 +1752,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>  The active command will return with its current Process Results.</para>
        /// </remarks>
        /// <seealso cref="M:Quasavel.SPEMainController.Service.CSPEControl.GetLastCommandResults" />
-        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -1769,7 +1769,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             15, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -1787,7 +1787,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>  The active command will return with its current Process Results.</para>
        /// </remarks>
        /// <seealso cref="M:Quasavel.SPEMainController.Service.CSPEControl.GetLastCommandResults" />
-        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1806,7 +1806,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 15 with warning reporting.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             15, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -1841,7 +1841,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>  The active command will return with its current Process Results.</para>
        /// </remarks>
        /// <seealso cref="M:Quasavel.SPEMainController.Service.CSPEControl.GetLastCommandResults" />
-        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
         public void Abort(System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -1860,7 +1860,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and warnings for Abort.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             15, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -1896,7 +1896,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="errors">
        ///      <para>Fatal error that caused the state traversal to exit.</para>
        /// </param>
-        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out bool commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors)
         {
             // Each out parameter gets a default first. Out parameters write straight into the
@@ -1919,7 +1919,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // A property read: GET_PROPERTY action with id 16, no arguments, SystemTimeout.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             16, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -1974,7 +1974,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out bool commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors, System.TimeSpan timeout)
         {
             // Same defaults as the overload above.
@@ -1996,7 +1996,7 @@ namespace Quasavel.SPEMainController.Service
                 // Same read as above, waiting for the caller's TimeSpan truncated to whole
                 // milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             16, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -2040,7 +2040,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Nonfatal error that occurred while executing the command.</para>
        /// </param>
-        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out bool commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors, out HoiResult warnings)
         {
             // All four out values get defaults, so a caller catching a failure below sees false,
@@ -2065,7 +2065,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This overload also asks the transport for non-fatal results.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             16, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -2127,7 +2127,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Nonfatal error that occurred while executing the command.</para>
        /// </param>
-        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         public void GetLastCommandResults(out bool commandBeingProcessed, out SPEControlStatesId[] traversedStates, out HoiResult errors, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaults for all four outputs.
@@ -2149,7 +2149,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and transport warnings together.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             16, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -2201,7 +2201,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart)
         {
             if (this.mComLink == null)
@@ -2220,7 +2220,7 @@ namespace Quasavel.SPEMainController.Service
                 // Id 18 must match HoiTypeAttribute(1, 18); the argument-free Initialize uses id
                 // 6.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             18, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -2243,7 +2243,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -2261,7 +2261,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             18, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -2283,7 +2283,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2302,7 +2302,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Command 18 with warning reporting.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             18, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -2341,7 +2341,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization that does not specify waste parameters has been obsoleted.")]
-        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2360,7 +2360,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Caller timeout and warnings for command 18.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             18, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -2402,7 +2402,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Disables the check of the verticle travel limit of the nozzles by the filter plate.  If set to true and the nozzle is placed too low and crashes into the filter plate.  All warnings will be hidden if this is set to true.</para>
        /// </param>
         [global::System.Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck)
         {
             if (this.mComLink == null)
@@ -2421,7 +2421,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 20 must match HoiTypeAttribute(1, 20).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             20, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -2453,7 +2453,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
         [global::System.Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -2471,7 +2471,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             20, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -2502,7 +2502,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Non-fatal errors received.</para>
        /// </param>
         [global::System.Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2521,7 +2521,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             20, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -2569,7 +2569,7 @@ namespace Quasavel.SPEMainController.Service
        ///      <para>Non-fatal errors received.</para>
        /// </param>
         [global::System.Obsolete("Methods taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, uint vacuumTimeout, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2588,7 +2588,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             20, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -2633,7 +2633,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumTimeout, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck)
         {
             if (this.mComLink == null)
@@ -2653,7 +2653,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 21 must match HoiTypeAttribute(1, 21).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             21, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -2688,7 +2688,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumTimeout, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -2706,7 +2706,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             21, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -2740,7 +2740,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumTimeout, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2759,7 +2759,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             21, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -2810,7 +2810,7 @@ namespace Quasavel.SPEMainController.Service
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
         [global::System.Obsolete("Initialization taking a vacuum timeout has been obsoleted.")]
-        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumTimeout, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2829,7 +2829,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             21, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -2870,7 +2870,7 @@ namespace Quasavel.SPEMainController.Service
         ///      <para>  This routine must be called after labware is placed in the SPE Main Controller.  This is because the initialize routine attempts to determine if the deck is in a known/safe state.  
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
-        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck)
         {
             if (this.mComLink == null)
@@ -2889,7 +2889,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 22 must match HoiTypeAttribute(1, 22).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             22, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -2920,7 +2920,7 @@ namespace Quasavel.SPEMainController.Service
         ///      <para>  This routine must be called after labware is placed in the SPE Main Controller.  This is because the initialize routine attempts to determine if the deck is in a known/safe state.  
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
-        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -2938,7 +2938,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             22, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -2968,7 +2968,7 @@ namespace Quasavel.SPEMainController.Service
         ///      <para>  This routine must be called after labware is placed in the SPE Main Controller.  This is because the initialize routine attempts to determine if the deck is in a known/safe state.  
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
-        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -2987,7 +2987,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             22, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -3034,7 +3034,7 @@ namespace Quasavel.SPEMainController.Service
         ///      <para>  This routine must be called after labware is placed in the SPE Main Controller.  This is because the initialize routine attempts to determine if the deck is in a known/safe state.  
         /// If labware were missing, positioning could possibly result in a crash.</para>
         /// </remarks>
-        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 22, HoiTypeAttribute.HoiMethodType.Command)]
         public void Initialize(bool smart, uint vacuumRunTime, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -3053,7 +3053,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             22, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -3091,7 +3091,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="disableUpperLimitCheck">
        ///      <para>Disables the check of the verticle travel limit of the nozzles by the filter plate.  If set to true and the nozzle is placed too low and crashes into the filter plate.  All warnings will be hidden if this is set to true.</para>
        /// </param>
-        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck)
         {
             if (this.mComLink == null)
@@ -3110,7 +3110,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 23 must match HoiTypeAttribute(1, 23).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             23, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -3138,7 +3138,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -3156,7 +3156,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             23, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -3183,7 +3183,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -3202,7 +3202,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             23, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -3246,7 +3246,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -3265,7 +3265,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             23, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -3309,7 +3309,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="leaveVacuumRunning">
        ///      <para>Controls whether or not the vacuum stays running after processing filter plate to waste. If set to false, then the vacuum will stay running depending on if return filter plate to integration area is selected. If set to true, then the vacuum will remain running after the vacuum timeout.  vacuum running may be stopped by setting the control points.  If set to true, Vacuum runtime must be 0.</para>
        /// </param>
-        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, uint vacuumRunTime, bool leaveVacuumRunning)
         {
             if (this.mComLink == null)
@@ -3329,7 +3329,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Id 24 must match HoiTypeAttribute(1, 24).
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             24, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
             } 
@@ -3363,7 +3363,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="timeout">
        ///      <para>Specifies the how long to wait for a command response. This parameter overrides the MSO 'SystemTimeout' option.</para>
        /// </param>
-        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, uint vacuumRunTime, bool leaveVacuumRunning, System.TimeSpan timeout)
         {
             if (this.mComLink == null)
@@ -3381,7 +3381,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout truncated to whole milliseconds.
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             24, 
                             ref InArguments, out OutArguments, (int)timeout.TotalMilliseconds);
             } 
@@ -3414,7 +3414,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, uint vacuumRunTime, bool leaveVacuumRunning, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -3433,7 +3433,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             24, 
                             ref InArguments, out OutArguments, out warnings, 
                             mSPEMainControllerSystem.SystemTimeout);
@@ -3483,7 +3483,7 @@ namespace Quasavel.SPEMainController.Service
        /// <param name="warnings">
        ///      <para>Non-fatal errors received.</para>
        /// </param>
-        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Query)]
+        [HoiTypeAttribute(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
         public void ProcessFilterPlateToWaste(SPEControlPoint[] controlPoints, bool returnFilterPlateToIntegrationArea, GlobalObjects.WasteContainerSelect wasteContainer, bool disableUpperLimitCheck, uint vacuumRunTime, bool leaveVacuumRunning, System.TimeSpan timeout, out HoiResult warnings)
         {
             // Defaulted before the checks.
@@ -3502,7 +3502,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_QUERY_DATA, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 
                             24, 
                             ref InArguments, out OutArguments, out warnings, 
                             (int)timeout.TotalMilliseconds);
@@ -3531,7 +3531,7 @@ namespace Quasavel.SPEMainController.Service
         /// per-call timeout for them. DebuggerBrowsable Never keeps the debugger from sending a
         /// request just by showing the property.
         /// </summary>
-        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Quasavel.SPEMainController.Service.ISPEControlNamespace.SPEControlStatesId ControlState
         {
@@ -3553,7 +3553,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Id 1 must match HoiTypeAttribute(1, 1).
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             1, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 
@@ -3573,7 +3573,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
        /// <summary>Labware parameters to define nests and filter plates.</summary>
-        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public GlobalObjects.SLabwareParameters LabwareParameters
         {
@@ -3595,7 +3595,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Id 2 must match HoiTypeAttribute(1, 2).
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             2, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 
@@ -3615,7 +3615,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
        /// <summary>Maximum allowed combined height of filter plate height and nozzle height, mm.</summary>
-        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public float MaximumCombinedHeight
         {
@@ -3637,7 +3637,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Id 3 must match HoiTypeAttribute(1, 3).
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             3, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 
@@ -3658,7 +3658,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
        /// <summary>Provides the minimum and maximum control point ranges available, mm.</summary>
-        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Quasavel.SPEMainController.Service.ISPEControlNamespace.SPEControlPointRanges SPEControlPointRange
         {
@@ -3680,7 +3680,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Id 4 must match HoiTypeAttribute(1, 4).
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             4, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 
@@ -3705,7 +3705,7 @@ namespace Quasavel.SPEMainController.Service
        /// 
        /// </summary>
        /// <returns>A ManifoldInfo struct (manifoldVersionID, manifoldRevID, manifoldBuildID, installedManifoldID).</returns>
-        [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Quasavel.SPEMainController.Service.ISPEControlNamespace.ManifoldInfo ManifoldInformation
         {
@@ -3727,7 +3727,7 @@ namespace Quasavel.SPEMainController.Service
                 {
                     // Id 5 must match HoiTypeAttribute(1, 5).
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             5, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 
@@ -3748,7 +3748,7 @@ namespace Quasavel.SPEMainController.Service
 
        /// <summary>Determines if manifold has been properly initialized and prepared for operations.</summary>
        /// <seealso cref="M:Quasavel.SPEMainController.Service.CSPEControl.Initialize(System.Boolean)" />
-        [HoiTypeAttribute(1, 17, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 17, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool IsInitialized
         {
@@ -3771,7 +3771,7 @@ namespace Quasavel.SPEMainController.Service
                     // Id 17 must match HoiTypeAttribute(1, 17). Property ids sit between the
                     // command ids, so the two share one numbering.
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             17, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 
@@ -3796,7 +3796,7 @@ namespace Quasavel.SPEMainController.Service
        /// Typical tasks with this completion flag include updating the user selected progress bar or watching for command completion.  If the command has completed, this flag will return True even though some elements of the command loop may not have completed.
        /// </para>
        /// </remarks>
-        [HoiTypeAttribute(1, 19, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiTypeAttribute(1, 19, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool CompletionStatus
         {
@@ -3819,7 +3819,7 @@ namespace Quasavel.SPEMainController.Service
                     // Id 19 must match HoiTypeAttribute(1, 19). Each read is a fresh request, so
                     // polling sends one message per read.
                     this.mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, 
-                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HSI_ACTION_GET_PROPERTY, 
+                            Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 
                             19, 
                             ref InArguments, out OutArguments, mSPEMainControllerSystem.SystemTimeout);
                 } 

@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.Service
 		/// The overloads without a timestamp are obsolete. They send request id 1 with an empty
 		/// payload.
 		/// </summary>
-		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Use the overloaded version that takes a DateTime parameter.")]
 		public void FlowPathSensorOffsetCalibration()
 		{
@@ -60,7 +60,7 @@ namespace Quasavel.SPEMainController.Service
 				// Request id 1 matches the HoiTypeAttribute above. The overloads that take a
 				// timestamp use id 5 with a one-element payload, so id and payload size must
 				// change together.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, mSPEMainControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, mSPEMainControllerSystem.SystemTimeout );
 			}
 			catch (ComLinkException e)
 			{
@@ -70,7 +70,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 		[Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(TimeSpan timeout )
 		{
 			if (mComLink == null )
@@ -88,7 +88,7 @@ namespace Quasavel.SPEMainController.Service
 				// The cast drops fractional milliseconds, so 2.5 s becomes 2500 and 1.9 ms becomes
 				// 1. A TimeSpan beyond the int range, about 24.8 days, does not convert to a
 				// meaningful timeout.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, (int)timeout.TotalMilliseconds );
 			}
 			catch (ComLinkException e)
 			{
@@ -96,7 +96,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 		[Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(out HoiResult warnings )
 		{
 			// Set before the guards and the send, so the caller sees null when a guard throws or
@@ -114,7 +114,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] from = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, out warnings, mSPEMainControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, out warnings, mSPEMainControllerSystem.SystemTimeout );
 				// A null or empty result skips resolution and logging, and the caller gets back
 				// whatever the link returned.
 				if (warnings != null && warnings.Count > 0)
@@ -141,7 +141,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 		[Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)1,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(TimeSpan timeout , out HoiResult warnings)
 		{
 			warnings = null;
@@ -157,7 +157,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] from = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, out warnings, (int)timeout.TotalMilliseconds );
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException =new ComLinkException(warnings);
@@ -177,7 +177,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Sends the request with a timestamp, using the system-wide timeout.
 		/// </summary>
-		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime)
 		{
 			if (mComLink == null )
@@ -197,14 +197,14 @@ namespace Quasavel.SPEMainController.Service
 #pragma warning restore 0168
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, mSPEMainControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, mSPEMainControllerSystem.SystemTimeout );
 			}
 			catch (ComLinkException e)
 			{
 				mSPEMainControllerSystem.ResolveException( e );
 			}
 		}
-		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime, TimeSpan timeout )
 		{
 			if (mComLink == null )
@@ -222,7 +222,7 @@ namespace Quasavel.SPEMainController.Service
 #pragma warning restore 0168
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, (int)timeout.TotalMilliseconds );
 			}
 			catch (ComLinkException e)
 			{
@@ -233,7 +233,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Same as the timestamp overload, but it also returns any warnings after resolving them
 		/// and logs them.
 		/// </summary>
-		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime, out HoiResult warnings )
 		{
 			warnings = null;
@@ -252,7 +252,7 @@ namespace Quasavel.SPEMainController.Service
 #pragma warning restore 0168
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, out warnings, mSPEMainControllerSystem.SystemTimeout );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, out warnings, mSPEMainControllerSystem.SystemTimeout );
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException =new ComLinkException(warnings);
@@ -269,7 +269,7 @@ namespace Quasavel.SPEMainController.Service
 				mSPEMainControllerSystem.ResolveException( e );
 			}
 		}
-		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Request)]
+		[HoiTypeAttribute((byte)5,1,HoiTypeAttribute.HoiMethodType.Command)]
 		public void FlowPathSensorOffsetCalibration(GlobalObjects.SDateTime dateTime, TimeSpan timeout , out HoiResult warnings)
 		{
 			warnings = null;
@@ -288,7 +288,7 @@ namespace Quasavel.SPEMainController.Service
 #pragma warning restore 0168
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.Method, 1, ref to, out from, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 5, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref to, out from, out warnings, (int)timeout.TotalMilliseconds );
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException =new ComLinkException(warnings);

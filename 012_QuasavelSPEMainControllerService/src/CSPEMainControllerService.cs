@@ -4,7 +4,7 @@ using Quasavel.Components.TransportLayer.Protocols;
 using System.Runtime.InteropServices;
 using ISPEMainControllerServiceNameSpace = Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -15,7 +15,7 @@ namespace Quasavel.SPEMainController.Service
 	{
 		internal CSPEMainControllerService(SPEMainControllerSystem sPEMainControllerSystem, ComLink comLink, HOIAddressTable addressTable, HOIErrorLookup errorLookup, string objectName, HarpAddress address) : base(sPEMainControllerSystem,comLink,addressTable,errorLookup,objectName,address) {}
 
-		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetA2DSpecs(out System.Single referenceVoltage, out System.UInt32 resolution)
 		{
 			// The outputs get defaults first because an out parameter must be assigned on every
@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)1, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -52,7 +52,7 @@ namespace Quasavel.SPEMainController.Service
 			// outputs.
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Unboxing needs the exact boxed type. A Single must arrive at index 0 and a UInt32 at
 			// index 1, or the cast throws InvalidCastException.
@@ -64,7 +64,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Same converter query as above, but the wait comes from the caller instead of
 		/// SystemTimeout.
 		/// </summary>
-		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetA2DSpecs(out System.Single referenceVoltage, out System.UInt32 resolution, TimeSpan timeout)
 		{
 			referenceVoltage = ((System.Single)0);
@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)1, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -92,7 +92,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			referenceVoltage = ((System.Single)replyArguments[0]);
 			resolution = ((System.UInt32)replyArguments[1]);
@@ -102,7 +102,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload returns the device's warnings as well as the values. A warning set with no
 		/// errors or warnings in it still comes back as the resolved HoiResult.
 		/// </summary>
-		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetA2DSpecs(out System.Single referenceVoltage, out System.UInt32 resolution, out HoiResult warnings)
 		{
 			referenceVoltage = ((System.Single)0);
@@ -123,7 +123,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)1, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// A null or empty warning set is left exactly as the link returned it, so callers
 				// must check for null before reading Count.
 				if (warnings != null && warnings.Count > 0)
@@ -149,7 +149,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			referenceVoltage = ((System.Single)replyArguments[0]);
 			resolution = ((System.UInt32)replyArguments[1]);
@@ -159,7 +159,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This combines the timeout and warnings variants of the converter query. The overloads
 		/// differ only in how long they wait and whether warnings come back.
 		/// </summary>
-		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetA2DSpecs(out System.Single referenceVoltage, out System.UInt32 resolution, TimeSpan timeout, out HoiResult warnings)
 		{
 			referenceVoltage = ((System.Single)0);
@@ -180,7 +180,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)1, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -198,7 +198,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			referenceVoltage = ((System.Single)replyArguments[0]);
 			resolution = ((System.UInt32)replyArguments[1]);
@@ -208,7 +208,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This reads one supply rail. The reply carries the raw converter count, the scaled
 		/// voltage, the allowed window and the device's own tolerance verdict.
 		/// </summary>
-		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetVoltage(ISPEMainControllerServiceNameSpace.Voltages voltage, out System.UInt16 rawData, out System.Single actualVoltage, out System.Single minimum, out System.Single maximum, out System.Boolean inTolerance)
 		{
 			rawData = ((System.UInt16)0);
@@ -234,7 +234,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)2, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -244,7 +244,7 @@ namespace Quasavel.SPEMainController.Service
 			// and maximum as Single, then the Boolean verdict.
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -259,7 +259,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Same as the rail read above, but the caller's timeout replaces SystemTimeout for this
 		/// single call.
 		/// </summary>
-		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetVoltage(ISPEMainControllerServiceNameSpace.Voltages voltage, out System.UInt16 rawData, out System.Single actualVoltage, out System.Single minimum, out System.Single maximum, out System.Boolean inTolerance, TimeSpan timeout)
 		{
 			rawData = ((System.UInt16)0);
@@ -283,7 +283,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)2, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -291,7 +291,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -304,7 +304,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Same rail read, with the device's warnings resolved and returned through the warnings
 		/// parameter.
 		/// </summary>
-		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetVoltage(ISPEMainControllerServiceNameSpace.Voltages voltage, out System.UInt16 rawData, out System.Single actualVoltage, out System.Single minimum, out System.Single maximum, out System.Boolean inTolerance, out HoiResult warnings)
 		{
 			rawData = ((System.UInt16)0);
@@ -329,7 +329,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)2, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -347,7 +347,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -359,7 +359,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same rail read, with both the caller's timeout and the warnings returned.
 		/// </summary>
-		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetVoltage(ISPEMainControllerServiceNameSpace.Voltages voltage, out System.UInt16 rawData, out System.Single actualVoltage, out System.Single minimum, out System.Single maximum, out System.Boolean inTolerance, TimeSpan timeout, out HoiResult warnings)
 		{
 			rawData = ((System.UInt16)0);
@@ -384,7 +384,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)2, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -402,7 +402,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -415,7 +415,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This asks the device to check every rail. No reply values are read, so a failed check
 		/// can only reach the caller through the exception path or through warnings.
 		/// </summary>
-		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
 		public void CheckVoltages()
 		{
 			// ensure that communications has been properly initialized
@@ -433,7 +433,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)3, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -444,7 +444,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is CheckVoltages with a per-call timeout. Only the wait time differs.
 		/// </summary>
-		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
 		public void CheckVoltages(TimeSpan timeout)
 		{
 			// ensure that communications has been properly initialized
@@ -462,7 +462,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)3, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -470,7 +470,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
 		public void CheckVoltages(out HoiResult warnings)
 		{
 			warnings = null;
@@ -489,7 +489,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)3, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -510,7 +510,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is CheckVoltages with both a per-call timeout and returned warnings.
 		/// </summary>
-		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
 		public void CheckVoltages(TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -529,7 +529,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)3, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -551,7 +551,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This reads the version of one non-volatile archive. The archive selector goes over the
 		/// wire as a single byte.
 		/// </summary>
-		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetArchiveVersions(ISPEMainControllerServiceNameSpace.NonVolatileArchive archive, out System.Byte majorVersion, out System.Byte minorVersion)
 		{
 			majorVersion = ((System.Byte)0);
@@ -573,7 +573,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)8, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -583,7 +583,7 @@ namespace Quasavel.SPEMainController.Service
 			// and 5 means version 2.5.
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -592,7 +592,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same archive query, with the caller's timeout replacing SystemTimeout.
 		/// </summary>
-		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetArchiveVersions(ISPEMainControllerServiceNameSpace.NonVolatileArchive archive, out System.Byte majorVersion, out System.Byte minorVersion, TimeSpan timeout)
 		{
 			majorVersion = ((System.Byte)0);
@@ -613,7 +613,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)8, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -621,7 +621,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -630,7 +630,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same archive query, with the resolved warnings returned.
 		/// </summary>
-		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetArchiveVersions(ISPEMainControllerServiceNameSpace.NonVolatileArchive archive, out System.Byte majorVersion, out System.Byte minorVersion, out HoiResult warnings)
 		{
 			majorVersion = ((System.Byte)0);
@@ -652,7 +652,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)8, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -670,7 +670,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -679,7 +679,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same archive query, with both a timeout and warnings.
 		/// </summary>
-		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
 		public void GetArchiveVersions(ISPEMainControllerServiceNameSpace.NonVolatileArchive archive, out System.Byte majorVersion, out System.Byte minorVersion, TimeSpan timeout, out HoiResult warnings)
 		{
 			majorVersion = ((System.Byte)0);
@@ -701,7 +701,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)8, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -719,7 +719,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -730,7 +730,7 @@ namespace Quasavel.SPEMainController.Service
 		/// DebuggerBrowsable Never stops the debugger from sending a command just by showing the
 		/// property.
 		/// </summary>
-		[HoiType((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public UInt16 HardwareVersion
 		{
@@ -752,7 +752,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)4, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -761,7 +761,7 @@ namespace Quasavel.SPEMainController.Service
 				// A single UInt16 is expected back. Any other boxed type fails the unboxing cast.
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.UInt16)replyArguments[0]);
 				return returnedValue;
@@ -772,7 +772,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This reports whether the optional gas heater is fitted. It sends command 5, and each
 		/// read queries the device again.
 		/// </summary>
-		[HoiType((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Boolean GasHeaterPresent
 		{
@@ -794,7 +794,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)5, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -802,7 +802,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The reply must be a boxed Boolean for the unboxing cast to succeed.
 				returnedValue = ((System.Boolean)replyArguments[0]);
@@ -814,8 +814,8 @@ namespace Quasavel.SPEMainController.Service
 		/// PowerLED uses two ids. The getter sends a CALL to 7 and the setter sends a SET to 6.
 		/// Swapping them would read through the write id or write through the read id.
 		/// </summary>
-		[HoiType((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Property)]
-		[HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Boolean PowerLED
 		{
@@ -837,7 +837,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)7, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -845,7 +845,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Boolean)replyArguments[0]);
 				return returnedValue;
@@ -871,7 +871,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_SET, (ushort)6, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -883,8 +883,8 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// ReferenceVoltage follows the same split. The getter calls 10 and the setter sets 9.
 		/// </summary>
-		[HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Property)]
-		[HoiType((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Single ReferenceVoltage
 		{
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)10, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)10, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -916,7 +916,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Single)replyArguments[0]);
 				return returnedValue;
@@ -940,7 +940,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_SET, (ushort)9, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -952,8 +952,8 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// LEDBoardPWM follows the same split. The getter calls 12 and the setter sets 11.
 		/// </summary>
-		[HoiType((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Property)]
-		[HoiType((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiType((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Single LEDBoardPWM
 		{
@@ -977,7 +977,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)12, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)12, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -985,7 +985,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Single)replyArguments[0]);
 				return returnedValue;
@@ -1010,7 +1010,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_SET, (ushort)11, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)11, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -1023,7 +1023,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This reports whether the individual well monitor is fitted. It is a read-only query on
 		/// command 13 with no set counterpart.
 		/// </summary>
-		[HoiType((byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType((byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Boolean IndividualWellMonitorPresent
 		{
@@ -1045,7 +1045,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.HOI2_ACTION_CALL, (ushort)13, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)13, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -1054,7 +1054,7 @@ namespace Quasavel.SPEMainController.Service
 				// Exactly one Boolean is expected back.
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.COMM_INCORRECT_NUMBER_OF_PARAMETERS_RETURNED));
+					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Boolean)replyArguments[0]);
 				return returnedValue;

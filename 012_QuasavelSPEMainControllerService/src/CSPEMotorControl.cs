@@ -6,7 +6,7 @@ namespace Quasavel.SPEMainController.Service
 	using System.Globalization;
 	using System.Runtime.InteropServices;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.SPEMainController.Service.ISPEMotorControlNamespace;
 
@@ -73,7 +73,7 @@ namespace Quasavel.SPEMainController.Service
 		/// differ only in the timeout source, either SystemTimeout or the caller's TimeSpan, and in
 		/// whether warnings are returned through an out parameter.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize()
 		{
 			// These checks throw InvalidOperationException before anything is sent. They are not
@@ -88,14 +88,14 @@ namespace Quasavel.SPEMainController.Service
 			// The source is the system address and the destination is this object's HARP address.
 			// Only ComLinkException is caught and handed to ResolveException; any other exception
 			// reaches the caller unchanged. The reply payload is discarded.
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 2, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Same command as Initialize(), with a per-call timeout instead of SystemTimeout.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -106,14 +106,14 @@ namespace Quasavel.SPEMainController.Service
 			// The timeout is truncated to whole milliseconds. For example, 1.5 s becomes 1500 and
 			// 2.9 ms becomes 2. The cast does not clamp, so keep timeouts below int.MaxValue
 			// milliseconds, which is about 24.8 days.
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 2, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Same command, but device warnings are returned to the caller instead of being dropped.
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(out HoiResult warnings)
 		{		
 			// Set before anything can fail. If SendAndReceive throws and ResolveException returns,
@@ -126,7 +126,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 2, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				// Warnings do not abort the call. They are wrapped in a ComLinkException only so
 				// that mErrorLookup can resolve them, and that exception is never thrown.
 				if ((warnings != null) && (warnings.Count > 0))
@@ -148,7 +148,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Per-call timeout together with warnings. The warnings are handled the same way as in
 		/// Initialize(out HoiResult).
 		/// </summary>
-		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -159,7 +159,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 2, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -175,7 +175,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 3. The two heights are sent in this order, as floats, and the device reads
 		/// them by position.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceFilterPlate(float filterPlateHeight, float nozzleHeight)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -187,7 +187,7 @@ namespace Quasavel.SPEMainController.Service
 				filterPlateHeight, 
 				nozzleHeight, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 3, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
@@ -195,7 +195,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 3 with a caller timeout, truncated to whole milliseconds as in
 		/// Initialize(TimeSpan).
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceFilterPlate(float filterPlateHeight, float nozzleHeight, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -205,14 +205,14 @@ namespace Quasavel.SPEMainController.Service
 				filterPlateHeight, 
 				nozzleHeight, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 3, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 3, returning resolved device warnings through warnings.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceFilterPlate(float filterPlateHeight, float nozzleHeight, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -225,7 +225,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 3, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 3 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceFilterPlate(float filterPlateHeight, float nozzleHeight, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -253,7 +253,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 3, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -268,7 +268,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 4 with no arguments and the system timeout.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveFilterPlate()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -276,14 +276,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 4, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 4 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveFilterPlate(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -291,14 +291,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 4, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 4, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveFilterPlate(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -309,7 +309,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 4, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -324,7 +324,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 4 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveFilterPlate(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -335,7 +335,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 4, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -350,7 +350,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 5. height is sent first and offsetFromNozzles second, both as floats.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceCollectionPlate(float height, float offsetFromNozzles)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -360,14 +360,14 @@ namespace Quasavel.SPEMainController.Service
 				height, 
 				offsetFromNozzles, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 5, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 5 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceCollectionPlate(float height, float offsetFromNozzles, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -377,14 +377,14 @@ namespace Quasavel.SPEMainController.Service
 				height, 
 				offsetFromNozzles, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 5, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 5, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceCollectionPlate(float height, float offsetFromNozzles, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -397,7 +397,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 5, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -412,7 +412,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 5 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceCollectionPlate(float height, float offsetFromNozzles, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -425,7 +425,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 5, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -440,7 +440,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 6 with no arguments.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveCollectionPlate()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -448,14 +448,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 6, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 6 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveCollectionPlate(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -463,14 +463,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 6, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 6, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveCollectionPlate(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -481,7 +481,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 6, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -496,7 +496,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 6 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveCollectionPlate(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -507,7 +507,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 6, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -522,7 +522,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 7 with no arguments.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilter()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -530,14 +530,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 7, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 7 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilter(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -545,14 +545,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 7, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 7, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilter(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -563,7 +563,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 7, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -578,7 +578,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 7 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilter(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -589,7 +589,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 7, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -604,7 +604,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 8 with no arguments.
 		/// </summary>
-		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveFilter()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -612,14 +612,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 8, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 8 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveFilter(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -627,14 +627,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 8, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 8, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveFilter(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -645,7 +645,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 8, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -660,7 +660,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 8 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveFilter(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -671,7 +671,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 8, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -686,7 +686,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 9 with no arguments.
 		/// </summary>
-		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveCollectionPlateToProcessArea()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -694,14 +694,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 9, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 9 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveCollectionPlateToProcessArea(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -709,14 +709,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 9, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 9, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveCollectionPlateToProcessArea(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -727,7 +727,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 9, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -742,7 +742,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 9 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveCollectionPlateToProcessArea(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -753,7 +753,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 9, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -768,7 +768,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 10 with no arguments.
 		/// </summary>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveCollectionPlateToIntegrationArea()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -776,14 +776,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 10, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 10 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveCollectionPlateToIntegrationArea(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -791,14 +791,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 10, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 10, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveCollectionPlateToIntegrationArea(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -809,7 +809,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 10, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -824,7 +824,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 10 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RetrieveCollectionPlateToIntegrationArea(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -835,7 +835,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 10, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -850,7 +850,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 11 with no arguments.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveWorkingStackToProcessArea()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -858,14 +858,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 11, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 11 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveWorkingStackToProcessArea(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -873,14 +873,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 11, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 11, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveWorkingStackToProcessArea(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -891,7 +891,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 11, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -906,7 +906,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 11 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveWorkingStackToProcessArea(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -917,7 +917,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 11, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -933,7 +933,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 12 with no arguments. The overload taking two heights is a separate device
 		/// command, method id 13.
 		/// </summary>
-		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -941,14 +941,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 12, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 12 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -956,14 +956,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 12, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 12, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -974,7 +974,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 12, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -989,7 +989,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 12 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1000,7 +1000,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 12, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1016,7 +1016,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 13, not 12. It sends filterPlateHeight and then nozzleHeight as floats, in the
 		/// same order as PlaceFilterPlate.
 		/// </summary>
-		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(float filterPlateHeight, float nozzleHeight)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1026,14 +1026,14 @@ namespace Quasavel.SPEMainController.Service
 				filterPlateHeight, 
 				nozzleHeight, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 13, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 13 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(float filterPlateHeight, float nozzleHeight, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1043,14 +1043,14 @@ namespace Quasavel.SPEMainController.Service
 				filterPlateHeight, 
 				nozzleHeight, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 13, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 13, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(float filterPlateHeight, float nozzleHeight, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1063,7 +1063,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 13, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1078,7 +1078,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 13 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ProcessToWaste(float filterPlateHeight, float nozzleHeight, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1091,7 +1091,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 13, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1106,7 +1106,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 14. The flag is sent as a boxed bool in a single-element array.
 		/// </summary>
-		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveProcessToWasteLabware(bool leaveFilterPlate)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1115,14 +1115,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				leaveFilterPlate, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 14, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 14 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveProcessToWasteLabware(bool leaveFilterPlate, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1131,14 +1131,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				leaveFilterPlate, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 14, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 14, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveProcessToWasteLabware(bool leaveFilterPlate, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1150,7 +1150,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 14, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1165,7 +1165,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 14 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveProcessToWasteLabware(bool leaveFilterPlate, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1177,7 +1177,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 14, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 14, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1193,7 +1193,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 18. It takes the same two floats in the same order as PlaceFilterPlate but is
 		/// a different device command.
 		/// </summary>
-		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateFilterPlate(float filterPlateHeight, float nozzleHeight)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1203,14 +1203,14 @@ namespace Quasavel.SPEMainController.Service
 				filterPlateHeight, 
 				nozzleHeight, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 18, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 18 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateFilterPlate(float filterPlateHeight, float nozzleHeight, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1220,14 +1220,14 @@ namespace Quasavel.SPEMainController.Service
 				filterPlateHeight, 
 				nozzleHeight, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 18, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 18, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateFilterPlate(float filterPlateHeight, float nozzleHeight, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1240,7 +1240,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 18, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1255,7 +1255,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 18 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateFilterPlate(float filterPlateHeight, float nozzleHeight, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1268,7 +1268,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 18, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1284,7 +1284,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 19. It uses the argument layout of PlaceCollectionPlate: height, then
 		/// offsetFromNozzles.
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateCollectionPlate(float height, float offsetFromNozzles)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1294,14 +1294,14 @@ namespace Quasavel.SPEMainController.Service
 				height, 
 				offsetFromNozzles, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 19, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 19 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateCollectionPlate(float height, float offsetFromNozzles, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1311,14 +1311,14 @@ namespace Quasavel.SPEMainController.Service
 				height, 
 				offsetFromNozzles, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 19, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 19, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateCollectionPlate(float height, float offsetFromNozzles, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1331,7 +1331,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 19, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1346,7 +1346,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 19 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ValidateCollectionPlate(float height, float offsetFromNozzles, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1359,7 +1359,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 19, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1372,10 +1372,10 @@ namespace Quasavel.SPEMainController.Service
 		}
 				
 		/// <summary>
-		/// Method id 20. It returns data but is sent as SETSTATE, matching its attribute. The motor
+		/// Method id 20. It returns data but is sent as CommandRequest, matching its attribute. The motor
 		/// is translated to its protocol value by Utils before sending.
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public uint[] GetMotorData(Motor motor)
 		{
 			uint[] ret = null;
@@ -1388,7 +1388,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			object[] retParams = null;
 
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 20, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 
 			// The reply must hold exactly one value. Any other count raises ComLinkException with
@@ -1405,7 +1405,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 20 with a caller timeout. It applies the same reply checks as
 		/// GetMotorData(Motor).
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public uint[] GetMotorData(Motor motor, TimeSpan timeout)
 		{
 			uint[] ret = null;
@@ -1418,7 +1418,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			object[] retParams = null;
 
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 20, ref parameters, out retParams, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parameters, out retParams, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 
 			if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
@@ -1431,7 +1431,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 20, returning both the motor data and resolved device warnings. Warnings do
 		/// not stop the reply from being checked and returned.
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public uint[] GetMotorData(Motor motor, out HoiResult warnings)
 		{		
 			uint[] ret = null;
@@ -1447,7 +1447,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 20, ref parameters, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parameters, out retParams, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1469,7 +1469,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 20 with a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public uint[] GetMotorData(Motor motor, TimeSpan timeout, out HoiResult warnings)
 		{		
 			uint[] ret = null;
@@ -1485,7 +1485,7 @@ namespace Quasavel.SPEMainController.Service
 
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 20, ref parameters, out retParams, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parameters, out retParams, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1506,7 +1506,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 21, a separate command from the parameterless Initialize, which is method id
 		/// 2. smart is sent as a boxed bool.
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(bool smart)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1515,14 +1515,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				smart, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 21, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 21 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(bool smart, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1531,14 +1531,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				smart, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 21, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 21, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(bool smart, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1550,7 +1550,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 21, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1565,7 +1565,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 21 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public void Initialize(bool smart, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1577,7 +1577,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 21, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1592,7 +1592,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 23 with no arguments. PrimeEnd is method id 24.
 		/// </summary>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeBegin()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1600,14 +1600,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 23, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 23 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeBegin(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1615,14 +1615,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 23, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 23, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeBegin(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1633,7 +1633,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 23, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1648,7 +1648,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 23 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeBegin(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1659,7 +1659,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 23, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1674,7 +1674,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 24 with no arguments.
 		/// </summary>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeEnd()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1682,14 +1682,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 24, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 24 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeEnd(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1697,14 +1697,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 24, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 24, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeEnd(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1715,7 +1715,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 24, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1730,7 +1730,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 24 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 24, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PrimeEnd(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1741,7 +1741,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 24, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1756,7 +1756,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 25. offsetToFirstWell is sent as a single float. DispenseEnd is method id 26.
 		/// </summary>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseBegin(float offsetToFirstWell)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1765,14 +1765,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				offsetToFirstWell, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 25, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 25 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseBegin(float offsetToFirstWell, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1781,14 +1781,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				offsetToFirstWell, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 25, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 25, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseBegin(float offsetToFirstWell, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1800,7 +1800,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 25, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1815,7 +1815,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 25 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 25, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseBegin(float offsetToFirstWell, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1827,7 +1827,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 25, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1842,7 +1842,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 26 with no arguments.
 		/// </summary>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseEnd()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1850,14 +1850,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 26, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 26, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 26 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseEnd(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1865,14 +1865,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 26, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 26, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 26, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseEnd(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1883,7 +1883,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 26, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 26, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1898,7 +1898,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 26 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 26, HoiTypeAttribute.HoiMethodType.Command)]
 		public void DispenseEnd(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1909,7 +1909,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 26, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 26, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1924,7 +1924,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 27 with no arguments. RemoveEvaporator is method id 30.
 		/// </summary>
-		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceEvaporator()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1932,14 +1932,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 27, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 27 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceEvaporator(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -1947,14 +1947,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 27, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 27, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceEvaporator(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1965,7 +1965,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 27, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -1980,7 +1980,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 27 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 27, HoiTypeAttribute.HoiMethodType.Command)]
 		public void PlaceEvaporator(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -1991,7 +1991,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 27, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2007,7 +2007,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Method id 28. phase is sent as a byte, so only values from 0 to 255 can be passed.
 		/// EvaporateEnd is method id 29.
 		/// </summary>
-		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateBegin(byte phase)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2017,14 +2017,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				phase, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 28, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 28 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateBegin(byte phase, TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2033,14 +2033,14 @@ namespace Quasavel.SPEMainController.Service
 			object[] parameters = new object[] {
 				phase, 
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 28, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 28, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateBegin(byte phase, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -2052,7 +2052,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 28, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2067,7 +2067,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 28 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 28, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateBegin(byte phase, TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -2079,7 +2079,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 28, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 28, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2094,7 +2094,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 29 with no arguments.
 		/// </summary>
-		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateEnd()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2102,14 +2102,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 29, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 29 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateEnd(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2117,14 +2117,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 29, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 29, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateEnd(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -2135,7 +2135,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 29, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2150,7 +2150,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 29 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 29, HoiTypeAttribute.HoiMethodType.Command)]
 		public void EvaporateEnd(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -2161,7 +2161,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 29, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2176,7 +2176,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 30 with no arguments.
 		/// </summary>
-		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveEvaporator()
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2184,14 +2184,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 30, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 30, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 30 with a caller timeout.
 		/// </summary>
-		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveEvaporator(TimeSpan timeout)
 		{
 			if (this.mComLink == null) throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -2199,14 +2199,14 @@ namespace Quasavel.SPEMainController.Service
 
 			object[] parameters = new object[] {
 			};
-			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 30, ref parameters, out _, (int)timeout.TotalMilliseconds); }
+			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 30, ref parameters, out _, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 		}
 		
 		/// <summary>
 		/// Method id 30, returning resolved device warnings.
 		/// </summary>
-		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveEvaporator(out HoiResult warnings)
 		{		
 			warnings = null;
@@ -2217,7 +2217,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 30, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 30, ref parameters, out _, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2232,7 +2232,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Method id 30 with both a caller timeout and returned warnings.
 		/// </summary>
-		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.SetState)]
+		[HoiType(1, 30, HoiTypeAttribute.HoiMethodType.Command)]
 		public void RemoveEvaporator(TimeSpan timeout, out HoiResult warnings)
 		{		
 			warnings = null;
@@ -2243,7 +2243,7 @@ namespace Quasavel.SPEMainController.Service
 			};
 			try
 			{
-				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 30, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
+				this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 30, ref parameters, out _, out warnings, (int)timeout.TotalMilliseconds);
 				if ((warnings != null) && (warnings.Count > 0))
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -2383,11 +2383,11 @@ namespace Quasavel.SPEMainController.Service
 		#region Properties
 
 		/// <summary>
-		/// Every read is a GETSTATE round trip using method id 1 and SystemTimeout.
+		/// Every read is a StatusRequest round trip using method id 1 and SystemTimeout.
 		/// DebuggerBrowsable(Never) keeps debugger windows from evaluating it, so inspecting the
 		/// object does not talk to the device.
 		/// </summary>
-		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.GetState)]
+		[HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public SPEMotorControlStatesID MotorControlState
 		{
@@ -2404,7 +2404,7 @@ namespace Quasavel.SPEMainController.Service
 				};
 				object[] retParams = null;
 				
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GETSTATE, 1, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
 				// Exactly one reply value is required, as in GetMotorData. Any other count raises
@@ -2417,10 +2417,10 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <summary>
-		/// GETSTATE method id 15, one round trip per read. EffectiveLabwareParameters uses method
+		/// StatusRequest method id 15, one round trip per read. EffectiveLabwareParameters uses method
 		/// id 16 and is converted the same way.
 		/// </summary>
-		[HoiType(1, 15, HoiTypeAttribute.HoiMethodType.GetState)]
+		[HoiType(1, 15, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public GlobalObjects.SLabwareParameters LabwareParameters
 		{
@@ -2435,7 +2435,7 @@ namespace Quasavel.SPEMainController.Service
 				};
 				object[] retParams = null;
 				
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GETSTATE, 15, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 15, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
 				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
@@ -2447,10 +2447,10 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <summary>
-		/// GETSTATE method id 16. It is read and converted exactly like LabwareParameters, but from
+		/// StatusRequest method id 16. It is read and converted exactly like LabwareParameters, but from
 		/// a different device value.
 		/// </summary>
-		[HoiType(1, 16, HoiTypeAttribute.HoiMethodType.GetState)]
+		[HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public GlobalObjects.SLabwareParameters EffectiveLabwareParameters
 		{
@@ -2465,7 +2465,7 @@ namespace Quasavel.SPEMainController.Service
 				};
 				object[] retParams = null;
 				
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GETSTATE, 16, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
 				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
@@ -2475,9 +2475,9 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <summary>
-		/// GETSTATE method id 17, which returns a single float.
+		/// StatusRequest method id 17, which returns a single float.
 		/// </summary>
-		[HoiType(1, 17, HoiTypeAttribute.HoiMethodType.GetState)]
+		[HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public float CombinedHeight
 		{
@@ -2492,7 +2492,7 @@ namespace Quasavel.SPEMainController.Service
 				};
 				object[] retParams = null;
 				
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GETSTATE, 17, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 17, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
 				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
@@ -2504,10 +2504,10 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <summary>
-		/// GETSTATE method id 22. This asks the device on every read rather than caching the result
+		/// StatusRequest method id 22. This asks the device on every read rather than caching the result
 		/// of Initialize.
 		/// </summary>
-		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.GetState)]
+		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool IsInitialized
 		{
@@ -2522,7 +2522,7 @@ namespace Quasavel.SPEMainController.Service
 				};
 				object[] retParams = null;
 				
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GETSTATE, 22, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
 				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
@@ -2534,11 +2534,11 @@ namespace Quasavel.SPEMainController.Service
 		}
 		
 		/// <summary>
-		/// Reads and writes use different method ids: 32 for GETSTATE and 31 for SETSTATE. Both use
+		/// Reads and writes use different method ids: 32 for StatusRequest and 31 for CommandRequest. Both use
 		/// SystemTimeout, and there are no timeout or warning overloads.
 		/// </summary>
-		[HoiType(1, 31, HoiTypeAttribute.HoiMethodType.SetState)]
-		[HoiType(1, 32, HoiTypeAttribute.HoiMethodType.GetState)]
+		[HoiType(1, 31, HoiTypeAttribute.HoiMethodType.Command)]
+		[HoiType(1, 32, HoiTypeAttribute.HoiMethodType.Status)]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public byte DispenserDripDelayTime
 		{
@@ -2553,7 +2553,7 @@ namespace Quasavel.SPEMainController.Service
 				};
 				object[] retParams = null;
 				
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.GETSTATE, 32, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
 				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
@@ -2573,7 +2573,7 @@ namespace Quasavel.SPEMainController.Service
 				
 				// A write returns no data. Transport failures go to ResolveException, just as they
 				// do for commands.
-				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.SETSTATE, 31, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
+				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref parameters, out _, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 			}
 		}

@@ -3,7 +3,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service
@@ -32,7 +32,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="minimum" direction="((byte)2)" enumType="float" />
         /// <param name="maximum" direction="((byte)2)" enumType="float" />
         /// <returns enumType="bool" />
-        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetVoltage(Ns.VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum)
         {
             
@@ -64,7 +64,7 @@ namespace Quasavel.SPEMainController.Service
                 // Method id 1 here must match the (ushort)1 in the HoiType attribute above. The
                 // reply overwrites get, and set is passed by ref so ComLink may replace it. The
                 // system-wide timeout applies because this overload takes none from the caller.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)1, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException cle)
             {
@@ -78,7 +78,7 @@ namespace Quasavel.SPEMainController.Service
             // argument-count error so values are never read from the wrong slots.
             if (get.Length != 5)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
             }
 
             
@@ -102,7 +102,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="minimum" direction="((byte)2)" enumType="float" />
         /// <param name="maximum" direction="((byte)2)" enumType="float" />
         /// <returns enumType="bool" />
-        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetVoltage(Ns.VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, TimeSpan timeout)
         {
             
@@ -132,7 +132,7 @@ namespace Quasavel.SPEMainController.Service
                 // The cast truncates any fractional milliseconds. For example, 1.9 ms becomes 1 ms
                 // and 0.4 ms becomes 0, so very short TimeSpans can reach ComLink as a zero
                 // timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)1, ref set, out get, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref set, out get, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
             }
             catch (ComLinkException cle)
             {
@@ -143,7 +143,7 @@ namespace Quasavel.SPEMainController.Service
             // fixed order.
             if (get.Length != 5)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
             }
 
             
@@ -163,7 +163,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="maximum" direction="((byte)2)" enumType="float" />
         /// <param name="warnings" direction="((byte)2)" enumType="HoiResult" array="true" />
         /// <returns enumType="bool" />
-        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetVoltage(Ns.VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out HoiResult warnings)
         {
             
@@ -193,7 +193,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This overload asks ComLink to return device warnings separately instead of
                 // treating them as failures.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)1, ref set, out get, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref set, out get, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // Check for Warnings
                 if (warnings != null && warnings.Count > 0)
@@ -224,7 +224,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (get.Length != 5)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
             }
 
             
@@ -244,7 +244,7 @@ namespace Quasavel.SPEMainController.Service
         /// <param name="maximum" direction="((byte)2)" enumType="float" />
         /// <param name="warnings" direction="((byte)2)" enumType="HoiResult" array="true" />
         /// <returns enumType="bool" />
-        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         public bool GetVoltage(Ns.VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, TimeSpan timeout, out HoiResult warnings)
         {
             
@@ -273,7 +273,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Uses the caller's timeout, truncated to whole milliseconds, and also collects
                 // warnings. It otherwise matches the no-timeout warnings overload.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)1, ref set, out get, out warnings, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref set, out get, out warnings, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
 
                 // Check for Warnings
                 if (warnings != null && warnings.Count > 0)
@@ -299,7 +299,7 @@ namespace Quasavel.SPEMainController.Service
             // The five-value reply is required here, just as in the overloads without warnings.
             if (get.Length != 5)
             {
-                throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
             }
 
             
@@ -316,7 +316,7 @@ namespace Quasavel.SPEMainController.Service
         /// Method id 2 asks the board to run its voltage check. It sends no arguments and reads no
         /// values from the reply.
         /// </summary>
-        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages()
         {
             if (mComLink == null)
@@ -333,7 +333,7 @@ namespace Quasavel.SPEMainController.Service
 
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)2, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException cle)
             {
@@ -346,7 +346,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <param name="timeout" direction="((byte)1)" enumType="TimeSpan" />
-        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages(TimeSpan timeout)
         {
             if (mComLink == null)
@@ -363,7 +363,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Fractional milliseconds are dropped when the timeout is cast to int.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)2, ref set, out get, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref set, out get, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
             }
             catch (ComLinkException cle)
             {
@@ -374,7 +374,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <param name="warnings" direction="((byte)2)" enumType="HoiResult" array="true" />
-        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages(out HoiResult warnings)
         {
             
@@ -394,7 +394,7 @@ namespace Quasavel.SPEMainController.Service
 
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)2, ref set, out get, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref set, out get, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // Check for Warnings
                 if (warnings != null && warnings.Count > 0)
@@ -423,7 +423,7 @@ namespace Quasavel.SPEMainController.Service
         }
         /// <param name="timeout" direction="((byte)1)" enumType="TimeSpan" />
         /// <param name="warnings" direction="((byte)2)" enumType="HoiResult" array="true" />
-        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Status)]
         public void CheckVoltages(TimeSpan timeout, out HoiResult warnings)
         {
             
@@ -444,7 +444,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Combines the caller's truncated timeout with warning collection.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)2, ref set, out get, out warnings, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref set, out get, out warnings, (int)timeout.TotalMilliseconds); // NOTE: TimeSpans passed to ComLink should be an integer number of milliseconds.
 
                 // Check for Warnings
                 if (warnings != null && warnings.Count > 0)
@@ -471,7 +471,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="byte"/>
         /// <returns enumtype="byte"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         public byte HardwareVersion
         {
             // Every read of this property is a full round trip to the board, with no cached value.
@@ -493,7 +493,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)3, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -503,7 +503,7 @@ namespace Quasavel.SPEMainController.Service
                 // The reply must hold exactly one value.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 // The value is unboxed, so it must arrive boxed as a byte. A boxed int, for
@@ -517,7 +517,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         public bool PlateShuttlePresentationPositionSensor
         {
             // Method id 4. Each read queries the board live, and the debugger is kept from
@@ -538,7 +538,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)4, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -549,7 +549,7 @@ namespace Quasavel.SPEMainController.Service
                 // argument-count error.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -559,7 +559,7 @@ namespace Quasavel.SPEMainController.Service
         }
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
-        [HoiType((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool PlateShuttleCollectionPositionSensor
         {
@@ -580,7 +580,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)5, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -590,7 +590,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -601,7 +601,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
         public bool CollectionPlateLifterHomeSensor
         {
             // Method id 6. This is a live board query on every read.
@@ -621,7 +621,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)6, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)6, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -631,7 +631,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -641,7 +641,7 @@ namespace Quasavel.SPEMainController.Service
         }
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
-        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool FilterPlateLifterHomeSensor
         {
@@ -662,7 +662,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)7, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -672,7 +672,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -683,7 +683,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
         public bool FilterAdapterSensor
         {
             // Method id 8. This is a live board query on every read.
@@ -703,7 +703,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)8, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -713,7 +713,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -723,7 +723,7 @@ namespace Quasavel.SPEMainController.Service
         }
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
-        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool WasteTraySensor
         {
@@ -744,7 +744,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)9, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)9, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -754,7 +754,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -765,7 +765,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Status)]
         public bool PressureManifoldPresentSensor
         {
             // Method id 10. This is a live board query on every read.
@@ -785,7 +785,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)10, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)10, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -795,7 +795,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -806,7 +806,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Status)]
         public bool SensorBackplanePresentSensor
         {
             // Method id 11. This is a live board query on every read.
@@ -826,7 +826,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)11, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)11, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -836,7 +836,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -847,7 +847,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IntrusionSensor1
         {
             // Method id 12. This is a live board query on every read.
@@ -867,7 +867,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)12, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)12, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -877,7 +877,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -888,7 +888,7 @@ namespace Quasavel.SPEMainController.Service
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [HoiType((byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Status)]
         public bool IntrusionSensor2
         {
             // Method id 13. This is a live board query on every read.
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)13, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)13, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -918,7 +918,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];
@@ -928,7 +928,7 @@ namespace Quasavel.SPEMainController.Service
         }
         /// <value enumtype="byte"/>
         /// <returns enumtype="byte"/>
-        [HoiType((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public byte IntrusionSensorQuantity
         {
@@ -950,7 +950,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)14, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)14, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -960,7 +960,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 // The reply must be boxed as a byte for this unboxing cast to succeed.
@@ -971,7 +971,7 @@ namespace Quasavel.SPEMainController.Service
         }
         /// <value enumtype="bool"/>
         /// <returns enumtype="bool"/>
-        [HoiType((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType((byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool DispenserArmHomeSensor
         {
@@ -992,7 +992,7 @@ namespace Quasavel.SPEMainController.Service
 
                 try
                 {
-                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Execute, (ushort)15, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
+                    mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)15, ref set, out get, mSPEMainControllerSystem.SystemTimeout);
                 }
                 catch (ComLinkException cle)
                 {
@@ -1002,7 +1002,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value must come back.
                 if (get.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult(HcResult.ArgumentCountError));  // HC_ARGUMENT_COUNT_ERROR
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));  // HC_ARGUMENT_COUNT_ERROR
                 }
 
                 returnValue = (bool)get[0];

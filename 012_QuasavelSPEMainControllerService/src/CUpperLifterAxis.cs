@@ -54,7 +54,7 @@ namespace Quasavel.SPEMainController.Service
 		/// The attribute pair (2, 2) must match the byte 2 and ushort 2 sent below. All four MoveUp
 		/// overloads carry the same pair and differ only in timeout and warning handling.
 		/// </summary>
-		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveUp(float height)
 		{
 			// Both references are checked before any packet is built, so a half-initialised object
@@ -79,7 +79,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -96,7 +96,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Same command as MoveUp(float) but with a caller-chosen timeout.
 		/// </summary>
-		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveUp(float height, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -117,7 +117,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -130,7 +130,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 	
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveUp(float height, out HoiResult warnings)
 		{
 			// The out value must be assigned before the null-reference checks, because a throw
@@ -155,7 +155,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -191,7 +191,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveUp(float height, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Combines the explicit timeout with warning resolution. The handling order matches
@@ -214,7 +214,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -244,7 +244,7 @@ namespace Quasavel.SPEMainController.Service
 		/// The (2, 3) pair matches byte 2 and ushort 3 below. MoveDown shares group 2 with MoveUp
 		/// and the encoder read.
 		/// </summary>
-		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown()
 		{
 			if (this.mComLink == null)
@@ -263,7 +263,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(3)), 
 					ref parameters, 
 					out outValues,
@@ -275,7 +275,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown(System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -294,7 +294,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(3)), 
 					ref parameters, 
 					out outValues,
@@ -307,7 +307,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 	
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown(out HoiResult warnings)
 		{
 			// Assigned first so the out parameter is defined even if a check below throws.
@@ -328,7 +328,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(3)), 
 					ref parameters, 
 					out outValues,
@@ -357,7 +357,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(2, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveDown(System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Explicit timeout plus warning resolution for MoveDown.
@@ -378,7 +378,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(2)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(3)), 
 					ref parameters, 
 					out outValues,
@@ -408,7 +408,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Clamping uses group 3. The (3, 1) pair must agree with byte 3 and ushort 1 in every
 		/// ClampFilterPlate overload.
 		/// </summary>
-		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilterPlate(float height)
 		{
 			if (this.mComLink == null)
@@ -428,7 +428,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(1)), 
 					ref parameters, 
 					out outValues,
@@ -440,7 +440,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilterPlate(float height, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -460,7 +460,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(1)), 
 					ref parameters, 
 					out outValues,
@@ -473,7 +473,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 	
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilterPlate(float height, out HoiResult warnings)
 		{
 			// Defined before the checks so the out parameter is always set.
@@ -495,7 +495,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(1)), 
 					ref parameters, 
 					out outValues,
@@ -524,7 +524,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void ClampFilterPlate(float height, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Clamp with explicit timeout and warning resolution.
@@ -546,7 +546,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(1)), 
 					ref parameters, 
 					out outValues,
@@ -575,7 +575,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Unclamping is group 3, command 2, and takes no height.
 		/// </summary>
-		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void UnclampFilterPlate()
 		{
 			if (this.mComLink == null)
@@ -594,7 +594,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -606,7 +606,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 		}
 
-		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void UnclampFilterPlate(System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -625,7 +625,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -638,7 +638,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 	
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void UnclampFilterPlate(out HoiResult warnings)
 		{
 			// Set before the checks so the out parameter is always defined.
@@ -659,7 +659,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -688,7 +688,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 
 		/// <param name="warnings">Can be inspected for warnings.</param>
-		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.method)]
+		[HoiTypeAttribute(3, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void UnclampFilterPlate(System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Unclamp with explicit timeout and warning resolution.
@@ -709,7 +709,7 @@ namespace Quasavel.SPEMainController.Service
 					this.mSPEMainControllerSystem.Address, 
 					this.mDstAddress, 
 					((byte)(3)), 
-					HoiPacket2Constants.Hoi2Action.command, 
+					HoiPacket2Constants.Hoi2Action.CommandRequest, 
 					((ushort)(2)), 
 					ref parameters, 
 					out outValues,
@@ -736,7 +736,7 @@ namespace Quasavel.SPEMainController.Service
 		}
 	   
 		/// <returns>encoderCount</returns>
-		[HoiTypeAttribute(2, 1, HoiTypeAttribute.HoiMethodType.propR)]
+		[HoiTypeAttribute(2, 1, HoiTypeAttribute.HoiMethodType.Status)]
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public System.Int32 EncoderCount
 		{
@@ -762,7 +762,7 @@ namespace Quasavel.SPEMainController.Service
 						this.mSPEMainControllerSystem.Address, 
 						this.mDstAddress, 
 						((byte)(2)), 
-						HoiPacket2Constants.Hoi2Action.read, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						((ushort)(1)), 
 						ref parameters, 
 						out outValues,

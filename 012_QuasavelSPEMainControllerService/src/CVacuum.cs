@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.Service
 {
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 	[System.Runtime.InteropServices.GuidAttribute("27336908-DD15-4139-919D-AAFE6A287070")]
 	[System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
@@ -21,7 +21,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Function 1 takes only the time. The overload that also takes disableUpperLimitCheck is a
 		/// separate function, 15, not an extra argument to this one.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time )
 		{
 			// Both references are checked before anything goes on the wire, so a missing link
@@ -56,7 +56,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is the same request as Start(uint) but with a timeout chosen by the caller in place
 		/// of SystemTimeout.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, System.TimeSpan timeout )
 		{
 			if ( mComLink == null )
@@ -85,7 +85,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as Start(uint), but the device's warnings are returned as well.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, out HoiResult warnings )
 		{
 			// The out parameter is set first so that it has a value even when a guard throws.
@@ -138,7 +138,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines the caller's timeout with returned warnings. Its steps are the
 		/// same as Start(uint, out HoiResult).
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)1, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, System.TimeSpan timeout, out HoiResult warnings )
 		{
 			warnings = null;
@@ -177,7 +177,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Function 2 sends no arguments. The empty array still goes by ref, because SendAndReceive
 		/// takes it that way.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Stop(  )
 		{
 			if ( mComLink == null )
@@ -204,7 +204,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is the same request as Stop() with a timeout chosen by the caller. A fractional
 		/// millisecond part is dropped by the int cast.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Stop( System.TimeSpan timeout )
 		{
 			if ( mComLink == null )
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This is the same request as Stop(), and the warnings go through error lookup before they
 		/// are returned.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Stop( out HoiResult warnings )
 		{
 			warnings = null;
@@ -269,7 +269,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines the caller's timeout with returned warnings. The warning handling
 		/// is the same as in Stop(out HoiResult).
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)2, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Stop( System.TimeSpan timeout, out HoiResult warnings )
 		{
 			warnings = null;
@@ -307,7 +307,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Function 3 is a get request. The reply must hold exactly one value, which is read as a
 		/// bool.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumActive(  )
 		{
 			bool values = false;
@@ -330,10 +330,10 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			// A reply with any other count of values raises ComLinkException with
-			// ObjectInterface_Set_Ack_Return_Missing. This throw is outside the try block, so it
+			// ComLinkSizeOfReturnParametersNotValid. This throw is outside the try block, so it
 			// reaches the caller without going through ResolveException.
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			// This is an unboxing cast. If the value in the reply is boxed as any type other than
 			// bool, it throws InvalidCastException.
@@ -345,7 +345,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as IsVacuumActive() with a timeout chosen by the caller.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumActive( System.TimeSpan timeout )
 		{
 			bool values = false;
@@ -368,7 +368,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -379,7 +379,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Warnings are resolved and logged before the reply count is checked, so they are recorded
 		/// even when the count check then throws.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumActive( out HoiResult warnings )
 		{
 			bool values = false;
@@ -413,7 +413,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -424,7 +424,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines the caller's timeout with returned warnings. Reply checks are the
 		/// same as in IsVacuumActive().
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)3, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumActive( System.TimeSpan timeout, out HoiResult warnings )
 		{
 			bool values = false;
@@ -458,7 +458,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -469,7 +469,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Function 4 is a get request that returns nothing to the caller, and no count check is
 		/// made on its reply.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status )]
 		public void IsVacuumMaintained(  )
 		{
 			if ( mComLink == null )
@@ -496,7 +496,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as IsVacuumMaintained() with a timeout chosen by the caller.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status )]
 		public void IsVacuumMaintained( System.TimeSpan timeout )
 		{
 			if ( mComLink == null )
@@ -523,7 +523,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// The only output of this overload is the resolved warnings.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status )]
 		public void IsVacuumMaintained( out HoiResult warnings )
 		{
 			warnings = null;
@@ -562,7 +562,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines the caller's timeout with returned warnings. Like the other
 		/// overloads of function 4, it returns no reply values.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)4, HoiTypeAttribute.HoiMethodType.Status )]
 		public void IsVacuumMaintained( System.TimeSpan timeout, out HoiResult warnings )
 		{
 			warnings = null;
@@ -600,7 +600,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// Function 5 is a get request. It expects one bool, just as IsVacuumActive does.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumReleased(  )
 		{
 			bool values = false;
@@ -623,7 +623,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -633,7 +633,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as IsVacuumReleased() with a timeout chosen by the caller.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumReleased( System.TimeSpan timeout )
 		{
 			bool values = false;
@@ -656,7 +656,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -666,7 +666,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request, with warnings resolved before the single reply value is read.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumReleased( out HoiResult warnings )
 		{
 			bool values = false;
@@ -700,7 +700,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -711,7 +711,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines the caller's timeout with returned warnings. Reply checks are the
 		/// same as in IsVacuumReleased().
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)5, HoiTypeAttribute.HoiMethodType.Status )]
 		public bool IsVacuumReleased( System.TimeSpan timeout, out HoiResult warnings )
 		{
 			bool values = false;
@@ -745,7 +745,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 1 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			values = (bool) results [0];
 			return values ;
@@ -756,7 +756,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Function 6 must reply with exactly two values: a float array first, then a single float.
 		/// Their order is fixed by the index reads below.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status )]
 		public void GetLastSamples( out float[] samples, out float lowest )
 		{
 			// Both out values are set first, so a guard that throws still leaves them as null and
@@ -785,7 +785,7 @@ namespace Quasavel.SPEMainController.Service
 			// A reply with one value or three values is rejected the same way. A partly filled
 			// result is never returned.
 			if ( results.Length != 2 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			// The array is taken as the object that came in the reply, with no copy made here. Its
 			// length is whatever the device sent.
@@ -800,7 +800,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Here the timeout comes after the out parameters. This matches the order of the other
 		/// parameters, not the order of the other overloads.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status )]
 		public void GetLastSamples( out float[] samples, out float lowest, System.TimeSpan timeout )
 		{
 			samples = null;
@@ -825,7 +825,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 2 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			samples = (float[]) results [0];
 			lowest = (float) results [1];
@@ -835,7 +835,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as GetLastSamples with the warnings returned as well.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status )]
 		public void GetLastSamples( out float[] samples, out float lowest, out HoiResult warnings )
 		{
 			samples = null;
@@ -870,7 +870,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 2 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			samples = (float[]) results [0];
 			lowest = (float) results [1];
@@ -881,7 +881,7 @@ namespace Quasavel.SPEMainController.Service
 		/// This overload combines the caller's timeout with returned warnings, and the two-value
 		/// reply rule still applies.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)6, HoiTypeAttribute.HoiMethodType.Status )]
 		public void GetLastSamples( out float[] samples, out float lowest, System.TimeSpan timeout, out HoiResult warnings )
 		{
 			samples = null;
@@ -916,7 +916,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 
 			if ( results.Length != 2 )
-				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+				throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 			samples = (float[]) results [0];
 			lowest = (float) results [1];
@@ -927,7 +927,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Function 15 sends two arguments in a fixed order, time and then the flag. Changing their
 		/// order changes what the device reads.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, bool disableUpperLimitCheck )
 		{
 			if ( mComLink == null )
@@ -957,7 +957,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as Start(uint, bool) with a timeout chosen by the caller.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, bool disableUpperLimitCheck, System.TimeSpan timeout )
 		{
 			if ( mComLink == null )
@@ -985,7 +985,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is the same request as Start(uint, bool), and the warnings go through error lookup.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, bool disableUpperLimitCheck, out HoiResult warnings )
 		{
 			warnings = null;
@@ -1024,7 +1024,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This overload combines the caller's timeout with returned warnings for function 15.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)15, HoiTypeAttribute.HoiMethodType.Command )]
 		public void Start( uint time, bool disableUpperLimitCheck, System.TimeSpan timeout, out HoiResult warnings )
 		{
 			warnings = null;
@@ -1064,7 +1064,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Every read of this property is a blocking round trip to the device using SystemTimeout.
 		/// It is hidden from the debugger so that inspecting it does not send a request.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)7, HoiTypeAttribute.HoiMethodType.Status )]
 		[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
 		public float VacuumMaintainedMaximumVacuum
 		{
@@ -1090,7 +1090,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 
 				if ( results.Length != 1 )
-					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 				// The single value must be boxed as a float for this unboxing cast to work.
 				values = (float) results [0];
@@ -1102,7 +1102,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is read through function 8. It follows the same one-value float rule as function 7.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)8, HoiTypeAttribute.HoiMethodType.Status )]
 		[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
 		public float VacuumMaintainedMinimumVacuum
 		{
@@ -1128,7 +1128,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 
 				if ( results.Length != 1 )
-					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 				values = (float) results [0];
 				return values ;
@@ -1139,7 +1139,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is read through function 9, again as a single float.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Status )]
 		[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
 		public float ReleasedVacuum
 		{
@@ -1165,7 +1165,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 
 				if ( results.Length != 1 )
-					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 				values = (float) results [0];
 				return values ;
@@ -1176,7 +1176,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// This is read through function 10. The single value must be a bool.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)10, HoiTypeAttribute.HoiMethodType.Status )]
 		[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
 		public bool VacuumOverCurrent
 		{
@@ -1202,7 +1202,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 
 				if ( results.Length != 1 )
-					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 				values = (bool) results [0];
 				return values ;
@@ -1214,8 +1214,8 @@ namespace Quasavel.SPEMainController.Service
 		/// The getter and setter use different function IDs, 12 to read and 11 to write. Each
 		/// attribute has to match the accessor it describes.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Get )]
-		[HoiTypeAttribute( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Status )]
+		[HoiTypeAttribute( (byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command )]
 		[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
 		public bool MinimumVacuumCheckEnabled
 		{
@@ -1241,7 +1241,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 
 				if ( results.Length != 1 )
-					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 				values = (bool) results [0];
 				return values ;
@@ -1274,9 +1274,9 @@ namespace Quasavel.SPEMainController.Service
 		/// The getter reads through function 14 and the setter writes through function 13. Debugger
 		/// evaluation is turned off for the same reason as the other device-backed properties.
 		/// </summary>
-		[HoiTypeAttribute( (byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Get )]
+		[HoiTypeAttribute( (byte)1, (ushort)14, HoiTypeAttribute.HoiMethodType.Status )]
 		[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
-		[HoiTypeAttribute( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Set )]
+		[HoiTypeAttribute( (byte)1, (ushort)13, HoiTypeAttribute.HoiMethodType.Command )]
 		public bool UseNewWasteSystem
 		{
 			get
@@ -1301,7 +1301,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 
 				if ( results.Length != 1 )
-					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ObjectInterface_Set_Ack_Return_Missing ) ) );
+					throw( new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException( new Quasavel.Components.TransportLayer.Protocols.HoiResult( Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid ) ) );
 
 				values = (bool) results [0];
 				return values ;

@@ -1,7 +1,7 @@
 namespace Quasavel.SPEMainController.Service
 {
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     using System;
     using System.Runtime.InteropServices;
@@ -30,7 +30,7 @@ namespace Quasavel.SPEMainController.Service
         /// Executes the vacuum sensor calibration procedure.
         /// </summary>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor()
         {
             // Both guards run before any argument is packed, so nothing is sent if either
@@ -55,7 +55,7 @@ namespace Quasavel.SPEMainController.Service
                 // Method ID 0x0001 under interface byte 0x01 is the plain calibration command. The
                 // same ID under 0x05 is the timestamped calibration, so the interface byte and the
                 // ID must change together.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex5)
             {
@@ -70,7 +70,7 @@ namespace Quasavel.SPEMainController.Service
         /// Obsolete with error set to false, so callers get a compiler warning, not a build error.
         /// </summary>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(TimeSpan timeout)
         {
             if (mComLink == null)
@@ -91,7 +91,7 @@ namespace Quasavel.SPEMainController.Service
                 // The timeout is cut to whole milliseconds. For example, 2.75 s gives 2750 and 0.4
                 // ms gives 0. A span longer than int.MaxValue milliseconds (about 24.8 days) does
                 // not fit in the int.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex5)
             {
@@ -101,7 +101,7 @@ namespace Quasavel.SPEMainController.Service
 
 
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(out HoiResult warnings)
         {
             // The out parameter is assigned first so it is defined on every exit path, including
@@ -123,7 +123,7 @@ namespace Quasavel.SPEMainController.Service
 
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // A reply with a null or empty warning list skips all warning handling, and
                 // warnings is returned as the link produced it.
@@ -157,7 +157,7 @@ namespace Quasavel.SPEMainController.Service
 
 
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -179,7 +179,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Same command as the plain overload, with both a caller timeout (truncated to
                 // whole milliseconds) and warning reporting.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -208,7 +208,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// Calibration offset
         /// </returns>
-        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetCalibration()
         {
             // The zero is overwritten on every path that returns. No path returns it unchanged.
@@ -231,7 +231,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // GetProperty with ID 0x0002 reads the stored offset. The request carries no
                 // parameters.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0002, ref parameters, out response, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0002, ref parameters, out response, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -239,10 +239,10 @@ namespace Quasavel.SPEMainController.Service
             }
 
             // A valid reply holds exactly one value. A reply with zero or several values is
-            // reported as COMMAND_NOT_IMPLEMENTED.
+            // reported as ComLinkSizeOfReturnParametersNotValid.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             // This is an unboxing cast, so response[0] must be a boxed float. A boxed double or
@@ -258,7 +258,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// Calibration offset
         /// </returns>
-        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetCalibration(TimeSpan timeout)
         {
             float CalibrationOffset = 0;
@@ -280,7 +280,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timeout is truncated to whole milliseconds; see the note on
                 // CalibrateSensor(TimeSpan).
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0002, ref parameters, out response, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0002, ref parameters, out response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -289,7 +289,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             CalibrationOffset = (float)response[0];
@@ -303,7 +303,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// Calibration offset
         /// </returns>
-        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetCalibration(out HoiResult warnings)
         {
             float CalibrationOffset = 0;
@@ -324,7 +324,7 @@ namespace Quasavel.SPEMainController.Service
 
             try
             {
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0002, ref parameters, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0002, ref parameters, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 // Warnings are resolved, handed back and logged exactly as in CalibrateSensor(out
                 // HoiResult). The length check and the cast below run after that.
@@ -351,7 +351,7 @@ namespace Quasavel.SPEMainController.Service
             // assigned when this throws.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             CalibrationOffset = (float)response[0];
@@ -365,7 +365,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// Calibration offset
         /// </returns>
-        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0002, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetCalibration(TimeSpan timeout, out HoiResult warnings)
         {
             float CalibrationOffset = 0;
@@ -387,7 +387,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Combines the caller timeout with warning reporting for the offset read.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0002, ref parameters, out response, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0002, ref parameters, out response, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -411,7 +411,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             CalibrationOffset = (float)response[0];
@@ -424,7 +424,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset)
         {
             if (mComLink == null)
@@ -449,7 +449,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // ID 0x0003 under 0x01 writes the offset. The timestamped write uses 0x0002 under
                 // 0x05, not 0x0003.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0003, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0003, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex5)
             {
@@ -462,7 +462,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -482,7 +482,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // The caller's timeout, cut to whole milliseconds, replaces the system timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0003, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0003, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex5)
             {
@@ -495,7 +495,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, out HoiResult warnings)
         {
             // Assigned before the guard checks so the out value is defined if they throw.
@@ -518,7 +518,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Sends the offset and collects warnings using the system timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0003, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0003, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -547,7 +547,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false),
-        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        HoiType((byte)0x01, (UInt16)0x3, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -569,7 +569,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Offset write with both a caller timeout and warning reporting.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.ExecuteMethod, 0x0003, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.CommandRequest, 0x0003, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -600,7 +600,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// See method description.
         /// </returns>
-        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetPressure()
         {
             // The zero is always replaced by the reply value before returning. A 0 result
@@ -624,17 +624,17 @@ namespace Quasavel.SPEMainController.Service
             {
                 // GetProperty with ID 0x0004 reads the pressure recorded by the last failed
                 // calibration.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0004, ref parameters, out response, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0004, ref parameters, out response, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
                 mSPEMainControllerSystem.ResolveException(ex);
             }
 
-            // Exactly one value is expected. Anything else is reported as COMMAND_NOT_IMPLEMENTED.
+            // Exactly one value is expected. Anything else is reported as ComLinkSizeOfReturnParametersNotValid.
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             // Unboxing cast: the reply must carry a boxed float, or InvalidCastException is
@@ -653,7 +653,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// See method description.
         /// </returns>
-        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetPressure(TimeSpan timeout)
         {
             float CalibrationFailPressure = 0;
@@ -674,7 +674,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Timeout is truncated to whole milliseconds before being sent.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0004, ref parameters, out response, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0004, ref parameters, out response, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -683,7 +683,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             CalibrationFailPressure = (float)response[0];
@@ -700,7 +700,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// See method description.
         /// </returns>
-        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetPressure(out HoiResult warnings)
         {
             float CalibrationFailPressure = 0;
@@ -723,7 +723,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Same read as GetPressure(), with warnings collected and resolved before the
                 // length check.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0004, ref parameters, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0004, ref parameters, out response, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -747,7 +747,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             CalibrationFailPressure = (float)response[0];
@@ -764,7 +764,7 @@ namespace Quasavel.SPEMainController.Service
         /// <returns>
         /// See method description.
         /// </returns>
-        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.GetProperty)]
+        [HoiType((byte)0x01, 0x0004, HoiTypeAttribute.HoiMethodType.Status)]
         public float GetPressure(TimeSpan timeout, out HoiResult warnings)
         {
             float CalibrationFailPressure = 0;
@@ -786,7 +786,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Combines the caller timeout with warning reporting for the pressure read.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.GetProperty, 0x0004, ref parameters, out response, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x01, Hoi2Action.StatusRequest, 0x0004, ref parameters, out response, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -809,7 +809,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (response.Length != 1)
             {
-                throw new ComLinkException(new HoiResult(HcResult.COMMAND_NOT_IMPLEMENTED));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             };
 
             CalibrationFailPressure = (float)response[0];
@@ -825,7 +825,7 @@ namespace Quasavel.SPEMainController.Service
         /// Executes the vacuum sensor calibration procedure.
         /// </summary>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(GlobalObjects.SDateTime dateTime)
         {
             if (mComLink == null)
@@ -849,7 +849,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Interface byte 0x05 with ID 0x0001 is the timestamped calibration. It is not
                 // obsolete, unlike the 0x01 overloads.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex5)
             {
@@ -861,7 +861,7 @@ namespace Quasavel.SPEMainController.Service
         /// Executes the vacuum sensor calibration procedure.
         /// </summary>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -882,7 +882,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // The caller's timeout, truncated to whole milliseconds, replaces the system
                 // timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex5)
             {
@@ -894,7 +894,7 @@ namespace Quasavel.SPEMainController.Service
         /// Executes the vacuum sensor calibration procedure.
         /// </summary>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(GlobalObjects.SDateTime dateTime, out HoiResult warnings)
         {
             // Defined before the guards so it has a value if they throw.
@@ -917,7 +917,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Timestamped calibration with warnings collected using the system timeout.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -944,7 +944,7 @@ namespace Quasavel.SPEMainController.Service
         /// Executes the vacuum sensor calibration procedure.
         /// </summary>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x1, HoiTypeAttribute.HoiMethodType.Command)]
         public void CalibrateSensor(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -966,7 +966,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Timestamped calibration with both a caller timeout and warning reporting.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0001, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0001, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -993,7 +993,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, GlobalObjects.SDateTime dateTime)
         {
             if (mComLink == null)
@@ -1018,7 +1018,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // ID 0x0002 under 0x05 is the timestamped offset write. Under 0x01 the same ID is
                 // the offset read, so the byte and ID must stay paired.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0002, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0002, ref arg0, out arg1, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex5)
             {
@@ -1031,7 +1031,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout)
         {
             if (mComLink == null)
@@ -1052,7 +1052,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Truncated caller timeout; for example, 1.9999 s gives 1999 ms.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0002, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0002, ref arg0, out arg1, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex5)
             {
@@ -1065,7 +1065,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, GlobalObjects.SDateTime dateTime, out HoiResult warnings)
         {
             // Set first so every exit leaves the out parameter defined.
@@ -1090,7 +1090,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // Timestamped offset write with warnings resolved and logged as in the other
                 // overloads.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0002, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0002, ref arg0, out arg1, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
                 if (warnings != null && warnings.Count > 0)
                 {
@@ -1118,7 +1118,7 @@ namespace Quasavel.SPEMainController.Service
         /// </summary>
         /// <param name="offset">Sets the vacuum sensor calibration offset</param>
         /// <param name="dateTime">Date time from which the user was logged in. NULL if the user was not logged in</param>
-        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.ExecuteMethod)]
+        [HoiType((byte)0x05, (UInt16)0x2, HoiTypeAttribute.HoiMethodType.Command)]
         public void SetCalibration(System.Single offset, GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings)
         {
             warnings = null;
@@ -1143,7 +1143,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Timestamped offset write with both a caller timeout and warning reporting.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.ExecuteMethod, 0x0002, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)0x05, Hoi2Action.CommandRequest, 0x0002, ref arg0, out arg1, out warnings, (int)timeout.TotalMilliseconds);
 
                 if (warnings != null && warnings.Count > 0)
                 {

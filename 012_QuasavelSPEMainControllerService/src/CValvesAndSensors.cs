@@ -1,10 +1,10 @@
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using System;
 using System.Runtime.InteropServices;
 using Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace;
-using Quasavel.SPEMainController.Service.GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 using System.Diagnostics;
 
 namespace Quasavel.SPEMainController.Service
@@ -27,7 +27,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
 		/// <summary>Downstream businesslogic method called to retrieve pressure monitoring path data</summary>
-        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureMonitoringPathData GetPressureMonitoringPathData(   )
         {
             // This placeholder is always replaced by the converted reply before returning. It only
@@ -61,7 +61,7 @@ namespace Quasavel.SPEMainController.Service
             {
                 // This overload uses the system-wide timeout. The TimeSpan overloads below are
                 // otherwise identical and differ only in the timeout they pass.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x1, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException ex)
             {
@@ -70,10 +70,10 @@ namespace Quasavel.SPEMainController.Service
                 mSPEMainControllerSystem.ResolveException(ex);
             }
             // The reply must hold exactly one value, the packed structure. Zero or several values
-            // are reported as HC_E_MISSING_RESPONSE rather than read partially.
+            // are reported as ComLinkSizeOfReturnParametersNotValid rather than read partially.
             if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 			// The single reply value must be a StructureWrapper. Any other boxed type makes this
 			// cast throw InvalidCastException before conversion.
@@ -82,7 +82,7 @@ namespace Quasavel.SPEMainController.Service
         }
 
         /// <summary>Downstream businesslogic method called to retrieve pressure monitoring path data</summary>
-        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureMonitoringPathData GetPressureMonitoringPathData(  TimeSpan timeout )
         {
             PressureMonitoringPathData retObject = new PressureMonitoringPathData();
@@ -110,7 +110,7 @@ namespace Quasavel.SPEMainController.Service
                 // 2.9 ms gives 2. A span above Int32.MaxValue ms (about 24.8 days) does not fit,
                 // and in an unchecked context the cast result is unspecified, so callers should
                 // keep timeouts well below that.
-                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x1, ref oData, out oRepData, (Int32)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref oData, out oRepData, (Int32)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ex)
             {
@@ -120,14 +120,14 @@ namespace Quasavel.SPEMainController.Service
             // here does not relax it.
             if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 			retObject = Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace.Utils.ConvertProtocolStructToPressureMonitoringPathDataStruct((StructureWrapper)oRepData[0]);
             return retObject;
         }
 
         /// <summary>Downstream businesslogic method called to retrieve pressure monitoring path data</summary>
-        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureMonitoringPathData GetPressureMonitoringPathData(  out HoiResult warnings )
         {
             PressureMonitoringPathData retObject = new PressureMonitoringPathData();
@@ -156,7 +156,7 @@ namespace Quasavel.SPEMainController.Service
             {
 				// This SendAndReceive overload reports non-fatal device results through warnings
 				// instead of throwing. The block below decides what happens to them.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x1, ref oData, out oRepData, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref oData, out oRepData, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// Resolution and logging run only when the device returned at least one entry. A
 				// null or empty result leaves warnings exactly as the link returned it.
 				if (null != warnings && warnings.Count > 0)
@@ -186,14 +186,14 @@ namespace Quasavel.SPEMainController.Service
             // without exactly one value.
             if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 			retObject = Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace.Utils.ConvertProtocolStructToPressureMonitoringPathDataStruct((StructureWrapper)oRepData[0]);
             return retObject;
         }
 
         /// <summary>Downstream businesslogic method called to retrieve pressure monitoring path data</summary>
-        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Status)]
         public PressureMonitoringPathData GetPressureMonitoringPathData(  TimeSpan timeout,  out HoiResult warnings )
         {
             PressureMonitoringPathData retObject = new PressureMonitoringPathData();
@@ -222,7 +222,7 @@ namespace Quasavel.SPEMainController.Service
             {
 				// This combines the TimeSpan truncation (for example, 250 ms gives 250) with the
 				// warning handling of the overload above. Their behaviour must be kept in step.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x1, ref oData, out oRepData, out warnings, (Int32)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref oData, out oRepData, out warnings, (Int32)timeout.TotalMilliseconds);
 				if (null != warnings && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -244,15 +244,15 @@ namespace Quasavel.SPEMainController.Service
             }
             if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 			retObject = Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace.Utils.ConvertProtocolStructToPressureMonitoringPathDataStruct((StructureWrapper)oRepData[0]);
             return retObject;
         }
 
         /// <summary>Property of the "TimeStamp" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.SetProperty)]
-        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public UInt32 TimeStamp
         {
@@ -281,17 +281,17 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x3, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
 							mSPEMainControllerSystem.ResolveException(ex);
 						}
 						// A read needs exactly one value in the reply, otherwise
-						// HC_E_MISSING_RESPONSE is raised.
+						// ComLinkSizeOfReturnParametersNotValid is raised.
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						// Unboxing needs the reply to be a boxed UInt32 exactly. A boxed Int32 or
 						// other width throws InvalidCastException here.
@@ -324,7 +324,7 @@ namespace Quasavel.SPEMainController.Service
 						{
 							// The reply block of a Set is never inspected, so a write is only
 							// confirmed by reading the property back.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Set, 0x2, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -334,7 +334,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "LowPressurePathPressureSensor" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single LowPressurePathPressureSensor
         {
@@ -362,7 +362,7 @@ namespace Quasavel.SPEMainController.Service
 						{
 							// Member id 0x4 matches the Actor attribute (1, 4). This property has
 							// no SetProperty id, so it is read-only.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x4, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x4, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -370,7 +370,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						// The reply must be a boxed Single. A boxed Double would fail to unbox
 						// here even though the value would fit.
@@ -380,7 +380,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "LowPressurePathFlowSensor" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [Obsolete("Use of the flow sensor has been deprecated. This method shall return values fluctuating between [-0.002, 0.002] for backward compatibilty with released software.",false)]
         public Single LowPressurePathFlowSensor
@@ -409,7 +409,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x5, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x5, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -417,7 +417,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						// Per the Obsolete text, this value is expected to stay within [-0.002,
 						// 0.002]. It is still unboxed as Single like the other sensors.
@@ -427,7 +427,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "HighPressurePathPressureSensor" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single HighPressurePathPressureSensor
         {
@@ -454,7 +454,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x6 matches the Actor attribute (1, 6) and is read-only.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x6, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -462,7 +462,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Single)oRepData[0];
 								return retObject;
@@ -470,7 +470,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "DifferentialPressureSensor" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single DifferentialPressureSensor
         {
@@ -497,7 +497,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x7 matches the Actor attribute (1, 7) and is read-only.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x7, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x7, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -505,7 +505,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Single)oRepData[0];
 								return retObject;
@@ -513,7 +513,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "InputPressureSensor" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single InputPressureSensor
         {
@@ -540,7 +540,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x8 matches the Actor attribute (1, 8) and is read-only.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x8, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -548,7 +548,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Single)oRepData[0];
 								return retObject;
@@ -556,8 +556,8 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "ManifoldBleedValveOpened" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.SetProperty)]
-        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 9, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Boolean ManifoldBleedValveOpened
         {
@@ -585,7 +585,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0xa, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0xa, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -593,7 +593,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						// The reply must be a boxed Boolean. An integer flag would throw
 						// InvalidCastException on unboxing.
@@ -624,7 +624,7 @@ namespace Quasavel.SPEMainController.Service
 						{
 							// The reply block of this Set is discarded, as with every setter in
 							// this class.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Set, 0x9, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x9, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -634,8 +634,8 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "DirectionalValveOpened" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.SetProperty)]
-        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public GlobalObjects.DirectionalValveSettings DirectionalValveOpened
         {
@@ -665,7 +665,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0xc, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0xc, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -673,7 +673,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						// The raw reply is turned into the enum by the conversion helper, not by a
 						// direct cast, so the wire value and the enum value need not be the same.
@@ -699,12 +699,12 @@ namespace Quasavel.SPEMainController.Service
 						object[] oData = new object[1];
 						// The enum is converted to its protocol value before sending, which
 						// mirrors the conversion applied on read.
-						oData[0] = Quasavel.SPEMainController.Service.GlobalObjects.Utils.ConvertDirectionalValveSettingsToEnumValue(value);
+						oData[0] = GlobalObjects.Utils.ConvertDirectionalValveSettingsToEnumValue(value);
 
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Set, 0xb, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0xb, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -714,8 +714,8 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "LowPressureProportionalValve" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.SetProperty)]
-        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single LowPressureProportionalValve
         {
@@ -743,7 +743,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0xe, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0xe, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -751,7 +751,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Single)oRepData[0];
 								return retObject;
@@ -780,7 +780,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Set, 0xd, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0xd, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -790,8 +790,8 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "HighPressureProportionalValve" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.SetProperty)]
-        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 15, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(1, 16, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single HighPressureProportionalValve
         {
@@ -819,7 +819,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x10, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x10, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -827,7 +827,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Single)oRepData[0];
 								return retObject;
@@ -856,7 +856,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Set, 0xf, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, 0xf, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -866,7 +866,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "ManifoldPressure" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 17, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Single ManifoldPressure
         {
@@ -894,7 +894,7 @@ namespace Quasavel.SPEMainController.Service
 						{
 							// Member id 0x11 (17) matches the Actor attribute (1, 17) and is
 							// read-only.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x11, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x11, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -902,7 +902,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Single)oRepData[0];
 								return retObject;
@@ -910,7 +910,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "DirectionalValveOverCurrent" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 18, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Boolean DirectionalValveOverCurrent
         {
@@ -937,7 +937,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x12 (18) is a read-only flag.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x12, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x12, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -945,7 +945,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Boolean)oRepData[0];
 								return retObject;
@@ -953,7 +953,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "ManifoldBleedValveOverCurrent" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Boolean ManifoldBleedValveOverCurrent
         {
@@ -980,7 +980,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x13 (19) is a read-only flag.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x13, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x13, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -988,7 +988,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Boolean)oRepData[0];
 								return retObject;
@@ -996,7 +996,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "HighPressureProportionalValveOverCurrent" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Boolean HighPressureProportionalValveOverCurrent
         {
@@ -1023,7 +1023,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x14 (20) is a read-only flag.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x14, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x14, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -1031,7 +1031,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Boolean)oRepData[0];
 								return retObject;
@@ -1039,7 +1039,7 @@ namespace Quasavel.SPEMainController.Service
         }
         
         /// <summary>Property of the "LowPressureProportionalValveOverCurrent" that's on the Downstream businesslogic.</summary>
-        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Actor)]
+        [HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Boolean LowPressureProportionalValveOverCurrent
         {
@@ -1066,7 +1066,7 @@ namespace Quasavel.SPEMainController.Service
 						try
 						{
 							// Member id 0x15 (21) is a read-only flag.
-							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.Method, 0x15, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
+							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x15, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
 						{
@@ -1074,7 +1074,7 @@ namespace Quasavel.SPEMainController.Service
 						}
 						if (oRepData.Length != 1)
 						{
-							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.HC_E_MISSING_RESPONSE));
+							throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 						}
 						retObject = (System.Boolean)oRepData[0];
 								return retObject;

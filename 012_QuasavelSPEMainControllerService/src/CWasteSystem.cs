@@ -44,7 +44,7 @@ public delegate void VacuumFailureEventHandler(object sender, EventArgs e);
 /// This one uses the system-wide timeout.
 /// </summary>
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false),
-HoiType(1,1,HoiTypeAttribute.HoiMethodType.Adapter)]
+HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(uint time){
     // Both references are checked before anything is sent, so a half-built object fails with
     // InvalidOperationException and not inside the link.
@@ -62,7 +62,7 @@ public void StartVacuum(uint time){
     try{
         // The source is the controller's own address and the target is this object's address on
         // interface 1. Method id 1 on the adapter action means start vacuum with a time.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 1, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        // Link failures are not rethrown here; what happens next is left to the controller's
        // exception handling.
@@ -72,7 +72,7 @@ public void StartVacuum(uint time){
 }
 
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false),
-HoiType(1,1,HoiTypeAttribute.HoiMethodType.Adapter)]
+HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(uint time,TimeSpan timeout){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -88,14 +88,14 @@ public void StartVacuum(uint time,TimeSpan timeout){
     try{
         // The caller's timeout is converted to whole milliseconds and any fraction is dropped. For
         // example, 1.5 seconds is sent as 1500.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 1, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
 
 }
 
-[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false)]
 public void StartVacuum(uint time,out HoiResult warnings){
     // Set up front so the out value is defined even when one of the checks below throws.
@@ -113,7 +113,7 @@ public void StartVacuum(uint time,out HoiResult warnings){
     data[0] = time;
     try{
         // This overload also collects the device's warnings for the call.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 1, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
         // A reply with no warnings skips lookup and logging entirely.
         if (warnings != null && warnings.Count > 0)
       {
@@ -137,7 +137,7 @@ public void StartVacuum(uint time,out HoiResult warnings){
 }
 
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false),
-HoiType(1,1,HoiTypeAttribute.HoiMethodType.Adapter)]
+HoiType(1,1,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(uint time,TimeSpan timeout,out HoiResult warnings){
     warnings = null;
     if (mComLink == null){
@@ -152,7 +152,7 @@ public void StartVacuum(uint time,TimeSpan timeout,out HoiResult warnings){
     object[] runTimeObjects = null;
     data[0] = time;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 1, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -172,7 +172,7 @@ public void StartVacuum(uint time,TimeSpan timeout,out HoiResult warnings){
 /// <summary>
 /// Stop vacuum is method id 2. It sends no arguments, so the data array is empty.
 /// </summary>
-[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 public void StopVacuum(){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -186,14 +186,14 @@ public void StopVacuum(){
     object[] data = new object[0];
     object[] runTimeObjects = null;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 2, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
 
 }
 
-[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 public void StopVacuum(TimeSpan timeout){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -206,14 +206,14 @@ public void StopVacuum(TimeSpan timeout){
     object[] data = new object[0];
     object[] runTimeObjects = null;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 2, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
 
 }
 
-[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 public void StopVacuum(out HoiResult warnings){
     warnings = null;
     if (mComLink == null){
@@ -227,7 +227,7 @@ public void StopVacuum(out HoiResult warnings){
     object[] data = new object[0];
     object[] runTimeObjects = null;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 2, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -244,7 +244,7 @@ public void StopVacuum(out HoiResult warnings){
 
 }
 
-[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,2,HoiTypeAttribute.HoiMethodType.Command)]
 public void StopVacuum(TimeSpan timeout,out HoiResult warnings){
     warnings = null;
     if (mComLink == null){
@@ -258,7 +258,7 @@ public void StopVacuum(TimeSpan timeout,out HoiResult warnings){
     object[] data = new object[0];
     object[] runTimeObjects = null;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 2, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -280,7 +280,7 @@ public void StopVacuum(TimeSpan timeout,out HoiResult warnings){
 /// Changing the order changes what the device reads.
 /// </summary>
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false),
-HoiType(1,11,HoiTypeAttribute.HoiMethodType.Adapter)]
+HoiType(1,11,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(uint time, bool disableUpperLimitCheck){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -295,7 +295,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck){
     data[0] = time;
     data[1] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 11, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
@@ -303,7 +303,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck){
 }
 
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false),
-HoiType(1,11,HoiTypeAttribute.HoiMethodType.Adapter)]
+HoiType(1,11,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(uint time, bool disableUpperLimitCheck,TimeSpan timeout){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -318,14 +318,14 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck,TimeSpan timeout)
     data[0] = time;
     data[1] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 11, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
 
 }
 
-[HoiType(1,11,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,11,HoiTypeAttribute.HoiMethodType.Command)]
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false)]
 public void StartVacuum(uint time, bool disableUpperLimitCheck,out HoiResult warnings){
     warnings = null;
@@ -342,7 +342,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck,out HoiResult war
     data[0] = time;
     data[1] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 11, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -360,7 +360,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck,out HoiResult war
 }
 
 [Obsolete("Methods taking a vacuum timeout have been obsoleted.", false),
-HoiType(1,11,HoiTypeAttribute.HoiMethodType.Adapter)]
+HoiType(1,11,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(uint time, bool disableUpperLimitCheck,TimeSpan timeout,out HoiResult warnings){
     warnings = null;
     if (mComLink == null){
@@ -376,7 +376,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck,TimeSpan timeout,
     data[0] = time;
     data[1] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 11, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -396,7 +396,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck,TimeSpan timeout,
 /// <summary>
 /// Method id 12 sends only the upper-limit flag. This is the form without a vacuum time.
 /// </summary>
-[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(bool disableUpperLimitCheck){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -410,14 +410,14 @@ public void StartVacuum(bool disableUpperLimitCheck){
     object[] runTimeObjects = null;
     data[0] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 12, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
 
 }
 
-[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(bool disableUpperLimitCheck,TimeSpan timeout){
     if (mComLink == null){
         throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -431,14 +431,14 @@ public void StartVacuum(bool disableUpperLimitCheck,TimeSpan timeout){
     object[] runTimeObjects = null;
     data[0] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 12, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, (int)timeout.TotalMilliseconds);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
 
 }
 
-[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(bool disableUpperLimitCheck,out HoiResult warnings){
     warnings = null;
     if (mComLink == null){
@@ -453,7 +453,7 @@ public void StartVacuum(bool disableUpperLimitCheck,out HoiResult warnings){
     object[] runTimeObjects = null;
     data[0] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 12, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -470,7 +470,7 @@ public void StartVacuum(bool disableUpperLimitCheck,out HoiResult warnings){
 
 }
 
-[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Adapter)]
+[HoiType(1,12,HoiTypeAttribute.HoiMethodType.Command)]
 public void StartVacuum(bool disableUpperLimitCheck,TimeSpan timeout,out HoiResult warnings){
     warnings = null;
     if (mComLink == null){
@@ -485,7 +485,7 @@ public void StartVacuum(bool disableUpperLimitCheck,TimeSpan timeout,out HoiResu
     object[] runTimeObjects = null;
     data[0] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 12, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, out warnings, (int)timeout.TotalMilliseconds);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -506,7 +506,7 @@ public void StartVacuum(bool disableUpperLimitCheck,TimeSpan timeout,out HoiResu
 /// Reading and writing use different ids. The getter uses id 4 and the setter uses adapter id 3.
 /// </summary>
 [DebuggerBrowsable(DebuggerBrowsableState.Never),
-HoiType(1,3,HoiTypeAttribute.HoiMethodType.Adapter),HoiType(1,4,HoiTypeAttribute.HoiMethodType.Getter)]
+HoiType(1,3,HoiTypeAttribute.HoiMethodType.Command),HoiType(1,4,HoiTypeAttribute.HoiMethodType.Status)]
    public GlobalObjects.WasteContainerSelect SelectedWasteContainer {
       get {
 // Placeholder only. It is always replaced by the converted reply, or the getter throws first.
@@ -521,7 +521,7 @@ GlobalObjects.WasteContainerSelect returnValue = GlobalObjects.WasteContainerSel
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Getter, 4, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -531,7 +531,7 @@ GlobalObjects.WasteContainerSelect returnValue = GlobalObjects.WasteContainerSel
    // inconsistency, not returned.
    if (runTimeObjects.Length != 1)
    {
-      throw new ComLinkException(new HoiResult(HcResult.ProtocolDataInconsistency));
+      throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
    }
 
         // The reply is mapped to the enum through the shared converter, not cast directly.
@@ -554,7 +554,7 @@ GlobalObjects.WasteContainerSelect returnValue = GlobalObjects.WasteContainerSel
         data[0] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(value);
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 3, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -567,7 +567,7 @@ GlobalObjects.WasteContainerSelect returnValue = GlobalObjects.WasteContainerSel
    /// Read-only status, getter id 5. The reply must be a single boolean.
    /// </summary>
    [DebuggerBrowsable(DebuggerBrowsableState.Never),
-HoiType(1,5,HoiTypeAttribute.HoiMethodType.Getter)]
+HoiType(1,5,HoiTypeAttribute.HoiMethodType.Status)]
    public bool WasteMultiplexOverCurrent {
       get {
       bool returnValue = false;
@@ -581,7 +581,7 @@ HoiType(1,5,HoiTypeAttribute.HoiMethodType.Getter)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Getter, 5, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -589,7 +589,7 @@ HoiType(1,5,HoiTypeAttribute.HoiMethodType.Getter)]
 
    if (runTimeObjects.Length != 1)
    {
-      throw new ComLinkException(new HoiResult(HcResult.ProtocolDataInconsistency));
+      throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
    }
 
       // A direct cast. A reply of another type would throw InvalidCastException here.
@@ -604,7 +604,7 @@ HoiType(1,5,HoiTypeAttribute.HoiMethodType.Getter)]
    /// Writing uses adapter id 6 and reading uses getter id 7. The value sent is the raw boolean.
    /// </summary>
    [DebuggerBrowsable(DebuggerBrowsableState.Never),
-HoiType(1,6,HoiTypeAttribute.HoiMethodType.Adapter),HoiType(1,7,HoiTypeAttribute.HoiMethodType.Getter)]
+HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command),HoiType(1,7,HoiTypeAttribute.HoiMethodType.Status)]
    public bool DisableWasteSystem {
       get {
       bool returnValue = false;
@@ -618,7 +618,7 @@ HoiType(1,6,HoiTypeAttribute.HoiMethodType.Adapter),HoiType(1,7,HoiTypeAttribute
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Getter, 7, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -626,7 +626,7 @@ HoiType(1,6,HoiTypeAttribute.HoiMethodType.Adapter),HoiType(1,7,HoiTypeAttribute
 
    if (runTimeObjects.Length != 1)
    {
-      throw new ComLinkException(new HoiResult(HcResult.ProtocolDataInconsistency));
+      throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
    }
 
       returnValue = (bool) runTimeObjects[0];
@@ -646,7 +646,7 @@ HoiType(1,6,HoiTypeAttribute.HoiMethodType.Adapter),HoiType(1,7,HoiTypeAttribute
         data[0] = value;
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Adapter1, 6, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -660,7 +660,7 @@ HoiType(1,6,HoiTypeAttribute.HoiMethodType.Adapter),HoiType(1,7,HoiTypeAttribute
    /// public status struct.
    /// </summary>
    [DebuggerBrowsable(DebuggerBrowsableState.Never),
-HoiType(1,8,HoiTypeAttribute.HoiMethodType.Getter)]
+HoiType(1,8,HoiTypeAttribute.HoiMethodType.Status)]
    public IWasteSystemNamespace.WasteStatus Waste1Status {
       get {
       IWasteSystemNamespace.WasteStatus returnValue = new IWasteSystemNamespace.WasteStatus();
@@ -674,7 +674,7 @@ HoiType(1,8,HoiTypeAttribute.HoiMethodType.Getter)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Getter, 8, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -682,7 +682,7 @@ HoiType(1,8,HoiTypeAttribute.HoiMethodType.Getter)]
 
    if (runTimeObjects.Length != 1)
    {
-      throw new ComLinkException(new HoiResult(HcResult.ProtocolDataInconsistency));
+      throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
    }
 
       returnValue = IWasteSystemNamespace.Utils.ConvertProtocolStructToWasteStatusStruct((StructureWrapper) runTimeObjects[0]);
@@ -696,7 +696,7 @@ HoiType(1,8,HoiTypeAttribute.HoiMethodType.Getter)]
    /// Same as Waste1Status but with getter id 9 for container 2.
    /// </summary>
    [DebuggerBrowsable(DebuggerBrowsableState.Never),
-HoiType(1,9,HoiTypeAttribute.HoiMethodType.Getter)]
+HoiType(1,9,HoiTypeAttribute.HoiMethodType.Status)]
    public IWasteSystemNamespace.WasteStatus Waste2Status {
       get {
       IWasteSystemNamespace.WasteStatus returnValue = new IWasteSystemNamespace.WasteStatus();
@@ -710,7 +710,7 @@ HoiType(1,9,HoiTypeAttribute.HoiMethodType.Getter)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Getter, 9, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 9, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -718,7 +718,7 @@ HoiType(1,9,HoiTypeAttribute.HoiMethodType.Getter)]
 
    if (runTimeObjects.Length != 1)
    {
-      throw new ComLinkException(new HoiResult(HcResult.ProtocolDataInconsistency));
+      throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
    }
 
       returnValue = IWasteSystemNamespace.Utils.ConvertProtocolStructToWasteStatusStruct((StructureWrapper) runTimeObjects[0]);
@@ -732,7 +732,7 @@ HoiType(1,9,HoiTypeAttribute.HoiMethodType.Getter)]
    /// Getter id 10. The reply is a single boolean.
    /// </summary>
    [DebuggerBrowsable(DebuggerBrowsableState.Never),
-HoiType(1,10,HoiTypeAttribute.HoiMethodType.Getter)]
+HoiType(1,10,HoiTypeAttribute.HoiMethodType.Status)]
    public bool VacuumState {
       get {
       bool returnValue = false;
@@ -746,7 +746,7 @@ HoiType(1,10,HoiTypeAttribute.HoiMethodType.Getter)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Getter, 10, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -754,7 +754,7 @@ HoiType(1,10,HoiTypeAttribute.HoiMethodType.Getter)]
 
    if (runTimeObjects.Length != 1)
    {
-      throw new ComLinkException(new HoiResult(HcResult.ProtocolDataInconsistency));
+      throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
    }
 
       returnValue = (bool) runTimeObjects[0];

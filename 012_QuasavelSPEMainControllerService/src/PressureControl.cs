@@ -5,9 +5,9 @@ using System.Runtime.CompilerServices;
 using System.Diagnostics;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
+using static Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;
 
 namespace Quasavel.SPEMainController.Service
 {
@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.Service
 
       #region Methods
 
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void StepDesiredPressure(float pressure)
       {
          // Every call needs both the link and the destination address, and each check fails fast
@@ -62,7 +62,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // Item 1 is a write of the absolute target pressure and matches HoiType(1, 1). The
             // first argument 1 matches the first HoiType value.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 1, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 1, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException e)
          {
@@ -72,7 +72,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void StepDesiredPressure(float pressure, TimeSpan timeout)
       {
          if (mComLink == null)
@@ -92,7 +92,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // The TimeSpan is truncated to whole milliseconds as an int, so 1.9 ms becomes 1 and
             // 250.5 ms becomes 250. Spans longer than int.MaxValue milliseconds do not fit.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 1, ref thePropertyValues, out outParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 1, ref thePropertyValues, out outParameters, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException e)
          {
@@ -100,7 +100,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void StepDesiredPressure(float pressure, out HoiResult warnings)
       {
          // The out value is cleared before the guards so that it has been assigned on every path.
@@ -124,7 +124,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // This overload also returns any HCOL warnings from the exchange through the warnings
             // parameter.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 1, ref thePropertyValues, out outParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 1, ref thePropertyValues, out outParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             // If HCOL warnings were returned they are resolved through a new exception,
             // the resolved result is handed back and any errors or warnings are logged.
@@ -154,7 +154,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
       public void StepDesiredPressure(float pressure, TimeSpan timeout, out HoiResult warnings)
       {
          warnings = null;
@@ -177,7 +177,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // Same as the timeout-free variant, except that the caller's span replaces the system
             // timeout.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 1, ref thePropertyValues, out outParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 1, ref thePropertyValues, out outParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             // If HCOL warnings were returned they are resolved through a new exception,
             // the resolved result is handed back and any errors or warnings are logged.
@@ -201,7 +201,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void AdjustDesiredPressure(float pressureAdjustment)
       {
          if (mComLink == null)
@@ -222,7 +222,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // Item 2 sends a change relative to the current target, not an absolute value, and
             // matches HoiType(1, 2).
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 2, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 2, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException e)
          {
@@ -230,7 +230,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void AdjustDesiredPressure(float pressureAdjustment, TimeSpan timeout)
       {
          if (mComLink == null)
@@ -248,7 +248,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
          {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 2, ref thePropertyValues, out outParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 2, ref thePropertyValues, out outParameters, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException e)
          {
@@ -256,7 +256,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void AdjustDesiredPressure(float pressureAdjustment, out HoiResult warnings)
       {
          warnings = null;
@@ -277,7 +277,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
          {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 2, ref thePropertyValues, out outParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 2, ref thePropertyValues, out outParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             // If HCOL warnings were returned they are resolved through a new exception,
             // the resolved result is handed back and any errors or warnings are logged.
@@ -301,7 +301,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Command)]
       public void AdjustDesiredPressure(float pressureAdjustment, TimeSpan timeout, out HoiResult warnings)
       {
          warnings = null;
@@ -322,7 +322,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
          {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 2, ref thePropertyValues, out outParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 2, ref thePropertyValues, out outParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             // If HCOL warnings were returned they are resolved through a new exception,
             // the resolved result is handed back and any errors or warnings are logged.
@@ -346,7 +346,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
       public void DesiredPressureRange(out float minPressure, out float maxPressure)
       {
          // Both outputs are defaulted first because C# requires out parameters to be assigned on
@@ -370,7 +370,7 @@ namespace Quasavel.SPEMainController.Service
          {
             // Item 3 is a read, so the request carries an empty input array and the two results
             // come back in outParameters.
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 3, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 3, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
          }
          catch (ComLinkException e)
          {
@@ -378,10 +378,10 @@ namespace Quasavel.SPEMainController.Service
          }
 
          // Exactly two values, minimum then maximum, must come back. Any other count, more or
-         // fewer, is reported as TOO_FEW_OUTPUT_PARAMETERS.
+         // fewer, is reported as ComLinkSizeOfReturnParametersNotValid.
          if (outParameters.Length != 2)
          {
-            throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          // This is an unboxing cast, so the device must return a boxed float. A boxed double or
@@ -390,7 +390,7 @@ namespace Quasavel.SPEMainController.Service
          maxPressure = (float)outParameters[1];
       }
 
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
       public void DesiredPressureRange(out float minPressure, out float maxPressure, TimeSpan timeout)
       {
          minPressure = default(float);
@@ -409,7 +409,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
          {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 3, ref thePropertyValues, out outParameters, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 3, ref thePropertyValues, out outParameters, (int)timeout.TotalMilliseconds);
          }
          catch (ComLinkException e)
          {
@@ -418,14 +418,14 @@ namespace Quasavel.SPEMainController.Service
 
          if (outParameters.Length != 2)
          {
-            throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          minPressure = (float)outParameters[0];
          maxPressure = (float)outParameters[1];
       }
 
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
       public void DesiredPressureRange(out float minPressure, out float maxPressure, out HoiResult warnings)
       {
          minPressure = default(float);
@@ -446,7 +446,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
          {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 3, ref thePropertyValues, out outParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 3, ref thePropertyValues, out outParameters, out warnings, mSPEMainControllerSystem.SystemTimeout);
 
             // If HCOL warnings were returned they are resolved through a new exception,
             // the resolved result is handed back and any errors or warnings are logged.
@@ -471,14 +471,14 @@ namespace Quasavel.SPEMainController.Service
 
          if (outParameters.Length != 2)
          {
-            throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          minPressure = (float)outParameters[0];
          maxPressure = (float)outParameters[1];
       }
 
-      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Status)]
       public void DesiredPressureRange(out float minPressure, out float maxPressure, TimeSpan timeout, out HoiResult warnings)
       {
          minPressure = default(float);
@@ -499,7 +499,7 @@ namespace Quasavel.SPEMainController.Service
 
          try
          {
-            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 3, ref thePropertyValues, out outParameters, out warnings, (int)timeout.TotalMilliseconds);
+            mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 3, ref thePropertyValues, out outParameters, out warnings, (int)timeout.TotalMilliseconds);
 
             // If HCOL warnings were returned they are resolved through a new exception,
             // the resolved result is handed back and any errors or warnings are logged.
@@ -524,7 +524,7 @@ namespace Quasavel.SPEMainController.Service
 
          if (outParameters.Length != 2)
          {
-            throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+            throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
          }
 
          minPressure = (float)outParameters[0];
@@ -538,8 +538,8 @@ namespace Quasavel.SPEMainController.Service
       #region Properties
 
 
-      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Read)]
-      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Write)]
+      [HoiType(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
+      [HoiType(1, 4, HoiTypeAttribute.HoiMethodType.Command)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public float DesiredPressure
       {
@@ -563,7 +563,7 @@ namespace Quasavel.SPEMainController.Service
             {
                // The target pressure is read from item 5 but written to item 4. Both numbers must
                // stay in step with the HoiType attributes above.
-               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 5, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
+               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 5, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -571,10 +571,10 @@ namespace Quasavel.SPEMainController.Service
             }
 
             // The read must yield exactly one value. Any other count is reported as
-            // TOO_FEW_OUTPUT_PARAMETERS.
+            // ComLinkSizeOfReturnParametersNotValid.
             if (inParameters.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The unboxing cast requires a float to be in the returned slot.
@@ -600,7 +600,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                // The written value goes to item 4, which is the Write attribute on this property.
-               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 4, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
+               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 4, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -609,7 +609,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 6, HoiTypeAttribute.HoiMethodType.Status)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public float ActualPressure
       {
@@ -631,7 +631,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                // Item 6 is read-only, so this property has no setter.
-               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 6, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
+               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 6, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -640,7 +640,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (inParameters.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             value = (float)inParameters[0];
@@ -649,8 +649,8 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-      [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Write)]
-      [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 7, HoiTypeAttribute.HoiMethodType.Command)]
+      [HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Status)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool PIDControlEnabled
       {
@@ -673,7 +673,7 @@ namespace Quasavel.SPEMainController.Service
             {
                // PIDControlEnabled is read from item 8 and written to item 7, as its attributes
                // state.
-               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 8, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
+               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 8, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -682,7 +682,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (inParameters.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The returned slot must hold a boxed bool, or the cast throws.
@@ -708,7 +708,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                // The bool goes out boxed in a one-element array under write item 7.
-               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_WRITE, 7, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
+               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 7, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -717,7 +717,7 @@ namespace Quasavel.SPEMainController.Service
          }
       }
 
-       [HoiType( 1, 9, HoiTypeAttribute.HoiMethodType.Read )]
+       [HoiType( 1, 9, HoiTypeAttribute.HoiMethodType.Status )]
        [DebuggerBrowsable( DebuggerBrowsableState.Never )]
        public HoiResult AccumulatedErrors
        {
@@ -740,7 +740,7 @@ namespace Quasavel.SPEMainController.Service
                {
                     // Item 9 returns the errors the device has accumulated as a single structured
                     // value.
-                    mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 9, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout );
+                    mComLink.SendAndReceive( mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 9, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout );
                }
                catch( ComLinkException e )
                {
@@ -749,7 +749,7 @@ namespace Quasavel.SPEMainController.Service
 
                if ( inParameters.Length != 1 )
                {
-                    throw new ComLinkException( new HoiResult( HcResult.TOO_FEW_OUTPUT_PARAMETERS ) );
+                    throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
                }
 
                // The single returned structure is converted from its network form into a protocol
@@ -771,7 +771,7 @@ namespace Quasavel.SPEMainController.Service
             }
        }
 
-      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Read)]
+      [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public float[] PreviousPressureReadings
       {
@@ -793,7 +793,7 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                // Item 10 returns the recent pressure readings as a single array value.
-               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.HOI2_READ, 10, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
+               mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.StatusRequest, 10, ref theOutValues, out inParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)
             {
@@ -802,7 +802,7 @@ namespace Quasavel.SPEMainController.Service
 
             if (inParameters.Length != 1)
             {
-               throw new ComLinkException(new HoiResult(HcResult.TOO_FEW_OUTPUT_PARAMETERS));
+               throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The single returned object must already be a float array. An empty array is returned

@@ -1,6 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.SPEMainController.Service.IAXISNamespace;
 
@@ -17,7 +17,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 19
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAbs(System.Int32 pos)
 		{
 			// Both guards run before anything is built, so a call on an unbound axis fails without
@@ -33,7 +33,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Command 19 is sent as a Set on interface 1 and expects no return values. The
 				// call blocks for up to the system-wide timeout.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref parametersOutgoing, out parametersIncomingNull, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parametersOutgoing, out parametersIncomingNull, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -49,7 +49,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 19 - with timeout override
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAbs(System.Int32 pos, System.TimeSpan timeout)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -61,7 +61,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The TimeSpan is passed as whole milliseconds, so any fraction of a millisecond
 				// is dropped. For example, 2.7 ms is sent as 2.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref parametersOutgoing, out parametersIncomingNull, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parametersOutgoing, out parametersIncomingNull, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -77,7 +77,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 19
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAbs(System.Int32 pos, out HoiResult warnings)
 		{
 			// The out parameter is set first, because the compiler requires it to be assigned
@@ -93,7 +93,7 @@ namespace Quasavel.SPEMainController.Service
 				// This overload also receives the device's result list through warnings. The
 				// default overloads without warnings receive no such list, so any warnings on
 				// those calls are not reported to the caller.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref parametersOutgoing, out parametersIncomingNull, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parametersOutgoing, out parametersIncomingNull, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					// The ComLinkException here is never thrown. It only carries the received
@@ -128,7 +128,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 19 - with timeout override
 		/// </summary>
-		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 19, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveAbs(System.Int32 pos, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -141,7 +141,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Same path as the overload without a timeout, except the explicit timeout in
 				// whole milliseconds replaces the system timeout.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 19, ref parametersOutgoing, out parametersIncomingNull, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref parametersOutgoing, out parametersIncomingNull, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -171,7 +171,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 20
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRel(System.Int32 offset)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -183,7 +183,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Command 20 takes a signed offset. The sign gives the direction of travel
 				// relative to the current position.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 20, ref parametersOutgoing, out parametersIncomingNull, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parametersOutgoing, out parametersIncomingNull, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -199,7 +199,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 20 - with timeout override
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRel(System.Int32 offset, System.TimeSpan timeout)
 		{
 			if (mComLink == null) { throw new System.InvalidOperationException("A reference to a ComLink instance has not been set."); }
@@ -209,7 +209,7 @@ namespace Quasavel.SPEMainController.Service
 			parametersOutgoing[0] = offset;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 20, ref parametersOutgoing, out parametersIncomingNull, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parametersOutgoing, out parametersIncomingNull, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -225,7 +225,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 20
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRel(System.Int32 offset, out HoiResult warnings)
 		{
 			warnings = null;
@@ -238,7 +238,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The warnings are handled the same way as for MoveAbs: resolved, handed back, and
 				// logged only if anything is left over.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 20, ref parametersOutgoing, out parametersIncomingNull, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parametersOutgoing, out parametersIncomingNull, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -264,7 +264,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 20 - with timeout override
 		/// </summary>
-		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 20, HoiTypeAttribute.HoiMethodType.Command)]
 		public void MoveRel(System.Int32 offset, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -275,7 +275,7 @@ namespace Quasavel.SPEMainController.Service
 			parametersOutgoing[0] = offset;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 20, ref parametersOutgoing, out parametersIncomingNull, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parametersOutgoing, out parametersIncomingNull, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -305,7 +305,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 21
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.Int32 SeekPosFlag(System.Int32 offset, System.Boolean travelLimitsEnable, System.SByte tripSense, System.SByte tripFlag)
 		{
 			System.Int32 result = 0;
@@ -323,7 +323,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// This Set command returns one value, unlike the moves. That is why an incoming
 				// array is received here.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref parametersOutgoing, out parametersIncoming, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parametersOutgoing, out parametersIncoming, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -350,7 +350,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 21 - with timeout override
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.Int32 SeekPosFlag(System.Int32 offset, System.Boolean travelLimitsEnable, System.SByte tripSense, System.SByte tripFlag, System.TimeSpan timeout)
 		{
 			System.Int32 result = 0;
@@ -366,7 +366,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The explicit timeout replaces the system timeout for this call only. It is
 				// truncated to whole milliseconds.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref parametersOutgoing, out parametersIncoming, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parametersOutgoing, out parametersIncoming, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -389,7 +389,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 21
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.Int32 SeekPosFlag(System.Int32 offset, System.Boolean travelLimitsEnable, System.SByte tripSense, System.SByte tripFlag, out HoiResult warnings)
 		{
 			System.Int32 result = 0;
@@ -406,7 +406,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Warnings are resolved and logged before the reply count is checked. A malformed
 				// reply therefore still leaves its warnings in the log.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref parametersOutgoing, out parametersIncoming, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parametersOutgoing, out parametersIncoming, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -441,7 +441,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 21 - with timeout override
 		/// </summary>
-		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.FunctionSet)]
+		[HoiType(1, 21, HoiTypeAttribute.HoiMethodType.Command)]
 		public System.Int32 SeekPosFlag(System.Int32 offset, System.Boolean travelLimitsEnable, System.SByte tripSense, System.SByte tripFlag, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			System.Int32 result = 0;
@@ -456,7 +456,7 @@ namespace Quasavel.SPEMainController.Service
 			parametersOutgoing[3] = tripFlag;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Set, 21, ref parametersOutgoing, out parametersIncoming, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parametersOutgoing, out parametersIncoming, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -493,7 +493,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 22
 		/// </summary>
-		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Function)]
+		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetLatchedPosFlagPosition()
 		{
 			System.Int32 result = 0;
@@ -507,7 +507,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Command 22 is a read (Get) and returns the position latched when the flag
 				// tripped.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 22, ref parametersOutgoingNull, out parametersIncoming, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parametersOutgoingNull, out parametersIncoming, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -531,7 +531,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 22 - with timeout override
 		/// </summary>
-		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Function)]
+		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetLatchedPosFlagPosition(System.TimeSpan timeout)
 		{
 			System.Int32 result = 0;
@@ -541,7 +541,7 @@ namespace Quasavel.SPEMainController.Service
 			Object[] parametersIncoming = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 22, ref parametersOutgoingNull, out parametersIncoming, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parametersOutgoingNull, out parametersIncoming, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -564,7 +564,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 22
 		/// </summary>
-		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Function)]
+		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetLatchedPosFlagPosition(out HoiResult warnings)
 		{
 			System.Int32 result = 0;
@@ -577,7 +577,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// The warnings path here matches the move commands. The read value is still
 				// returned alongside any resolved warnings.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 22, ref parametersOutgoingNull, out parametersIncoming, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parametersOutgoingNull, out parametersIncoming, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -610,7 +610,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 22 - with timeout override
 		/// </summary>
-		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Function)]
+		[HoiType(1, 22, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Int32 GetLatchedPosFlagPosition(System.TimeSpan timeout, out HoiResult warnings)
 		{
 			System.Int32 result = 0;
@@ -621,7 +621,7 @@ namespace Quasavel.SPEMainController.Service
 			Object[] parametersIncoming = null;
 			try
 			{
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 22, ref parametersOutgoingNull, out parametersIncoming, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parametersOutgoingNull, out parametersIncoming, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException exception = new ComLinkException(warnings);
@@ -658,7 +658,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <summary>
 		/// TypeId: 23
 		/// </summary>
-		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Function)]
+		[HoiType(1, 23, HoiTypeAttribute.HoiMethodType.Status)]
 		public System.Byte GetSensorStates()
 		{
 			System.Byte result = 0;
@@ -669,7 +669,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// Command 23 returns the sensor states packed into a single byte.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.Get, 23, ref parametersOutgoingNull, out parametersIncoming, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref parametersOutgoingNull, out parametersIncoming, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{

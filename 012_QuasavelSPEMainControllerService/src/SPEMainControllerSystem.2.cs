@@ -6,7 +6,6 @@ namespace Quasavel.SPEMainController.Service
     using System.Globalization;
     using System.IO;
     using System.Reflection;
-    using Quasavel.Components.TransportLayer.ComLink;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using Quasavel.Components.TransportLayer.Protocols;
 

@@ -1,6 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service
@@ -8,7 +8,7 @@ namespace Quasavel.SPEMainController.Service
 public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXISNamespace.IAXIS
 {
   //Method declarations
-  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetVel()
   {
       uint return_value = 0;
@@ -34,14 +34,14 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
       // Exactly one return value is expected. Zero or several values are reported as a
       // ComLinkException rather than read by index.
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       // This is an unboxing cast, so the boxed result must be exactly a uint. A boxed int or
       // ushort throws InvalidCastException even when the value would fit.
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetVel(TimeSpan timeout)
   {
       uint return_value = 0;
@@ -63,12 +63,12 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetVel(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       // Assigned first so the out value is null whenever the link reports no warnings.
@@ -106,12 +106,12 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetVel(TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -142,12 +142,12 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetAcc(uint acc)
   {
       if (mComLink == null)
@@ -167,7 +167,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetAcc(uint acc, TimeSpan timeout)
   {
       if (mComLink == null)
@@ -187,7 +187,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetAcc(uint acc, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -218,7 +218,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 11, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetAcc(uint acc, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -247,7 +247,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetAcc()
   {
       uint return_value = 0;
@@ -267,13 +267,13 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       // The boxed value must be exactly a uint, or the unboxing cast throws.
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetAcc(TimeSpan timeout)
   {
       uint return_value = 0;
@@ -293,12 +293,12 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetAcc(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -329,12 +329,12 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 12, HoiTypeAttribute.HoiMethodType.Status)]
   public  uint GetAcc(TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -364,12 +364,12 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       return_value = (uint)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetJRatio(byte jRatio)
   {
       if (mComLink == null)
@@ -388,7 +388,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetJRatio(byte jRatio, TimeSpan timeout)
   {
       if (mComLink == null)
@@ -407,7 +407,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetJRatio(byte jRatio, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -436,7 +436,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Primitive)]
+  [HoiType(1, 13, HoiTypeAttribute.HoiMethodType.Command)]
   public  void SetJRatio(byte jRatio, TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
   {
       warnings = null;
@@ -465,7 +465,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
     }
-  [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Status)]
   public  byte GetJRatio()
   {
       byte return_value = 0;
@@ -485,14 +485,14 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       // The boxed result must be exactly a byte, because an unboxing cast does not convert between
       // numeric types.
       return_value = (byte)mResults[0];
     
       return return_value;
     }
-  [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Utility)]
+  [HoiType(1, 14, HoiTypeAttribute.HoiMethodType.Status)]
   public  byte GetJRatio(TimeSpan timeout)
   {
       byte return_value = 0;
@@ -512,7 +512,7 @@ public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXIS
         mSPEMainControllerSystem.ResolveException(e);
       }
       if (mResults.Length != 1)
-        throw new ComLinkException(new HoiResult(HcResult.InvalidNumberOfReturnValues));
+        throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
       // As above, anything other than a boxed byte throws InvalidCastException here.
       return_value = (byte)mResults[0];
     

@@ -1,7 +1,7 @@
 namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     
     
@@ -53,7 +53,7 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         /// <summary>
         ///Returns true if the saved archive is verified to be an uncorrupted archive.
         ///</summary>
-        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool IsValid();
         
         /// <summary>
@@ -63,14 +63,14 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00:00,001"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool IsValid(TimeSpan timeout);
         
         /// <summary>
         /// Shares identifier 1 with the other IsValid overloads; the out parameter reports warnings
         /// from a call that still returns a result.
         /// </summary>
-        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool IsValid(out HoiResult warnings);
         
         /// <summary>
@@ -78,13 +78,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         /// the stated maximum, about 24.8 days, which equals int.MaxValue milliseconds
         /// (2,147,483,647 ms).
         /// </summary>
-        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool IsValid(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         ///Returns the user data size of the memory block.
         ///</summary>
-        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetSize();
         
         /// <summary>
@@ -95,13 +95,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///ParameterDescription="Specifies the time period that the method is allowed to wait before it is forced to return."
         ///</param>
-        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetSize(TimeSpan timeout);
         
         /// <summary>
         ///Returns the user data size of the memory block.
         ///</summary>
-        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetSize(out HoiResult warnings);
         
         /// <summary>
@@ -111,13 +111,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00:00,001"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 2, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetSize(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         ///Returns the maximum data size of a single Read/Write command accepted by the memory block.
         ///</summary>
-        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetMaximumDataTransferSize();
         
         /// <summary>
@@ -128,13 +128,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///ParameterDescription="Specifies the time period that the method is allowed to wait before it is forced to return."
         ///</param>
-        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetMaximumDataTransferSize(TimeSpan timeout);
         
         /// <summary>
         ///Returns the maximum data size of a single Read/Write command accepted by the memory block.
         ///</summary>
-        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetMaximumDataTransferSize(out HoiResult warnings);
         
         /// <summary>
@@ -144,13 +144,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00:00,001"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(((byte)(0)), 3, HoiTypeAttribute.HoiMethodType.Status)]
         uint GetMaximumDataTransferSize(TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         ///Reads the user data from the argument data index into an array the length of the data length argument.  May return less data on error.
         ///</summary>
-        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Command)]
         byte[] Read(uint dataIndex, uint dataLength);
         
         /// <summary>
@@ -160,13 +160,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Command)]
         byte[] Read(uint dataIndex, uint dataLength, TimeSpan timeout);
         
         /// <summary>
         ///Reads the user data from the argument data index into an array the length of the data length argument.  May return less data on error.
         ///</summary>
-        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Command)]
         byte[] Read(uint dataIndex, uint dataLength, out HoiResult warnings);
         
         /// <summary>
@@ -176,13 +176,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 4, HoiTypeAttribute.HoiMethodType.Command)]
         byte[] Read(uint dataIndex, uint dataLength, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         ///Writes the data argument at the data index of the asset.  The confirmation code is a generated code from a successful save of the asset.  Only data at or after the asset size as returns as GetSize() may be overwritten.  An invalidation of the asset will occur if this method is called with an invalid confirmation code.
         ///</summary>
-        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Write(byte[] data, uint dataIndex, ushort confirmationCode);
         
         /// <summary>
@@ -192,13 +192,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Write(byte[] data, uint dataIndex, ushort confirmationCode, TimeSpan timeout);
         
         /// <summary>
         ///Writes the data argument at the data index of the asset.  The confirmation code is a generated code from a successful save of the asset.  Only data at or after the asset size as returns as GetSize() may be overwritten.  An invalidation of the asset will occur if this method is called with an invalid confirmation code.
         ///</summary>
-        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Write(byte[] data, uint dataIndex, ushort confirmationCode, out HoiResult warnings);
         
         /// <summary>
@@ -208,13 +208,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 5, HoiTypeAttribute.HoiMethodType.Command)]
         void Write(byte[] data, uint dataIndex, ushort confirmationCode, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         ///Sets the asset into an invalid state, requiring the asset to be re-saved in order to use this asset.
         ///</summary>
-        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Invalidate(ushort confirmationCode);
         
         /// <summary>
@@ -224,13 +224,13 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Invalidate(ushort confirmationCode, TimeSpan timeout);
         
         /// <summary>
         ///Sets the asset into an invalid state, requiring the asset to be re-saved in order to use this asset.
         ///</summary>
-        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Invalidate(ushort confirmationCode, out HoiResult warnings);
         
         /// <summary>
@@ -240,7 +240,7 @@ namespace Quasavel.SPEMainController.Service.IExtManagedMemoryBlockNamespace {
         ///ArgumentMinimum="00:00:00"
         ///ArgumentMaximum="24.20:31:23.6470000"
         ///</param>
-        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(((byte)(0)), 6, HoiTypeAttribute.HoiMethodType.Command)]
         void Invalidate(ushort confirmationCode, TimeSpan timeout, out HoiResult warnings);
     }
 }

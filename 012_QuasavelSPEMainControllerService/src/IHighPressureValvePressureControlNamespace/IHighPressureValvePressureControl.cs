@@ -6,7 +6,7 @@ namespace Quasavel.SPEMainController.Service.IHighPressureValvePressureControlNa
 	using System.Runtime.InteropServices;
 	
 	using Quasavel.Components.TransportLayer;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 	
 	/// <summary>
@@ -22,18 +22,18 @@ namespace Quasavel.SPEMainController.Service.IHighPressureValvePressureControlNa
 	public interface IHighPressureValvePressureControl
 	{
 		/// <summary>Sets the Gain Values for the Specified Path.</summary>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetSelectedPressurePathGains(GlobalObjects.DirectionalValveSettings path);
 		/// <summary>Sets the Gain Values for the Specified Path.</summary>
 		/// <version>1.3.0</version>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetSelectedPressurePathGains(GlobalObjects.DirectionalValveSettings path, TimeSpan timeout);
 		/// <summary>Sets the Gain Values for the Specified Path.</summary>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetSelectedPressurePathGains(GlobalObjects.DirectionalValveSettings path, out HoiResult warnings);
 		/// <summary>Sets the Gain Values for the Specified Path.</summary>
 		/// <version>1.3.0</version>
-		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Action)]
+		[HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetSelectedPressurePathGains(GlobalObjects.DirectionalValveSettings path, TimeSpan timeout, out HoiResult warnings);
 	}
 }

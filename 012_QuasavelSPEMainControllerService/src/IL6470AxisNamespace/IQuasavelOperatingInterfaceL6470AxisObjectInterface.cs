@@ -5,7 +5,7 @@ namespace Quasavel.SPEMainController.Service.IL6470AxisNamespace
 	using System.Runtime.InteropServices;
 	
 	using Quasavel.Components.TransportLayer;
-	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.Components.TransportLayer.Protocols;
 	
 	/// <summary>

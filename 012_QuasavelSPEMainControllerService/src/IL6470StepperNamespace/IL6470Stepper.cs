@@ -22,7 +22,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// The HoiType numbers here match IL6470Axis.GetTravelLimits (0, 3), but they belong to
         /// this interface's own numbering.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]
         void GetTravelLimits( out double minimum, out double maximum);
 	  #endregion
 
@@ -30,7 +30,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This overload is the same limits query with a caller timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]
         void GetTravelLimits( out double minimum, out double maximum, System.TimeSpan timeout);
 	  #endregion
 
@@ -38,7 +38,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This is the same limits query, with non-fatal conditions returned through warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]
         void GetTravelLimits( out double minimum, out double maximum, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 	  #endregion
 
@@ -46,7 +46,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This limits query takes both a timeout and warnings and keeps number 3.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 3, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]
         void GetTravelLimits( out double minimum, out double maximum, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 	  #endregion
 
@@ -59,7 +59,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// The step is an absolute int step count and stepRate sets the speed. This differs from
         /// the double position used in IL6470Axis.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveAbsolute( int step, double stepRate );
 	  #endregion
 
@@ -67,7 +67,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This overload is the same absolute step move with number 7, plus a caller timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveAbsolute( int step, double stepRate, System.TimeSpan timeout );
 	  #endregion
 
@@ -76,7 +76,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// This is the same absolute step move, with non-fatal conditions returned through
         /// warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveAbsolute( int step, double stepRate, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings );
 	  #endregion
 
@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This absolute step move takes both a timeout and warnings and keeps number 7.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 7, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveAbsolute( int step, double stepRate, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings );
 	  #endregion
 
@@ -96,7 +96,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// The offset is a signed int, so negative step counts are expressible.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveRelative( int offset, double stepRate );
 	  #endregion
 
@@ -104,7 +104,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This overload is the same relative step move with number 8, plus a caller timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveRelative( int offset, double stepRate, System.TimeSpan timeout );
 	  #endregion
 
@@ -113,7 +113,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// This is the same relative step move, with non-fatal conditions returned through
         /// warnings.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveRelative( int offset, double stepRate, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings );
 	  #endregion
 
@@ -121,7 +121,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This relative step move takes both a timeout and warnings and keeps number 8.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 8, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         void MoveRelative( int offset, double stepRate, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings );
 	  #endregion
 
@@ -134,7 +134,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// maximumOffset is a uint, so it cannot be negative. Unlike the move operations, SeekHome
         /// returns an int, and speed is a float rather than a double.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         int SeekHome( uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed);
 	  #endregion
 
@@ -142,7 +142,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This overload is the same SeekHome with number 9, plus a caller timeout.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         int SeekHome( uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, System.TimeSpan timeout);
 	  #endregion 
 
@@ -151,7 +151,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// This is the same SeekHome, with non-fatal conditions returned through warnings as well
         /// as the int result.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         int SeekHome( uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 	  #endregion
 
@@ -159,7 +159,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
         /// <summary>
         /// This SeekHome takes both a timeout and warnings and keeps number 9.
         /// </summary>
-        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+        [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 9, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
         int SeekHome( uint maximumOffset, bool enableTravelLimits, HomeSensorState stateTransition, float speed, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 	  #endregion
 
@@ -172,7 +172,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
     /// This property is read-only here under number 6, while IL6470Axis exposes FlagInSensor under
     /// number 2.
     /// </summary>
-    [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]
+    [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 6, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]
     bool FlagInSensor
     {
       get;
@@ -181,7 +181,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
     /// <summary>
     /// The getter is number 5 and the setter is number 4, the same pairing as on IL6470Axis.
     /// </summary>
-    [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]
+    [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 5, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 4, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]
     bool TravelLimitsEnabled
     {
       get;
@@ -193,7 +193,7 @@ namespace Quasavel.SPEMainController.Service.IL6470StepperNamespace
     /// Reset is both settable (1) and readable (2). Both attributes must stay on the property for
     /// both directions to work remotely.
     /// </summary>
-    [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrSet )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.SyncOrGet )]
+    [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 1, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Command )]    [Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiType( 0, 2, Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HoiTypeAttribute.HoiMethodType.Status )]
     bool Reset
     {
       get;

@@ -4,9 +4,9 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 namespace Quasavel.SPEMainController.Service.ILifterAxisNamespace
 {
@@ -22,7 +22,7 @@ namespace Quasavel.SPEMainController.Service.ILifterAxisNamespace
         /// <summary>
         /// HoiType (0,1) marks this as a Property slot, distinct from the Method slots below.
         /// </summary>
-        [HoiType(0,1, HoiTypeAttribute.HoiMethodType.Property)]
+        [HoiType(0,1, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Int32 EncoderCount { get; }
 
@@ -30,31 +30,31 @@ namespace Quasavel.SPEMainController.Service.ILifterAxisNamespace
         /// All four MoveUp overloads share slot (0,2) and differ only in optional timeout and
         /// returned warnings.
         /// </summary>
-        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveUp( Single height );
 
-        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveUp( Single height, TimeSpan timeout );
 
-        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveUp( Single height, out HoiResult warnings );
 
-        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveUp( Single height, TimeSpan timeout, out HoiResult warnings );
 
         /// <summary>
         /// MoveDown takes no target, unlike MoveUp, and shares slot (0,3) across its overloads.
         /// </summary>
-        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveDown();
 
-        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveDown( TimeSpan timeout );
 
-        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveDown( out HoiResult warnings );
 
-        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Method)]
+        [HoiType(0,3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveDown( TimeSpan timeout, out HoiResult warnings );
     }
 }

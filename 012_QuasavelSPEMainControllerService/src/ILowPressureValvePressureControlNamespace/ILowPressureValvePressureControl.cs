@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 
 namespace Quasavel.SPEMainController.Service.ILowPressureValvePressureControlNamespace
@@ -32,31 +32,31 @@ namespace Quasavel.SPEMainController.Service.ILowPressureValvePressureControlNam
 		/// Slot (0,1) is shared by all four SetDesiredManifoldPressure overloads; only timeout and
 		/// warnings differ.
 		/// </summary>
-		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure( Single pressure );
 
-		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure( Single pressure, TimeSpan timeout );
 
-		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure( Single pressure, out HoiResult warnings );
 
-		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,1, HoiTypeAttribute.HoiMethodType.Command)]
 		void SetDesiredManifoldPressure( Single pressure, TimeSpan timeout, out HoiResult warnings );
 
 		/// <summary>
 		/// Slot (0,2) is separate from Set, so Adjust is a distinct remote call from Set.
 		/// </summary>
-		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure( Single pressure );
 
-		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure( Single pressure, TimeSpan timeout );
 
-		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure( Single pressure, out HoiResult warnings );
 
-		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,2, HoiTypeAttribute.HoiMethodType.Command)]
 		void AdjustDesiredManifoldPressure( Single pressure, TimeSpan timeout, out HoiResult warnings );
 	}
 }

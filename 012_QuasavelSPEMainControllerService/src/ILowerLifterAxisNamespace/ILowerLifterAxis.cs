@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 using Quasavel.SPEMainController.Service.ILifterAxisNamespace;
 
@@ -36,16 +36,16 @@ namespace Quasavel.SPEMainController.Service.ILowerLifterAxisNamespace
 		/// <summary>
 		/// Offset and velocity are Double here, whereas ILifterAxis.MoveUp takes a Single height.
 		/// </summary>
-		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative( Double offset, Double velocity );
 
-		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative( Double offset, Double velocity, TimeSpan timeout );
 
-		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative( Double offset, Double velocity, out HoiResult warnings );
 
-		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Method)]
+		[HoiType(0,4, HoiTypeAttribute.HoiMethodType.Command)]
 		void MoveRelative( Double offset, Double velocity, TimeSpan timeout, out HoiResult warnings );
 	}
 }

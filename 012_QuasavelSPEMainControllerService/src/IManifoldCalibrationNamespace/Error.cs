@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 
 namespace Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Runtime.Remoting.Lifetime;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEMainController.Service.IPlateShuttleAxisNamespace
 {
@@ -40,54 +40,54 @@ namespace Quasavel.SPEMainController.Service.IPlateShuttleAxisNamespace
         /// Failure to arrive here can be reported as FailedToMoveToIntegrationArea or
         /// StallDetected.
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToIntegrationArea();
 
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToIntegrationArea(System.TimeSpan timeout);
 
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToIntegrationArea([Out] out HoiResult warnings);
 
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToIntegrationArea(System.TimeSpan timeout, [Out] out HoiResult warnings);
 
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToProcessArea();
 
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToProcessArea(System.TimeSpan timeout);
 
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToProcessArea([Out] out HoiResult warnings);
 
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
         void MoveToProcessArea(System.TimeSpan timeout, [Out] out HoiResult warnings);
 
         /// <summary>
         /// Marshalled as VARIANT_BOOL, so COM callers see -1 for true rather than 1.
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Sync)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         System.Boolean FlagInIntegrationSensor { [return: MarshalAs(UnmanagedType.VariantBool)] get; }
 
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Sync)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         System.Boolean FlagInProcessSensor { [return: MarshalAs(UnmanagedType.VariantBool)] get; }
 
         /// <summary>
         /// Shares no id with the moves; it uses id 8.
         /// </summary>
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize();
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(System.TimeSpan timeout);
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize([Out] out HoiResult warnings);
 
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
         void Initialize(System.TimeSpan timeout, [Out] out HoiResult warnings);
     }
 }

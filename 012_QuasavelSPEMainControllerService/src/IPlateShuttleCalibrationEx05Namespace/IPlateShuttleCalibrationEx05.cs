@@ -7,9 +7,9 @@ namespace Quasavel.SPEMainController.Service.IPlateShuttleCalibrationEx05Namespa
     using System.Runtime.Remoting.Lifetime;
     using Quasavel.Components.TransportLayer;
     using Quasavel.Components.TransportLayer.Protocols;
-    using GlobalObjects;
+    using static Quasavel.SPEMainController.GlobalObjects;
     using Quasavel.SPEMainController.Service.IPlateShuttleCalibrationNamespace;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
     /// <summary>
     /// 0xf01 here means MustSetShuttleProcessArea, while in IPlateShuttleCalibration the same
@@ -34,16 +34,16 @@ namespace Quasavel.SPEMainController.Service.IPlateShuttleCalibrationEx05Namespa
         /// <summary>
         /// The date is marshalled as a struct by value and passed in only.
         /// </summary>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SavePlateShuttleCalibrationData([System.Runtime.InteropServices.In, MarshalAs(UnmanagedType.Struct)] SDateTime dateTime);
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SavePlateShuttleCalibrationData([System.Runtime.InteropServices.In, MarshalAs(UnmanagedType.Struct)] SDateTime dateTime, System.TimeSpan timeout);
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SavePlateShuttleCalibrationData([System.Runtime.InteropServices.In, MarshalAs(UnmanagedType.Struct)] SDateTime dateTime, [Out] out HoiResult warnings);
 
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.SyncAutomatic)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SavePlateShuttleCalibrationData([System.Runtime.InteropServices.In, MarshalAs(UnmanagedType.Struct)] SDateTime dateTime, System.TimeSpan timeout, [Out] out HoiResult warnings);
     }
 }

@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.Service.IPldI2CInterfaceNamespace
 {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     ///
@@ -20,7 +20,7 @@ namespace Quasavel.SPEMainController.Service.IPldI2CInterfaceNamespace
         /// Resets the I2C communication channel.
         /// </summary>
         ///
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void ResetI2C();
 
         ///
@@ -31,7 +31,7 @@ namespace Quasavel.SPEMainController.Service.IPldI2CInterfaceNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void ResetI2C(TimeSpan timeout);
 
         ///
@@ -42,7 +42,7 @@ namespace Quasavel.SPEMainController.Service.IPldI2CInterfaceNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void ResetI2C(out HoiResult warnings);
 
         ///
@@ -56,7 +56,7 @@ namespace Quasavel.SPEMainController.Service.IPldI2CInterfaceNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void ResetI2C(TimeSpan timeout, out HoiResult warnings);
     }
 }

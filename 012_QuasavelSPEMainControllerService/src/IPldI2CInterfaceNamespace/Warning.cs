@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.Service.IPldI2CInterfaceNamespace
 {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
     ///
     /// <summary>

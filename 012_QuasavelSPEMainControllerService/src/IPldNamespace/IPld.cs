@@ -3,7 +3,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
     using System;
     using System.Diagnostics;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     ///
@@ -52,7 +52,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<returns>
         ///16-bit word value of the register.
         ///</returns>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         ushort ReadRegister(ushort address);
 
         ///
@@ -69,7 +69,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<returns>
         ///16-bit word value of the register.
         ///</returns>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         ushort ReadRegister(ushort address, TimeSpan timeout);
 
         ///
@@ -86,7 +86,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<returns>
         ///16-bit word value of the register.
         ///</returns>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         ushort ReadRegister(ushort address, out HoiResult warnings);
 
         ///
@@ -106,7 +106,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<returns>
         ///16-bit word value of the register.
         ///</returns>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         ushort ReadRegister(ushort address, TimeSpan timeout, out HoiResult warnings);
 
         ///
@@ -120,7 +120,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<param name="value">
         ///16-bit Value to set in register.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void WriteRegister(ushort address, ushort value);
 
         ///
@@ -137,7 +137,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void WriteRegister(ushort address, ushort value, TimeSpan timeout);
 
         ///
@@ -154,7 +154,7 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void WriteRegister(ushort address, ushort value, out HoiResult warnings);
 
         ///
@@ -174,15 +174,15 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void WriteRegister(ushort address, ushort value, TimeSpan timeout, out HoiResult warnings);
 
         ///
         /// <summary>
         ///Number of 8 bit words successfully programmed and verified.
         ///</summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.NoResult)]
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         UInt16 ProgrammedVerificationCounter { get; set; }
 
@@ -190,8 +190,8 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         /// <summary>
         ///Control register
         ///</summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.NoResult)]
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         UInt16 ControlRegister { get; set; }
 
@@ -199,8 +199,8 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         /// <summary>
         ///Lower lifter encoder value
         ///</summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.NoResult)]
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Int32 LowerLifterEncoderValue { get; set; }
 
@@ -208,8 +208,8 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         /// <summary>
         ///Plate shuttle encoder value, non-zero only when TC8 or eLIBER is connected
         ///</summary>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.NoResult)]
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Int32 PlateShuttleEncoderValue { get; set; }
 
@@ -217,8 +217,8 @@ namespace Quasavel.SPEMainController.Service.IPldNamespace
         /// <summary>
         ///Dispense encoder current value
         ///</summary>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.NoResult)]
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Int32 DispenseEncoderValue { get; set; }
     }

@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationEx05Namespace
 {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     ///
@@ -23,7 +23,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationEx05Namespace
         ///<param name="dateTime">
         ///Timestamp as to when calibration was done.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime);
 
         ///
@@ -37,7 +37,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationEx05Namespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime, TimeSpan timeout);
 
         ///
@@ -51,7 +51,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationEx05Namespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime, out HoiResult warnings);
 
         ///
@@ -68,7 +68,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationEx05Namespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no method error occurred.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(GlobalObjects.SDateTime dateTime, TimeSpan timeout, out HoiResult warnings);
     }
 }

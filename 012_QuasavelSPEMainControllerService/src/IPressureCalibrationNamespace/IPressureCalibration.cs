@@ -3,7 +3,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
     using System;
     using System.Diagnostics;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
 
     ///
@@ -59,7 +59,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="pressure">
         ///Pressure in [kPa]
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void AddCalibrationPoint(float pressure);
 
         ///
@@ -73,7 +73,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void AddCalibrationPoint(float pressure, TimeSpan timeout);
 
         ///
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void AddCalibrationPoint(float pressure, out HoiResult warnings);
 
         ///
@@ -104,7 +104,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void AddCalibrationPoint(float pressure, TimeSpan timeout, out HoiResult warnings);
 
         ///
@@ -112,7 +112,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         /// Reset current values of AD conversions and clear calibration arrays.
         /// </summary>
         ///
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearAllCalibrationData();
 
         ///
@@ -123,7 +123,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearAllCalibrationData(TimeSpan timeout);
 
         ///
@@ -134,7 +134,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearAllCalibrationData(out HoiResult warnings);
 
         ///
@@ -148,14 +148,14 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void ClearAllCalibrationData(TimeSpan timeout, out HoiResult warnings);
 
         ///<summary>
         ///Parameter containing calibration point values.
         ///</summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.NoResult)]
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         PressureSensorCalibrationPoint[] CalibrationData { get; set; }
 
@@ -164,7 +164,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         /// Invalidates the last saved calibration data.
         /// </summary>
         ///
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void InvalidateNVRAMCalibrationData();
 
         ///
@@ -175,7 +175,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void InvalidateNVRAMCalibrationData(TimeSpan timeout);
 
         ///
@@ -186,7 +186,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void InvalidateNVRAMCalibrationData(out HoiResult warnings);
 
         ///
@@ -200,7 +200,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no method error occurred.
         ///</param>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
         void InvalidateNVRAMCalibrationData(TimeSpan timeout, out HoiResult warnings);
 
         ///
@@ -209,7 +209,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         /// </summary>
         ///
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM();
 
         ///
@@ -221,7 +221,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///Time span to wait for a response.
         ///</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(TimeSpan timeout);
 
         ///
@@ -233,7 +233,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(out HoiResult warnings);
 
         ///
@@ -248,7 +248,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///Operation and/or coordination warnings if no method error occurred.
         ///</param>
         [Obsolete("Use the overloaded version that takes a DateTime parameter.")]
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Command)]
         void SaveCalibrationDataToNVRAM(TimeSpan timeout, out HoiResult warnings);
 
         ///
@@ -256,7 +256,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         /// Restore Calibration Data from non-volatile memory
         /// </summary>
         ///
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void RestoreCalibrationDataFromNVRAM();
 
         ///
@@ -267,7 +267,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void RestoreCalibrationDataFromNVRAM(TimeSpan timeout);
 
         ///
@@ -278,7 +278,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void RestoreCalibrationDataFromNVRAM(out HoiResult warnings);
 
         ///
@@ -292,27 +292,27 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no method error occurred.
         ///</param>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
         void RestoreCalibrationDataFromNVRAM(TimeSpan timeout, out HoiResult warnings);
 
         ///<summary>
         ///Maximum number of calibration points allowed.
         ///</summary>
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         UInt16 MaximumNumberOfCalibrationPoints { get; }
 
         ///<summary>
         ///Actual number of calibration points that been calibrated in calibration table. May not include non-valid entries.
         ///</summary>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         UInt16 CurrentNumberOfCalibrationPoints { get; }
 
         ///<summary>
         ///Number of calibration points allowed before the calibration table is full.
         ///</summary>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.ValueResult)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         UInt16 RemainingNumberOfCalibrationPoints { get; }
 
@@ -321,7 +321,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         /// Adds the zero point calibration points to the current calibration data.
         /// </summary>
         ///
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void AddZeroPointCalibrationPoints();
 
         ///
@@ -332,7 +332,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="timeout">
         ///Time span to wait for a response.
         ///</param>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void AddZeroPointCalibrationPoints(TimeSpan timeout);
 
         ///
@@ -343,7 +343,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void AddZeroPointCalibrationPoints(out HoiResult warnings);
 
         ///
@@ -357,7 +357,7 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///<param name="warnings">
         ///Operation and/or coordination warnings if no error occurred.
         ///</param>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.NoResult)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Command)]
         void AddZeroPointCalibrationPoints(TimeSpan timeout, out HoiResult warnings);
     }
 }

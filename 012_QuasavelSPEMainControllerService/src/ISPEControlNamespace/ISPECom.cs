@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using GlobalObjects;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.SPEMainController.GlobalObjects;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType;
+using HoiResultEventArgs = Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType.HoiResultEventArgs;
 
 namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
 {

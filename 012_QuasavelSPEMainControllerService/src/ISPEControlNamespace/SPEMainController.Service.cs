@@ -2,7 +2,6 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
 {
     using System;
     using System.Runtime.InteropServices;
-    using Quasavel.Components.TransportLayer.ComLink;
     using Quasavel.Components.TransportLayer.Protocols;
 
     #region Errors

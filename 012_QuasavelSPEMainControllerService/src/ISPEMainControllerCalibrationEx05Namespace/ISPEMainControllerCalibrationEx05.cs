@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using GlobalObjects;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.SPEMainController.GlobalObjects;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service.ISPEMainControllerCalibrationEx05Namespace
@@ -15,19 +15,19 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerCalibrationEx05Na
     public interface ISPEMainControllerCalibrationEx05
     {
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration (SDateTime dateTime);
 
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration (SDateTime dateTime, TimeSpan timeout);
 
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration (SDateTime dateTime, [Out] out HoiResult warnings);
 
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void FlowPathSensorOffsetCalibration (SDateTime dateTime, TimeSpan timeout, [Out] out HoiResult warnings);
     }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service.ISPEMainControllerCalibrationNamespace
@@ -14,22 +14,22 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerCalibrationNamesp
     public interface ISPEMainControllerCalibration
     {
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void FlowPathSensorOffsetCalibration ();
 
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void FlowPathSensorOffsetCalibration (TimeSpan timeout);
 
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void FlowPathSensorOffsetCalibration ([Out] out HoiResult warnings);
 
         /// <summary>A method</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         [Obsolete("Use the overloaded version that takes a DateTime parameter.", false)]
         void FlowPathSensorOffsetCalibration (TimeSpan timeout, [Out] out HoiResult warnings);
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
@@ -15,67 +15,67 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
     public interface ISPEMainControllerService
     {
         /// <summary>Get PC's A/D converter specifications.</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs ([Out] out float referenceVoltage, [Out] out uint resolution);
 
         /// <summary>Get PC's A/D converter specifications.</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs ([Out] out float referenceVoltage, [Out] out uint resolution, TimeSpan timeout);
 
         /// <summary>Get PC's A/D converter specifications.</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs ([Out] out float referenceVoltage, [Out] out uint resolution, [Out] out HoiResult warnings);
         
         /// <summary>Get PC's A/D converter specifications.</summary>
-        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs ([Out] out float referenceVoltage, [Out] out uint resolution, TimeSpan timeout, [Out] out HoiResult warnings);
 
         /// <summary>
         ///  Get the raw A/D data for the given voltage and converts it from bits to volts on
         /// the PC.
         /// </summary>
-        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage ([In] Voltages voltage, [Out] out ushort rawData, [Out] out float actualVoltage, [Out] out float minimum, [Out] out float maximum, [Out] out bool inTolerance);
 
         /// <summary>
         ///  Get the raw A/D data for the given voltage and converts it from bits to volts on
         /// the PC.
         /// </summary>
-        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage ([In] Voltages voltage, [Out] out ushort rawData, [Out] out float actualVoltage, [Out] out float minimum, [Out] out float maximum, [Out] out bool inTolerance, TimeSpan timeout);
 
         /// <summary>
         ///  Get the raw A/D data for the given voltage and converts it from bits to volts on
         /// the PC.
         /// </summary>
-        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage ([In] Voltages voltage, [Out] out ushort rawData, [Out] out float actualVoltage, [Out] out float minimum, [Out] out float maximum, [Out] out bool inTolerance, [Out] out HoiResult warnings);
 
         /// <summary>
         ///  Get the raw A/D data for the given voltage and converts it from bits to volts on
         /// the PC.
         /// </summary>
-        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void GetVoltage ([In] Voltages voltage, [Out] out ushort rawData, [Out] out float actualVoltage, [Out] out float minimum, [Out] out float maximum, [Out] out bool inTolerance, TimeSpan timeout, [Out] out HoiResult warnings);
 
         /// <summary>Check voltages and send event upon completion</summary>
-        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages ();
 
         /// <summary>Check voltages and send event upon completion</summary>
-        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages (TimeSpan timeout);
 
         /// <summary>Check voltages and send event upon completion</summary>
-        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages ([Out] out HoiResult warnings);
 
         /// <summary>Check voltages and send event upon completion</summary>
-        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages (TimeSpan timeout, [Out] out HoiResult warnings);
 
         /// <summary>Gets the SeparatorController hardware version</summary>
-        [HoiType((byte) 0, 4, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         ushort HardwareVersion {
             // Every member of this interface carries its own HoiType id from 1 to 13, and the
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
         }
 
         /// <summary>returns true if gas heater is present, and false if electrical heater.</summary>
-        [HoiType((byte) 0, 5, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool GasHeaterPresent {
             // This is read-only under id 5. There is no separate property for the electrical
@@ -96,8 +96,8 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
         }
 
         /// <summary>Get and Set Power LED state</summary>
-        [HoiType((byte) 0, 6, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
-        [HoiType((byte) 0, 7, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 6, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte) 0, 7, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool PowerLED {
             // Reading and writing this property are declared under two ids. Id 7 is marked
@@ -114,36 +114,36 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
         ///  Gets the version for the requested archive. The version is only updated at
         /// instrument power on.
         /// </summary>
-        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions (NonVolatileArchive archive, [Out] out byte majorVersion, [Out] out byte minorVersion);
 
         /// <summary>
         ///  Gets the version for the requested archive. The version is only updated at
         /// instrument power on.
         /// </summary>
-        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions (NonVolatileArchive archive, [Out] out byte majorVersion, [Out] out byte minorVersion, TimeSpan timeout);
 
         /// <summary>
         ///  Gets the version for the requested archive. The version is only updated at
         /// instrument power on.
         /// </summary>
-        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions (NonVolatileArchive archive, [Out] out byte majorVersion, [Out] out byte minorVersion, [Out] out HoiResult warnings);
 
         /// <summary>
         ///  Gets the version for the requested archive. The version is only updated at
         /// instrument power on.
         /// </summary>
-        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         void GetArchiveVersions (NonVolatileArchive archive, [Out] out byte majorVersion, [Out] out byte minorVersion, TimeSpan timeout, [Out] out HoiResult warnings);
 
         /// <summary>
         /// Get and Set the reference voltage used on PC's A/D converter. default value is
         /// 2.5V
         /// </summary>
-        [HoiType((byte) 0, 9, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
-        [HoiType((byte) 0, 10, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 9, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte) 0, 10, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float ReferenceVoltage {
             // Reads use id 10 and writes use id 9. GetA2DSpecs also reports a reference voltage,
@@ -157,8 +157,8 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
         }
 
         /// <summary>Gets and sets the PWM ratio to the LED board</summary>
-        [HoiType((byte) 0, 11, HoiTypeAttribute.HoiMethodType.WriteOnlyProperty)]
-        [HoiType((byte) 0, 12, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 11, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte) 0, 12, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float LEDBoardPWM {
             // Reads use id 12 and writes use id 11. The value is a float ratio, and this interface
@@ -173,7 +173,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMainControllerServiceNamespace
         /// Returns true if hardware is present on hardware verion 6100 or newer which supports
         /// individual well monitoring.
         /// </summary>
-        [HoiType((byte) 0, 13, HoiTypeAttribute.HoiMethodType.UnqualifiedMethod)]
+        [HoiType((byte) 0, 13, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool IndividualWellMonitorPresent {
             // This is read-only under id 13. It reports only whether the hardware is present, and

@@ -2,7 +2,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
 {
     using System;
     using System.Diagnostics;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.Protocols;
     using ISPEMotorControlNamespace;
     using System.Runtime.InteropServices;
@@ -49,7 +49,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Will unlock the serving interface in order for this client to be able to execute command that could change the state of the controller
         /// </summary>
         /// <param name="confirmationCode">arbitrary code to be confirmed by the controller, code has to be larger then 9999</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Unlock(uint confirmationCode);
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="confirmationCode">arbitrary code to be confirmed by the controller, code has to be larger then 9999</param>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Unlock(uint confirmationCode, TimeSpan timeout);
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="confirmationCode">arbitrary code to be confirmed by the controller, code has to be larger then 9999</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Unlock(uint confirmationCode, out HoiResult warnings);
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="confirmationCode">arbitrary code to be confirmed by the controller, code has to be larger then 9999</param>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
         void Unlock(uint confirmationCode, TimeSpan timeout, out HoiResult warnings);
 
         #endregion
@@ -87,7 +87,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Some states could be lost due to this command.
         /// Always Unlock the interface after executing commands on this interface.
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void Lock();
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Always Unlock the interface after executing commands on this interface.
         /// </summary>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void Lock(TimeSpan timeout);
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Always Unlock the interface after executing commands on this interface.
         /// </summary>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void Lock(out HoiResult warnings);
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Command)]
         void Lock(TimeSpan timeout, out HoiResult warnings);
 
         #endregion
@@ -130,7 +130,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="referenceVoltage">the reference voltage</param>
         /// <param name="resolution">the resolution</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution);
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="referenceVoltage">the reference voltage</param>
         /// <param name="resolution">the resolution</param>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution, TimeSpan timeout);
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="referenceVoltage">the reference voltage</param>
         /// <param name="resolution">the resolution</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution, out HoiResult warnings);
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="resolution">the resolution</param>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         void GetA2DSpecs(out float referenceVoltage, out uint resolution, TimeSpan timeout, out HoiResult warnings);
 
         #endregion
@@ -169,7 +169,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Sets the reference voltage of the A/D converter
         /// </summary>
         /// <param name="referenceVoltage">the reference voltage</param>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(float referenceVoltage);
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="referenceVoltage">the reference voltage</param>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(float referenceVoltage, TimeSpan timeout);
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="referenceVoltage">the reference voltage</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(float referenceVoltage, out HoiResult warnings);
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="referenceVoltage">the reference voltage</param>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
         void SetReferenceVoltage(float referenceVoltage, TimeSpan timeout, out HoiResult warnings);
 
         #endregion
@@ -204,8 +204,8 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <summary>
         /// Gets or sets the <c>MotorControlState</c> property
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Write)]
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         SPEMotorControlStatesID MotorControlState
         {
@@ -224,8 +224,8 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <summary>
         /// Gets or sets the <c>UpperLifterMaxDisplacementFromInitPosition</c> property
         /// </summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Write)]
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float UpperLifterMaxDisplacementFromInitPosition
         {
@@ -245,7 +245,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Sets the hardware version
         /// </summary>
         /// <param name="version">the hardware version</param>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void SetHardwareVersion(sbyte version);
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="version">the hardware version</param>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void SetHardwareVersion(sbyte version, TimeSpan timeout);
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="version">the hardware version</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void SetHardwareVersion(sbyte version, out HoiResult warnings);
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="version">the hardware version</param>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
         void SetHardwareVersion(sbyte version, TimeSpan timeout, out HoiResult warnings);
 
         #endregion
@@ -281,7 +281,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// Sets whether the dispenser motor is present
         /// </summary>
         /// <param name="present">whether the dispenser motor is present</param>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void SetDispenserMotorPresent(bool present);
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="present">whether the dispenser motor is present</param>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void SetDispenserMotorPresent(bool present, TimeSpan timeout);
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// </summary>
         /// <param name="present">whether the dispenser motor is present</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void SetDispenserMotorPresent(bool present, out HoiResult warnings);
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerDebugNamespace
         /// <param name="present">whether the dispenser motor is present</param>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Write)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Command)]
         void SetDispenserMotorPresent(bool present, TimeSpan timeout, out HoiResult warnings);
 
         #endregion

@@ -1,7 +1,7 @@
 namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
 {
     using System;
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using System.Runtime.InteropServices;
 
     #region Error Enumeration
@@ -55,7 +55,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <param name="actualVoltage">the measured voltage</param>
         /// <param name="minimum">the lower limit</param>
         /// <param name="maximum">the upper limit</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool GetVoltage(VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum);
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <param name="minimum">the lower limit</param>
         /// <param name="maximum">the upper limit</param>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool GetVoltage(VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, System.TimeSpan timeout);
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <param name="minimum">the lower limit</param>
         /// <param name="maximum">the upper limit</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool GetVoltage(VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <param name="maximum">the upper limit</param>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 1, HoiTypeAttribute.HoiMethodType.Status)]
         bool GetVoltage(VoltageID voltage, out ushort rawData, out float actualVoltage, out float minimum, out float maximum, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 
         #endregion
@@ -102,21 +102,21 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Checks all supply voltages
         /// </summary>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages();
 
         /// <summary>
         /// Checks all supply voltages
         /// </summary>
         /// <param name="timeout">HOI parameter</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(TimeSpan timeout);
 
         /// <summary>
         /// Checks all supply voltages
         /// </summary>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// </summary>
         /// <param name="timeout">HOI parameter</param>
         /// <param name="warnings">HOI parameter</param>
-        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
         void CheckVoltages(TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings);
 
         #endregion
@@ -134,7 +134,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>HardwareVersion</c> property
         /// </summary>
-        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 3, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         byte HardwareVersion
         {
@@ -150,7 +150,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>PlateShuttlePresentationPositionSensor</c> property
         /// </summary>
-        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 4, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool PlateShuttlePresentationPositionSensor
         {
@@ -166,7 +166,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>PlateShuttleCollectionPositionSensor</c> property
         /// </summary>
-        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool PlateShuttleCollectionPositionSensor
         {
@@ -182,7 +182,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>CollectionPlateLifterHomeSensor</c> property
         /// </summary>
-        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 6, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool CollectionPlateLifterHomeSensor
         {
@@ -198,7 +198,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>FilterPlateLifterHomeSensor</c> property
         /// </summary>
-        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool FilterPlateLifterHomeSensor
         {
@@ -213,7 +213,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>FilterAdapterSensor</c> property
         /// </summary>
-        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 8, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool FilterAdapterSensor
         {
@@ -228,7 +228,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>WasteTraySensor</c> property
         /// </summary>
-        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 9, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool WasteTraySensor
         {
@@ -243,7 +243,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>PressureManifoldPresentSensor</c> property
         /// </summary>
-        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 10, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool PressureManifoldPresentSensor
         {
@@ -258,7 +258,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>SensorBackplanePresentSensor</c> property
         /// </summary>
-        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 11, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool SensorBackplanePresentSensor
         {
@@ -273,7 +273,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>IntrusionSensor1</c> property
         /// </summary>
-        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 12, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool IntrusionSensor1
         {
@@ -289,7 +289,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>IntrusionSensor2</c> property
         /// </summary>
-        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool IntrusionSensor2
         {
@@ -305,7 +305,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>IntrusionSensorQuantity</c> property
         /// </summary>
-        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 14, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         byte IntrusionSensorQuantity
         {
@@ -321,7 +321,7 @@ namespace Quasavel.SPEMainController.Service.ISPEMotorControllerServiceNamespace
         /// <summary>
         /// Gets the <c>DispenserArmHomeSensor</c> property
         /// </summary>
-        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Read)]
+        [HoiType(0, 15, HoiTypeAttribute.HoiMethodType.Status)]
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         bool DispenserArmHomeSensor
         {

@@ -1,6 +1,6 @@
 namespace Quasavel.SPEMainController.Service.IUpperLifterAxisNamespace
 {
-    using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+    using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using System;
     using System.Runtime.InteropServices;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using HoiResult = Quasavel.Components.TransportLayer.Protocols.HoiResult;
 
 namespace Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace {
@@ -30,22 +30,22 @@ namespace Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace {
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("E3A76C93-3B58-44BD-894B-03E09EA22013")]
     public interface IValvesAndSensors {
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData();
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData(TimeSpan timeout);
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData(out HoiResult warnings);
-        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)1, HoiTypeAttribute.HoiMethodType.Status)]
         PressureMonitoringPathData GetPressureMonitoringPathData(TimeSpan timeout, out HoiResult warnings);
         /// <summary>
         /// Action 2 sets the timestamp and Function 3 reads it back.
         /// </summary>
-        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Action)]
-        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)2, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte)0, (ushort)3, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         uint TimeStamp { get; set; }
-        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)4, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float LowPressurePathPressureSensor { get; }
         /// <summary>
@@ -54,43 +54,43 @@ namespace Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace {
         /// not rely on it for flow.
         /// </summary>
         [Obsolete("Use of the flow sensor has been deprecated. This method shall return values fluctuating between [-0.002, 0.002] for backward compatibilty with released software.")]
-        [HoiType((byte)0, (ushort)5, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)5, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float LowPressurePathFlowSensor { get; }
-        [HoiType((byte)0, (ushort)6, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)6, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float HighPressurePathPressureSensor { get; }
-        [HoiType((byte)0, (ushort)7, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)7, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float DifferentialPressureSensor { get; }
-        [HoiType((byte)0, (ushort)8, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)8, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float InputPressureSensor { get; }
         /// <summary>
         /// Each settable valve property uses an Action/Function pair, here 9 and 10, then 11 and
         /// 12, 13 and 14, 15 and 16. Both numbers must stay unique within the interface.
         /// </summary>
-        [HoiType((byte)0, (ushort)9, HoiTypeAttribute.HoiMethodType.Action)]
-        [HoiType((byte)0, (ushort)10, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte)0, (ushort)10, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool ManifoldBleedValveOpened { get; set; }
         /// <summary>
         /// The value type is GlobalObjects.DirectionalValveSettings rather than bool, so a setting
         /// is more than a simple open or closed flag.
         /// </summary>
-        [HoiType((byte)0, (ushort)11, HoiTypeAttribute.HoiMethodType.Action)]
-        [HoiType((byte)0, (ushort)12, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)11, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte)0, (ushort)12, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         GlobalObjects.DirectionalValveSettings DirectionalValveOpened { get; set; }
-        [HoiType((byte)0, (ushort)13, HoiTypeAttribute.HoiMethodType.Action)]
-        [HoiType((byte)0, (ushort)14, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)13, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte)0, (ushort)14, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float LowPressureProportionalValve { get; set; }
-        [HoiType((byte)0, (ushort)15, HoiTypeAttribute.HoiMethodType.Action)]
-        [HoiType((byte)0, (ushort)16, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)15, HoiTypeAttribute.HoiMethodType.Command)]
+        [HoiType((byte)0, (ushort)16, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float HighPressureProportionalValve { get; set; }
-        [HoiType((byte)0, (ushort)17, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)17, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         float ManifoldPressure { get; }
         /// <summary>
@@ -98,16 +98,16 @@ namespace Quasavel.SPEMainController.Service.IValvesAndSensorsNamespace {
         /// except that the directional and bleed flags come in the same order and the high and low
         /// pressure codes follow the same order.
         /// </summary>
-        [HoiType((byte)0, (ushort)18, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)18, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool DirectionalValveOverCurrent { get; }
-        [HoiType((byte)0, (ushort)19, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)19, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool ManifoldBleedValveOverCurrent { get; }
-        [HoiType((byte)0, (ushort)20, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)20, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool HighPressureProportionalValveOverCurrent { get; }
-        [HoiType((byte)0, (ushort)21, HoiTypeAttribute.HoiMethodType.Function)]
+        [HoiType((byte)0, (ushort)21, HoiTypeAttribute.HoiMethodType.Status)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         bool LowPressureProportionalValveOverCurrent { get; }
     }

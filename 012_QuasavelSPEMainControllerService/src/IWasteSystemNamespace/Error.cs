@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 using HoiResult     = Quasavel.Components.TransportLayer.Protocols.HoiResult;
 

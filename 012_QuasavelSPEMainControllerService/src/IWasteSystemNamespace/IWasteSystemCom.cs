@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using GlobalObjects;
+using static Quasavel.SPEMainController.GlobalObjects;
 
 namespace Quasavel.SPEMainController.Service.IWasteSystemNamespace
 {

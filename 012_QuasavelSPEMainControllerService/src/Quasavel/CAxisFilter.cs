@@ -1,10 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer;
-using Quasavel.Components.TransportLayer.ComLink;
-using Quasavel.Components.TransportLayer.ErrorHandling;
-using Quasavel.Components.TransportLayer.LegacyHarpIntegration;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyHelperClasses;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Discovery;
 using Quasavel.Components.TransportLayer.Protocols;
 
@@ -54,7 +50,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetServoRateInterval">IFILTER::SetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)27, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)27, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetServoRateInterval(uint interval, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// An out parameter must be assigned on every path that returns. The catch
@@ -86,7 +82,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)27,
 							ref commandInitValues,
 							out returnValues,
@@ -128,7 +124,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval()
 				{
 					// The out and return value starts at zero so every path that returns has an
@@ -158,7 +154,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -171,10 +167,10 @@ namespace Quasavel
 					}
 
 					// The reply must carry exactly one value. Any other count is reported as
-					// RES_I_NoDataReceived so the caller never gets a default or partial interval.
+					// ComLinkSizeOfReturnParametersNotValid so the caller never gets a default or partial interval.
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					// Unboxing requires the boxed value to be exactly a uint. A reply holding
@@ -187,7 +183,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval(System.TimeSpan timeout)
 				{
 					uint interval = (uint)0;
@@ -212,7 +208,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -228,7 +224,7 @@ namespace Quasavel
 					// ResolveException returns instead of throwing.
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					interval = (uint)responseValues[0];
@@ -238,7 +234,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					uint interval = (uint)0;
@@ -265,7 +261,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -296,7 +292,7 @@ namespace Quasavel
 
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					interval = (uint)responseValues[0];
@@ -306,7 +302,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					uint interval = (uint)0;
@@ -333,7 +329,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -361,7 +357,7 @@ namespace Quasavel
 					// The reply must contain exactly the single interval value.
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					interval = (uint)responseValues[0];
@@ -371,7 +367,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd)
 				{
 					if (mComLink == null)
@@ -403,7 +399,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -419,7 +415,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd, System.TimeSpan timeout)
 				{
 					if (mComLink == null)
@@ -447,7 +443,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -463,7 +459,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// The out parameter is assigned here for the catch path, which can return
@@ -494,7 +490,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -524,7 +520,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// This assignment is required by the out rules because the catch block can
@@ -554,7 +550,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -584,7 +580,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd)
 				{
 					// All three gains start at zero so every path that returns has them assigned.
@@ -611,7 +607,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -627,7 +623,7 @@ namespace Quasavel
 					// longer reply throws instead of filling some gains with zeros.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					// The positions match the order SetPID sends. Each value must be a boxed uint
@@ -640,7 +636,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd, System.TimeSpan timeout)
 				{
 					// The gains are zeroed first to satisfy the out assignment rules on every
@@ -669,7 +665,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -685,7 +681,7 @@ namespace Quasavel
 					// overloads.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					kp = (uint)responseValues[0];
@@ -696,7 +692,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// The three gains and warnings are all assigned up front for the catch path,
@@ -725,7 +721,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -753,7 +749,7 @@ namespace Quasavel
 					// The reply must hold exactly three values in kp, ki, kd order.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					kp = (uint)responseValues[0];
@@ -764,7 +760,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// All out parameters are assigned before anything can return.
@@ -792,7 +788,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -818,11 +814,11 @@ namespace Quasavel
 						mSPEMainControllerSystem.ResolveException(exception);
 					}
 
-					// Exactly three gain values are required; otherwise RES_I_NoDataReceived is
+					// Exactly three gain values are required; otherwise ComLinkSizeOfReturnParametersNotValid is
 					// thrown.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					kp = (uint)responseValues[0];
@@ -833,7 +829,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update()
 				{
 					// Both references are checked before any command is built, so a missing link
@@ -861,7 +857,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
@@ -877,7 +873,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update(System.TimeSpan timeout)
 				{
 					if (mComLink == null)
@@ -900,7 +896,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
@@ -916,7 +912,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// The out parameter is assigned here for the catch path, which can return
@@ -942,7 +938,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
@@ -971,7 +967,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// This assignment satisfies the out rules on the catch path, which can return
@@ -997,7 +993,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
