@@ -83,10 +83,10 @@ namespace Quasavel.SPEMainController.Service
             assemblyErrorName = assemblyErrorName.Replace(".Module", string.Empty);
             assemblyErrorName = assemblyErrorName.Replace(".dll", string.Empty);
             assemblyErrorName = assemblyErrorName + ".ErrorCodes";
-            // Assembly.Load binds by strong name, so the version and public key token must match
-            // the deployed assembly exactly. Only ".dll" is stripped here; ".Module" stays in the
+            // Loaded by its simple name, as the assembly is built here (not strong-named), from
+            // the application's folder. Only ".dll" is stripped here; ".Module" stays in the
             // assembly name.
-            string fullName = string.Format(CultureInfo.InvariantCulture, "{0}, Version={1}, Culture=neutral, PublicKeyToken=c71dc4479fe700d7", assemblyName.Replace(".dll", string.Empty), assemblyVersion);
+            string fullName = assemblyName.Replace(".dll", string.Empty);
             try
             {
                 Assembly assembly = Assembly.Load(fullName);
@@ -98,8 +98,8 @@ namespace Quasavel.SPEMainController.Service
             }
             catch (FileNotFoundException)
             {
-                // Only FileNotFoundException is translated, and the message carries the full
-                // strong name. Failures in type lookup, creation, the cast or Create propagate
+                // Only FileNotFoundException is translated, and the message carries the assembly
+                // name. Failures in type lookup, creation, the cast or Create propagate
                 // unchanged.
                 throw new System.IO.FileLoadException(string.Format(CultureInfo.InvariantCulture, "Dependent assembly {0} cannot be found.", fullName));
             }
