@@ -13,7 +13,7 @@ namespace Quasavel.SPEMainController.Service
         /// Creation is limited to this assembly, so callers obtain the sensor through the
         /// controller system rather than building one themselves.
         /// </summary>
-        internal CHighPressureSensor(SPEMainControllerSystem sPEMainControllerSystem, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLink comLink, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HOIAddressTable addressTable, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HOIErrorLookup errorLookup, string objectName, global::Quasavel.Components.TransportLayer.Protocols.HarpAddress address)
+        internal CHighPressureSensor(SPEMainControllerSystem sPEMainControllerSystem, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLink comLink, HOIAddressTable addressTable, HOIErrorLookup errorLookup, string objectName, global::Quasavel.Components.TransportLayer.Protocols.HarpAddress address)
                 :base(sPEMainControllerSystem, comLink, addressTable, errorLookup, objectName, address)
         {
         }

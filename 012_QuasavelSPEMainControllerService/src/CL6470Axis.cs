@@ -1,4 +1,4 @@
-// Per-assembly copy of 011 CL6470Axis.cs for this assembly (its objects belong to this assembly's SPEMainControllerSystem).
+// Per-assembly copy of 011 CL6470Axis.cs, in this assembly's namespace and with its types.
 namespace Quasavel.SPEMainController.Service
 {
   using System;

@@ -1,4 +1,4 @@
-// Per-assembly copy of 011 CL6470Stepper.cs for this assembly (its objects belong to this assembly's SPEMainControllerSystem).
+// Per-assembly copy of 011 CL6470Stepper.cs, in this assembly's namespace and with its types.
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

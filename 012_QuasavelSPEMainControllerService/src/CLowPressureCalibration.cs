@@ -3,6 +3,7 @@ namespace Quasavel.SPEMainController.Service
 	using System;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 	/// <summary>
 	/// This class presents the methods that can be invoked on QuasavelOiMaster-derived 

@@ -13,7 +13,7 @@ namespace Quasavel.SPEMainController.Service
         /// The address passed here decides which sensor receives each request. Creation is limited
         /// to this assembly.
         /// </summary>
-        internal CLowPressureSensor(SPEMainControllerSystem sPEMainControllerSystem, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLink comLink, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HOIAddressTable addressTable, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass.HOIErrorLookup errorLookup, string objectName, global::Quasavel.Components.TransportLayer.Protocols.HarpAddress address)
+        internal CLowPressureSensor(SPEMainControllerSystem sPEMainControllerSystem, global::Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLink comLink, HOIAddressTable addressTable, HOIErrorLookup errorLookup, string objectName, global::Quasavel.Components.TransportLayer.Protocols.HarpAddress address)
                 :base(sPEMainControllerSystem, comLink, addressTable, errorLookup, objectName, address)
         {
         }

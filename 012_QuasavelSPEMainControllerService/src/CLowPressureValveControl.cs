@@ -7,6 +7,7 @@ using System.Security.Permissions;
 
 using Quasavel;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 using static Quasavel.SPEMainController.GlobalObjects;

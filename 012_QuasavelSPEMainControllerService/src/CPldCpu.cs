@@ -21,7 +21,7 @@ namespace Quasavel.SPEMainController.Service
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
 	public class CPldCpu : HoiServer,
-        Quasavel.SPEMainController.Service.IHOILiteCpuBaseNamespace.IHOILiteCpuBase, IHOILiteCpu2Namespace.IHOILiteCpu2, IPldI2CInterfaceNamespace.IPldI2CInterface
+        Quasavel.SPEMainController.IHOILiteCpuBaseNamespace.IHOILiteCpuBase, IHOILiteCpu2Namespace.IHOILiteCpu2, IPldI2CInterfaceNamespace.IPldI2CInterface
     {
         #region Component Construction and Destruction
         /// <summary>

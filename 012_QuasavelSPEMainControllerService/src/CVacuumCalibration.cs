@@ -15,7 +15,7 @@ namespace Quasavel.SPEMainController.Service
     /// IVacuumCalibration members and 0x05 for the IVacuumCalibrationEx05 members.
     /// </summary>
     [Guid("39EFD08E-7193-4605-B534-3EB6BFC0F16D"), ComVisible(true), ClassInterface(ClassInterfaceType.AutoDual)]
-    public class CVacuumCalibration : HoiServer, IVacuumCalibrationNamespace.IVacuumCalibration, Quasavel.SPEMainController.Service.IVacuumCalibrationEx05Namespace.IVacuumCalibrationEx05
+    public class CVacuumCalibration : HoiServer, IVacuumCalibrationNamespace.IVacuumCalibration, Quasavel.SPEMainController.IVacuumCalibrationEx05Namespace.IVacuumCalibrationEx05
     {
         /// <summary>
         /// Internal, so instances are created only inside this assembly. All state is passed on to

@@ -1,4 +1,4 @@
-// Per-assembly copy of 011 HOICpu.cs for this assembly (its objects belong to this assembly's SPEMainControllerSystem).
+// Per-assembly copy of 011 HOICpu.cs, in this assembly's namespace and with its types.
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// Per-assembly copy of 011 HOIServer.cs for this assembly (its objects belong to this assembly's SPEMainControllerSystem).
+// Per-assembly copy of 011 HOIServer.cs: the base of this assembly's objects, bound to this assembly's SPEMainControllerSystem.
 using System;
 using System.Diagnostics;
 using System.Reflection;

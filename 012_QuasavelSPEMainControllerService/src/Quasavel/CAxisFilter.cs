@@ -1,7 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer;
 using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-using Quasavel.Components.TransportLayer.Discovery;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel
