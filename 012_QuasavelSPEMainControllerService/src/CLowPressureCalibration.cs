@@ -255,7 +255,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -298,7 +298,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -361,7 +361,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -421,7 +421,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -643,7 +643,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -684,7 +684,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -744,7 +744,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -808,7 +808,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -851,7 +851,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -892,7 +892,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -952,7 +952,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -1014,7 +1014,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));

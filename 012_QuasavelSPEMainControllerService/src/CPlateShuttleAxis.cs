@@ -330,34 +330,34 @@ namespace Quasavel.SPEMainController.Service
 
         #region IPlateShuttleAxis Methods
         /// <summary>
-        /// Initialize is hidden behind the interface and always throws method-not-available; no
+        /// Initialize is hidden behind the interface and always throws GenericNotSupported; no
         /// request is sent to the instrument.
         /// </summary>
         [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize()
         {
-            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
+            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.GenericNotSupported));
         }
 
 
         [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize(TimeSpan timeout)
         {
-            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
+            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.GenericNotSupported));
         }
 
 
         [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize(out HoiResult warnings)
         {
-            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
+            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.GenericNotSupported));
         }
 
 
         [HoiType((byte)2, (ushort)8, HoiTypeAttribute.HoiMethodType.Command)]
         void IPlateShuttleAxis.Initialize(TimeSpan timeout, out HoiResult warnings)
         {
-            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcMethodNotAvailable));
+            throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.GenericNotSupported));
         }
         #endregion IPlateShuttleAxis Methods
 
@@ -397,7 +397,7 @@ namespace Quasavel.SPEMainController.Service
                 // wrong-return-number link error.
                 if ((retVals.Length != 1))
                 {
-                    throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcWrongReturnNumber));
+                    throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // The cast throws if the instrument returns a non-boolean value.
                 retVal = (bool)(retVals[0]);
@@ -437,7 +437,7 @@ namespace Quasavel.SPEMainController.Service
                 }
                 if ((retVals.Length != 1))
                 {
-                    throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)HoiErrorLookup.HcResults.HcWrongReturnNumber));
+                    throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 retVal = (bool)(retVals[0]);
                 return retVal;

@@ -228,7 +228,7 @@ namespace Quasavel.SPEMainController.Service
 			// The rail is converted to its wire value and sent as a UInt16. The converter's result
 			// must fit in 16 bits.
 			object[] arguments = new object[]{
-			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage)
+			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -277,7 +277,7 @@ namespace Quasavel.SPEMainController.Service
 				throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 			}
 			object[] arguments = new object[]{
-			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage)
+			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -323,7 +323,7 @@ namespace Quasavel.SPEMainController.Service
 				throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 			}
 			object[] arguments = new object[]{
-			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage)
+			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -378,7 +378,7 @@ namespace Quasavel.SPEMainController.Service
 				throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 			}
 			object[] arguments = new object[]{
-			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage)
+			(UInt16)ISPEMainControllerServiceNameSpace.Utils.ConvertVoltagesToEnumValue(voltage).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -567,7 +567,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// The archive's wire value is cast to Byte. It must stay within 0 to 255.
 			object[] arguments = new object[]{
-			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive)
+			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -607,7 +607,7 @@ namespace Quasavel.SPEMainController.Service
 				throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 			}
 			object[] arguments = new object[]{
-			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive)
+			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -646,7 +646,7 @@ namespace Quasavel.SPEMainController.Service
 				throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 			}
 			object[] arguments = new object[]{
-			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive)
+			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try
@@ -695,7 +695,7 @@ namespace Quasavel.SPEMainController.Service
 				throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 			}
 			object[] arguments = new object[]{
-			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive)
+			(Byte)ISPEMainControllerServiceNameSpace.Utils.ConvertNonVolatileArchiveToEnumValue(archive).CurrentValue.Value
 			};
 			object[] replyArguments = null;
 			try

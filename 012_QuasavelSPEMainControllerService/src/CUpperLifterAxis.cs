@@ -775,10 +775,10 @@ namespace Quasavel.SPEMainController.Service
 
 
 				// The reply must hold exactly one value. Any other count is raised as
-				// UnexpectedArgumentsInResponsePacket, so a malformed packet is reported instead
+				// ComLinkSizeOfReturnParametersNotValid, so a malformed packet is reported instead
 				// of being read.
 				if (outValues.Length != 1)
-					throw new ComLinkException(new HoiResult((HcResult)(ModuleErrors.ComponentErrors.UnexpectedArgumentsInResponsePacket)));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 
 				// The boxed reply is unboxed straight to Int32, so the firmware must return that
