@@ -5,7 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.SPEMainController;
+using DirectionalValveSettings = Quasavel.SPEMainController.GlobalObjects.DirectionalValveSettings;
 using Quasavel.SPEMainController.Service;
 using Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace;
 using Quasavel.SPEMainController.Service.IPressureCalibrationNamespace;
@@ -59,7 +59,7 @@ namespace Quasavel.Tests
             try
             {
                 System.Destroy();
-                ComLink.Disconnect();
+                ComLink.Close();
             }
             finally
             {
@@ -156,7 +156,7 @@ namespace Quasavel.Tests
             CVacuum vacuum = mStandIn.Root.WasteSystem.Vacuum;
 
             valves.ManifoldBleedValveOpened = true;
-            valves.DirectionalValveOpened = GlobalObjects.DirectionalValveSettings.LowPressurePath;
+            valves.DirectionalValveOpened = DirectionalValveSettings.LowPressurePath;
             vacuum.Start(30);
             bool active = vacuum.IsVacuumActive();
             float[] samples;
@@ -172,7 +172,7 @@ namespace Quasavel.Tests
             DownloadInfo[] cpus = mStandIn.System.GetCpuVersions();
 
             Assert.True(valves.ManifoldBleedValveOpened);
-            Assert.Equal(GlobalObjects.DirectionalValveSettings.LowPressurePath, valves.DirectionalValveOpened);
+            Assert.Equal(DirectionalValveSettings.LowPressurePath, valves.DirectionalValveOpened);
             Assert.True(active);
             Assert.Equal(3, samples.Length);
             Assert.Equal(SPEServiceVacuum.VacuumLevel, lowest);

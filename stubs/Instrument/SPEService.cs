@@ -23,7 +23,7 @@ namespace Quasavel.Stubs.Instrument
         public void AddObjects(RootObjectBase root)
         {
             SPEServiceNode module = new SPEServiceNode("SPEMainControllerRoot", At(MainNode, 0xBF00));
-            module.Add(new CpuObject(At(MainNode, CpuObject.ObjectId)));
+            module.Add(new CpuObject(At(MainNode, 0xC000)));
             SPEServicePressureControl highPressure = new SPEServicePressureControl(At(MainNode, 0x2000));
             module.Add(highPressure);
             module.Add(new SPEServiceAxisConfig(At(MainNode, 0x2110)));
