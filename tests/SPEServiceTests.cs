@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using DirectionalValveSettings = Quasavel.SPEMainController.GlobalObjects.DirectionalValveSettings;
@@ -36,8 +37,18 @@ namespace Quasavel.Tests
             info.RedirectStandardOutput = true;
             info.CreateNoWindow = true;
             mProcess = Process.Start(info);
-            // The stand-in prints its first line once it listens.
-            mProcess.StandardOutput.ReadLine();
+            // The stand-in says so once it listens; what it prints later is read and dropped so
+            // that it never waits on a full pipe.
+            string line;
+            do
+            {
+                line = mProcess.StandardOutput.ReadLine();
+            }
+            while (line != null && !line.Contains("listening"));
+            Process standIn = mProcess;
+            Thread drain = new Thread(delegate() { while (standIn.StandardOutput.ReadLine() != null) { } });
+            drain.IsBackground = true;
+            drain.Start();
 
             ComLink = new ComLink();
             ComLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);

@@ -549,7 +549,7 @@ namespace Quasavel.SPEMainController.Service
             // contents are never read.
             object[] returnArgs = null;
 
-            // Sent as a Write action to match the WriteOnly attribute; a Request here would not
+            // Sent as a CommandRequest action to match the Command attribute; a StatusRequest here would not
             // match method id 16 as declared.
             try
             {
@@ -626,7 +626,7 @@ namespace Quasavel.SPEMainController.Service
             // Required by the call and never read afterwards.
             object[] returnArgs = null;
 
-            // Write action with method id 16, matching the attribute on this overload.
+            // CommandRequest action with method id 16, matching the attribute on this overload.
             try
             {
                 // Call the method and wait for a response.
@@ -736,7 +736,7 @@ namespace Quasavel.SPEMainController.Service
             // Required by the call; StopHard returns nothing.
             object[] returnArgs = null;
 
-            // Method id 17 with a Write action. It uses the shared system timeout, so a stop call
+            // Method id 17 with a CommandRequest action. It uses the shared system timeout, so a stop call
             // can block for that whole period waiting for the reply.
             try
             {
@@ -809,7 +809,7 @@ namespace Quasavel.SPEMainController.Service
             // Required by the call and never read.
             object[] returnArgs = null;
 
-            // Write action with method id 17, as declared on the attribute.
+            // CommandRequest action with method id 17, as declared on the attribute.
             try
             {
                 // Call the method and wait for a response.
@@ -916,7 +916,7 @@ namespace Quasavel.SPEMainController.Service
             // Required by the call; StopSoft returns nothing.
             object[] returnArgs = null;
 
-            // Method id 18 with a Write action. It differs from StopHard only in the id sent; the
+            // Method id 18 with a CommandRequest action. It differs from StopHard only in the id sent; the
             // stop behaviour itself is decided by the firmware.
             try
             {
@@ -988,7 +988,7 @@ namespace Quasavel.SPEMainController.Service
             // Required by the call and never read.
             object[] returnArgs = null;
 
-            // Write action with method id 18, matching the attribute.
+            // CommandRequest action with method id 18, matching the attribute.
             try
             {
                 // Call the method and wait for a response.

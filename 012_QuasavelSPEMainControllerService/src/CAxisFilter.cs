@@ -160,7 +160,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     /// <summary>
-    /// Get methods use action Get and an even method id (2 here). The matching setter uses Command
+    /// Get methods use action StatusRequest and an even method id (2 here). The matching setter uses Command
     /// with id 1.
     /// </summary>
     [HoiType(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
@@ -312,7 +312,7 @@ namespace Quasavel.SPEMainController.Service
     }
 
     /// <summary>
-    /// Setter for Kv, using action Command and method id 3. The getter uses id 4.
+    /// Setter for Kv, using action CommandRequest and method id 3. The getter uses id 4.
     /// </summary>
     [HoiType(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
     public void SetKv(uint kv)

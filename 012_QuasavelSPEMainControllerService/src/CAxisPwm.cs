@@ -262,7 +262,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// A get sends no parameters, so paramsOut is empty. Member 0x0002 pairs with the
-				// StatusRequest attribute on this method.
+				// Status attribute on this method.
 				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 0x0002, ref paramsOut, out paramsIn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)

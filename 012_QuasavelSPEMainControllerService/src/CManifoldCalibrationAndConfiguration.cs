@@ -3498,7 +3498,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] return_data = null;
                 try
                 {
-                    // The read uses the get action with method 2, as named in the GetMethod
+                    // The read uses the StatusRequest action with method 2, as named in the Status
                     // attribute.
                     mComLink.SendAndReceive(mSPEMainControllerSystem.Address, this.mDstAddress, 1, Hoi2Action.StatusRequest, 2, ref call_parameters, out return_data, this.mSPEMainControllerSystem.SystemTimeout);
                 }
@@ -3537,7 +3537,7 @@ namespace Quasavel.SPEMainController.Service
                 object[] setValue = new object[1];
                 object[] return_data = null;
                 // The value is converted to a protocol structure. The write is sent as a call
-                // action with method 1, as named in the SetMethod attribute.
+                // action with method 1, as named in the Command attribute.
                 setValue[0] = global::Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.Utils.ConvertPIDParametersStructToProtocolStruct(value);
                 try
                 {

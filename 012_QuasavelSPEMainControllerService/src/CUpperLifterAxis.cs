@@ -750,14 +750,14 @@ namespace Quasavel.SPEMainController.Service
 				if (this.mDstAddress == null)
 					throw new System.InvalidOperationException("A reference to a HARP address instance has not been set.");
 
-				// The read action sends no arguments and expects the value back in outValues.
+				// The StatusRequest action sends no arguments and expects the value back in outValues.
 				object[] parameters = new object[0];
 				object[] outValues = null;
 
 				try
 				{
-					// Uses the read action instead of command, at group 2, id 1, which matches the
-					// propR attribute.
+					// Uses the StatusRequest action instead of command, at group 2, id 1, which matches the
+					// Status attribute.
 					this.mComLink.SendAndReceive(
 						this.mSPEMainControllerSystem.Address, 
 						this.mDstAddress, 

@@ -54,7 +54,7 @@ namespace Quasavel.SPEMainController.Service
 			object[] oData = new object[0];
 
 
-			// Member id 0x1 with the Method action matches the Actor attribute (1, 0x1) above. The
+			// Member id 0x1 with the StatusRequest action matches the Status attribute (1, 0x1) above. The
 			// attribute and the id passed here must change together, or the device will run a
 			// different member than the one declared.
 			try
@@ -256,8 +256,8 @@ namespace Quasavel.SPEMainController.Service
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public UInt32 TimeStamp
         {
-			// Reads use member id 0x3 with the Method action, and writes use 0x2 with the Set
-			// action, matching the two HoiType attributes (1, 3 Actor and 1, 2 SetProperty).
+			// Reads use member id 0x3 with the StatusRequest action, and writes use 0x2 with the CommandRequest
+			// action, matching the two HoiType attributes (1, 3 Status and 1, 2 Command).
 			// Swapping them would read from a set-only member or write to a read member.
 			get
 							{
@@ -360,7 +360,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							// Member id 0x4 matches the Actor attribute (1, 4). This property has
+							// Member id 0x4 matches the Status attribute (1, 4). This property has
 							// no SetProperty id, so it is read-only.
 							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x4, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
@@ -453,7 +453,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							// Member id 0x6 matches the Actor attribute (1, 6) and is read-only.
+							// Member id 0x6 matches the Status attribute (1, 6) and is read-only.
 							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
@@ -496,7 +496,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							// Member id 0x7 matches the Actor attribute (1, 7) and is read-only.
+							// Member id 0x7 matches the Status attribute (1, 7) and is read-only.
 							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x7, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
@@ -539,7 +539,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							// Member id 0x8 matches the Actor attribute (1, 8) and is read-only.
+							// Member id 0x8 matches the Status attribute (1, 8) and is read-only.
 							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}
 						catch (ComLinkException ex)
@@ -892,7 +892,7 @@ namespace Quasavel.SPEMainController.Service
 
 						try
 						{
-							// Member id 0x11 (17) matches the Actor attribute (1, 17) and is
+							// Member id 0x11 (17) matches the Status attribute (1, 17) and is
 							// read-only.
 							mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x11, ref oData, out oRepData, mSPEMainControllerSystem.SystemTimeout);
 						}

@@ -599,7 +599,7 @@ namespace Quasavel.SPEMainController.Service
 
             try
             {
-               // The written value goes to item 4, which is the Write attribute on this property.
+               // The written value goes to item 4, which is the Command attribute on this property.
                mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, Hoi2Action.CommandRequest, 4, ref thePropertyValues, out outParameters, mSPEMainControllerSystem.SystemTimeout);
             }
             catch (ComLinkException e)

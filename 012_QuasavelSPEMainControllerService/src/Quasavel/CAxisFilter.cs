@@ -74,7 +74,7 @@ namespace Quasavel
 
 					try
 					{
-						// The interface byte 1, the method id 27 and the Set action must match the
+						// The interface byte 1, the method id 27 and the CommandRequest action must match the
 						// HoiType attribute on this method. Changing one without the others
 						// addresses a different operation on the device.
 						mComLink.SendAndReceive(
@@ -146,7 +146,7 @@ namespace Quasavel
 
 					try
 					{
-						// A read uses the Init action with method id 28, matching the HoiType
+						// A read uses the StatusRequest action with method id 28, matching the HoiType
 						// attribute. This overload uses the system-wide timeout rather than a
 						// caller-supplied one.
 						mComLink.SendAndReceive(
@@ -391,7 +391,7 @@ namespace Quasavel
 
 					try
 					{
-						// This uses the Set action with method id 29, matching the attribute, and
+						// This uses the CommandRequest action with method id 29, matching the attribute, and
 						// the system-wide timeout. No warnings are returned, so any device
 						// warnings are not resolved or logged in this overload.
 						mComLink.SendAndReceive(
@@ -601,7 +601,7 @@ namespace Quasavel
 
 					try
 					{
-						// A read uses the Init action with method id 30 and sends no arguments.
+						// A read uses the StatusRequest action with method id 30 and sends no arguments.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
@@ -850,7 +850,7 @@ namespace Quasavel
 
 					try
 					{
-						// This uses the Set action with method id 31 and returns no data, so
+						// This uses the CommandRequest action with method id 31 and returns no data, so
 						// returnValues is not inspected.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
