@@ -50,10 +50,19 @@ namespace Quasavel.Tests
             drain.IsBackground = true;
             drain.Start();
 
-            ComLink = new ComLink();
-            ComLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
-            System = new SPEMainControllerSystem();
-            System.Create(ComLink, new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0xBF00));
+            try
+            {
+                ComLink = new ComLink();
+                ComLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+                System = new SPEMainControllerSystem();
+                System.Create(ComLink, new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0xBF00));
+            }
+            catch
+            {
+                // A fixture whose constructor throws is not disposed.
+                StopStandIn();
+                throw;
+            }
         }
 
         public ComLink ComLink { get; private set; }
@@ -74,10 +83,18 @@ namespace Quasavel.Tests
             }
             finally
             {
-                mProcess.Kill();
-                mProcess.WaitForExit();
-                mProcess.Dispose();
+                StopStandIn();
             }
+        }
+
+        private void StopStandIn()
+        {
+            if (!mProcess.HasExited)
+            {
+                mProcess.Kill();
+            }
+            mProcess.WaitForExit();
+            mProcess.Dispose();
         }
 
         private static int FreePort()
