@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEAccessoryController.Service
 {
@@ -164,6 +164,13 @@ public class CSPEAccessoryControllerRoot : HoiServer, ISPEAccessoryControllerRoo
         {
             return mSPEAcmeService;
         }
+    }
+    /// <summary>
+    /// The CPU versions of the whole module, as the system reports them.
+    /// </summary>
+    public DownloadInfo[] GetCpuVersions()
+    {
+        return mSPEAccessoryControllerSystem.GetCpuVersions();
     }
     #endregion
  };

@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Protocols;
+using Quasavel.Components.TransportLayer.SysCon;
+using Xunit;
+
+namespace Quasavel.Tests
+{
+    /// <summary>
+    /// A served object: a syringe with a volume. Its methods compute what comes back from what
+    /// goes in; a volume beyond the capacity is rejected with a result code.
+    /// </summary>
+    public class TestSyringe : GlobalObjectBase, TestSyringe.IDefault, TestSyringe.ISyringe
+    {
+        /// <summary>
+        /// The object's HOI interfaces get their ids in this order: 0 (the default methods) and
+        /// 1 (the syringe's own methods, types and values).
+        /// </summary>
+        [HoiInterface]
+        public interface IDefault
+        {
+        }
+
+        [HoiInterface]
+        public interface ISyringe
+        {
+        }
+
+        public const ushort ObjectId = 0x0020;
+        public const int Capacity = 1000;
+
+        public enum Valve { Input = 1, Output = 2, Bypass = 3 }
+
+        public struct Status
+        {
+            public int Volume;
+            public string Name;
+        }
+
+        public int mVolume;
+        public Valve mValve = Valve.Input;
+
+        public TestSyringe(HarpAddress root)
+            : base("Syringe", "2.1", new HarpAddress(root.ModuleID, root.NodeID, ObjectId))
+        {
+            // The object's own types, described to a client that walks it.
+            mStructures.Add(new Status());
+            Enumeration valve = new Enumeration("Valve", false);
+            foreach (Valve value in Enum.GetValues(typeof(Valve)))
+            {
+                valve.Add(new EnumerationValue(value.ToString(), (int)value));
+            }
+            mEnumerations.Add(valve);
+        }
+
+        /// <summary>
+        /// Draws an amount: the new volume and a text come back. Too much is rejected.
+        /// </summary>
+        [HoiParameterType(0, typeof(int), "amount", HoiParameterType.Direction.In)]
+        [HoiParameterType(1, typeof(int), "volume", HoiParameterType.Direction.Out)]
+        [HoiParameterType(2, typeof(string), "text", HoiParameterType.Direction.Out)]
+        [HoiType(1, 1, HoiType.HoiMethodType.Command)]
+        public void Aspirate(int amount, out int volume, out string text)
+        {
+            if (mVolume + amount > Capacity)
+            {
+                throw new SimulatorException(new HoiResult(HcResult.GenericInvalidParameter));
+            }
+            mVolume += amount;
+            volume = mVolume;
+            text = string.Format("{0} of {1}", mVolume, Capacity);
+        }
+
+        [HoiParameterType(0, typeof(Status), "status", HoiParameterType.Direction.Out)]
+        [HoiParameterType(1, typeof(Valve), "valve", HoiParameterType.Direction.Out)]
+        [HoiType(1, 2, HoiType.HoiMethodType.Status)]
+        public void GetStatus(out Status status, out Valve valve)
+        {
+            status.Volume = mVolume;
+            status.Name = mName;
+            valve = mValve;
+        }
+
+        public override StructureWrapper ConvertStructureToStructureWrapper(Type type, object obj)
+        {
+            Status status = (Status)obj;
+            StructureWrapper wrapper = new StructureWrapper("Status");
+            wrapper.AddMember(status.Volume, "Volume");
+            wrapper.AddMember(status.Name, "Name");
+            return wrapper;
+        }
+
+        public override EnumerationWrapper ConvertEnumerationToEnumerationWrapper(Type type, object obj)
+        {
+            EnumerationWrapper wrapper = new EnumerationWrapper(type.Name);
+            wrapper.CurrentValue = new EnumerationWrapper.EnumerationValue(type.Name, obj.ToString(), (int)obj);
+            return wrapper;
+        }
+    }
+
+    /// <summary>
+    /// A SystemController serving a root object and a syringe on 127.0.0.1 at a free port.
+    /// </summary>
+    internal class ServedInstrument : IDisposable
+    {
+        internal SystemController mController;
+        internal RootObjectBase mRoot;
+        internal TestSyringe mSyringe;
+        internal int mPort;
+
+        internal ServedInstrument()
+        {
+            mRoot = new RootObjectBase("TestInstrument", "1.0");
+            mSyringe = new TestSyringe(mRoot.Address);
+            mRoot.Add(mSyringe);
+            mController = new SystemController();
+            mController.SetRoot(mRoot);
+        }
+
+        internal void StartTcp()
+        {
+            mPort = FreePort();
+            DiscoverySettings settings = new DiscoverySettings();
+            settings.TcpPort = (ushort)mPort;
+            settings.UdpPort = (ushort)FreeUdpPort();
+            settings.InstrumentType = "Test";
+            settings.InstrumentID = "TEST-1";
+            settings.Location = "Bench";
+            settings.Comment = "ComLink tests";
+            mController.Start(IPAddress.Loopback, mPort, settings);
+        }
+
+        internal static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        internal static int FreeUdpPort()
+        {
+            using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)client.Client.LocalEndPoint).Port;
+            }
+        }
+
+        internal ComLink ConnectTcp(ushort keepAliveRate = 300)
+        {
+            ComLink comLink = new ComLink();
+            comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", mPort, ConnectionIntent.ExecuteAdmin, keepAliveRate);
+            return comLink;
+        }
+
+        public void Dispose()
+        {
+            if (mController.IsRunning)
+            {
+                mController.Stop();
+            }
+        }
+    }
+
+    [Collection("SystemController")]
+    public class ComLinkTests
+    {
+        // Job 1: connect over TCP, the keep-alive is answered, close.
+        [Fact]
+        public void ConnectTcpKeepsAliveAndCloses()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                int keepAlives = 0;
+                instrument.mController.ConnectionProtocolEvents.KeepAlive += delegate { Interlocked.Increment(ref keepAlives); };
+
+                // A keep-alive rate of 2 s makes the client probe every second when idle.
+                ComLink comLink = instrument.ConnectTcp(2);
+                Assert.True(comLink.Connected);
+
+                Thread.Sleep(3500);
+                Assert.True(keepAlives >= 2, "keep-alives answered: " + keepAlives);
+                Assert.True(comLink.Connected);
+
+                comLink.Close();
+                Assert.False(comLink.Connected);
+            }
+        }
+
+        // Job 2: in values go out, out values computed by the object come back; a rejected call
+        // throws ComLinkException with the object's code.
+        [Fact]
+        public void SendAndReceiveReturnsComputedValuesAndRejections()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    HarpAddress syringe = instrument.mSyringe.Address;
+                    object[] input = { 250 };
+                    object[] output;
+                    comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                    Assert.Equal(2, output.Length);
+                    Assert.Equal(250, output[0]);
+                    Assert.Equal("250 of 1000", output[1]);
+
+                    input = new object[] { 300 };
+                    comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                    Assert.Equal(550, output[0]);
+
+                    input = new object[0];
+                    comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref input, out output, 5000);
+                    StructureWrapper status = Assert.IsType<StructureWrapper>(output[0]);
+                    object[] members = status.GetMembers();
+                    Assert.Equal(550, members[0]);
+                    Assert.Equal("Syringe", members[1]);
+                    EnumerationWrapper valve = Assert.IsType<EnumerationWrapper>(output[1]);
+                    Assert.Equal((int)TestSyringe.Valve.Input, valve.CurrentValue.Value);
+
+                    input = new object[] { 600 };
+                    ComLinkException rejected = Assert.Throws<ComLinkException>(() =>
+                        comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
+                    Assert.Equal(HcResult.GenericInvalidParameter, rejected.HoiResult.Result);
+                    Assert.Equal(550, instrument.mSyringe.mVolume);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
+            }
+        }
+        // Job 3: walk the instrument: modules, object, method and sub-object information, with
+        // the object's own structure and enumeration types named.
+        [Fact]
+        public void WalkTheInstrument()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    ObjectInformation[] modules = comLink.GetModuleByName("*");
+                    ObjectInformation root = Assert.Single(modules);
+                    Assert.Equal("TestInstrument", root.Name);
+                    Assert.True(root.Address.IsEqual(instrument.mRoot.Address));
+                    Assert.Equal(1, root.NumberOfSubobjects);
+
+                    HarpAddress subobject = comLink.GetSubobjectInformation(root.Address, 0);
+                    Assert.True(subobject.IsEqual(instrument.mSyringe.Address));
+
+                    ObjectInformation tree = comLink.GetObjectInformation(root.Address, true, true, true);
+                    ObjectInformation syringe = (ObjectInformation)Assert.Single(tree.Subobjects);
+                    Assert.True(syringe.IsValid);
+                    Assert.Equal("Syringe", syringe.Name);
+                    Assert.Equal("2.1", syringe.Version);
+
+                    Dictionary<string, MethodInformation> methods = new Dictionary<string, MethodInformation>();
+                    foreach (MethodInformation method in syringe.Methods)
+                    {
+                        methods[method.Name] = method;
+                    }
+                    MethodInformation aspirate = methods["Aspirate"];
+                    Assert.Equal(1, aspirate.InterfaceID);
+                    Assert.Equal(1, aspirate.MethodID);
+                    Assert.Equal(HoiPacket2Constants.Hoi2Action.CommandRequest, aspirate.Action);
+                    Assert.Equal(new[] { "amount", "volume", "text" }, Array.ConvertAll(aspirate.Parameters, p => p.Name));
+                    Assert.Equal(Direction.In, aspirate.Parameters[0].Direction);
+                    Assert.Equal(Parameter.ParameterTypes.String, aspirate.Parameters[2].Type);
+
+                    MethodInformation getStatus = methods["GetStatus"];
+                    Assert.Equal(HoiPacket2Constants.Hoi2Action.StatusRequest, getStatus.Action);
+                    Assert.Equal("Status", getStatus.Parameters[0].StructureType);
+                    Assert.Equal("Valve", getStatus.Parameters[1].EnumerationType);
+                    Assert.Equal(Direction.Out, getStatus.Parameters[1].Direction);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
+            }
+        }
+    }
+}
