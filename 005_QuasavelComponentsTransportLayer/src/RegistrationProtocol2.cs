@@ -916,9 +916,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
             UInt16 nodeId;
             ProtocolBitConverter.BytesToUInt16(out nodeId, option.Data, RegistrationPacket2Constants.HarpNetworkAddressOptionNodeIDOffset);
 
-            // The option carries no object ID: a module or node is reached at its controller
-            // object, 0xBF00, as the root object is (FirmwareConstants2.RootObject).
-            UInt16 fifi = 0xBF00;
+            // The third address component is always set to this fixed value; it is not read from
+            // the option.
+            UInt16 fifi = 0xBF40;
 
             // Return the result.
             return new HarpAddress(moduleId, nodeId, fifi);

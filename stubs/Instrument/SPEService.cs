@@ -10,9 +10,10 @@ using Quasavel.Components.TransportLayer.SysCon;
 namespace Quasavel.Stubs.Instrument
 {
     /// <summary>
-    /// Adds the main controller as a module of its own: its root (0xBF00) with the node 1 objects
-    /// and CPU, and the motor controller's node (0x200) with its objects. The proxies take the
-    /// module from the address given to Create, so a client reaches it at ModuleId.
+    /// Adds the main controller as a module of its own: the module object (0xBF40, the address
+    /// ComLink lists for a module) with the CPU, the root (0xBF00) with the node 1 objects, and the
+    /// motor controller's node (0x200) with its objects. The proxies take the module from the
+    /// address given to Create, so a client reaches them at ModuleId.
     /// </summary>
     public class SPEServiceObjects : IInstrumentObjects
     {
@@ -22,17 +23,20 @@ namespace Quasavel.Stubs.Instrument
 
         public void AddObjects(RootObjectBase root)
         {
-            SPEServiceNode module = new SPEServiceNode("SPEMainControllerRoot", At(MainNode, 0xBF00));
+            SPEServiceNode module = new SPEServiceNode("SPEMainController", At(MainNode, 0xBF40));
             module.Add(new CpuObject(At(MainNode, 0xC000)));
+
+            SPEServiceNode mainController = new SPEServiceNode("SPEMainControllerRoot", At(MainNode, 0xBF00));
             SPEServicePressureControl highPressure = new SPEServicePressureControl(At(MainNode, 0x2000));
-            module.Add(highPressure);
-            module.Add(new SPEServiceAxisConfig(At(MainNode, 0x2110)));
-            module.Add(new SPEServiceAxisFilter(At(MainNode, 0x2120)));
-            module.Add(new SPEServiceAxisTuning(At(MainNode, 0x2140)));
-            module.Add(new SPEServiceValvesAndSensors(At(MainNode, 0x200)));
-            module.Add(new SPEServiceVacuum(At(MainNode, 0x310)));
-            module.Add(new SPEServiceManifoldCalibration(At(MainNode, 0x5100)));
-            module.Add(new SPEServiceMainControllerService(At(MainNode, 0xBEF0)));
+            mainController.Add(highPressure);
+            mainController.Add(new SPEServiceAxisConfig(At(MainNode, 0x2110)));
+            mainController.Add(new SPEServiceAxisFilter(At(MainNode, 0x2120)));
+            mainController.Add(new SPEServiceAxisTuning(At(MainNode, 0x2140)));
+            mainController.Add(new SPEServiceValvesAndSensors(At(MainNode, 0x200)));
+            mainController.Add(new SPEServiceVacuum(At(MainNode, 0x310)));
+            mainController.Add(new SPEServiceManifoldCalibration(At(MainNode, 0x5100)));
+            mainController.Add(new SPEServiceMainControllerService(At(MainNode, 0xBEF0)));
+            module.Add(mainController);
 
             SPEServiceNode motorController = new SPEServiceNode("MotorControllerRoot", At(MotorNode, 0xBF00));
             SPEServicePressureSensor highPressureSensor = new SPEServicePressureSensor(At(MotorNode, 0x6001), highPressure);
@@ -90,7 +94,8 @@ namespace Quasavel.Stubs.Instrument
     }
 
     /// <summary>
-    /// The module root and the motor controller's node root; they only hold their objects.
+    /// The module object, the main controller's root and the motor controller's node root; they
+    /// only hold their objects.
     /// </summary>
     public class SPEServiceNode : HoiObject
     {
