@@ -3,6 +3,7 @@ namespace Quasavel.SPEMainController.Service
 	using System;
 	using Quasavel.Components.TransportLayer.Protocols;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 	/// <summary>
 	/// This class presents the methods that can be invoked on QuasavelOiMaster-derived 
@@ -38,7 +39,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Calibrates the pressure sensor.
 		/// </remarks>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor()
 		{
 			// Both references must be set before any command is sent. Without the link or the
@@ -77,7 +78,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Calibrates the pressure sensor.
 		/// </remarks>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -112,7 +113,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		[Obsolete("Use the overloaded version that takes a DateTime parameter.")]
 		public void CalibratePressureSensor( out HoiResult warnings)
 		{
@@ -168,7 +169,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -222,7 +223,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration()
 		{
 			// This starting value is always overwritten before return, because every path that
@@ -254,7 +255,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -267,7 +268,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration( System.TimeSpan timeout)
 		{
 			float offset = 0;
@@ -297,7 +298,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -311,7 +312,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration( out HoiResult warnings)
 		{
 			float offset = 0;
@@ -360,7 +361,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -374,7 +375,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Gets the pressure sensor calibration.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 2, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressureSensorCalibration( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float offset = 0;
@@ -420,7 +421,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			offset = ((float) (outputArguments[0]));
@@ -434,7 +435,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Sets the offset to the pressure sensor calibration function.
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset)
 		{
 			if (this.mComLink == null)
@@ -471,7 +472,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Sets the offset to the pressure sensor calibration function.
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -506,7 +507,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, out HoiResult warnings)
 		{
 			warnings = null;
@@ -560,7 +561,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Execute)]
+		[Obsolete("Use the overloaded version that takes a DateTime parameter."),HoiTypeAttribute(1, 3, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			warnings = null;
@@ -612,7 +613,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure()
 		{
 			float pressure = 0;
@@ -642,7 +643,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -655,7 +656,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure( System.TimeSpan timeout)
 		{
 			float pressure = 0;
@@ -683,7 +684,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -697,7 +698,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure( out HoiResult warnings)
 		{
 			float pressure = 0;
@@ -743,7 +744,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -757,7 +758,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries calibrated value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 4, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetPressure( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float pressure = 0;
@@ -807,7 +808,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			pressure = ((float) (outputArguments[0]));
@@ -820,7 +821,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure()
 		{
 			float rawPressure = 0;
@@ -850,7 +851,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -863,7 +864,7 @@ namespace Quasavel.SPEMainController.Service
 		/// <remarks>
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure( System.TimeSpan timeout)
 		{
 			float rawPressure = 0;
@@ -891,7 +892,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -905,7 +906,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure( out HoiResult warnings)
 		{
 			float rawPressure = 0;
@@ -951,7 +952,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -965,7 +966,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Queries raw value for sensor pressure.
 		/// </remarks>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Query)]
+		[HoiTypeAttribute(1, 5, HoiTypeAttribute.HoiMethodType.Status)]
 		public float GetRawPressure( System.TimeSpan timeout, out HoiResult warnings)
 		{
 			float rawPressure = 0;
@@ -1013,7 +1014,7 @@ namespace Quasavel.SPEMainController.Service
 			// Validate the number of argument values returned in the live object message.
 			if ((outputArguments.Length != 1))
 			{
-				throw new ComLinkException (new HoiResult((HcResult) HoiResult.ReservedSystemCodes.RESERVED_INVALID_RESULT_VALUE_COUNT_FROM_OTHER_HOI));
+				throw new ComLinkException (new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Copy the returned argument values into their respective variables.
 			rawPressure = ((float) (outputArguments[0]));
@@ -1027,7 +1028,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime)
 		{
 			if (this.mComLink == null)
@@ -1064,7 +1065,7 @@ namespace Quasavel.SPEMainController.Service
 		/// Calibrates the pressure sensor.
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -1100,7 +1101,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1158,7 +1159,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 1, HoiTypeAttribute.HoiMethodType.Command)]
 		public void CalibratePressureSensor( GlobalObjects.SDateTime dateTime, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Cleared first, as in every overload that has a warnings output.
@@ -1215,7 +1216,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime)
 		{
 			if (this.mComLink == null)
@@ -1254,7 +1255,7 @@ namespace Quasavel.SPEMainController.Service
 		/// </remarks>
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime, System.TimeSpan timeout)
 		{
 			if (this.mComLink == null)
@@ -1292,7 +1293,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime, out HoiResult warnings)
 		{
 			warnings = null;
@@ -1359,7 +1360,7 @@ namespace Quasavel.SPEMainController.Service
 		///<param name="offset">The offset value to apply to the sensor calibration function.</param>
 		///<param name="dateTime">dateTime</param>
 		///<param name="warnings">[Output Parameter] A HoiResult object that will be populated with the return result and any parameter validation messages resulting from calling this method.</param>
-		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Execute)]
+		[HoiTypeAttribute(5, 2, HoiTypeAttribute.HoiMethodType.Command)]
 		public void SetPressureSensorCalibration( float offset, GlobalObjects.SDateTime dateTime, System.TimeSpan timeout, out HoiResult warnings)
 		{
 			// Cleared before any check so that the out parameter is always assigned.

@@ -1,11 +1,6 @@
 using System;
 using Quasavel.Components.TransportLayer;
-using Quasavel.Components.TransportLayer.ComLink;
-using Quasavel.Components.TransportLayer.ErrorHandling;
-using Quasavel.Components.TransportLayer.LegacyHarpIntegration;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyHelperClasses;
-using Quasavel.Components.TransportLayer.Discovery;
+using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel
@@ -54,7 +49,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetServoRateInterval">IFILTER::SetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)27, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)27, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetServoRateInterval(uint interval, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// An out parameter must be assigned on every path that returns. The catch
@@ -79,14 +74,14 @@ namespace Quasavel
 
 					try
 					{
-						// The interface byte 1, the method id 27 and the Set action must match the
+						// The interface byte 1, the method id 27 and the CommandRequest action must match the
 						// HoiType attribute on this method. Changing one without the others
 						// addresses a different operation on the device.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)27,
 							ref commandInitValues,
 							out returnValues,
@@ -128,7 +123,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval()
 				{
 					// The out and return value starts at zero so every path that returns has an
@@ -151,14 +146,14 @@ namespace Quasavel
 
 					try
 					{
-						// A read uses the Init action with method id 28, matching the HoiType
+						// A read uses the StatusRequest action with method id 28, matching the HoiType
 						// attribute. This overload uses the system-wide timeout rather than a
 						// caller-supplied one.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -171,10 +166,10 @@ namespace Quasavel
 					}
 
 					// The reply must carry exactly one value. Any other count is reported as
-					// RES_I_NoDataReceived so the caller never gets a default or partial interval.
+					// ComLinkSizeOfReturnParametersNotValid so the caller never gets a default or partial interval.
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					// Unboxing requires the boxed value to be exactly a uint. A reply holding
@@ -187,7 +182,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval(System.TimeSpan timeout)
 				{
 					uint interval = (uint)0;
@@ -212,7 +207,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -228,7 +223,7 @@ namespace Quasavel
 					// ResolveException returns instead of throwing.
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					interval = (uint)responseValues[0];
@@ -238,7 +233,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					uint interval = (uint)0;
@@ -265,7 +260,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -296,7 +291,7 @@ namespace Quasavel
 
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					interval = (uint)responseValues[0];
@@ -306,7 +301,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetServoRateInterval">IFILTER::GetServoRateInterval</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)28, HoiTypeAttribute.HoiMethodType.Status)]
 				public uint GetServoRateInterval(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					uint interval = (uint)0;
@@ -333,7 +328,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)28,
 							ref commandInitValues,
 							out responseValues,
@@ -361,7 +356,7 @@ namespace Quasavel
 					// The reply must contain exactly the single interval value.
 					if (responseValues.Length != 1)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					interval = (uint)responseValues[0];
@@ -371,7 +366,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd)
 				{
 					if (mComLink == null)
@@ -396,14 +391,14 @@ namespace Quasavel
 
 					try
 					{
-						// This uses the Set action with method id 29, matching the attribute, and
+						// This uses the CommandRequest action with method id 29, matching the attribute, and
 						// the system-wide timeout. No warnings are returned, so any device
 						// warnings are not resolved or logged in this overload.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -419,7 +414,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd, System.TimeSpan timeout)
 				{
 					if (mComLink == null)
@@ -447,7 +442,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -463,7 +458,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// The out parameter is assigned here for the catch path, which can return
@@ -494,7 +489,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -524,7 +519,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::SetPID">IFILTER::SetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)29, HoiTypeAttribute.HoiMethodType.Command)]
 				public void SetPID(uint kp, uint ki, uint kd, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// This assignment is required by the out rules because the catch block can
@@ -554,7 +549,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)29,
 							ref commandInitValues,
 							out returnValues,
@@ -584,7 +579,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd)
 				{
 					// All three gains start at zero so every path that returns has them assigned.
@@ -606,12 +601,12 @@ namespace Quasavel
 
 					try
 					{
-						// A read uses the Init action with method id 30 and sends no arguments.
+						// A read uses the StatusRequest action with method id 30 and sends no arguments.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -627,7 +622,7 @@ namespace Quasavel
 					// longer reply throws instead of filling some gains with zeros.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					// The positions match the order SetPID sends. Each value must be a boxed uint
@@ -640,7 +635,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd, System.TimeSpan timeout)
 				{
 					// The gains are zeroed first to satisfy the out assignment rules on every
@@ -669,7 +664,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -685,7 +680,7 @@ namespace Quasavel
 					// overloads.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					kp = (uint)responseValues[0];
@@ -696,7 +691,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// The three gains and warnings are all assigned up front for the catch path,
@@ -725,7 +720,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -753,7 +748,7 @@ namespace Quasavel
 					// The reply must hold exactly three values in kp, ki, kd order.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					kp = (uint)responseValues[0];
@@ -764,7 +759,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::GetPID">IFILTER::GetPID</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Init)]
+				[HoiType((byte)1, (ushort)30, HoiTypeAttribute.HoiMethodType.Status)]
 				public void GetPID(out uint kp, out uint ki, out uint kd, System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// All out parameters are assigned before anything can return.
@@ -792,7 +787,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Init,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,
 							(ushort)30,
 							ref commandInitValues,
 							out responseValues,
@@ -818,11 +813,11 @@ namespace Quasavel
 						mSPEMainControllerSystem.ResolveException(exception);
 					}
 
-					// Exactly three gain values are required; otherwise RES_I_NoDataReceived is
+					// Exactly three gain values are required; otherwise ComLinkSizeOfReturnParametersNotValid is
 					// thrown.
 					if (responseValues.Length != 3)
 					{
-						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.RES_I_NoDataReceived));
+						throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 					}
 
 					kp = (uint)responseValues[0];
@@ -833,7 +828,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update()
 				{
 					// Both references are checked before any command is built, so a missing link
@@ -855,13 +850,13 @@ namespace Quasavel
 
 					try
 					{
-						// This uses the Set action with method id 31 and returns no data, so
+						// This uses the CommandRequest action with method id 31 and returns no data, so
 						// returnValues is not inspected.
 						mComLink.SendAndReceive(
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
@@ -877,7 +872,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update(System.TimeSpan timeout)
 				{
 					if (mComLink == null)
@@ -900,7 +895,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
@@ -916,7 +911,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update(out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// The out parameter is assigned here for the catch path, which can return
@@ -942,7 +937,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
@@ -971,7 +966,7 @@ namespace Quasavel
 				/// <summary>
 				/// See <see cref="IFILTER::Update">IFILTER::Update</see>
 				/// </summary>
-				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Set)]
+				[HoiType((byte)1, (ushort)31, HoiTypeAttribute.HoiMethodType.Command)]
 				public void Update(System.TimeSpan timeout, out Quasavel.Components.TransportLayer.Protocols.HoiResult warnings)
 				{
 					// This assignment satisfies the out rules on the catch path, which can return
@@ -997,7 +992,7 @@ namespace Quasavel
 							mSPEMainControllerSystem.Address,
 							mDstAddress,
 							(byte)1,
-							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set,
+							Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,
 							(ushort)31,
 							ref commandInitValues,
 							out returnValues,
