@@ -2220,7 +2220,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 
 				try
 				{
-					// GetProperty with member 2 matches the HoiType attribute on this property.
+					// StatusRequest with member 2 matches the HoiType attribute on this property.
 					mComLink.SendAndReceive(
 						this.mSPEAccessoryDispenserSystem.Address,
 						this.mDstAddress,
@@ -2295,7 +2295,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 
 				try
 				{
-					// This reads member 3 with GetProperty, matching the attribute on this
+					// This reads member 3 with StatusRequest, matching the attribute on this
 					// property. The state can change between reads, so callers waiting for a ready
 					// state must read it again rather than keep the value.
 					mComLink.SendAndReceive(
@@ -2338,8 +2338,8 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 		[HoiType(1, 8, HoiTypeAttribute.HoiMethodType.Command)]
 		public GlobalObjects.SourceConfiguration[] ConfiguredSources
 		{
-			// The getter reads member 9 with GetProperty, and the setter calls member 8 with
-			// Execute. The two HoiType attributes on the property record those two ids, and both
+			// The getter reads member 9 with StatusRequest, and the setter calls member 8 with
+			// CommandRequest. The two HoiType attributes on the property record those two ids, and both
 			// must stay in step with the calls below.
 			get
 			{
@@ -2402,7 +2402,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 
 				return retval;
 			}
-			// Assigning the property sends the whole array in one Execute call; there is no
+			// Assigning the property sends the whole array in one CommandRequest call; there is no
 			// per-element update. To change one source, read the array, edit it and assign it
 			// back.
 			set

@@ -207,7 +207,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
         #region Public COM Methods
 
         /// <summary>
-        /// Interface 1, method 1, Execute. The attribute values must match the interface, action
+        /// Interface 1, method 1, CommandRequest. The attribute values must match the interface, action
         /// and method numbers passed to SendAndReceive below.
         /// </summary>
         [HoiTypeAttribute(0x1, 0x1, HoiTypeAttribute.HoiMethodType.Command)]

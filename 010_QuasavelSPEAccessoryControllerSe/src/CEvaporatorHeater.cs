@@ -6,7 +6,7 @@ using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEAccessoryController.Service {
 	/// <summary>
-	/// COM-visible driver for the evaporator heater. Each public method sends one Execute request
+	/// COM-visible driver for the evaporator heater. Each public method sends one CommandRequest
 	/// over the ComLink. The second HoiType argument (1 Enable, 2 Disable, 3 Status) matches the
 	/// method number passed to SendAndReceive, so the two must be changed together. Every overload
 	/// throws InvalidOperationException before sending anything if the ComLink or the destination

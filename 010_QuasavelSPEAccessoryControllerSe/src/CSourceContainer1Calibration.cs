@@ -993,8 +993,8 @@ namespace Quasavel.SPEAccessoryController.Service
             full = (uint)0;
             dateTime = new GlobalObjects.SDateTime();
 
-            // Reads the stored calibration using the read action instead of request-response,
-            // matching the GetGenericReadData kind in the attribute. IsCalibrated reads in the
+            // Reads the stored calibration using StatusRequest instead of CommandRequest,
+            // matching the Status kind in the attribute. IsCalibrated reads in the
             // same way. The out parameters were already defaulted above, so a guard failure here
             // leaves them at zero and an empty SDateTime.
             if( mComLink == null )

@@ -780,7 +780,7 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         /// <summary>
-        /// Abort, command 9, has no arguments. It is an ordinary Smart request and uses the same
+        /// Abort, command 9, has no arguments. It is an ordinary CommandRequest and uses the same
         /// timeout rules as every other command.
         /// </summary>
         [HoiTypeAttribute((byte)1, (ushort)9, HoiTypeAttribute.HoiMethodType.Command)]
@@ -1494,8 +1494,8 @@ namespace Quasavel.SPEAccessoryController.Service
         }
 
         /// <summary>
-        /// SelectedSource uses two commands: the getter reads with Property 12 and the setter
-        /// writes with Smart 11. Both attributes are needed, one for each direction.
+        /// SelectedSource uses two commands: the getter reads with StatusRequest 12 and the setter
+        /// writes with CommandRequest 11. Both attributes are needed, one for each direction.
         /// </summary>
         [HoiTypeAttribute((byte)1, (ushort)11, HoiTypeAttribute.HoiMethodType.Command)]
         [HoiTypeAttribute((byte)1, (ushort)12, HoiTypeAttribute.HoiMethodType.Status)]

@@ -388,8 +388,8 @@ namespace Quasavel.SPEAccessoryController.Service
             
 			try
 			{
-				// Unlike the other commands, this one is sent with ExecuteBegin, which matches the
-				// MethodBegin type in its HoiType attribute (command 4). The attribute and the
+				// Unlike the other commands, this one is sent with CommandRequest, which matches the
+				// Command type in its HoiType attribute (command 4). The attribute and the
 				// action must change together.
 				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, mSPEAccessoryControllerSystem.SystemTimeout );
 			}
@@ -421,7 +421,7 @@ namespace Quasavel.SPEAccessoryController.Service
             
 			try
 			{
-				// Same ExecuteBegin request as the overload above, but with the caller's timeout
+				// Same CommandRequest as the overload above, but with the caller's timeout
 				// truncated to whole milliseconds.
 				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, (int) timeout.TotalMilliseconds );
 			}
@@ -455,8 +455,8 @@ namespace Quasavel.SPEAccessoryController.Service
             
 			try
 			{
-				// The ExecuteBegin request also collects warnings. These are resolved and logged
-				// in the same way as for the Execute commands.
+				// The CommandRequest also collects warnings. These are resolved and logged
+				// in the same way as for the StatusRequest calls.
 				mComLink.SendAndReceive( mSPEAccessoryControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref clearConfiguredSourcesMethodIn, out clearConfiguredSourcesMethodOut, out warnings, mSPEAccessoryControllerSystem.SystemTimeout );
 			
 				if (warnings != null && warnings.Count > 0 )
