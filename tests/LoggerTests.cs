@@ -8,7 +8,10 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using Quasavel.Components.TransportLayer.ComLib;
+using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.SysCon;
+using LogMode = Quasavel.Components.TransportLayer.ComLib.LogMode;
 using Xunit;
 
 namespace Quasavel.Tests
@@ -155,46 +158,53 @@ namespace Quasavel.Tests
         }
     }
 
+    [Collection("SystemController")]
     public class LoggerTests : IClassFixture<LoggerDisplayFixture>
     {
         private const string QuickExit =
             "<MaxFileSize>1048576</MaxFileSize><UpdateRate>1</UpdateRate><AutoTerminateTime>2</AutoTerminateTime>";
 
         /// <summary>
-        /// Job 5 with ComLib's client, and the way every client's entries reach the file: a client
-        /// in External mode starts the logger from LoggerPath, and its text and packet entries
-        /// land in the log file under its GUID; packets as hex with their transport and timeout.
+        /// Jobs 1 and 5 with 001: a ComLink with logging on starts the logger from its LoggerPath;
+        /// a session against a served instrument (connect, one call, close) leaves a log file
+        /// with the sent and received packets as hex under their types, and each reply matched
+        /// to its request with the time that was left of the request's timeout.
         /// </summary>
         [Fact]
-        public void ClientStartsTheLoggerAndItsEntriesReachTheLogFile()
+        public void ComLinkSessionIsLoggedWithRepliesMatchedToRequests()
         {
             using (LoggerInstance logger = new LoggerInstance(QuickExit))
+            using (ServedInstrument instrument = new ServedInstrument())
             {
-                ComLinkLoggerClient client = new ComLinkLoggerClient();
-                client.LoggingMode = LogMode.External;
-                client.LoggerPath = logger.mFolder;
-                Guid guid = Guid.NewGuid();
-
-                client.LaunchLogThread(guid);
+                instrument.StartTcp();
+                ComLink comLink = new ComLink();
+                comLink.LoggingMode = LogMode.External;
+                comLink.LoggerPath = logger.mFolder;
+                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", instrument.mPort, ConnectionIntent.ExecuteAdmin, 300);
                 Assert.True(LoggerInstance.IsListening());
-                client.SendLogFileEntry(LoggingEntryType.Information, "hello logger", guid);
-                client.SendLogFileEntry(LoggingEntryType.TcpSend, new byte[] { 0x0A, 0x00, 0x06, 0x30 }, guid, LoggingTransport.Tcp, 500);
-                client.Purge(guid);
-                client.KillLogThread();
+                object[] input = { 250 };
+                object[] output;
+                comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                comLink.Close();
 
-                // With its only client gone the logger writes its file and ends.
                 Assert.True(LoggerInstance.WaitUntilNotListening(20000));
                 Thread.Sleep(1000);
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load(logger.LogFiles().Single());
-                XmlNode log = doc.SelectSingleNode("/LogFile/Log[@Guid='" + guid + "']");
-                Assert.NotNull(log);
-                Assert.NotNull(log.SelectSingleNode("Entries/Entry[Data='hello logger']"));
-                XmlElement packet = (XmlElement)log.SelectSingleNode("Entries/Entry[Data='0A000630']");
-                Assert.Equal("Tcp", packet.GetAttribute("Transport"));
-                Assert.Equal("500", packet.GetAttribute("Timeout"));
-                Assert.Equal(LoggingEntryType.TcpSend, (LoggingEntryType)Enum.Parse(typeof(LoggingEntryType), packet.GetAttribute("Type")));
+                XmlNodeList entries = doc.SelectNodes("/LogFile/Log[@Guid='" + comLink.Guid + "']/Entries/Entry");
+                XmlElement[] sent = entries.Cast<XmlElement>().Where(e => TypeOf(e) == LoggingEntryType.TxPacket).ToArray();
+                XmlElement[] received = entries.Cast<XmlElement>().Where(e => TypeOf(e) == LoggingEntryType.RxPacket).ToArray();
+                Assert.NotEmpty(sent);
+                Assert.NotEmpty(received);
+                foreach (XmlElement packet in sent.Concat(received))
+                {
+                    Assert.Equal("Tcp", packet.GetAttribute("Transport"));
+                    Assert.Matches("^([0-9A-F]{2})+$", packet.InnerText);
+                }
+                // The call's reply: 5000 ms timeout, answered well within it.
+                Assert.Contains(received, e => e.HasAttribute("TimeRemaining") &&
+                    int.Parse(e.GetAttribute("TimeRemaining")) > 0 && int.Parse(e.GetAttribute("TimeRemaining")) <= 5000);
             }
         }
 
@@ -215,8 +225,8 @@ namespace Quasavel.Tests
                     SystemController controller = new SystemController(true);
                     controller.SetRoot(new RootObjectBase("Logger test", "1.0"));
                     DiscoverySettings settings = new DiscoverySettings();
-                    settings.TcpPort = (ushort)FreePort();
-                    settings.UdpPort = settings.TcpPort;
+                    settings.TcpPort = (ushort)ServedInstrument.FreePort();
+                    settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
                     controller.Start(IPAddress.Loopback, settings.TcpPort, settings);
                     Assert.True(LoggerInstance.IsListening());
                     controller.Stop();
@@ -372,13 +382,9 @@ namespace Quasavel.Tests
             }
         }
 
-        private static int FreePort()
+        private static LoggingEntryType TypeOf(XmlElement entry)
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            return (LoggingEntryType)Enum.Parse(typeof(LoggingEntryType), entry.GetAttribute("Type"));
         }
 
         private static void SendCommand(NetworkStream stream, string xml)
