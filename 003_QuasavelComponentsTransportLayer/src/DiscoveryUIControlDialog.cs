@@ -170,7 +170,8 @@ namespace Quasavel.Components.TransportLayer.DiscoveryUIControl
                 if (mNode.TreeView.InvokeRequired)
                 {
                     FlashDelegate del = new FlashDelegate(Flash2);
-                    mNode.TreeView.Invoke(del, new object[] { flash });
+                    // Posted, not waited for: Flash() joins this thread on the UI thread.
+                    mNode.TreeView.BeginInvoke(del, new object[] { flash });
                     return;
                 }
 
