@@ -342,7 +342,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             try
             {
                 // An unknown network address is treated as a successful call with result 0 below.
-                SendAndReceive(srcAddress, dstAddress, producerInterfaceId, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
+                SendAndReceive(srcAddress, dstAddress, producerInterfaceId, HoiPacket2Constants.Hoi2Action.Event, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
             }
             catch (ComLinkException com)
             {
@@ -415,7 +415,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 foreach (RegisteredHandler item in handlers.mInstrumentHandlers)
                 {
                     inParameters = new object[2] { false, (object)(byte)item.mProducerEventId };
-                    SendAndReceive(item.mSrcAddress, item.mDstAddress, item.mProducerInterfaceId, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
+                    SendAndReceive(item.mSrcAddress, item.mDstAddress, item.mProducerInterfaceId, HoiPacket2Constants.Hoi2Action.Event, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
                 }
             }
             mInstrumentEventHandlers.Clear();
