@@ -11,20 +11,25 @@ using Xunit;
 namespace Quasavel.Tests
 {
     /// <summary>
-    /// The device side keeps static state (root object, registration server, HOI protocol), so the
-    /// tests that start a SystemController run one at a time.
-    /// </summary>
-    [CollectionDefinition("SystemController", DisableParallelization = true)]
-    public class SystemControllerCollection
-    {
-    }
-
-    /// <summary>
     /// A served object: a syringe with a volume. Its methods compute what comes back from what
     /// goes in; a volume beyond the capacity is rejected with a result code.
     /// </summary>
-    public class TestSyringe : GlobalObjectBase
+    public class TestSyringe : GlobalObjectBase, TestSyringe.IDefault, TestSyringe.ISyringe
     {
+        /// <summary>
+        /// The object's HOI interfaces get their ids in this order: 0 (the default methods) and
+        /// 1 (the syringe's own methods, types and values).
+        /// </summary>
+        [HoiInterface]
+        public interface IDefault
+        {
+        }
+
+        [HoiInterface]
+        public interface ISyringe
+        {
+        }
+
         public const ushort ObjectId = 0x0020;
         public const int Capacity = 1000;
 
@@ -42,6 +47,14 @@ namespace Quasavel.Tests
         public TestSyringe(HarpAddress root)
             : base("Syringe", "2.1", new HarpAddress(root.ModuleID, root.NodeID, ObjectId))
         {
+            // The object's own types, described to a client that walks it.
+            mStructures.Add(new Status());
+            Enumeration valve = new Enumeration("Valve", false);
+            foreach (Valve value in Enum.GetValues(typeof(Valve)))
+            {
+                valve.Add(new EnumerationValue(value.ToString(), (int)value));
+            }
+            mEnumerations.Add(valve);
         }
 
         /// <summary>
@@ -217,6 +230,57 @@ namespace Quasavel.Tests
                         comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
                     Assert.Equal(HcResult.GenericInvalidParameter, rejected.HoiResult.Result);
                     Assert.Equal(550, instrument.mSyringe.mVolume);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
+            }
+        }
+        // Job 3: walk the instrument: modules, object, method and sub-object information, with
+        // the object's own structure and enumeration types named.
+        [Fact]
+        public void WalkTheInstrument()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    ObjectInformation[] modules = comLink.GetModuleByName("*");
+                    ObjectInformation root = Assert.Single(modules);
+                    Assert.Equal("TestInstrument", root.Name);
+                    Assert.True(root.Address.IsEqual(instrument.mRoot.Address));
+                    Assert.Equal(1, root.NumberOfSubobjects);
+
+                    HarpAddress subobject = comLink.GetSubobjectInformation(root.Address, 0);
+                    Assert.True(subobject.IsEqual(instrument.mSyringe.Address));
+
+                    ObjectInformation tree = comLink.GetObjectInformation(root.Address, true, true, true);
+                    ObjectInformation syringe = (ObjectInformation)Assert.Single(tree.Subobjects);
+                    Assert.True(syringe.IsValid);
+                    Assert.Equal("Syringe", syringe.Name);
+                    Assert.Equal("2.1", syringe.Version);
+
+                    Dictionary<string, MethodInformation> methods = new Dictionary<string, MethodInformation>();
+                    foreach (MethodInformation method in syringe.Methods)
+                    {
+                        methods[method.Name] = method;
+                    }
+                    MethodInformation aspirate = methods["Aspirate"];
+                    Assert.Equal(1, aspirate.InterfaceID);
+                    Assert.Equal(1, aspirate.MethodID);
+                    Assert.Equal(HoiPacket2Constants.Hoi2Action.CommandRequest, aspirate.Action);
+                    Assert.Equal(new[] { "amount", "volume", "text" }, Array.ConvertAll(aspirate.Parameters, p => p.Name));
+                    Assert.Equal(Direction.In, aspirate.Parameters[0].Direction);
+                    Assert.Equal(Parameter.ParameterTypes.String, aspirate.Parameters[2].Type);
+
+                    MethodInformation getStatus = methods["GetStatus"];
+                    Assert.Equal(HoiPacket2Constants.Hoi2Action.StatusRequest, getStatus.Action);
+                    Assert.Equal("Status", getStatus.Parameters[0].StructureType);
+                    Assert.Equal("Valve", getStatus.Parameters[1].EnumerationType);
+                    Assert.Equal(Direction.Out, getStatus.Parameters[1].Direction);
                 }
                 finally
                 {
