@@ -15,7 +15,7 @@ namespace Quasavel.Stubs.Instrument
     public class SPEAccessoryInstrument : IInstrumentObjects
     {
         public const ushort ModuleId = 0x200;
-        public const ushort RootObjectId = 0xBF00;
+        public const ushort RootObjectId = 0xBF40;
 
         public void AddObjects(RootObjectBase root)
         {
@@ -32,8 +32,8 @@ namespace Quasavel.Stubs.Instrument
         }
 
         /// <summary>
-        /// A module is its root object (node 1, 0xBF00) holding the module's objects; the
-        /// controller looks modules up for their CPU objects.
+        /// A module is its root object (node 1, 0xBF40, the address ComLink lists for a module)
+        /// holding the module's objects; the controller looks modules up for their CPU objects.
         /// </summary>
         private static void AddModule(RootObjectBase root, ushort moduleId, string name, params HoiObject[] objects)
         {
