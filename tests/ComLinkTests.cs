@@ -412,6 +412,10 @@ namespace Quasavel.Tests
                     Assert.Equal("TestInstrument", root.Name);
                     Assert.True(root.Address.IsEqual(instrument.mRoot.Address));
                     Assert.Equal(2, root.NumberOfSubobjects);
+                    ObjectInformation module = Assert.Single(comLink.GetModules());
+                    Assert.Equal(ObjectType.ModuleController, module.Type);
+                    // A single-node instrument: the registration server lists no further nodes.
+                    Assert.Empty(comLink.GetNodes(root.Address));
 
                     HarpAddress subobject = comLink.GetSubobjectInformation(root.Address, 0);
                     Assert.True(subobject.IsEqual(instrument.mSyringe.Address));
