@@ -562,10 +562,11 @@ namespace Quasavel.Tests
             {
                 int started = -1;
                 int stopped = 0;
+                bool refuse = true;
                 instrument.mController.RegistrationProtocolEvents.StartNodeIdentification += delegate(object sender, Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.RegistrationProtocolEventArgs e)
                 {
                     started = e.IdentificationTime;
-                    e.IdentificationResult = Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.IdentificationResult.Handled;
+                    e.IdentificationResult = refuse ? Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.IdentificationResult.NotSupported : Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.IdentificationResult.Handled;
                 };
                 instrument.mController.RegistrationProtocolEvents.StopNodeIdentification += delegate(object sender, Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.RegistrationProtocolEventArgs e)
                 {
@@ -573,6 +574,12 @@ namespace Quasavel.Tests
                     e.IdentificationResult = Quasavel.Components.TransportLayer.SysCon.RegistrationProtocol2Ex.IdentificationResult.Handled;
                 };
                 instrument.StartTcp();
+
+                // An instrument that doesn't identify itself refuses with the code the discovery
+                // dialog explains.
+                ComLinkException refused = Assert.Throws<ComLinkException>(() => ComLink.IdentifyStart("127.0.0.1", instrument.mPort, 30));
+                Assert.Equal(HcResult.ComLinkIdentificationNotSupported, refused.HoiResult[0].Result);
+                refuse = false;
 
                 ComLink.IdentifyStart("127.0.0.1", instrument.mPort, 30);
                 Assert.Equal(30, started);

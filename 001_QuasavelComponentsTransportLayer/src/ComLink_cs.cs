@@ -756,6 +756,14 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     returnResult = HcResult.GenericAccessDenied;
                 }
+                else if (rxPacket.ResponseCode == HcResult.GenericNotSupported)
+                {
+                    returnResult = HcResult.ComLinkIdentificationNotSupported;
+                }
+                else if (rxPacket.ResponseCode == HcResult.GenericNotImplemented)
+                {
+                    returnResult = HcResult.ComLinkIdentificationNotImplemented;
+                }
                 comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, returnResult));
             }
             // Closing is always attempted, and its failures are swallowed so the request error is
