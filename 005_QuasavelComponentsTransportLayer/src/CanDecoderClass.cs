@@ -867,7 +867,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
             /// <summary>
             /// A response code will have a response code of 4.
             /// </summary>
-            ResponseFrame = 0x04
+            ResponseFrame = 0x04,
+
+            // The names the log viewer (014) uses for the same frames.
+            RTR = StartFrame,
+            DATA = DataFrame,
+            END_OF_MSG = EndFrame,
+            ALARM = ResponseFrame
         }
 
         internal enum NakCode : byte

@@ -31,6 +31,21 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// <summary>
 		/// This indicates the direction of this packet cannot be determined.
 		/// </summary>
-		Unknown
+		Unknown,
+
+		/// <summary>
+		/// A CAN data frame sent again (the log viewer marks the repeat while it reassembles).
+		/// </summary>
+		ReSend,
+
+		// The names the log viewer (014) uses for the same directions.
+		Tx = Send,
+		TxCrcError = SendError,
+		TxOob = SendWarning,
+		TxCommError = SendEvent,
+		Rx = Receive,
+		RxCrcError = ReceiveError,
+		RxOob = ReceiveWarning,
+		RxCommError = ReceiveEvent
 	}
 }

@@ -908,7 +908,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
         /// <summary>
         /// 0xff is a sentinel outside the range that ends at Last.
         /// </summary>
-        NotDefined      = 0xff
+        NotDefined      = 0xff,
+        /// <summary>
+        /// Keys of the log viewer's (014) colour table that no packet carries; values of their own,
+        /// as the table holds each name once.
+        /// </summary>
+        ConnectionProtocol2 = 0x05,
+        HarpProtocolLayerHealthStatus = 0x06
     }
 
     #endregion

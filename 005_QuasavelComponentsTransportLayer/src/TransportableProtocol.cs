@@ -48,6 +48,18 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// <summary>
 		/// This is used internally and should never be set or used by consumers of the transport, nor should you ever see it.
 		/// </summary>
-		Invalid = 0xff
+		Invalid = 0xff,
+
+		// The names the log viewer (014) uses for the same protocols.
+		TransportableProtocolNone = None,
+		SerialProtocol0 = Serial,
+		HarpConnectionProtocol2 = Connection2,
+		HarpObjectInterfaceProtocol2 = Harp2,
+
+		// Keys of the log viewer's colour table that no packet carries: values of their own, as the
+		// table holds every name once (a shared value would throw in its static constructor).
+		HarpRegistrationProtocol2 = 11,
+		HarpSerialProtocol0 = 12,
+		HarpProtocolLayerHealthStatus = 13
 	}
 }

@@ -29,7 +29,7 @@ namespace Quasavel.Tools.ComLinkLogViewer
         [Obsolete("This c'tor will be removed in the next version. Use the c'tor that takes a Quasavel.Components.TransportLayer.ComLib.LoggingEntryType instead.")]
         public static DecodePacketWrapper Create(DateTime timeStamp, Quasavel.Components.TransportLayer.Protocols.LogFileEntryType type, string data, DecodePacketContainer prevPacket, ref int frameID, int itemID, Transport transport)
         {
-            return Create(timeStamp, type, data, prevPacket, ref frameID, itemID, transport, 0, 0);
+            return Create(timeStamp, (LoggingEntryType)type, data, prevPacket, ref frameID, itemID, transport, 0, 0);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Quasavel.Tools.ComLinkLogViewer
         /// <returns>A new DecodePacketWrapper</returns>
         public static DecodePacketWrapper Create(DateTime timeStamp, LoggingEntryType type, string data, DecodePacketContainer prevPacket, ref int frameID, int itemID, Transport transport, int timeout, int timeRemaining)
         {
-            DecodePacketWrapper newPacket = new DecodePacketWrapper(timeStamp, type, data, prevPacket, ref frameID, itemID, transport, timeout, timeRemaining);
+            DecodePacketWrapper newPacket = new DecodePacketWrapper(timeStamp, type, data, prevPacket, ref frameID, itemID, (LoggingTransport)transport, timeout, timeRemaining);
             if (newPacket.mPacketContainer.CanProtocol0Packet != null)
             {
                 byte src = 0x00;
@@ -277,8 +277,9 @@ namespace Quasavel.Tools.ComLinkLogViewer
                 catch (System.Exception)
                 {
                     // If decoding throws, the entry is still kept as a PACKET_COULD_NOT_DECODE row
-                    // with no data, so one bad entry does not stop the log from loading.
+                    // with no data but its hex text, so one bad entry does not stop the log from loading.
                     this.mPacketContainer = new DecodePacketContainer(null, timeStamp, prevPacket, LoggingEntryType.PACKET_COULD_NOT_DECODE, frameID, itemID, transport);
+                    this.mPacketContainer.Text = data;
                 }
                 // The running frame count moves forward for every packet entry, even one that
                 // fails to decode. Non-packet entries get frame ID -1 and do not change the count.
@@ -286,10 +287,10 @@ namespace Quasavel.Tools.ComLinkLogViewer
             }
             else
             {
-                this.mPacketContainer = new DecodePacketContainer(null, timeStamp, prevPacket, type, -1, itemID, transport);
                 // Entries that are not packets keep their text as ASCII bytes instead of being
                 // decoded from hex.
                 this.mPacketData = Encoding.ASCII.GetBytes(data);
+                this.mPacketContainer = new DecodePacketContainer(this.mPacketData, timeStamp, prevPacket, type, -1, itemID, transport);
             }
 
             this.mEntryType = this.mPacketContainer.EntryType;

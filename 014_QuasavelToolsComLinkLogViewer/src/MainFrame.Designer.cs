@@ -11,7 +11,7 @@ namespace Quasavel.Tools.ComLinkLogViewer {
     using Quasavel.Components.TransportLayer.Canalyzer.Net;
     using Quasavel.Components.TransportLayer.ComLib;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.Protocols.DecodeFiles;
+    using static Quasavel.Components.TransportLayer.Protocols.DecodeFiles;
     using Quasavel.Tools.ComLinkLogViewer.Properties;
 
     public class MainFrame : Form {
@@ -670,7 +670,7 @@ namespace Quasavel.Tools.ComLinkLogViewer {
         }
 
         private void InitializeComponent() {
-            ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainFrame));
+            ComponentResourceManager resources = new MainFrameResources();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.mStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.mDeltaTimeStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
