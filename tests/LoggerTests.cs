@@ -155,6 +155,7 @@ namespace Quasavel.Tests
         }
     }
 
+    [Collection("ComLinkLogger")]
     public class LoggerTests : IClassFixture<LoggerDisplayFixture>
     {
         private const string QuickExit =

@@ -51,7 +51,7 @@ namespace Quasavel.Tools.ComLinkLogViewer
         private TreeView mLogTree;
         private Label mStatsLabel;
         private Panel mFindBar;
-        private TextBox mFindText;
+        internal TextBox mFindText;
         private ListViewHeaderColumns mColumns;
 
         private List<LogData> mLogs = new List<LogData>();
@@ -132,6 +132,10 @@ namespace Quasavel.Tools.ComLinkLogViewer
             Controls.Add(rightPanel);
             Controls.Add(mVSplitter);
             Controls.Add(leftPanel);
+            // A view fills its tab. Until it is put in one it has a window's size, so that the split
+            // positions the main frame sets beforehand fit.
+            Size = new Size(1000, 700);
+            Dock = DockStyle.Fill;
         }
 
         #region Properties
@@ -605,7 +609,7 @@ namespace Quasavel.Tools.ComLinkLogViewer
             }
             mDecodeView.Clear();
             mDecodeView.Add(mDetails);
-            mDecodeView.Refresh();
+            Invalidate(mDecodeView);
 
             TimeSpan delta;
             if (first == last)
@@ -747,6 +751,19 @@ namespace Quasavel.Tools.ComLinkLogViewer
         #endregion
 
         #region Helpers
+
+        /// <summary>
+        /// Repaints a control and everything in it (on Mono, Invalidate(true) reaches only the
+        /// direct children, and the decode panels sit one level deeper).
+        /// </summary>
+        private static void Invalidate(Control control)
+        {
+            control.Invalidate();
+            foreach (Control child in control.Controls)
+            {
+                Invalidate(child);
+            }
+        }
 
         private static string Attribute(XmlNode node, string name)
         {
