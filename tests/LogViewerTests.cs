@@ -3,6 +3,7 @@ extern alias viewer;
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -10,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Quasavel.Components.TransportLayer.ComLib;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.ML600;
 using viewer::Quasavel.Tools.ComLinkLogViewer;
 using Xunit;
@@ -17,9 +19,10 @@ using Xunit;
 namespace Quasavel.Tests
 {
     /// <summary>
-    /// A log file written by the logger (013) from a real ComLink session against the instrument
-    /// stand-in (in its own process, on a free port): connect, find the ML600 module, make calls,
-    /// one of them rejected by the device, close.
+    /// A log file written by the logger (013) from real ComLink sessions against the instrument
+    /// stand-in (in its own process, on a free port): the first connects, finds the ML600 module,
+    /// makes calls, one of them rejected by the device, and closes; a second session only
+    /// connects and closes, so the file holds two logs.
     /// </summary>
     public class ComLinkSessionLogFixture : IDisposable
     {
@@ -49,23 +52,16 @@ namespace Quasavel.Tests
             {
                 standIn.StandardOutput.ReadLine();
 
-                ComLink comLink = new ComLink();
-                comLink.LoggingMode = Quasavel.Components.TransportLayer.ComLib.LogMode.External;
-                comLink.LoggerPath = mLogger.mFolder;
-                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+                ComLink comLink = Connect(port);
                 ML600System system = new ML600System(comLink, comLink.GetModuleByName("ML600")[0].Address);
                 CSyringe syringe = system.ML600.RightPump.Syringe;
                 syringe.InitializeDefault();
                 uint min, max;
                 syringe.GetValidAspirateVolumeRange(out min, out max);
-                try
-                {
-                    syringe.AspirateVolume(max + 1);
-                }
-                catch (ComLinkException)
-                {
-                }
+                Assert.Throws<ComLinkException>(() => syringe.AspirateVolume(max + 1));
                 comLink.Close();
+
+                Connect(port).Close();
             }
             finally
             {
@@ -73,10 +69,19 @@ namespace Quasavel.Tests
                 standIn.WaitForExit();
             }
 
-            // With its only client gone the logger writes its file and ends.
+            // With its last client gone the logger writes its file and ends.
             Assert.True(LoggerInstance.WaitUntilNotListening(20000));
             Thread.Sleep(1000);
             LogFile = mLogger.LogFiles().Single();
+        }
+
+        private ComLink Connect(int port)
+        {
+            ComLink comLink = new ComLink();
+            comLink.LoggingMode = Quasavel.Components.TransportLayer.ComLib.LogMode.External;
+            comLink.LoggerPath = mLogger.mFolder;
+            comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+            return comLink;
         }
 
         public void Dispose()
@@ -95,23 +100,239 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// Issue 6: the log viewer (014) on a log the logger wrote. The logger listens on the fixed
-    /// port 3000, so these tests share the logger tests' collection.
+    /// Issue 6: the log viewer (014) on the log the logger wrote, in a shown window.
     /// </summary>
     [Collection("ComLinkLogger")]
-    public class LogViewerTests : IClassFixture<ComLinkSessionLogFixture>
+    public class LogViewerTests : IClassFixture<ComLinkSessionLogFixture>, IDisposable
     {
         private ComLinkSessionLogFixture mLog;
+        private string mSettings;
+        private Form mForm;
+        private LogView mView;
 
         public LogViewerTests(ComLinkSessionLogFixture log)
         {
             mLog = log;
-            File.Copy(mLog.LogFile, "/tmp/h014-session.xml", true);
+            mSettings = Path.Combine(mLog.Folder, Guid.NewGuid().ToString("N") + ".cfg");
+            File.WriteAllText(mSettings, "<Settings/>");
+            // The main frame makes the view options; the view reads the current ones.
+            new ViewOptions(mSettings);
+
+            mForm = new Form();
+            mForm.Size = new System.Drawing.Size(1024, 768);
+            mView = new LogView();
+            mForm.Controls.Add(mView);
+            mForm.Show();
+            mView.OpenFile(mLog.LogFile);
+            Application.DoEvents();
         }
 
-        [Fact]
-        public void Dummy()
+        public void Dispose()
         {
+            mForm.Dispose();
+        }
+
+        private List<ListViewItem> Rows
+        {
+            get { return mView.mPacketView.Items.Cast<ListViewItem>().ToList(); }
+        }
+
+        private static string Type(ListViewItem row)
+        {
+            return row.SubItems[8].Text;
+        }
+
+        private static DecodePacketWrapper Packet(ListViewItem row)
+        {
+            return (DecodePacketWrapper)row.Tag;
+        }
+
+        /// <summary>
+        /// Job 1: one row per entry of the first log, both threads merged in time order: the log
+        /// messages with their text, the packets decoded (protocol, addresses, interface and
+        /// action) with the request's timeout and the reply's time remaining.
+        /// </summary>
+        [Fact]
+        public void OpenedLogListsItsEntriesDecoded()
+        {
+            bool displayed = false;
+            mView.PacketsDisplayed += delegate(object sender, PacketDisplayedEventArgs e) { displayed = e.Displayed; };
+            mView.Refresh();
+            Assert.True(displayed);
+
+            System.Xml.XmlDocument log = new System.Xml.XmlDocument();
+            log.Load(mLog.LogFile);
+            Assert.Equal(log.SelectNodes("LogFile/Log[1]/Entries/Entry").Count, Rows.Count);
+            Assert.Equal(Rows.OrderBy(row => Packet(row).PacketContainer.TimeStamp).ToList(), Rows);
+
+            Assert.Contains(Rows, row => Type(row).StartsWith("Connected to 127.0.0.1:"));
+            ListViewItem request = Rows.First(row => Type(row).StartsWith("Hoi2 CommandRequest") && row.SubItems[6].Text == "0x0006.0x0001.0x0111");
+            Assert.Equal("01:0001", request.SubItems[7].Text);
+            Assert.Equal("30000", request.SubItems[3].Text);
+            Assert.Equal("0x0002.0x0000.0x0001", request.SubItems[5].Text);
+            ListViewItem reply = Rows.Skip(Rows.IndexOf(request)).First(row => Type(row).StartsWith("Hoi2 CommandResponse"));
+            Assert.StartsWith("Hoi2 CommandResponse", Type(reply));
+            Assert.True(int.Parse(reply.SubItems[4].Text) > 0);
+            Assert.Contains(Rows, row => Type(row).StartsWith("Connection2"));
+            Assert.Contains(Rows, row => Type(row).StartsWith("Harp Registration2"));
+        }
+
+        /// <summary>
+        /// Job 2: a selected packet's decode shows its IP, HARP and HOI layers, and the time since
+        /// the entry before it.
+        /// </summary>
+        [Fact]
+        public void SelectedPacketShowsItsLayers()
+        {
+            string delta = null;
+            mView.DeltaTimeUpdated += delegate(object sender, DeltaTimeEventArgs e) { delta = e.DeltaTime; };
+            ListViewItem request = Rows.First(row => Type(row).StartsWith("Hoi2 CommandRequest"));
+            request.Selected = true;
+            Application.DoEvents();
+
+            List<string> sections = PanelEx.mDecodedItems.Select(item => item.Text).ToList();
+            Assert.StartsWith("Frame ID " + request.Text, sections[0]);
+            Assert.Equal(new[] { "Quasavel IP 2 Packet", "Harp Protocol 2 Packet", "Hoi Protocol 2 Packet" }, sections.Skip(1).Take(3));
+            Assert.Equal(request.SubItems[2].Text, delta);
+        }
+
+        /// <summary>
+        /// Job 3: find selects the next row with the text; colours go off and on; the enumeration
+        /// packets (HOI interface 0) can be hidden; all logs merge into one time-ordered list.
+        /// </summary>
+        [Fact]
+        public void FindColorizeEnumerationAndMerge()
+        {
+            mView.mFindText.Text = "connected to";
+            mView.Search();
+            Assert.StartsWith("Connected to", Type(mView.mPacketView.SelectedItems[0]));
+
+            Assert.True(mView.IsColorized);
+            ViewOptions.mViewOptions.EnableColors = false;
+            mView.Refresh();
+            Assert.False(mView.IsColorized);
+            Assert.All(Rows, row => Assert.Equal(mView.mPacketView.BackColor, row.BackColor));
+
+            int all = Rows.Count;
+            Assert.Contains(Rows, row => row.SubItems[7].Text.StartsWith("00:"));
+            mView.ShowEnumerationPackets = false;
+            mView.Refresh();
+            Assert.DoesNotContain(Rows, row => row.SubItems[7].Text.StartsWith("00:"));
+            Assert.True(Rows.Count < all);
+
+            Assert.True(mView.IsMergable);
+            mView.ShowEnumerationPackets = true;
+            mView.MergeAll(true);
+            Assert.True(mView.IsMerged);
+            System.Xml.XmlDocument log = new System.Xml.XmlDocument();
+            log.Load(mLog.LogFile);
+            Assert.Equal(log.SelectNodes("LogFile/Log/Entries/Entry").Count, Rows.Count);
+            Assert.True(Rows.Count > all);
+            Assert.Equal(Rows.OrderBy(row => Packet(row).PacketContainer.TimeStamp).ToList(), Rows);
+        }
+
+        /// <summary>
+        /// Job 4: top, bottom, next and previous error or warning (the device's rejection, the
+        /// exception entries); past the last one "next" finds none.
+        /// </summary>
+        [Fact]
+        public void NavigatesToErrorsAndWarnings()
+        {
+            mView.GoToBottom();
+            Assert.Equal(Rows.Count - 1, mView.mPacketView.SelectedIndices[0]);
+            mView.GoToTop();
+            Assert.Equal(0, mView.mPacketView.SelectedIndices[0]);
+
+            List<int> errors = new List<int>();
+            while (mView.GoToNextError())
+            {
+                errors.Add(mView.mPacketView.SelectedIndices[0]);
+            }
+            Assert.False(mView.GoToNextError());
+            Assert.Contains(errors, index => Packet(Rows[index]).PacketContainer.PacketDirection == PacketDirection.ReceiveError);
+            Assert.Contains(errors, index => Packet(Rows[index]).EntryType == LoggingEntryType.Error);
+            Assert.Equal(errors.OrderBy(index => index), errors);
+
+            Assert.True(mView.GoToPreviousError());
+            Assert.Equal(errors[errors.Count - 2], mView.mPacketView.SelectedIndices[0]);
+        }
+
+        /// <summary>
+        /// Job 5: a decode file for the stand-in's module (its module id added as a custom range,
+        /// as the settings file does) names the methods of the packets; removed, the names go.
+        /// </summary>
+        [Fact]
+        public void DecodeFileNamesTheMethods()
+        {
+            string decodeFile = Path.Combine(mLog.Folder, "StandIn.xml");
+            File.WriteAllText(decodeFile,
+                "<InstrumentDefinition ClassName=\"StandIn\" Version=\"1.0\">" +
+                "<Interfaces><Interface Name=\"ISyringe\"><Method Name=\"InitializeDefault\" Type=\"HOI_ID_OPERATION_COMMAND\" ActionId=\"1\" /></Interface></Interfaces>" +
+                "<Module Name=\"ML600\" ModuleId=\"0x0006\">" +
+                "<Object ClassName=\"CSyringe\" ObjectName=\"RightSyringe\" Address=\"0x0006.0x0001.0x0111\"><Interface Id=\"0x01\" Name=\"ISyringe\" /></Object>" +
+                "</Module></InstrumentDefinition>");
+            PicoPacketDecoder.PicoDecoder.AddCustomAddressRange("ML600", 6, 6);
+
+            using (DecodeFilesDlg dialog = new DecodeFilesDlg(PicoPacketDecoder.PicoDecoder))
+            {
+                dialog.AddFiles(new[] { decodeFile });
+                Assert.True(dialog.FilesChanged);
+                mView.Refresh();
+                Assert.Contains(Rows, row => Type(row) == "Hoi2 CommandRequest ML600::RightSyringe::InitializeDefault");
+
+                dialog.Show();
+                ListView files = dialog.Controls.OfType<ListView>().Single();
+                Assert.Equal(decodeFile, files.Items[0].Text);
+                files.Items[0].Selected = true;
+                dialog.RemoveSelected();
+                Assert.Empty(PicoPacketDecoder.PicoDecoder.GetDecodeFiles());
+                mView.Refresh();
+                Assert.DoesNotContain(Rows, row => Type(row).Contains("::"));
+            }
+        }
+
+        /// <summary>
+        /// Job 6: Preferences change the view options (here: no information entries), Apply hands
+        /// them on at once, and they are kept in the settings file for the next start; About opens.
+        /// </summary>
+        [Fact]
+        public void PreferencesAreAppliedAndKept()
+        {
+            LoggingEntryType[] information = { LoggingEntryType.Information, LoggingEntryType.Debug, LoggingEntryType.Verbose, LoggingEntryType.Initialize };
+            int informationRows = Rows.Count(row => information.Contains(Packet(row).EntryType));
+            Assert.True(informationRows > 0);
+            ViewOptions applied = null;
+            int before = Rows.Count;
+            using (Options options = new Options(ViewOptions.mViewOptions, delegate(ViewOptions viewOptions) { applied = viewOptions; mView.Refresh(); }))
+            {
+                options.Show();
+                Descendants(options).OfType<CheckBox>().Single(box => box.Text == "Information").Checked = false;
+                options.Apply();
+            }
+            Assert.False(applied.mInformation);
+            Assert.Equal(before - informationRows, Rows.Count);
+
+            applied.PersistViewOptions();
+            ViewOptions next = new ViewOptions(mSettings);
+            next.RestoreViewOptions();
+            Assert.False(next.mInformation);
+            Assert.True(next.mHoi2);
+
+            using (AboutDlg about = new AboutDlg())
+            {
+                about.Show();
+                Assert.True(about.Visible);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control descendant in Descendants(child))
+                    yield return descendant;
+            }
         }
     }
 }
