@@ -92,17 +92,10 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// The tests that start the logger, which listens on the fixed port 3000, run one at a time.
+    /// Issue 6: the log viewer (014) on the log the logger wrote, in a shown window. The logger
+    /// listens on the fixed port 3000, so these tests run in the logger tests' collection.
     /// </summary>
-    [CollectionDefinition("ComLinkLogger")]
-    public class ComLinkLoggerCollection
-    {
-    }
-
-    /// <summary>
-    /// Issue 6: the log viewer (014) on the log the logger wrote, in a shown window.
-    /// </summary>
-    [Collection("ComLinkLogger")]
+    [Collection("SystemController")]
     public class LogViewerTests : IClassFixture<ComLinkSessionLogFixture>, IDisposable
     {
         private ComLinkSessionLogFixture mLog;
