@@ -20,8 +20,8 @@ namespace Quasavel.Tests
 {
     /// <summary>
     /// A log file written by the logger (013) from real ComLink sessions against the instrument
-    /// stand-in (in its own process, on a free port): the first connects, finds the ML600 module,
-    /// makes calls, one of them rejected by the device, and closes; a second session only
+    /// stand-in (in its own process, on a free port): the first connects, walks the stand-in's
+    /// ML600 module, builds the ML600 model on it, makes calls, one of them rejected by the device, and closes; a second session only
     /// connects and closes, so the file holds two logs.
     /// </summary>
     public class ComLinkSessionLogFixture : IDisposable
@@ -53,7 +53,11 @@ namespace Quasavel.Tests
                 standIn.StandardOutput.ReadLine();
 
                 ComLink comLink = Connect(port);
-                ML600System system = new ML600System(comLink, comLink.GetModuleByName("ML600")[0].Address);
+                // The ML600 module object of the stand-in, walked as ComLink does (the enumeration
+                // packets, HOI interface 0).
+                HarpAddress module = new HarpAddress(Quasavel.Stubs.Instrument.ML600Objects.ModuleId, 1, 0xBF40);
+                Assert.Equal("ML600", comLink.GetObjectInformation(module, true, false, false).Name);
+                ML600System system = new ML600System(comLink, module);
                 CSyringe syringe = system.ML600.RightPump.Syringe;
                 syringe.InitializeDefault();
                 uint min, max;
