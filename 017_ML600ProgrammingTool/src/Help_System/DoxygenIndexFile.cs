@@ -21,11 +21,11 @@ namespace Help_System
 		{
 			if (String.IsNullOrEmpty(rootName))
 			{
-				return Application.StartupPath + "\\Index.Xml";
+				return System.IO.Path.Combine(Application.StartupPath, "Index.Xml");
 			}
 			else
 			{
-				return Application.StartupPath + "\\" + rootName + ".Index.Xml";
+				return System.IO.Path.Combine(Application.StartupPath, rootName + ".Index.Xml");
 			}
 		}
 

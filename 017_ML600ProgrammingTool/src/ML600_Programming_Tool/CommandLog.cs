@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 
-using Quasavel.Module.ML600;
 using Microsoft.Win32;
 using Microsoft.CSharp;
 using System.IO;

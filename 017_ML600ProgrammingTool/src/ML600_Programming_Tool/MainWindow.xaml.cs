@@ -1024,7 +1024,7 @@ namespace ML600_Programming_Tool
                 }
 
                 string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-                string xmlFile = baseDirectory + "\\ExcludeList.XML";
+                string xmlFile = System.IO.Path.Combine(baseDirectory, "ExcludeList.XML");
                 try
                 {
                     using (System.Xml.XmlTextReader textReader = new System.Xml.XmlTextReader(xmlFile))
@@ -1127,7 +1127,7 @@ namespace ML600_Programming_Tool
             Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE instrumentType;
             if (emulationMode)
             {
-                instrumentType = Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE.ZETA2;   // Doesn't matter what we use here since emulation just works.
+                instrumentType = Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE.INSTRUMENT_TYPE_BOTH;   // Doesn't matter what we use here since emulation just works.
             }
             else
             {
@@ -1141,7 +1141,7 @@ namespace ML600_Programming_Tool
             }
             else
             {
-                ML600Tree = EnumerateOneType("ML600", Hardware, null, string.Empty, ML600DLLBaseName, ML600HelpFile);
+                ML600Tree = EnumerateOneType("ML600", Hardware, (MethodTree)null, string.Empty, ML600DLLBaseName, ML600HelpFile);
             }
 
             if (emulationMode)
@@ -1171,9 +1171,9 @@ namespace ML600_Programming_Tool
 
             if (emulationMode || (Hardware.LeftPump != null))
             {
-                // Left pump nodes are shown except for AM_PSD instruments, and right pump nodes
-                // except for ZETA1.
-                if (instrumentType != Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE.AM_PSD) // Right only
+                // Left pump nodes are shown except for right-only instruments, and right pump nodes
+                // except for left-only ones.
+                if (instrumentType != Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE.INSTRUMENT_TYPE_RIGHT_ONLY) // Right only
                 {
                     MethodTree leftPumpTree;
                     if (emulationMode)
@@ -1186,7 +1186,7 @@ namespace ML600_Programming_Tool
                     {
                         leftPumpTree = EnumerateOneType("Left Pump", Hardware.LeftPump, "LeftPump", ML600DLLBaseName, ML600HelpFile);
                         leftPumpTree.SubTrees.Add(EnumerateValveOrSyringe("Left Syringe", Hardware.LeftPump.Syringe, Hardware.LeftPump.Syringe.GetType().ToString(), "LeftPump.Syringe", ML600DLLBaseName, ML600HelpFile, Hardware.LeftPump.Syringe.Axis));
-                        leftPumpTree.SubTrees.Add(EnumerateOneType("Left Valve", Hardware.LeftPump.Valve, Hardware.LeftPump.Valve.GetType().ToString(), "LeftPump.Valve", ML600DLLBaseName, ML600HelpFile));
+                        leftPumpTree.SubTrees.Add(EnumerateOneType("Left Valve", Hardware.LeftPump.Valve, ((object)Hardware.LeftPump.Valve).GetType().ToString(), "LeftPump.Valve", ML600DLLBaseName, ML600HelpFile));
                     }
                     ML600Tree.SubTrees.Add(leftPumpTree);
                 }
@@ -1196,7 +1196,7 @@ namespace ML600_Programming_Tool
             DEBUG.AssertConditionWithAlert("AM SS", emulationMode || (Hardware.RightPump != null));   // just to make sure this triggers on the right processors
             if (emulationMode || (Hardware.RightPump != null))
             {
-                if (instrumentType != Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE.ZETA1)   // Left only
+                if (instrumentType != Quasavel.ML600.INVConfigurationNamespace.INSTRUMENT_TYPE.INSTRUMENT_TYPE_LEFT_ONLY)   // Left only
                 {
                     MethodTree rightPumpTree;
                     if (emulationMode)
@@ -1209,7 +1209,7 @@ namespace ML600_Programming_Tool
                     {
                         rightPumpTree = EnumerateOneType("Right Pump", Hardware.RightPump, "RightPump", ML600DLLBaseName, ML600HelpFile);
                         rightPumpTree.SubTrees.Add(EnumerateValveOrSyringe("Right Syringe", Hardware.RightPump.Syringe, Hardware.RightPump.Syringe.GetType().ToString(), "RightPump.Syringe", ML600DLLBaseName, ML600HelpFile, Hardware.RightPump.Syringe.Axis));
-                        rightPumpTree.SubTrees.Add(EnumerateOneType("Right Valve", Hardware.RightPump.Valve, Hardware.RightPump.Valve.GetType().ToString(), "RightPump.Valve", ML600DLLBaseName, ML600HelpFile));
+                        rightPumpTree.SubTrees.Add(EnumerateOneType("Right Valve", Hardware.RightPump.Valve, ((object)Hardware.RightPump.Valve).GetType().ToString(), "RightPump.Valve", ML600DLLBaseName, ML600HelpFile));
                     }
 
                     ML600Tree.SubTrees.Add(rightPumpTree);

@@ -948,7 +948,7 @@ namespace ML600_Programming_Tool
         /// <returns></returns>
         private string DLLFileName(string baseName)
         {
-            return baseName + ".DLL";
+            return baseName + ".dll";
         }
 
         /// <summary>

@@ -5,12 +5,8 @@ using System.Xml;
 using System.Windows;
 using System.Windows.Controls;
 using Quasavel.Components.TransportLayer.Discovery;
-using Quasavel.Components.TransportLayer.ComLink;
 using Quasavel.Components.TransportLayer.Protocols;
 using ML600HelperToolExtensions;
-using Quasavel.MicroLab.MicroLab;
-using Quasavel.MicroLab.MicroLabExceptions;
-using Quasavel.Module.ML600;
 
 namespace ML600_Programming_Tool
 {
