@@ -26,9 +26,17 @@ namespace Quasavel.Stubs.Instrument
         private byte[] mImage;
 
         public CpuObject(HarpAddress address)
-            : base("CPU", "1.0", address)
+            : this("CPU", "1.0", address, "1.0.0")
         {
-            mFirmwareVersion = "1.0.0";
+        }
+
+        /// <summary>
+        /// A CPU object with its own name and firmware version (the ML600's CPUs).
+        /// </summary>
+        public CpuObject(string name, string version, HarpAddress address, string firmwareVersion)
+            : base(name, version, address)
+        {
+            mFirmwareVersion = firmwareVersion;
             mDownload = new MemoryStream();
             mImage = new byte[0];
         }

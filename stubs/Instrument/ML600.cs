@@ -108,9 +108,9 @@ namespace Quasavel.Stubs.Instrument
         public ML600Root(ushort moduleId)
             : base("ML600", moduleId, 0xBF00)
         {
-            Add(new ML600Cpu("MainCpu", moduleId, 0xC000, "2.1.0.0"), mAll);
-            Add(new ML600Cpu("FpgaCpu", moduleId, 0xC081, "1.4.0"), mAll);
-            Add(new ML600Cpu("LuaCpu", moduleId, 0xC080, "5.1.0"), mAll);
+            Add(new ML600Cpu("MainCpu", moduleId, 0xC000, "2.1.0.0"));
+            Add(new ML600Cpu("FpgaCpu", moduleId, 0xC081, "1.4.0"));
+            Add(new ML600Cpu("LuaCpu", moduleId, 0xC080, "5.1.0"));
             Add(new ML600Remoting(moduleId), mAll);
 
             ML600Pump left = new ML600Pump("LeftPump", moduleId, 256);
@@ -223,30 +223,14 @@ namespace Quasavel.Stubs.Instrument
     }
 
     /// <summary>
-    /// The main, FPGA and Lua CPUs (CMainCpu, CFpgaCpu, CLuaCpu): version and boot state.
+    /// The main, FPGA and Lua CPUs (CMainCpu, CFpgaCpu, CLuaCpu): version and boot state, and a
+    /// firmware download like the stand-in's CPU object.
     /// </summary>
-    public class ML600Cpu : ML600Object
+    public class ML600Cpu : CpuObject
     {
-        private string mFirmwareVersion;
-
         public ML600Cpu(string name, ushort moduleId, ushort objectId, string firmwareVersion)
-            : base(name, moduleId, objectId)
+            : base(name, "2.1.0.0", new HarpAddress(moduleId, 1, objectId), firmwareVersion)
         {
-            mFirmwareVersion = firmwareVersion;
-        }
-
-        [HoiParameterType(0, typeof(string), "FirmwareVersion", HoiParameterType.Direction.Out)]
-        [HoiType(1, 5, HoiType.HoiMethodType.Status)]
-        public void Version(out string firmwareVersion)
-        {
-            firmwareVersion = mFirmwareVersion;
-        }
-
-        [HoiParameterType(0, typeof(bool), "inBoot", HoiParameterType.Direction.Out)]
-        [HoiType(1, 6, HoiType.HoiMethodType.Status)]
-        public void IsInBoot(out bool inBoot)
-        {
-            inBoot = false;
         }
     }
 }

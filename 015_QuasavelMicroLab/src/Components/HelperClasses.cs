@@ -424,7 +424,7 @@ namespace Quasavel.MicroLab.Components
         private const string ADDRESS = "Address";
 
         /// <summary>
-        /// Returns the dotted property path to the member whose "Address" string equals the given
+        /// Returns the dotted property path to the member whose "Address" (as text) equals the given
         /// address, with the leading dot removed; returns empty if nothing matches.
         /// </summary>
         public static string LookupObjectName(string address, object o)
@@ -456,9 +456,9 @@ namespace Quasavel.MicroLab.Components
             PropertyInfo[] pi = o.GetType().GetProperties();
             foreach (PropertyInfo p in pi)
             {
-                if (p.Name == ADDRESS && p.PropertyType == typeof(string))
+                if (p.Name == ADDRESS && p.PropertyType == typeof(HarpAddress))
                 {
-                    string addressValue = (string)p.GetValue(o, null);
+                    string addressValue = p.GetValue(o, null).ToString();
                     if (address == addressValue)
                     {
                         name = propretyName;
@@ -489,13 +489,13 @@ namespace Quasavel.MicroLab.Components
 
         /// <summary>
         /// Errors are redirected to module ID 1, the subsystem address, where accumulated errors
-        /// are held; the other address parts and the result are kept.
+        /// are held; the other address parts and the result are kept. The address is a copy, so
+        /// the caller's exception keeps the address of the object that failed.
         /// </summary>
         public override HcResultEx OnErrorCaught(HcResultEx result)
         {
-            HarpAddress sub = new HarpAddress();
             //We want to point to accumulated errors in the subsystem
-            sub = result.Address;
+            HarpAddress sub = new HarpAddress(result.Address);
             sub.ModuleID = 1;
             return new HcResultEx(sub,result.InterfaceId, result.ActionId, result.Result);
         }
