@@ -207,7 +207,7 @@ namespace ML600_Programming_Tool
             try
             {
                 descriptionDocument = new XmlDocument();
-                descriptionDocument.Load(filename + ".XML");
+                descriptionDocument.Load(filename + ".xml");
             }
             catch (Exception error)
             {
