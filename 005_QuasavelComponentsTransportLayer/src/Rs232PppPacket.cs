@@ -5,8 +5,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 {
 	/// <summary>
 	/// One frame of the RS-232 PPP link: a 12 byte header (length, flags, version, data CRC,
-	/// session, protocol, header CRC; written MSB first by <see cref="Rs232PppDecoder"/>) and the
-	/// payload.
+	/// session, protocol, header CRC; written by <see cref="Rs232PppDecoder"/> in
+	/// <see cref="ProtocolBitConverter"/>'s byte order) and the payload.
 	/// </summary>
 	[ComVisible(false)]
 	public class Rs232PppPacket
