@@ -151,9 +151,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			ENUMERATION = Enum,
 			ENUMERATION_ARRAY = EnumArray,
 			STRUCTURE = Structure,
-			STRUCTURE_ARRAY = StructureArray,
-			Struct = Structure,
-			StructArray = StructureArray
+			STRUCTURE_ARRAY = StructureArray
 		}
 		#endregion
 

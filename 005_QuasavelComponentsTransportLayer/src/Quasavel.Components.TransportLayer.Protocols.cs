@@ -860,11 +860,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
         // Other names the parts use for the same commands.
         NodeIdRequest = NodeId,
-        NODE_ID = NodeId,
-        ConnectionIntent = Intent,
-        INTENT = Intent,
-        KEEP_ALIVE = KeepAlive,
-        KEEP_ALIVE_TIMEOUT = KeepAliveTimeout
+        ConnectionIntent = Intent
 
     }
 
@@ -883,9 +879,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                                    /// disconnect/release request again after the releasing node has sent some traffic.
                                    ///    
         Response         = 0x11,   /// response to the tell the client that they are disconnected
-        Error            = 0xa0,
-
-        DATA_RESPONSE    = Response
+        Error            = 0xa0
     }
 
     #endregion

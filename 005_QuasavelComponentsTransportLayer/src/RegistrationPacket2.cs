@@ -166,12 +166,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
             ListOfRegisteredNodesResponse = 16,         
             MultiRegisterInstrument = 17,
             MultiRegisterInstrumentAck = 18,
-
-            // Other names the parts use for the same codes.
-            ListRegisteredModulesRequest = ListOfRegisteredModulesRequest,
-            ListRegisteredModulesResponse = ListOfRegisteredModulesResponse,
-            ListRegisteredNodesRequest = ListOfRegisteredNodesRequest,
-            ListRegisteredNodesResponse = ListOfRegisteredNodesResponse,
         }
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -186,7 +180,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
             HarpProtocolResponse = 0x0006,
 
             // Other names the parts use for the same options.
-            HarpProtocolOptionResponse = HarpProtocolResponse,
             Comtocol = HarpProtocolRequest,
             HmiDescription = HarpProtocolResponse,
         }
@@ -221,11 +214,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
                 // Other names the parts use for the same requests.
                 HarpObjects = RootObjectObjectId,
-                ObjectIdForRoot = RootObjectObjectId,
                 HoiGlobals = GlobalObjectAddress,
-                ObjectIdForGlobals = GlobalObjectAddress,
                 CpuObjects = CpuObjectAddress,
-                ObjectIdForAllCpu = CpuObjectAddress,
             }
 
             [

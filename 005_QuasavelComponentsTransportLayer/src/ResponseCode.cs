@@ -39,10 +39,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 		// Other names the parts use for the same codes.
 		Ok = NoError,
-		COMMAND_EXECUTED = NoError,
-		NotOk = InvalidVersion,
-		INCOMPATIBLE_VERSION = InvalidVersion,
-		DATA_VALUE_TOO_SMALL = TimeoutTooSmall,
-		DATA_VALUE_TOO_LARGE = TimeoutTooLarge
+		NotOk = InvalidVersion
 	}
 }

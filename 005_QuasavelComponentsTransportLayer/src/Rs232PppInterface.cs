@@ -120,7 +120,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			: base()
 		{
 			mDiscoverFrame = new Rs232PppPacket( new byte[ (int)Rs232PppDiscoveryData.DataLength ]
-				, WireProtocol.Discovery );
+				, WireProtocol.WireProtocol0 );
 
 			mDiscoverFrame.Flags = Rs232PppPacket.Flag.DiscoveryFrame; 
 
@@ -161,7 +161,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 		public void Send( byte[] data, int timeout )
 		{
-			Rs232PppPacket packet = new Rs232PppPacket( data, WireProtocol.Data );
+			Rs232PppPacket packet = new Rs232PppPacket( data, WireProtocol.WireProtocol0 );
 
 			packet.Version = mComParamsEstablished.mVersion;
 			packet.SessionId = mComParamsEstablished.mSessionId;

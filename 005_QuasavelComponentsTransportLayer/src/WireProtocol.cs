@@ -61,13 +61,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		MaxWireProtcols,
 
 		/// <summary>
-		/// The RS-232 PPP link names the protocol it hands data frames to: SerialProtocol0,
-		/// which is wire protocol 0.
-		/// </summary>
-		Discovery = WireProtocol0,
-		Data = WireProtocol0,
-
-		/// <summary>
 		/// This is used internally and should never be set or used.
 		/// </summary>
 		Invalid = 0xff
