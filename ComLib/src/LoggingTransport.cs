@@ -16,7 +16,6 @@ namespace Quasavel.Components.TransportLayer.ComLib
         ETHERNET = Tcp,
 
         DataLink = 3,
-        Rs232 = DataLink,
         SERIAL = DataLink,
         LOG_TRANSPORT_RS232 = DataLink,
 
