@@ -162,10 +162,11 @@ namespace Quasavel.Tests
             syringe.GetValidAspirateVolumeRange(out min, out max);
             Assert.Equal(size - 300000, max);
 
-            // A volume past the syringe's stroke: the device's code, its text from the error table.
+            // A volume past the syringe's stroke: the device's code, from the object the address
+            // table names. (The error table's texts are keyed at the subsystem module 1, where
+            // 015's ML600SystemEx points errors: MicroLabTests.)
             ComLinkException ex = DeviceError(() => syringe.AspirateVolume(max + 1));
             Assert.Equal((HcResult)0x0F01, ex.HoiResult[0].Result);
-            Assert.Equal("Operation produces no motor movement", ex.HoiResult[0].Error);
             Assert.Equal("Quasavel.ML600.ML600System.ML600.RightPump.Syringe", ex.HoiResult[0].ObjectName);
             Assert.Equal(300000u, syringe.GetRemainingVolume());
         }
@@ -189,7 +190,7 @@ namespace Quasavel.Tests
             nv.SetInstrumentType((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_LEFT_ONLY, Password);
             Assert.Equal((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_LEFT_ONLY, nv.GetInstrumentType());
             ComLinkException ex = DeviceError(() => nv.SetInstrumentType((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_BOTH, 1));
-            Assert.StartsWith("Invalid password", ex.HoiResult[0].Error);
+            Assert.Equal((HcResult)0x0F01, ex.HoiResult[0].Result);
             nv.SetInstrumentType((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_BOTH, Password);
 
             CNVSyringeConfiguration syringe = nv.NVLeftPumpConfiguration.NVSyringeConfiguration;
@@ -217,7 +218,7 @@ namespace Quasavel.Tests
             block.Read(out read, 10, (uint)data.Length);
             Assert.Equal(data, read);
             ex = DeviceError(() => block.Read(out read, block.GetSize(), 1));
-            Assert.Equal("The index value is invalid", ex.HoiResult[0].Error);
+            Assert.Equal((HcResult)0x0F01, ex.HoiResult[0].Result);
         }
 
         [Fact]
@@ -266,7 +267,7 @@ namespace Quasavel.Tests
             executer.Abort();
             Assert.Equal((byte)METHOD_EXECUTER_STATE.METHOD_EXECUTER_STATE_STOPPED, executer.GetExecuterState());
             ComLinkException ex = DeviceError(() => executer.GetMethodResult());
-            Assert.Equal("The method was aborted", ex.HoiResult[0].Error);
+            Assert.Equal((HcResult)0x0F09, ex.HoiResult[0].Result);
         }
 
         [Fact]

@@ -128,6 +128,11 @@ namespace Quasavel.Tests
                 Assert.Equal("ML600.LeftPump.Syringe", instrumentError.FriendlySource);
                 Assert.Equal("Generic Invalid Parameter", instrumentError.ErrorMessage);
                 Assert.Equal(HcResult.GenericInvalidParameter, instrumentError.HcResult.Result);
+
+                // An error of the ML600's error table carries its text: the chain points errors at
+                // the subsystem module, where 016 keys its table.
+                error = Assert.Throws<ComLinkException>(() => chain.ML600s[1].Instrument.NVConfiguration.SetInstrumentType(0, 1));
+                Assert.StartsWith("Invalid password", error.HoiResult[0].Error);
             }
             finally
             {

@@ -909,9 +909,7 @@ namespace Quasavel.ML600
         {
             HarpAddress defaultAddress;
             // The zero checks follow the same rule as in BuildAddressTable: the supplied address
-            // fills in only zero parts, and none of the values here are zero. The module part of
-            // each key is the supplied module, as HoiServer gives it to every object, so that the
-            // keys match the addresses the objects report errors from.
+            // fills in only zero parts, and none of the values here are zero.
             ushort moduleId = 0, nodeId = 0, objectId = 0;
             uint errorCode ;
 			moduleId = 1;
@@ -929,7 +927,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			// The key is the string form of the address, so it has to come from the same
 			// HarpAddress formatting that the lookup applies to incoming results.
@@ -949,7 +947,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			// The left syringe (257) and right syringe (273) register identical texts; a change to
 			// one list needs the same change in the other.
@@ -980,7 +978,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			// The four axis addresses (258, 260, 274, 276) carry the same twelve texts for 0xf01
 			// to 0xf0c, whether the axis belongs to a syringe or to a valve.
@@ -1022,7 +1020,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			// Both valves (259 and 275) register the same two texts.
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"Valve encountered an error while searching for the home sensor");
@@ -1043,7 +1041,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"Axis has stopped as a result of a soft stop being issued");
 			errorCode = 0xf02;
@@ -1083,7 +1081,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"Operation produces no motor movement");
 			errorCode = 0xf02;
@@ -1109,7 +1107,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"Axis has stopped as a result of a soft stop being issued");
 			errorCode = 0xf02;
@@ -1149,7 +1147,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"Valve encountered an error while searching for the home sensor");
 			errorCode = 0xf02;
@@ -1169,7 +1167,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"Axis has stopped as a result of a soft stop being issued");
 			errorCode = 0xf02;
@@ -1209,7 +1207,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			// Texts for the method executer at 290; the other parts without an entry here fall
 			// back to whatever the lookup does for unknown codes.
 			errorCode = 0xf01;
@@ -1245,7 +1243,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"The FPGA is incompatible with the IO system");
 			moduleId = 1;
@@ -1263,7 +1261,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			// The configuration store at 304 and the managed block at 368 share this password
 			// text, but under different codes: 0xf01 here and 0xf03 there.
 			errorCode = 0xf01;
@@ -1283,7 +1281,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"The configuration index is invalid.");
 			errorCode = 0xf02;
@@ -1307,7 +1305,7 @@ namespace Quasavel.ML600
 			{
 				objectId = address.ObjectID;
 			}
-			defaultAddress = new HarpAddress(address.ModuleID, nodeId, objectId);
+			defaultAddress = new HarpAddress(moduleId, nodeId, objectId);
 			errorCode = 0xf01;
 			mErrorLookup.AddErrorData2(defaultAddress.ToString(), ((HcResult)(ushort)errorCode),"The index value is invalid");
 			errorCode = 0xf02;
