@@ -64,8 +64,8 @@ namespace Quasavel.ML600
             // reaches the caller unchanged.
             try
             {
-                // Interface 1, method 1, action Get. This matches HoiType(1, 1, Status) on this
-                // method, and every Status method here uses Get. ML600System.mSystemTimeout takes
+                // Interface 1, method 1, action StatusRequest. This matches HoiType(1, 1, Status) on this
+                // method, and every Status method here uses StatusRequest. ML600System.mSystemTimeout takes
                 // the slot that the timeout overloads fill with a millisecond count.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
@@ -302,8 +302,8 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 2, action Exec, matching HoiType(1, 2, Command); every
-                // Command method here uses Exec. The request carries no arguments, and the reply
+                // Interface 1, method 2, action CommandRequest, matching HoiType(1, 2, Command); every
+                // Command method here uses CommandRequest. The request carries no arguments, and the reply
                 // is neither length-checked nor read.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
@@ -457,7 +457,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 3, action Exec, matching HoiType(1, 3, Command).
+                // Interface 1, method 3, action CommandRequest, matching HoiType(1, 3, Command).
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
@@ -618,7 +618,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 4, action Exec, matching HoiType(1, 4, Command).
+                // Interface 1, method 4, action CommandRequest, matching HoiType(1, 4, Command).
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
@@ -777,7 +777,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 5, action Get, matching HoiType(1, 5, Status). The request
+                // Interface 1, method 5, action StatusRequest, matching HoiType(1, 5, Status). The request
                 // has no arguments. The reply must hold exactly one element, a string or null.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
@@ -976,7 +976,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 6, action Get, matching HoiType(1, 6, Status). The single
+                // Interface 1, method 6, action StatusRequest, matching HoiType(1, 6, Status). The single
                 // reply element is unboxed as Boolean, so any other boxed type, or null, throws.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
@@ -1189,7 +1189,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 7, action Exec. It is declared as a Command in HoiType even
+                // Interface 1, method 7, action CommandRequest. It is declared as a Command in HoiType even
                 // though it returns data. The single reply element must be a boxed Byte; a boxed
                 // Int32 or UInt32 throws InvalidCastException.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
@@ -1412,7 +1412,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 8, action Exec, declared as a Command. The single reply
+                // Interface 1, method 8, action CommandRequest, declared as a Command. The single reply
                 // element must be a boxed UInt32; a boxed Int32 throws even when its value is
                 // non-negative.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
@@ -1635,7 +1635,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 9, action Exec, matching HoiType(1, 9, Command).
+                // Interface 1, method 9, action CommandRequest, matching HoiType(1, 9, Command).
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
@@ -1804,7 +1804,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 10, action Exec, matching HoiType(1, 10, Command).
+                // Interface 1, method 10, action CommandRequest, matching HoiType(1, 10, Command).
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException Ex)
@@ -1969,7 +1969,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 11, action Get, matching HoiType(1, 11, Status). The request
+                // Interface 1, method 11, action StatusRequest, matching HoiType(1, 11, Status). The request
                 // has no arguments, and the single reply element must be a boxed UInt32.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }
@@ -2185,7 +2185,7 @@ namespace Quasavel.ML600
             // Only ComLinkException is routed to ResolveException.
             try
             {
-                // Interface 1, method 12, action Get. This is a Status query that still carries an
+                // Interface 1, method 12, action StatusRequest. This is a Status query that still carries an
                 // argument.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref ParametersStruct, ref ParametersStructBack, ML600System.mSystemTimeout);
             }

@@ -190,7 +190,7 @@ namespace Quasavel.ML600
             methodArguments[0] = Enabled;
             try
             {
-                // Method ID 2 with the Execute action.
+                // Method ID 2 with the CommandRequest action.
                 mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
@@ -303,7 +303,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
             try
             {
-                // The Request action reads state. Commands use Execute.
+                // The StatusRequest action reads state. Commands use CommandRequest.
                 mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )
@@ -702,7 +702,7 @@ namespace Quasavel.ML600
 			Object[] returnArguments = null;
             try
             {
-                // Method ID 6 with the Request action reads the priming flag.
+                // Method ID 6 with the StatusRequest action reads the priming flag.
                 mComLink.SendAndReceive(mAddress, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref methodArguments, ref returnArguments, ML600System.mSystemTimeout);
 			}
 			catch ( ComLinkException communicationException )

@@ -30,7 +30,7 @@ namespace Quasavel.ML600 {
 			:base(comLink, addressTable, errorLookup, objectName, address){
 		}
 		/// <summary>
-		/// Reads the next event from the module, method 1 with HOI2_GET. Returns the event code and
+		/// Reads the next event from the module, method 1 with StatusRequest. Returns the event code and
 		/// fills Param1 and Param2 from a reply of exactly three values.
 		/// </summary>
 		[HoiType(1, 1, HoiType.HoiMethodType.Status)]
@@ -57,7 +57,7 @@ namespace Quasavel.ML600 {
 			// ML600System.mSystemTimeout.
 			param[0] = (object)TimeOutMS;
 			try {
-				// The action and id here (HOI2_GET, 1) must match the HoiType attribute above. A
+				// The action and id here (StatusRequest, 1) must match the HoiType attribute above. A
 				// ComLinkException from the transfer is handed to ML600System.ResolveException.
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -200,7 +200,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Sends an event code and two parameter bytes as method 2 with HOI2_SET. No return values
+		/// Sends an event code and two parameter bytes as method 2 with CommandRequest. No return values
 		/// are read, so the reply count is not checked.
 		/// </summary>
 		[HoiType(1, 2, HoiType.HoiMethodType.Command)]
@@ -304,7 +304,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Clears the event queue on the module, method 3 with HOI2_SET. It sends no parameters and
+		/// Clears the event queue on the module, method 3 with CommandRequest. It sends no parameters and
 		/// reads no reply values.
 		/// </summary>
 		[HoiType(1, 3, HoiType.HoiMethodType.Command)]
@@ -396,7 +396,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Reads the missed-event counter, method 4 with HOI2_GET. The reply must hold exactly one
+		/// Reads the missed-event counter, method 4 with StatusRequest. The reply must hold exactly one
 		/// boxed ushort.
 		/// </summary>
 		[HoiType(1, 4, HoiType.HoiMethodType.Status)]
@@ -515,7 +515,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Resets the missed-event counter, method 5 with HOI2_SET. It sends no parameters and
+		/// Resets the missed-event counter, method 5 with CommandRequest. It sends no parameters and
 		/// reads no reply values.
 		/// </summary>
 		[HoiType(1, 5, HoiType.HoiMethodType.Command)]
@@ -604,7 +604,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Writes a whole I/O byte, method 6 with HOI2_SET. Value is sent as a single boxed byte,
+		/// Writes a whole I/O byte, method 6 with CommandRequest. Value is sent as a single boxed byte,
 		/// and any value from 0 to 255 is passed through as given.
 		/// </summary>
 		[HoiType(1, 6, HoiType.HoiMethodType.Command)]
@@ -697,7 +697,7 @@ namespace Quasavel.ML600 {
 			}
 		}
 		/// <summary>
-		/// Sets one I/O bit, method 7 with HOI2_SET. Offset is not range-checked here; the module
+		/// Sets one I/O bit, method 7 with CommandRequest. Offset is not range-checked here; the module
 		/// receives whatever byte is given.
 		/// </summary>
 		[HoiType(1, 7, HoiType.HoiMethodType.Command)]
@@ -1027,7 +1027,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Reads the probe type for one side, method 10 with HOI2_GET. Both the side and the result
+		/// Reads the probe type for one side, method 10 with StatusRequest. Both the side and the result
 		/// are raw bytes; no enum mapping happens in this class.
 		/// </summary>
 		[HoiType(1, 10, HoiType.HoiMethodType.Status)]
@@ -1145,7 +1145,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Sets the LED colour of one probe side, method 11 with HOI2_SET. Both values are raw
+		/// Sets the LED colour of one probe side, method 11 with CommandRequest. Both values are raw
 		/// bytes and are sent without checks.
 		/// </summary>
 		[HoiType(1, 11, HoiType.HoiMethodType.Command)]
@@ -1242,7 +1242,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Reads the LED colour of one probe side, method 12 with HOI2_GET. It returns the same raw
+		/// Reads the LED colour of one probe side, method 12 with StatusRequest. It returns the same raw
 		/// byte form that SetProbeLed sends.
 		/// </summary>
 		[HoiType(1, 12, HoiType.HoiMethodType.Status)]
@@ -1358,7 +1358,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Reads the smart probe version for one side, method 13 with HOI2_GET. The version is a
+		/// Reads the smart probe version for one side, method 13 with StatusRequest. The version is a
 		/// single byte, so only 0 to 255 can be reported.
 		/// </summary>
 		[HoiType(1, 13, HoiType.HoiMethodType.Status)]
@@ -1475,7 +1475,7 @@ namespace Quasavel.ML600 {
 		}
 
 		/// <summary>
-		/// Reads the probe decoder value for one side, method 14 with HOI2_GET. The reply must hold
+		/// Reads the probe decoder value for one side, method 14 with StatusRequest. The reply must hold
 		/// exactly one boxed byte.
 		/// </summary>
 		[HoiType(1, 14, HoiType.HoiMethodType.Status)]

@@ -51,7 +51,7 @@ namespace Quasavel.ML600
 		}
 
 		/// <summary>
-		/// Operation id 1, Command. It is sent as Action0003, which every Command operation in this
+		/// Operation id 1, Command. It is sent as CommandRequest, which every Command operation in this
 		/// class uses.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(1), HoiType.HoiMethodType.Command)]
@@ -202,7 +202,7 @@ namespace Quasavel.ML600
 			
 		}
 		/// <summary>
-		/// Operation id 2, Command, Action0003. It has the same empty-argument, no-result shape as
+		/// Operation id 2, Command, CommandRequest. It has the same empty-argument, no-result shape as
 		/// Save and differs only in the method id.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(2), HoiType.HoiMethodType.Command)]
@@ -328,7 +328,7 @@ namespace Quasavel.ML600
 			
 		}
 		/// <summary>
-		/// Operation id 3, Command, Action0003, with no arguments and no result.
+		/// Operation id 3, Command, CommandRequest, with no arguments and no result.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(3), HoiType.HoiMethodType.Command)]
 		public void InvalidatePumpsConfiguration(  )
@@ -453,7 +453,7 @@ namespace Quasavel.ML600
 			
 		}
 		/// <summary>
-		/// Operation id 4, Command, Action0003. It is the only Command in this class that returns a
+		/// Operation id 4, Command, CommandRequest. It is the only Command in this class that returns a
 		/// value, so it must check the result count.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(4), HoiType.HoiMethodType.Command)]
@@ -616,8 +616,8 @@ namespace Quasavel.ML600
 			return bIsValid;
 		}
 		/// <summary>
-		/// Operation id 5 is a Status query and uses Action0000, unlike the Command operations,
-		/// which use Action0003. Changing the action sends a different kind of request.
+		/// Operation id 5 is a Status query and uses StatusRequest, unlike the Command operations,
+		/// which use CommandRequest. Changing the action sends a different kind of request.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(5), HoiType.HoiMethodType.Status)]
 		public byte GetInstrumentType(  )
@@ -772,7 +772,7 @@ namespace Quasavel.ML600
 			return eInstrumentType;
 		}
 		/// <summary>
-		/// Operation id 6, Command, Action0003. The instrument type and password are sent in that
+		/// Operation id 6, Command, CommandRequest. The instrument type and password are sent in that
 		/// order.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(6), HoiType.HoiMethodType.Command)]
@@ -909,7 +909,7 @@ namespace Quasavel.ML600
 			
 		}
 		/// <summary>
-		/// Operation id 7, Status, Action0000. It reads the left stroke counter.
+		/// Operation id 7, Status, StatusRequest. It reads the left stroke counter.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(7), HoiType.HoiMethodType.Status)]
 		public uint GetStrokeCountLeft(  )
@@ -1064,7 +1064,7 @@ namespace Quasavel.ML600
 			return strokeCount;
 		}
 		/// <summary>
-		/// Operation id 8, Status, Action0000. It reads the right counter and mirrors the left-side
+		/// Operation id 8, Status, StatusRequest. It reads the right counter and mirrors the left-side
 		/// operation except for the method id.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(8), HoiType.HoiMethodType.Status)]
@@ -1219,7 +1219,7 @@ namespace Quasavel.ML600
 			return strokeCount;
 		}
 		/// <summary>
-		/// Operation id 9, Command, Action0003, with no arguments and no result.
+		/// Operation id 9, Command, CommandRequest, with no arguments and no result.
 		/// </summary>
 		[HoiType((byte)1, (ushort)(9), HoiType.HoiMethodType.Command)]
 		public void InvalidateUserInstrumentConfiguration(  )

@@ -62,7 +62,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // SaveConfiguration is method 1 on interface 1 and uses Set with no arguments. The
+                // SaveConfiguration is method 1 on interface 1 and uses CommandRequest with no arguments. The
                 // numbers match HoiType(1, 1).
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
@@ -172,7 +172,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // SaveConfiguration is method 1 with Set. The caller's timeout is truncated to
+                // SaveConfiguration is method 1 with CommandRequest. The caller's timeout is truncated to
                 // whole milliseconds.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
@@ -320,7 +320,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // LoadConfiguration is method 2 with Set. Per the SetPoeEnable remark, this call
+                // LoadConfiguration is method 2 with CommandRequest. Per the SetPoeEnable remark, this call
                 // makes an enabled PoE setting take effect.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
@@ -469,7 +469,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // InvalidateConfiguration is method 3 with Set. It sends no arguments and reads no
+                // InvalidateConfiguration is method 3 with CommandRequest. It sends no arguments and reads no
                 // reply values.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
@@ -517,7 +517,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // IsConfigurationValid is method 4 with Get. The default
+                // IsConfigurationValid is method 4 with StatusRequest. The default
                 // ML600System.mSystemTimeout applies here.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
@@ -666,7 +666,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // Method 4 uses Get because it only asks whether the stored configuration is
+                // Method 4 uses StatusRequest because it only asks whether the stored configuration is
                 // valid.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref semanticOutList, ref semanticInList, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0)
@@ -736,7 +736,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // Method 5 is sent with Set because it changes state. By the remark above,
+                // Method 5 is sent with CommandRequest because it changes state. By the remark above,
                 // enabling takes effect only after LoadConfiguration has been called.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }
@@ -910,7 +910,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // Method 6 on interface 1 is sent with the Get action. The numbers match the
+                // Method 6 on interface 1 is sent with the StatusRequest action. The numbers match the
                 // HoiType(1, 6) attribute and have to stay in step with it.
                 mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref semanticOutList, ref semanticInList, ML600System.mSystemTimeout);
             }

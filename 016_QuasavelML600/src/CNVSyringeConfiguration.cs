@@ -388,8 +388,8 @@ namespace Quasavel.ML600
 
             try
             {
-                // The action is Set even though no value is written. Every Command method in this
-                // class uses Set, and every Status method uses Read.
+                // The action is CommandRequest even though no value is written. Every Command method in this
+                // class uses CommandRequest, and every Status method uses StatusRequest.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Paramaters, ref TempResults, ML600System.mSystemTimeout);
             }
             catch (ComLinkException e)
@@ -511,9 +511,9 @@ namespace Quasavel.ML600
         }
 
         /// <summary>
-        /// IsConfigurationValid is a Status call. It uses Read with method number 4, sends no
+        /// IsConfigurationValid is a Status call. It uses StatusRequest with method number 4, sends no
         /// arguments and must get back exactly one boolean. Save, Load and Invalidate (1 to 3) use
-        /// Set, and this one only reads.
+        /// CommandRequest, and this one only reads.
         /// </summary>
         [HoiType(1, 4, HoiType.HoiMethodType.Status)]
         public bool IsConfigurationValid() //bool
@@ -536,7 +536,7 @@ namespace Quasavel.ML600
 
             try
             {
-                // A Read sends no values, so Parameters is empty. Whatever the device answers
+                // A StatusRequest sends no values, so Parameters is empty. Whatever the device answers
                 // arrives in TempResults.
                 this.mComLink.SendAndReceive(this.mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Parameters, ref TempResults, ML600System.mSystemTimeout);
             }

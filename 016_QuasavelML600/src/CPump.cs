@@ -340,7 +340,7 @@ namespace Quasavel.ML600
         [HoiType((Byte)(1), (UInt16)(3), HoiType.HoiMethodType.Status)]
         public bool IsInitialized()
         {
-            // A Status query: it uses Hoi2Action.StatusRequest instead of Call and returns the single
+            // A Status query: it uses Hoi2Action.StatusRequest instead of CommandRequest and returns the single
             // boolean in the reply. The initial false never reaches the caller, because every path
             // either throws or overwrites it.
             bool result = false;

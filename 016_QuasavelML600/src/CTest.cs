@@ -48,7 +48,7 @@ namespace Quasavel.ML600
         // changes the wait for every such call in this class.
         var timeout = ML600System.mSystemTimeout;
         // The HoiType attribute must stay in step with this call: method id 0x1 appears both here
-        // and in the attribute, on object 0x01. Status methods send the Response action, which is
+        // and in the attribute, on object 0x01. Status methods send the StatusRequest action, which is
         // why their reply is read afterwards.
         mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, timeout);
       }
@@ -201,7 +201,7 @@ namespace Quasavel.ML600
     }
 
     /// <summary>
-    /// This is a command, so it sends the Execute action with method id 0x2. It expects no reply
+    /// This is a command, so it sends the CommandRequest action with method id 0x2. It expects no reply
     /// values, and any that come back are ignored.
     /// </summary>
     [HoiType(0x1, 0x2, HoiType.HoiMethodType.Command)]
@@ -322,7 +322,7 @@ namespace Quasavel.ML600
     }
 
     /// <summary>
-    /// Method id 0x3 is sent with the Response action. The single reply value must be a boxed bool.
+    /// Method id 0x3 is sent with the StatusRequest action. The single reply value must be a boxed bool.
     /// </summary>
     [HoiType(0x1, 0x3, HoiType.HoiMethodType.Status)]
     public bool IsStepperDebugBitSet(byte eChannel)
@@ -478,7 +478,7 @@ namespace Quasavel.ML600
     }
 
     /// <summary>
-    /// Method id 0x4 is sent with the Execute action and carries the channel as its only parameter.
+    /// Method id 0x4 is sent with the CommandRequest action and carries the channel as its only parameter.
     /// Nothing is read from the reply.
     /// </summary>
     [HoiType(0x1, 0x4, HoiType.HoiMethodType.Command)]

@@ -614,7 +614,7 @@ namespace Quasavel.ML600
             object[] response = null;
             try
             {
-                // Status queries use Hoi2Action.StatusRequest instead of Command, with id 12 for the
+                // Status queries use Hoi2Action.StatusRequest instead of CommandRequest, with id 12 for the
                 // degree position and id 13 for the numbered position; each id must match its
                 // HoiType attribute.
                 this.mComLink.SendAndReceive(mAddress, 1, Hoi2Action.StatusRequest, 12, ref request, ref response, ML600System.mSystemTimeout);

@@ -448,7 +448,7 @@ namespace Quasavel.ML600
         }
 
 		/// <summary>
-		/// Status members use the GET_STATUS action rather than METHOD and read a value back from
+		/// Status members use the StatusRequest action rather than CommandRequest and read a value back from
 		/// the device. Command members do neither.
 		/// </summary>
 		[HoiType(0x1, 0x4, HoiType.HoiMethodType.Status)]

@@ -119,7 +119,7 @@ namespace Quasavel.ML600
             // Call the SendAndReceive method using standard timeout. (mSystemTimeout is set at startup)
             try
             {
-                // Uses the shared system timeout; the Method action marks this as a command call
+                // Uses the shared system timeout; the CommandRequest action marks this as a command call
                 // rather than a property get or set.
                 mComLink.SendAndReceive(mAddress, (byte)Peach.ObjectInterface.SerialProtocol1.CDispatch.ID.INTERFACE,
                       HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)Peach.ObjectInterface.SerialProtocol1.CDispatch.MID.Pump_PROCESSCOMMANDS,

@@ -37,7 +37,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The channel byte 1 and command number 69 must match the HoiType attribute on
-				// this method. The Execute action marks this as a command rather than a read.
+				// this method. The CommandRequest action marks this as a command rather than a read.
 				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)69, ref aryDataOut, ref aryDataIn, ref warnings, ML600System.mSystemTimeout);
 				// Warnings do not throw. They are wrapped in an exception only so the error lookup
 				// can resolve them, and then they are handed back to the caller through the out
@@ -293,7 +293,7 @@ namespace Quasavel.ML600
 			object[] aryDataIn = null;
 			try
 			{
-				// The Read action with status number 71 must match the HoiType attribute marked
+				// The StatusRequest action with status number 71 must match the HoiType attribute marked
 				// Status.
 				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)71, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
@@ -693,7 +693,7 @@ namespace Quasavel.ML600
 			object[] aryDataIn = null;
 			try
 			{
-				// The Execute action and number 73 must stay in line with the HoiType attribute.
+				// The CommandRequest action and number 73 must stay in line with the HoiType attribute.
 				this.mComLink.SendAndReceive(this.mAddress, (byte)1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)73, ref aryDataOut, ref aryDataIn, ML600System.mSystemTimeout);
 			}
 			catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException e)
