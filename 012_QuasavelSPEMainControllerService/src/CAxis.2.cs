@@ -6,7 +6,7 @@ namespace Quasavel.SPEMainController.Service
 	using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 	using Quasavel.SPEMainController.Service.IAXISNamespace;
 	
-	public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXISNamespace.IAXIS
+	public partial class CAxis : HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
 	{
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace Quasavel.SPEMainController.Service
     /// <summary>
     /// Representation of a COM object for a X-axis of the pump disk.
     /// </summary>
-    public partial class CAxis : HoiServer, IAXISNamespace.IAXIS
+    public partial class CAxis : HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
     {
         #region Methods
         /// <summary>

@@ -31,7 +31,7 @@ namespace Quasavel.SPEMainController.Service
 	/// </ul>
 	/// </para>
 	/// </summary>
-	public partial class CAxis : HoiServer, IAXIS
+	public partial class CAxis : HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
 	{
 		#region Actions
 		/// <summary>

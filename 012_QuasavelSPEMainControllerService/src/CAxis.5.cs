@@ -6,7 +6,7 @@ using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.Gen
 
 namespace Quasavel.SPEMainController.Service
 {
-	public partial class CAxis : HoiServer, IAXIS
+	public partial class CAxis : HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
 	{
 		#region IAXIS Members
 

@@ -11,7 +11,7 @@ namespace Quasavel.SPEMainController.Service
     [Guid("B94E7A24-54A9-438A-99F6-BF976D950F79")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
-    public partial class CAxis : global::Quasavel.SPEMainController.Service.HoiServer, IAXIS 
+    public partial class CAxis : global::Quasavel.SPEMainController.Service.HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
     {
         #region Constructors
         /// <summary>

@@ -14,7 +14,7 @@ namespace Quasavel.SPEMainController.Service
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("8822A14F-7236-407E-827B-128C055C90BB")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
-    public class CUpperLifterAxis : CL6470Axis, ILifterAxisNamespace.ILifterAxis, IUpperLifterAxisNamespace.IUpperLifterAxis
+    public class CUpperLifterAxis : CL6470Axis, ILifterAxisNamespace.ILifterAxis, global::Quasavel.SPEMainController.IUpperLifterAxisNamespace.IUpperLifterAxis
     {
         /// <summary>
         /// Stepper 

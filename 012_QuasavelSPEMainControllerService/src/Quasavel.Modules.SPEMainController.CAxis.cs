@@ -6,7 +6,7 @@ using Quasavel.SPEMainController.Service.IAXISNamespace;
 
 namespace Quasavel.SPEMainController.Service
 {
-	public partial class CAxis : HoiServer, IAXISNamespace.IAXIS
+	public partial class CAxis : HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
 	{
 		#region IAXIS Members
 

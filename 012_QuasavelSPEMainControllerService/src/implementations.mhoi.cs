@@ -5,7 +5,7 @@ using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEMainController.Service
 {
-public partial class CAxis : HoiServer, Quasavel.SPEMainController.Service.IAXISNamespace.IAXIS
+public partial class CAxis : HoiServer, global::Quasavel.SPEMainController.IAXISNamespace.IAXIS
 {
   //Method declarations
   [HoiType(1, 10, HoiTypeAttribute.HoiMethodType.Status)]
