@@ -44,9 +44,9 @@ namespace Quasavel.Tests
             return SPEAccessoryInstrument.Find<T>(mStandIn.Root, moduleId, nodeId, objectId);
         }
 
-        private static Dispenser.GlobalObjects.SourceConfiguration Source(byte source, float volume, bool deionizedWater)
+        private static Service.GlobalObjects.SourceConfiguration Source(byte source, float volume, bool deionizedWater)
         {
-            Dispenser.GlobalObjects.SourceConfiguration configuration = new Dispenser.GlobalObjects.SourceConfiguration();
+            Service.GlobalObjects.SourceConfiguration configuration = new Service.GlobalObjects.SourceConfiguration();
             configuration.Source = source;
             configuration.VolumeSensorOperational = true;
             configuration.VolumeSensing = true;
@@ -74,7 +74,7 @@ namespace Quasavel.Tests
             dispenser.Flush(10.0, 5.0, Dispenser.IDispenserNamespace.WasteContainer.Container2);
             dispenser.Dispense(1, 30.0, 5.0, 1.5f);
 
-            Dispenser.GlobalObjects.SourceConfiguration[] sources = dispenser.ConfiguredSources;
+            Service.GlobalObjects.SourceConfiguration[] sources = dispenser.ConfiguredSources;
             Assert.Equal(2, sources.Length);
             Assert.Equal(450.0f, sources[0].CurrentVolume);
             Assert.True(sources[1].ContainsDeionizedWater);

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.SPEAccessoryController.Service;
 using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 
 namespace Quasavel.SPEAccessoryController.Dispenser

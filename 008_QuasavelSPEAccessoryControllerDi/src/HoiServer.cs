@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.SPEAccessoryController.Service;
 using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 
@@ -15,7 +16,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
   [ClassInterface(ClassInterfaceType.AutoDual)]
   [ComVisible(true)]
   [Guid( "E0ACB800-A96B-4EE6-950B-4C1248B3D8F7" )]
-  public abstract class HoiServer : IHOILiteDefaultMethodsNamespace.IHOILiteDefaultMethods
+  public abstract class HoiServer : Quasavel.SPEAccessoryController.Service.IHOILiteDefaultMethodsNamespace.IHOILiteDefaultMethods
   {
     #region Fields
 

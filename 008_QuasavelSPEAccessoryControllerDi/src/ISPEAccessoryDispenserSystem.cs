@@ -5,6 +5,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
     using System.Runtime.InteropServices;
 
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+    using Quasavel.SPEAccessoryController.Service;
     using Quasavel.Components.TransportLayer.Protocols;
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.SPEAccessoryController.Service;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.SPEAccessoryController.Dispenser

@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.SPEAccessoryController.Service;
 using HoiResultEventArgs = Quasavel.Components.TransportLayer.Protocols.NetworkDefinedType.HoiResultEventArgs;
 
 using Hoi = Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants;

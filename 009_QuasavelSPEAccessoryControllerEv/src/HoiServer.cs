@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.SPEAccessoryController.Service;
 using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
 using Quasavel.Components.TransportLayer.Protocols;
 

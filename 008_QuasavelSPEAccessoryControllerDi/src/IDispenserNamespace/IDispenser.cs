@@ -4,6 +4,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace
     using System;
     using static Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.GeneratedAssemblyBaseClass;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+    using Quasavel.SPEAccessoryController.Service;
     using Quasavel.Components.TransportLayer.Protocols;
     using System.Runtime.InteropServices;
     
