@@ -997,7 +997,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             GetAddresses(out ourAddress, out remoteMasterAddress, classId);
 
             // Execute the registration protocol           
-            SendEvent(new ComLinkEventArgs(ComLinkEventType.ConnectionEvent, String.Format(CultureInfo.InvariantCulture, "Registering with {0}.", mCommunication.RemoteEP)));
+            SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress, String.Format(CultureInfo.InvariantCulture, "Registering with {0}.", mCommunication.RemoteEP)));
             try
             {
                 HarpAddress accessAddress = RegisterPCNew(classId, ourAddress, remoteMasterAddress);

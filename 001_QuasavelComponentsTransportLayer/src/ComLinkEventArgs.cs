@@ -36,8 +36,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         PowerModeChanged,
         ModuleRegistered,
         ModuleUnregistered,
-        SystemControllerResetting,
-        ConnectionEvent
+        SystemControllerResetting
 	}
 
     [Guid("6295CD0D-3057-4f32-BAFB-DDFBE714D8E6"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
