@@ -714,7 +714,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception e)
             {
-                comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), e);
+                comlinkException = new ComLinkException(new HoiResult(comLink.mLocalRoot.Address, HcResult.ComLinkFailedToSendIdentificationRequest), e);
             }
             // A null reply without an exception is explained by a routing failure stored for this
             // thread, when one exists.
@@ -733,7 +733,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             else if (comlinkException == null && rxPacket.ResponseCode != HcResult.Success)
             {
-                // Any non-success code without a specific mapping is reported as NoError in the
+                // Any non-success code without a specific mapping is reported as Success in the
                 // exception.
                 HcResult returnResult = HcResult.Success;
                 if (rxPacket.Options.Count > 0)
