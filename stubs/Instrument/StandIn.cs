@@ -72,11 +72,6 @@ namespace Quasavel.Stubs.Instrument
             mController.Stop();
         }
 
-        public SystemController Controller
-        {
-            get { return mController; }
-        }
-
         public RootObjectBase Root
         {
             get { return mRoot; }
