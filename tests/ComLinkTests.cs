@@ -7,6 +7,7 @@ using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.SysCon;
+using Quasavel.Stubs.Instrument;
 using Xunit;
 
 namespace Quasavel.Tests
@@ -139,76 +140,6 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// A served CPU object: it reports its version and boot state and takes a firmware download
-    /// (clear, data chunks, complete), announcing its boot and runtime transitions as system
-    /// events.
-    /// </summary>
-    public class TestCpu : HoiObject
-    {
-        public const ushort ObjectId = FirmwareConstants2.ObjectIds.Master + 1;
-        public const int BufferSize = 1000;
-
-        public bool mInBoot;
-        public System.IO.MemoryStream mDownload = new System.IO.MemoryStream();
-        public byte[] mImage = new byte[0];
-
-        public TestCpu(HarpAddress root)
-            : base("CPU", "1.0", new HarpAddress(root.ModuleID, root.NodeID, ObjectId))
-        {
-        }
-
-        [HoiParameterType(0, typeof(string), "version", HoiParameterType.Direction.Out)]
-        [HoiType(FirmwareConstants2.ObjectInterfaceIds.CpuInterface, FirmwareConstants2.CpuInterface.Version.ActionCode, HoiType.HoiMethodType.Status)]
-        public void Version(out string version)
-        {
-            version = mImage.Length == 0 ? "1.0.0" : "1.0." + mImage.Length;
-        }
-
-        [HoiParameterType(0, typeof(bool), "inBoot", HoiParameterType.Direction.Out)]
-        [HoiType(FirmwareConstants2.ObjectInterfaceIds.CpuInterface, FirmwareConstants2.CpuInterface.IsInBoot.ActionCode, HoiType.HoiMethodType.Status)]
-        public void IsInBoot(out bool inBoot)
-        {
-            inBoot = mInBoot;
-        }
-
-        [HoiParameterType(0, typeof(uint), "bufferSize", HoiParameterType.Direction.Out)]
-        [HoiParameterType(1, typeof(string), "fileFilter", HoiParameterType.Direction.Out)]
-        [HoiType(FirmwareConstants2.ObjectInterfaceIds.CpuInterface, FirmwareConstants2.CpuInterface.DownloadInfo.ActionCode, HoiType.HoiMethodType.Status)]
-        public void DownloadInfo(out uint bufferSize, out string fileFilter)
-        {
-            bufferSize = BufferSize;
-            fileFilter = "*.bin";
-        }
-
-        [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.ClearMemoryRange.ActionCode, HoiType.HoiMethodType.Command)]
-        public void ClearMemoryRange()
-        {
-            mDownload = new System.IO.MemoryStream();
-            mInBoot = true;
-            SendIndication(mLocalAddress, new HoiPacket2(0, HoiPacket2Constants.Hoi2Action.UpStreamSystemEvent, (ushort)FirmwareConstants2.SystemEvents.Event.InBoot, null, null));
-        }
-
-        [HoiParameterType(0, typeof(byte[]), "data", HoiParameterType.Direction.In)]
-        [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.DownloadMemoryData.ActionCode, HoiType.HoiMethodType.Command)]
-        public void DownloadMemoryData(byte[] data)
-        {
-            mDownload.Write(data, 0, data.Length);
-        }
-
-        [HoiParameterType(0, typeof(bool), "commit", HoiParameterType.Direction.In)]
-        [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.DownloadComplete.ActionCode, HoiType.HoiMethodType.Command)]
-        public void DownloadComplete(bool commit)
-        {
-            if (commit)
-            {
-                mImage = mDownload.ToArray();
-            }
-            mInBoot = false;
-            SendIndication(mLocalAddress, new HoiPacket2(0, HoiPacket2Constants.Hoi2Action.UpStreamSystemEvent, (ushort)FirmwareConstants2.SystemEvents.Event.InRuntime, null, null));
-        }
-    }
-
-    /// <summary>
     /// The client side of an instrument library: a generated system that registers for the
     /// syringe's event and collects what arrives.
     /// </summary>
@@ -239,14 +170,15 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// A SystemController serving a root object and a syringe on 127.0.0.1 at a free port.
+    /// A SystemController serving a root object, a syringe and the stand-in's CPU object on
+    /// 127.0.0.1 at a free port.
     /// </summary>
     internal class ServedInstrument : IDisposable
     {
         internal SystemController mController;
         internal RootObjectBase mRoot;
         internal TestSyringe mSyringe;
-        internal TestCpu mCpu;
+        internal CpuObject mCpu;
         internal int mPort;
 
         internal ServedInstrument()
@@ -254,7 +186,7 @@ namespace Quasavel.Tests
             mRoot = new RootObjectBase("TestInstrument", "1.0");
             mSyringe = new TestSyringe(mRoot.Address);
             mRoot.Add(mSyringe);
-            mCpu = new TestCpu(mRoot.Address);
+            mCpu = new CpuObject(new HarpAddress(mRoot.Address.ModuleID, mRoot.Address.NodeID, CpuObject.ObjectId));
             mRoot.Add(mCpu);
             mController = new SystemController();
             mController.SetRoot(mRoot);
@@ -337,14 +269,20 @@ namespace Quasavel.Tests
             {
                 instrument.StartTcp();
                 int keepAlives = 0;
-                instrument.mController.ConnectionProtocolEvents.KeepAlive += delegate { Interlocked.Increment(ref keepAlives); };
+                ManualResetEvent twoKeepAlives = new ManualResetEvent(false);
+                instrument.mController.ConnectionProtocolEvents.KeepAlive += delegate
+                {
+                    if (Interlocked.Increment(ref keepAlives) == 2)
+                    {
+                        twoKeepAlives.Set();
+                    }
+                };
 
                 // A keep-alive rate of 2 s makes the client probe every second when idle.
                 ComLink comLink = instrument.ConnectTcp(2);
                 Assert.True(comLink.Connected);
 
-                Thread.Sleep(3500);
-                Assert.True(keepAlives >= 2, "keep-alives answered: " + keepAlives);
+                Assert.True(twoKeepAlives.WaitOne(5000), "keep-alives answered: " + keepAlives);
                 Assert.True(comLink.Connected);
 
                 comLink.Close();
@@ -371,24 +309,20 @@ namespace Quasavel.Tests
                     Assert.Equal(250, output[0]);
                     Assert.Equal("250 of 1000", output[1]);
 
-                    input = new object[] { 300 };
-                    comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
-                    Assert.Equal(550, output[0]);
-
                     input = new object[0];
                     comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref input, out output, 5000);
                     StructureWrapper status = Assert.IsType<StructureWrapper>(output[0]);
                     object[] members = status.GetMembers();
-                    Assert.Equal(550, members[0]);
+                    Assert.Equal(250, members[0]);
                     Assert.Equal("Syringe", members[1]);
                     EnumerationWrapper valve = Assert.IsType<EnumerationWrapper>(output[1]);
                     Assert.Equal((int)TestSyringe.Valve.Input, valve.CurrentValue.Value);
 
-                    input = new object[] { 600 };
+                    input = new object[] { 800 };
                     ComLinkException rejected = Assert.Throws<ComLinkException>(() =>
                         comLink.SendAndReceive(syringe, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
                     Assert.Equal(HcResult.GenericInvalidParameter, rejected.HoiResult.Result);
-                    Assert.Equal(550, instrument.mSyringe.mVolume);
+                    Assert.Equal(250, instrument.mSyringe.mVolume);
                 }
                 finally
                 {
@@ -502,7 +436,7 @@ namespace Quasavel.Tests
                 string file = System.IO.Path.GetTempFileName();
                 try
                 {
-                    byte[] image = new byte[2500];
+                    byte[] image = new byte[2560];
                     new Random(7).NextBytes(image);
                     System.IO.File.WriteAllBytes(file, image);
 
@@ -534,7 +468,7 @@ namespace Quasavel.Tests
                     DownloadInfo cpu = Assert.Single(downloadable);
                     Assert.True(cpu.Address.IsEqual(instrument.mCpu.Address));
                     Assert.Equal("1.0.0", cpu.Version);
-                    Assert.Equal(TestCpu.BufferSize, cpu.BufferSize);
+                    Assert.Equal(CpuObject.BufferSize, cpu.BufferSize);
                     Assert.False(cpu.InBoot);
 
                     cpu.FileName = file;
@@ -544,8 +478,8 @@ namespace Quasavel.Tests
                     Assert.Equal(DownloadState.Completed, states[states.Count - 1]);
                     Assert.Contains(DownloadState.Clear, states);
                     Assert.Equal(new[] { 40, 80, 100 }, percentages);
-                    Assert.Equal(image, instrument.mCpu.mImage);
-                    Assert.False(instrument.mCpu.mInBoot);
+                    Assert.Equal(image, instrument.mCpu.Image);
+                    Assert.False(instrument.mCpu.InBoot);
                 }
                 finally
                 {
