@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Quasavel.Components.TransportLayer.Discovery;
 using Quasavel.Stubs.Instrument;
@@ -15,15 +13,6 @@ namespace Quasavel.Tests
     [Collection("SystemController")]
     public class DiscoveryTests
     {
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private static List<Instrument> Run(System.Action<ResourceBrowser> discover, List<DiscoveryException> errors)
         {
             List<Instrument> found = new List<Instrument>();
@@ -44,7 +33,7 @@ namespace Quasavel.Tests
         [Fact]
         public void BroadcastFindsTheStandIn()
         {
-            int port = FreePort();
+            int port = ServedInstrument.FreePort();
             StandIn standIn = StandIn.Start(port);
             try
             {
@@ -67,7 +56,7 @@ namespace Quasavel.Tests
         [Fact]
         public void DirectDiscoveryAsksOneHost()
         {
-            int port = FreePort();
+            int port = ServedInstrument.FreePort();
             StandIn standIn = StandIn.Start(port);
             try
             {
@@ -84,7 +73,7 @@ namespace Quasavel.Tests
         public void DirectDiscoveryOfASilentHostReportsAnError()
         {
             List<DiscoveryException> errors = new List<DiscoveryException>();
-            int port = FreePort();
+            int port = ServedInstrument.FreePort();
             List<Instrument> found = Run(b => Assert.Throws<DiscoveryException>(() => b.Discover("127.0.0.1", port, 1)), errors);
             Assert.Empty(found);
             Assert.NotEmpty(errors);

@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
@@ -31,10 +30,10 @@ namespace Quasavel.Tests
         [Fact]
         public void RegisteredModuleIsCalledAndResetOnStop()
         {
-            int port = FreeTcpPort();
+            int port = ServedInstrument.FreePort();
             DiscoverySettings settings = new DiscoverySettings();
             settings.TcpPort = (ushort)port;
-            settings.UdpPort = (ushort)FreeUdpPort();
+            settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
 
             SystemController controller = new SystemController();
             controller.SetRoot(new RootObjectBase("SysCon test", "1.0"));
@@ -100,23 +99,6 @@ namespace Quasavel.Tests
             Assert.Throws<SystemControllerException>(() => controller.SendAndReceive(
                 new HarpAddress(FirmwareConstants2.PcBridge), 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
                 ref inParameters, out outParameters, out warnings, 1000));
-        }
-
-        private static int FreeTcpPort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static int FreeUdpPort()
-        {
-            using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                return ((IPEndPoint)client.Client.LocalEndPoint).Port;
-            }
         }
     }
 }
