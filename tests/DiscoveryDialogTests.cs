@@ -1,6 +1,4 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,10 +21,7 @@ namespace Quasavel.Tests
         [Fact]
         public void DiscoverIdentifyAndPick()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = ServedInstrument.FreePort();
             StandIn standIn = StandIn.Start(port);
             DiscoveryUiDialog form = null;
             Thread ui = new Thread(() =>
@@ -44,10 +39,19 @@ namespace Quasavel.Tests
                     Field<NumericUpDown>(form, "mPort").Value = port;
                     Field<Button>(form, "mDiscoverBtn").PerformClick();
                 }));
-                Thread.Sleep(7000);
 
+                // The controls are enabled again when the discovery has ended.
                 TreeNode typeNode = null;
-                form.Invoke((Action)(() => typeNode = Field<TreeNode>(form, "mDiscoveredInstruments").Nodes[0]));
+                for (int i = 0; i < 200 && typeNode == null; i++)
+                {
+                    Thread.Sleep(100);
+                    form.Invoke((Action)(() =>
+                    {
+                        TreeNodeCollection types = Field<TreeNode>(form, "mDiscoveredInstruments").Nodes;
+                        if (types.Count > 0 && Field<Panel>(form, "mControlPanel").Enabled)
+                            typeNode = types[0];
+                    }));
+                }
                 Assert.Equal("StandIn", typeNode.Text);
                 Assert.Single(typeNode.Nodes);
 
@@ -57,7 +61,6 @@ namespace Quasavel.Tests
                     Field<Button>(form, "mIdStartBtn").PerformClick();
                 }));
                 Assert.True(standIn.IdentifyTime > 0);
-                Thread.Sleep(1000);
                 form.Invoke((Action)(() => Field<Button>(form, "mIdStopBtn").PerformClick()));
                 Assert.Equal(0, standIn.IdentifyTime);
 
