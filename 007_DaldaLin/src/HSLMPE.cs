@@ -1,7 +1,7 @@
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using DaldaLin;
-using DaldaLin.MPEExceptions;
+using static DaldaLin.MPEExceptions;
 using Quasavel.SPEAccessoryController.Dispenser;
 using Quasavel.SPEAccessoryController.Evaporator;
 using Quasavel.SPEAccessoryController.Service;
@@ -11,6 +11,21 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
+// The error enums the mapping methods name, each in the library of the interface that reports it.
+// ISourceContainerCalibration has no Error enum of its own: it reports the Ex05 interface's errors.
+using IDispenserNamespace = Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace;
+using IEvaporatorNamespace = Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace;
+using ISourceContainerCalibrationNamespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
+using ISourceContainerCalibrationEx05Namespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
+using IWasteSystemNamespace = Quasavel.SPEMainController.IWasteSystemNamespace;
+using IVacuumNamespace = Quasavel.SPEMainController.IVacuumNamespace;
+using ISPEControlNamespace = Quasavel.SPEMainController.ISPEControlNamespace;
+using ISPEMotorControlNamespace = Quasavel.SPEMainController.ISPEMotorControlNamespace;
+using ILifterAxisNamespace = Quasavel.SPEMainController.ILifterAxisNamespace;
+using IUpperLifterAxisNamespace = Quasavel.SPEMainController.IUpperLifterAxisNamespace;
+using ILowerLifterAxisNamespace = Quasavel.SPEMainController.ILowerLifterAxisNamespace;
+using IPressureControlNamespace = Quasavel.SPEMainController.IPressureControlNamespace;
+using IPlateShuttleAxisNamespace = Quasavel.SPEMainController.IPlateShuttleAxisNamespace;
 
 namespace DaldaLin
 {
@@ -2922,9 +2937,9 @@ namespace DaldaLin
         private int GetIDispenser_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR; ;
-            // The HcResult is converted implicitly to this interface's error enum. Any value
+            // The HcResult is converted to this interface's error enum. Any value
             // without a case below maps to MPE_GENERIC_ERROR.
-            IDispenserNamespace.Error error = hcResult;
+            IDispenserNamespace.Error error = (IDispenserNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -2984,7 +2999,7 @@ namespace DaldaLin
         private int GetIEvaporator_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IEvaporatorNamespace.Error error = hcResult;
+            IEvaporatorNamespace.Error error = (IEvaporatorNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3077,7 +3092,7 @@ namespace DaldaLin
             int mpeError = Constants.MPE_GENERIC_ERROR;
             // This extended interface adds CONTAINER_NOT_INSTALLED. Its other cases share codes
             // with the base calibration mapping.
-            ISourceContainerCalibrationEx05Namespace.Error error = hcResult;
+            ISourceContainerCalibrationEx05Namespace.Error error = (ISourceContainerCalibrationEx05Namespace.Error)hcResult;
 
             switch (error)
             {
@@ -3106,7 +3121,7 @@ namespace DaldaLin
         private int GetISourceContainerCalibration_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ISourceContainerCalibrationNamespace.Error error = hcResult;
+            ISourceContainerCalibrationNamespace.Error error = (ISourceContainerCalibrationNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3133,7 +3148,7 @@ namespace DaldaLin
         private int GetIWasteSystem_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IWasteSystemNamespace.Error error = hcResult;
+            IWasteSystemNamespace.Error error = (IWasteSystemNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3175,7 +3190,7 @@ namespace DaldaLin
         private int GetIVacuum_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IVacuumNamespace.Error error = hcResult;
+            IVacuumNamespace.Error error = (IVacuumNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3219,7 +3234,7 @@ namespace DaldaLin
         private int GetISPEControl_MPEReturnCode(Quasavel.Components.TransportLayer.Protocols.HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ISPEControlNamespace.Error error = hcResult;
+            ISPEControlNamespace.Error error = (ISPEControlNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3298,7 +3313,7 @@ namespace DaldaLin
         private int GetISPEMotorControl_MPEReturnCode(Quasavel.Components.TransportLayer.Protocols.HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ISPEMotorControlNamespace.Error error = hcResult;
+            ISPEMotorControlNamespace.Error error = (ISPEMotorControlNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3362,7 +3377,7 @@ namespace DaldaLin
         private int GetILifterAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ILifterAxisNamespace.Error error = hcResult;
+            ILifterAxisNamespace.Error error = (ILifterAxisNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3390,7 +3405,7 @@ namespace DaldaLin
         private int GetIUpperLifterAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IUpperLifterAxisNamespace.Error error = hcResult;
+            IUpperLifterAxisNamespace.Error error = (IUpperLifterAxisNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3438,7 +3453,7 @@ namespace DaldaLin
         private int GetILowerLifterAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ILowerLifterAxisNamespace.Error error = hcResult;
+            ILowerLifterAxisNamespace.Error error = (ILowerLifterAxisNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3462,7 +3477,7 @@ namespace DaldaLin
         private int GetIPressureControl_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IPressureControlNamespace.Error error = hcResult;
+            IPressureControlNamespace.Error error = (IPressureControlNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3503,7 +3518,7 @@ namespace DaldaLin
         private int GetIPlateShuttleAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IPlateShuttleAxisNamespace.Error error = hcResult;
+            IPlateShuttleAxisNamespace.Error error = (IPlateShuttleAxisNamespace.Error)hcResult;
 
             switch (error)
             {

@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using DaldaLin;
 using Quasavel.Components.TransportLayer;
 using DaldaLin.Utility;
-using Quasavel.Services.SpeAccessoryController;
-using Quasavel.Services.SpeMainController;
 
 // ReSharper disable InconsistentNaming
 namespace DaldaLin

@@ -329,5 +329,22 @@ namespace Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace
         /// Those overloads need at least one offset.
         /// </summary>
         NoWellToWellOffsetSpecified = 3857,
+
+        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+        // which the device does not send, so their case in the mapping is never taken.
+        INSTRUMENT_STATE = InvalidMotorControllerState,
+        NOT_INITIALIZED = InvalidPrimeState,
+        PLATE_MISSING_WARN = 0xFF01,
+        VOLUME_EXCEEDS_LIQUID_CAPACITY = NotEnoughFluid,
+        VOLUME_EXCEEDS_WELL_CAPACITY = VolumeTooHigh,
+        INCONSISTENT_MEMORY = DeionizedWaterMustBeLastSourceContainer,
+        OUTSIDE_INTEGRATION = EdgeToWellOffsetTooHigh,
+        SOURCE_INEXISTENT = InvalidSourceSelected,
+        TARGET_EMPTY_WARN = 0xFF02,
+        INVALID_FLOW_RATE_DISPENSE = VolumeFlowTooLow,
+        WELL_POSITION_NOT_CALCULABLE = NoWellToWellOffsetSpecified,
+        KIM_DISPENSE_ASSERT = 0xFF03,
+        INVALID_FLOW_RATE_ASPIRATE = VolumeFlowTooHigh,
     }
 }

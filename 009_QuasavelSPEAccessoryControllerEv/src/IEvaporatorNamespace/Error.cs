@@ -149,5 +149,32 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// damaged thermocouple.
 		/// </summary>
 		GasTemperatureNotHeatingFastEnough = 0xF19,
+
+		// The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+		// is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+		// which the device does not send, so their case in the mapping is never taken.
+		BAD_PARAM = EvaporationParametersWillCauseLifterCollision,
+		NOT_INITIALIZED = 0xFF01,
+		EVAPORATOR_STATE = InvalidCommand,
+		BAD_QUASAVEL_DEVICE = ObjectCannotBeUsedDueToMissingHardware,
+		EVAPORATOR_NOT_FOUND = 0xFF02,
+		FILTER_PLATE_NOT_VISIBLE = 0xFF03,
+		CLAMPED_PLATE_NOT_VISIBLE = 0xFF04,
+		PRESSURE_VALUE_TO_LOW = HeatingAbortedDueToAirFlowFailure,
+		PRESSURE_VALUE_TO_HIGH = 0xFF05,
+		TEMPERATURE_VALUE_TO_LOW = TargetTemperatureTooLow,
+		TEMPERATURE_VALUE_TO_HIGH = TargetTemperatureTooHigh,
+		PLATE_NOT_DETECTED = 0xFF06,
+		CLAMPED_PLATE_FOUND = 0xFF07,
+		ST1_BATHROOM = 0xFF08,
+		DROPPED_FILTER_PLATE = 0xFF09,
+		CLAMP_CYLINDER_NOT_FOUND = 0xFF0A,
+		WELL_DEPTH_TOO_SHALLOW = InvalidFollowRate,
+		FILTER_PLATE_TOO_HIGH = PlateTooTall,
+		FILTER_PLATE_TOO_LOW = PlateTooShort,
+		BYBASS_MODE = 0xFF0B,
+		FOLLOW_RATE_OUT_INPUT_RANGE = InvalidFlowRate,
+		FOLLOW_RATE_NO_EVAPORATE = 0xFF0C,
+		INSTRUMENT_STATE = 0xFF0D,
 	}
 }

@@ -33,6 +33,13 @@ namespace Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx0
         /// missing calibration.
         /// </summary>
         InvalidWeight = 0x00000F03, // Field is optional, has default: True, binary type: marshalNumber
+
+        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+        // which the device does not send, so their case in the mapping is never taken.
+        NOT_INITIALIZED = EmptyWeightNotCalibrated,
+        INCORRECT_STATE = FullWeightNotCalibrated,
+        CONTAINER_NOT_INSTALLED = InvalidWeight,
         
     }
 }

@@ -11,7 +11,12 @@ namespace Quasavel.SPEMainController.ILowerLifterAxisNamespace {
 		/// <summary>the collection plate to close to the table top.</summary>
 		CollectionPlateTooTall = 3841,
 		/// <summary>The lower lifter is not moving within reasonable time limits.</summary>
-		LowerLifterStalled = 3842
+		LowerLifterStalled = 3842,
+
+		// The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+		// is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+		// which the device does not send, so their case in the mapping is never taken.
+		NOT_IMPLEMENTED = 0xFF01,
 	}
 
 	/// <summary> This axis class provides a method to move the lower lifter/collection plate  relative in mm. This allows 

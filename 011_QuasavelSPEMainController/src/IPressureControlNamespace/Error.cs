@@ -43,5 +43,15 @@ public enum Error : ushort
     /// <summary>
     /// Pressure input has not been supplied. Verify that the input pressure is within the operational range supplied by the pump.
     /// </summary>
-    MinimumInputPressureNotProvided = 0x0F07 // 3847 = PcsPressureInputBelowMinimumThreshold
+    MinimumInputPressureNotProvided = 0x0F07, // 3847 = PcsPressureInputBelowMinimumThreshold
+
+    // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+    // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+    // which the device does not send, so their case in the mapping is never taken.
+    NOT_INITIALIZED = PIDControlNotEnabled,
+    INCORRECT_STATE = PIDControlLost,
+    INSTRUMENT_BUSY = 0xFF01,
+    PRESSURE_TOO_HIGH = MaximumInputPressureExceeded,
+    PRESSURE_TOO_LOW = MinimumInputPressureNotProvided,
+    NO_TEST_RESULTS = SensorReadFailure,
 }

@@ -39,7 +39,20 @@ namespace Quasavel.SPEMainController.IUpperLifterAxisNamespace
 		IntrusionSensorsNotOperational = 3847,
 		ObstructionDetected = 3848,
 		EvaporatorTooTall = 3849,
-		EvaporatorTooShort = 3850
+		EvaporatorTooShort = 3850,
+
+		// The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+		// is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+		// which the device does not send, so their case in the mapping is never taken.
+		NOT_INITIALIZED = UpperLifterNotCalibrated,
+		INCORRECT_STATE = AlreadyClamped,
+		POSITION_OUT_OF_RANGE = FilterPlateTooTall,
+		BAD_QUASAVEL_MOTOR_CONTROLLER = 0xFF01,
+		MOVEMENT_FAILED = UnableToMoveDueToIntrusion,
+		ALREADY_EXCLUSIVE = 0xFF02,
+		BAD_EXCLUSIVE_KEY = 0xFF03,
+		ALREADY_INITIALIZED = 0xFF04,
+		ASSERT_EXCLUSIVE = 0xFF05,
 	}
 
 	#endregion

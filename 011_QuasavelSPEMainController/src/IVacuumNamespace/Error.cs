@@ -23,5 +23,16 @@ namespace Quasavel.SPEMainController.IVacuumNamespace
         UnableToBuildVacuum = 3845,
         NewWasteSystemNotSupported = 3846,
         VacuumNotStableBeforeTimeout = 3847,
+
+        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
+        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
+        // which the device does not send, so their case in the mapping is never taken.
+        NOT_INITIALIZE = 0xFF01,
+        NOT_INITIALIZE_AND_VOID = 0xFF02,
+        INSTRUMENT_STATE = VacuumAlreadyStarted,
+        CONTAINER_NOT_INSTALLED = UnableToBuildVacuum,
+        RUNTIME_NOT_FOUND = VacuumNotStableBeforeTimeout,
+        INTERNAL_COMMUNICATION = 0xFF03,
+        ASSERT_ERROR = 0xFF04,
     };
 }
