@@ -443,6 +443,8 @@ namespace DaldaLin
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
                 // Callers receive UNSET_DEVICE_ID on failure and must not reuse any id from this
                 // attempt.
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = ex.Error;
             }
@@ -455,6 +457,8 @@ namespace DaldaLin
 
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", deviceId, message));
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
             }
             catch (Exception ex)
@@ -463,6 +467,8 @@ namespace DaldaLin
                 { localInstrumentErrors.Remove(Constants.UNSET_DEVICE_ID); }
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, ex.Message);
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = Constants.MPE_GENERIC_ERROR;
             }
@@ -518,6 +524,8 @@ namespace DaldaLin
                 { localInstrumentErrors.Remove(Constants.UNSET_DEVICE_ID); }
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, ex.Message);
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = ex.Error;
             }
@@ -530,6 +538,8 @@ namespace DaldaLin
 
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", deviceId, message));
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
             }
             catch (Exception ex)
@@ -537,6 +547,9 @@ namespace DaldaLin
                 if (localInstrumentErrors.ContainsKey(Constants.UNSET_DEVICE_ID))
                 { localInstrumentErrors.Remove(Constants.UNSET_DEVICE_ID); }
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, ex.Message);
+                if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = Constants.MPE_GENERIC_ERROR;
             }

@@ -93,6 +93,36 @@ namespace Quasavel.Stubs.Instrument
             mDispensed += volume;
         }
 
+        /// <summary>
+        /// Dispense into the wells at the offsets given; 0xF11 when no offsets are given.
+        /// </summary>
+        [HoiParameterType(0, typeof(byte), "source", HoiParameterType.Direction.In)]
+        [HoiParameterType(1, typeof(double), "volume", HoiParameterType.Direction.In)]
+        [HoiParameterType(2, typeof(double), "flowRate", HoiParameterType.Direction.In)]
+        [HoiParameterType(3, typeof(float), "needleOffset", HoiParameterType.Direction.In)]
+        [HoiParameterType(4, typeof(float), "edgeToWellOffset", HoiParameterType.Direction.In)]
+        [HoiParameterType(5, typeof(float[]), "wellToWellOffsets", HoiParameterType.Direction.In)]
+        [HoiType(1, 7, HoiType.HoiMethodType.Command)]
+        public void Dispense(byte source, double volume, double flowRate, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets)
+        {
+            DispenseToWells(7, source, volume, wellToWellOffsets);
+        }
+
+        [HoiParameterType(0, typeof(byte), "source", HoiParameterType.Direction.In)]
+        [HoiParameterType(1, typeof(double), "volume", HoiParameterType.Direction.In)]
+        [HoiParameterType(2, typeof(double), "flowRateAspirate", HoiParameterType.Direction.In)]
+        [HoiParameterType(3, typeof(double), "flowRateDispense", HoiParameterType.Direction.In)]
+        [HoiParameterType(4, typeof(float), "needleOffset", HoiParameterType.Direction.In)]
+        [HoiParameterType(5, typeof(float), "edgeToWellOffset", HoiParameterType.Direction.In)]
+        [HoiParameterType(6, typeof(float[]), "wellToWellOffsets", HoiParameterType.Direction.In)]
+        [HoiParameterType(7, typeof(ushort), "delayBetweenAspirateAndDispense", HoiParameterType.Direction.In)]
+        [HoiParameterType(8, typeof(ushort), "delayBetweenDispenses", HoiParameterType.Direction.In)]
+        [HoiType(1, 11, HoiType.HoiMethodType.Command)]
+        public void Dispense(byte source, double volume, double flowRateAspirate, double flowRateDispense, float needleOffset, float edgeToWellOffset, float[] wellToWellOffsets, ushort delayBetweenAspirateAndDispense, ushort delayBetweenDispenses)
+        {
+            DispenseToWells(11, source, volume, wellToWellOffsets);
+        }
+
         [HoiParameterType(0, typeof(StructureWrapper[]), "sources", HoiParameterType.Direction.In)]
         [HoiType(1, 8, HoiType.HoiMethodType.Command)]
         public void SetConfiguredSources(StructureWrapper[] sources)
@@ -138,6 +168,16 @@ namespace Quasavel.Stubs.Instrument
                 }
             }
             sources = wrappers.ToArray();
+        }
+
+        private void DispenseToWells(ushort actionId, byte source, double volume, float[] wellToWellOffsets)
+        {
+            if (wellToWellOffsets == null || wellToWellOffsets.Length == 0)
+            {
+                throw Error(1, actionId, 0xF11);
+            }
+            Take(actionId, source, volume);
+            mDispensed += volume;
         }
 
         private void CheckInitialized(ushort actionId)

@@ -19,6 +19,7 @@ namespace Quasavel.Stubs.Instrument
         public bool mHeating;
         public float mTargetTemperature;
         public uint mEvaporationTime;
+        public float mFollowRate;
         private HoiResult mErrors = new HoiResult();
 
         public SPEAccessoryEvaporator()
@@ -121,6 +122,26 @@ namespace Quasavel.Stubs.Instrument
                 throw Error(1, 6, 0xF02);
             }
             mEvaporationTime = evaporationTime;
+            mState = EvaporateState.Evaporating;
+        }
+
+        /// <summary>
+        /// Evaporate with the needles following the liquid at the rate given.
+        /// </summary>
+        [HoiParameterType(0, typeof(float), "plateHeight", HoiParameterType.Direction.In)]
+        [HoiParameterType(1, typeof(float), "needleOffset", HoiParameterType.Direction.In)]
+        [HoiParameterType(2, typeof(float), "wellDepth", HoiParameterType.Direction.In)]
+        [HoiParameterType(3, typeof(uint), "evaporationTime", HoiParameterType.Direction.In)]
+        [HoiParameterType(4, typeof(float), "followRate", HoiParameterType.Direction.In)]
+        [HoiType(1, 7, HoiType.HoiMethodType.Command)]
+        public void Evaporate(float plateHeight, float needleOffset, float wellDepth, uint evaporationTime, float followRate)
+        {
+            if (mState != EvaporateState.EvaporatePrepared)
+            {
+                throw Error(1, 7, 0xF02);
+            }
+            mEvaporationTime = evaporationTime;
+            mFollowRate = followRate;
             mState = EvaporateState.Evaporating;
         }
 

@@ -228,7 +228,26 @@ namespace Quasavel.Stubs.Instrument
         [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void Initialize()
         {
-            Start(6, delegate
+            Initialize(6);
+        }
+
+        /// <summary>
+        /// Initialize with its parameters (the smart flag, vacuum run time, waste container and
+        /// limit check), which the stand-in's initialization does not use.
+        /// </summary>
+        [HoiParameterType(0, typeof(bool), "smart", HoiParameterType.Direction.In)]
+        [HoiParameterType(1, typeof(uint), "vacuumRunTime", HoiParameterType.Direction.In)]
+        [HoiParameterType(2, typeof(EnumerationWrapper), "wasteContainer", HoiParameterType.Direction.In)]
+        [HoiParameterType(3, typeof(bool), "disableUpperLimitCheck", HoiParameterType.Direction.In)]
+        [HoiType(1, 22, HoiType.HoiMethodType.Command)]
+        public void Initialize(bool smart, uint vacuumRunTime, EnumerationWrapper wasteContainer, bool disableUpperLimitCheck)
+        {
+            Initialize(22);
+        }
+
+        private void Initialize(ushort actionId)
+        {
+            Start(actionId, delegate
             {
                 Pass(SPEMainControlState.Initializing);
                 mFilterPlateHeight = mNozzleHeight = mCollectionPlateHeight = mOffsetFromNozzles = 0;
