@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
+using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.SysCon;
 using Xunit;
@@ -296,6 +297,26 @@ namespace Quasavel.Tests
             return comLink;
         }
 
+        /// <summary>
+        /// Joins two ptys with socat; their names come back as the links a and b in a temp folder.
+        /// </summary>
+        internal static System.Diagnostics.Process StartPtyPair(out string portA, out string portB)
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "comlink-pty-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            portA = System.IO.Path.Combine(folder, "a");
+            portB = System.IO.Path.Combine(folder, "b");
+            System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("socat",
+                string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", portA, portB));
+            psi.UseShellExecute = false;
+            System.Diagnostics.Process socat = System.Diagnostics.Process.Start(psi);
+            for (int i = 0; i < 50 && !(System.IO.File.Exists(portA) && System.IO.File.Exists(portB)); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return socat;
+        }
+
         public void Dispose()
         {
             if (mController.IsRunning)
@@ -390,13 +411,19 @@ namespace Quasavel.Tests
                     ObjectInformation root = Assert.Single(modules);
                     Assert.Equal("TestInstrument", root.Name);
                     Assert.True(root.Address.IsEqual(instrument.mRoot.Address));
-                    Assert.Equal(1, root.NumberOfSubobjects);
+                    Assert.Equal(2, root.NumberOfSubobjects);
+                    ObjectInformation module = Assert.Single(comLink.GetModules());
+                    Assert.Equal(ObjectType.ModuleController, module.Type);
+                    // A single-node instrument: the registration server lists no further nodes.
+                    Assert.Empty(comLink.GetNodes(root.Address));
 
                     HarpAddress subobject = comLink.GetSubobjectInformation(root.Address, 0);
                     Assert.True(subobject.IsEqual(instrument.mSyringe.Address));
 
                     ObjectInformation tree = comLink.GetObjectInformation(root.Address, true, true, true);
-                    ObjectInformation syringe = (ObjectInformation)Assert.Single(tree.Subobjects);
+                    Assert.Equal(2, tree.Subobjects.Length);
+                    ObjectInformation syringe = (ObjectInformation)tree.Subobjects[0];
+                    Assert.Equal("CPU", tree.Subobjects[1].Name);
                     Assert.True(syringe.IsValid);
                     Assert.Equal("Syringe", syringe.Name);
                     Assert.Equal("2.1", syringe.Version);
@@ -551,6 +578,166 @@ namespace Quasavel.Tests
                 Assert.Equal(30, started);
                 ComLink.IdentifyStop("127.0.0.1", instrument.mPort);
                 Assert.Equal(1, stopped);
+            }
+        }
+        // Job 7: connect over RS-232 to the SystemController's serial server through a pty pair
+        // and make one call.
+        [Fact]
+        public void ConnectOverRs232AndCall()
+        {
+            string portA, portB;
+            System.Diagnostics.Process socat = ServedInstrument.StartPtyPair(out portA, out portB);
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(portA, 115200);
+
+                    ComLink comLink = new ComLink();
+                    SerialPortSettings settings = new SerialPortSettings();
+                    settings.Name = portB;
+                    settings.BitRate = 115200;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        Assert.True(comLink.Connected);
+                        object[] input = { 125 };
+                        object[] output;
+                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                        Assert.Equal(125, output[0]);
+                        Assert.Equal(125, instrument.mSyringe.mVolume);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
+        }
+        // Job 8: connect over CAN through the Canalyzer stand-in bus to the SystemController's
+        // CAN server and make one call.
+        [Fact]
+        public void ConnectOverCanAndCall()
+        {
+            // A bus of its own, so nodes of other tests are not on it.
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    // The system controller is node 1 of the bus; the client takes node 2.
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        Assert.True(comLink.Connected);
+                        object[] input = { 75 };
+                        object[] output;
+                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                        Assert.Equal(75, output[0]);
+                        Assert.Equal("75 of 1000", output[1]);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
+        // Connecting to a port where nothing listens fails with the refused code.
+        [Fact]
+        public void ConnectToAClosedPortIsRefused()
+        {
+            ComLink comLink = new ComLink();
+            ComLinkException refused = Assert.Throws<ComLinkException>(() =>
+                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", ServedInstrument.FreePort()));
+            Assert.Equal(HcResult.ComLinkTcpConnectionFailedConnectionRefused, refused.HoiResult.Result);
+            Assert.False(comLink.Connected);
+        }
+
+        // The IP 2 layer hands a packet's payload to the protocol it names; a peer's reply that
+        // rejects the version or options goes no further and leaves its error for the sender.
+        [Fact]
+        public void IpLayerDispatchesPayloadsAndKeepsRejections()
+        {
+            RecordingIp ip = new RecordingIp();
+            RecordingProtocol harp = new RecordingProtocol();
+            ip.Introduce(harp);
+            IpProtocolException.Purge();
+
+            harp.mTransport.Send(harp, new byte[] { 1, 2, 3 }, 100);
+            IpPacket2 sent = IpDecoder2.Convert(ip.mSent[0]);
+            Assert.Equal(TransportableProtocol.Harp2, sent.Protocol);
+
+            ip.OnReceive(ip.mSent[0]);
+            Assert.Equal(new byte[] { 1, 2, 3 }, Assert.Single(harp.mReceived));
+
+            // The bytes of a reply that carries an incompatible-version option (code 1).
+            byte[] rejection = { 8, 0, (byte)TransportableProtocol.Harp2, 0x30, 4, 0, 1, 2, 0x30, 0 };
+            ip.OnReceive(rejection);
+            Assert.Single(harp.mReceived);
+            IpProtocolException kept = IpProtocolException.GetException(0);
+            Assert.Equal(HcResult.ComLinkInvalidProtocolVersion, Assert.Single(kept.Errors));
+        }
+
+        private class RecordingIp : IpInterface
+        {
+            internal List<byte[]> mSent = new List<byte[]>();
+
+            [Obsolete("Use the overload that takes an int parameter indicating a timeout value", true)]
+            protected override void OnSend(byte[] data)
+            {
+            }
+
+            protected override void OnSend(byte[] data, int timeout)
+            {
+                mSent.Add(data);
+            }
+
+            protected override bool OnDecodedPacket(IpPacket2 packet)
+            {
+                return false;
+            }
+
+            protected override void OnReceiveError(Exception ex)
+            {
+            }
+        }
+
+        private class RecordingProtocol : ITransportable
+        {
+            internal ITransport mTransport;
+            internal List<byte[]> mReceived = new List<byte[]>();
+
+            public TransportableProtocol Protocol
+            {
+                get { return TransportableProtocol.Harp2; }
+            }
+
+            public void Introduce(ITransport transport)
+            {
+                mTransport = transport;
+            }
+
+            public void OnReceive(byte[] data)
+            {
+                mReceived.Add(data);
             }
         }
     }
