@@ -351,6 +351,28 @@ namespace Quasavel.Tests
             Assert.Equal(SPEMainControlState.Ready, ServedControlState());
         }
 
+        // A motion that fails ends with the instrument's error: a process the controller aborts.
+        [Fact]
+        public void AFailedMotionReturnsItsError()
+        {
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.Initialize(mDeviceId));
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.FilterPlatePlaced(mDeviceId, 50.0f, 10.0f));
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.ClampFilterPlate(mDeviceId));
+            int result = -1;
+            Thread process = new Thread(() => result = mMPE.ProcessFilterToWasteContainer(mDeviceId, "30,0,10", false, 1, false));
+            process.Start();
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (ServedControlState() != SPEMainControlState.ProcessFilterPlateToWaste && DateTime.Now < end)
+            {
+                Thread.Sleep(20);
+            }
+            Served<SPEMainControl>(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, SPEMainObjects.SPEControlId).Abort();
+            Assert.True(process.Join(10000));
+            Assert.Equal(Constants.MPE_GENERIC_ERROR, result);
+            Assert.Contains("ISPEControl,ProcessFilterPlateToWaste,The SPE process was aborted.", LastError());
+            Assert.Equal(SPEMainControlState.FilterPlateClamped, ServedControlState());
+        }
+
         private SPEMainControlState ServedControlState()
         {
             SPEMainControl control = Served<SPEMainControl>(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, SPEMainObjects.SPEControlId);
