@@ -314,6 +314,18 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_SUCCESS, mpe.Disconnect(deviceId));
         }
 
+        // A serial port that is not there fails with the link's serial code and its text.
+        [Fact]
+        public void ConnectToAMissingSerialPortReturnsALinkError()
+        {
+            int deviceId;
+            Assert.Equal(Constants.MPE_COMLINK_RS232_CONNECTION_FAILED, mMPE.ConnectUsingCOM(97, 115200, false, out deviceId, null));
+            Assert.Equal(Constants.UNSET_DEVICE_ID, deviceId);
+            string message;
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.GetLastError(Constants.UNSET_DEVICE_ID, 1, out message));
+            Assert.Contains("ComLinkRs232ConnectionFailed", message);
+        }
+
         // Job 2: initialize the instrument and its accessories.
         [Fact]
         public void Initializes()
