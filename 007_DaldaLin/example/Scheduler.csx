@@ -1,7 +1,10 @@
-// Plays the scheduler's part against the stand-in on 127.0.0.1:2000 (see README, DaldaLin):
+// Plays the scheduler's part against the stand-in on 127.0.0.1:2000, or the port in MPE_PORT
+// (see README, DaldaLin):
 //   csharp -r:007_DaldaLin/bin/Debug/DaldaLin.dll 007_DaldaLin/example/Scheduler.csx
 using System.IO;
 using DaldaLin;
+
+int port = int.Parse(Environment.GetEnvironmentVariable("MPE_PORT") ?? "2000");
 
 HSLMPE mpe = new HSLMPE();
 mpe.LogStatus += delegate(string s) { Console.WriteLine("log: " + s); };
@@ -13,7 +16,7 @@ Console.WriteLine("simulated connect {0}", mpe.ConnectUsingIP("mpe", 2000, true,
 Console.WriteLine("simulated initialize {0}", mpe.Initialize(simulated));
 Console.WriteLine("simulated disconnect {0}", mpe.Disconnect(simulated));
 
-Console.WriteLine("connect {0}", mpe.ConnectUsingIP("127.0.0.1", 2000, false, out device, null));
+Console.WriteLine("connect {0}", mpe.ConnectUsingIP("127.0.0.1", port, false, out device, null));
 Console.WriteLine("initialize {0}", mpe.Initialize(device));
 
 // A filter plate to the collection plate.
@@ -30,7 +33,7 @@ int status = mpe.GetVacuumStatus(device, out active);
 Console.WriteLine("vacuum active {0}, stop {1}", active, mpe.StopVacuum(device));
 
 // Dispense from source 1 of the source configuration file.
-File.WriteAllText("DaldaLin.Configuration.127.0.0.1_2000.xml",
+File.WriteAllText("DaldaLin.Configuration.127.0.0.1_" + port + ".xml",
     "<Configuration><SourceConfiguration><Source><SourceId>1</SourceId><ContainerVolume>1000</ContainerVolume>"
     + "<ContainsDeionizedWater>false</ContainsDeionizedWater><VolumeLimit>50</VolumeLimit><CurrentVolume>500</CurrentVolume>"
     + "<VolumeSensing>true</VolumeSensing><IsWithinVolumeLimit>true</IsWithinVolumeLimit>"
