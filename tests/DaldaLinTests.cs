@@ -311,6 +311,8 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_SUCCESS, mpe.GetLastError(Constants.UNSET_DEVICE_ID, 1, out message));
             Assert.Contains("ComLinkTcpConnectionFailedConnectionRefused", message);
 
+            // The stand-in is free for this HSLMPE once the fixture's connection is gone.
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.Disconnect(mDeviceId));
             Assert.Equal(Constants.MPE_SUCCESS, mpe.ConnectUsingIP("127.0.0.1", mPort, false, out deviceId, null));
             Assert.Equal(Constants.MPE_SUCCESS, mpe.Disconnect(deviceId));
         }
