@@ -1,7 +1,7 @@
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using DaldaLin;
-using DaldaLin.MPEExceptions;
+using static DaldaLin.MPEExceptions;
 using Quasavel.SPEAccessoryController.Dispenser;
 using Quasavel.SPEAccessoryController.Evaporator;
 using Quasavel.SPEAccessoryController.Service;
@@ -11,6 +11,21 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
+// The error enums the mapping methods name, each in the library of the interface that reports it.
+// ISourceContainerCalibration has no Error enum of its own: it reports the Ex05 interface's errors.
+using IDispenserNamespace = Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace;
+using IEvaporatorNamespace = Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace;
+using ISourceContainerCalibrationNamespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
+using ISourceContainerCalibrationEx05Namespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
+using IWasteSystemNamespace = Quasavel.SPEMainController.IWasteSystemNamespace;
+using IVacuumNamespace = Quasavel.SPEMainController.IVacuumNamespace;
+using ISPEControlNamespace = Quasavel.SPEMainController.ISPEControlNamespace;
+using ISPEMotorControlNamespace = Quasavel.SPEMainController.ISPEMotorControlNamespace;
+using ILifterAxisNamespace = Quasavel.SPEMainController.ILifterAxisNamespace;
+using IUpperLifterAxisNamespace = Quasavel.SPEMainController.IUpperLifterAxisNamespace;
+using ILowerLifterAxisNamespace = Quasavel.SPEMainController.ILowerLifterAxisNamespace;
+using IPressureControlNamespace = Quasavel.SPEMainController.IPressureControlNamespace;
+using IPlateShuttleAxisNamespace = Quasavel.SPEMainController.IPlateShuttleAxisNamespace;
 
 namespace DaldaLin
 {
@@ -428,6 +443,8 @@ namespace DaldaLin
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
                 // Callers receive UNSET_DEVICE_ID on failure and must not reuse any id from this
                 // attempt.
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = ex.Error;
             }
@@ -440,6 +457,8 @@ namespace DaldaLin
 
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", deviceId, message));
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
             }
             catch (Exception ex)
@@ -448,6 +467,8 @@ namespace DaldaLin
                 { localInstrumentErrors.Remove(Constants.UNSET_DEVICE_ID); }
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, ex.Message);
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = Constants.MPE_GENERIC_ERROR;
             }
@@ -503,6 +524,8 @@ namespace DaldaLin
                 { localInstrumentErrors.Remove(Constants.UNSET_DEVICE_ID); }
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, ex.Message);
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = ex.Error;
             }
@@ -515,6 +538,8 @@ namespace DaldaLin
 
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", deviceId, message));
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
             }
             catch (Exception ex)
@@ -522,6 +547,9 @@ namespace DaldaLin
                 if (localInstrumentErrors.ContainsKey(Constants.UNSET_DEVICE_ID))
                 { localInstrumentErrors.Remove(Constants.UNSET_DEVICE_ID); }
                 localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, ex.Message);
+                if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
+                // The firmware object of the failed attempt goes too, so the id can be handed out again.
+                localInstruments.Remove(deviceId);
                 deviceId = Constants.UNSET_DEVICE_ID;
                 mpeError = Constants.MPE_GENERIC_ERROR;
             }
@@ -2922,9 +2950,9 @@ namespace DaldaLin
         private int GetIDispenser_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR; ;
-            // The HcResult is converted implicitly to this interface's error enum. Any value
+            // The HcResult is converted to this interface's error enum. Any value
             // without a case below maps to MPE_GENERIC_ERROR.
-            IDispenserNamespace.Error error = hcResult;
+            IDispenserNamespace.Error error = (IDispenserNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -2984,7 +3012,7 @@ namespace DaldaLin
         private int GetIEvaporator_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IEvaporatorNamespace.Error error = hcResult;
+            IEvaporatorNamespace.Error error = (IEvaporatorNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3077,7 +3105,7 @@ namespace DaldaLin
             int mpeError = Constants.MPE_GENERIC_ERROR;
             // This extended interface adds CONTAINER_NOT_INSTALLED. Its other cases share codes
             // with the base calibration mapping.
-            ISourceContainerCalibrationEx05Namespace.Error error = hcResult;
+            ISourceContainerCalibrationEx05Namespace.Error error = (ISourceContainerCalibrationEx05Namespace.Error)hcResult;
 
             switch (error)
             {
@@ -3106,7 +3134,7 @@ namespace DaldaLin
         private int GetISourceContainerCalibration_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ISourceContainerCalibrationNamespace.Error error = hcResult;
+            ISourceContainerCalibrationNamespace.Error error = (ISourceContainerCalibrationNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3133,7 +3161,7 @@ namespace DaldaLin
         private int GetIWasteSystem_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IWasteSystemNamespace.Error error = hcResult;
+            IWasteSystemNamespace.Error error = (IWasteSystemNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3175,7 +3203,7 @@ namespace DaldaLin
         private int GetIVacuum_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IVacuumNamespace.Error error = hcResult;
+            IVacuumNamespace.Error error = (IVacuumNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3219,7 +3247,7 @@ namespace DaldaLin
         private int GetISPEControl_MPEReturnCode(Quasavel.Components.TransportLayer.Protocols.HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ISPEControlNamespace.Error error = hcResult;
+            ISPEControlNamespace.Error error = (ISPEControlNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3298,7 +3326,7 @@ namespace DaldaLin
         private int GetISPEMotorControl_MPEReturnCode(Quasavel.Components.TransportLayer.Protocols.HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ISPEMotorControlNamespace.Error error = hcResult;
+            ISPEMotorControlNamespace.Error error = (ISPEMotorControlNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3362,7 +3390,7 @@ namespace DaldaLin
         private int GetILifterAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ILifterAxisNamespace.Error error = hcResult;
+            ILifterAxisNamespace.Error error = (ILifterAxisNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3390,7 +3418,7 @@ namespace DaldaLin
         private int GetIUpperLifterAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IUpperLifterAxisNamespace.Error error = hcResult;
+            IUpperLifterAxisNamespace.Error error = (IUpperLifterAxisNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3438,7 +3466,7 @@ namespace DaldaLin
         private int GetILowerLifterAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            ILowerLifterAxisNamespace.Error error = hcResult;
+            ILowerLifterAxisNamespace.Error error = (ILowerLifterAxisNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3462,7 +3490,7 @@ namespace DaldaLin
         private int GetIPressureControl_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IPressureControlNamespace.Error error = hcResult;
+            IPressureControlNamespace.Error error = (IPressureControlNamespace.Error)hcResult;
 
             switch (error)
             {
@@ -3503,7 +3531,7 @@ namespace DaldaLin
         private int GetIPlateShuttleAxis_MPEReturnCode(HcResult hcResult)
         {
             int mpeError = Constants.MPE_GENERIC_ERROR;
-            IPlateShuttleAxisNamespace.Error error = hcResult;
+            IPlateShuttleAxisNamespace.Error error = (IPlateShuttleAxisNamespace.Error)hcResult;
 
             switch (error)
             {
