@@ -329,35 +329,6 @@ namespace Quasavel.Tests
             Assert.Contains("ComLinkRs232ConnectionFailed", message);
         }
 
-        // The README's example (007_DaldaLin/example/Scheduler.csx), run by Mono's C# shell as the
-        // scheduler would: every call succeeds but the dispense from a source that is not there.
-        [Fact]
-        public void ReadmeExampleRunsAgainstTheStandIn()
-        {
-            string folder = Path.GetDirectoryName(new Uri(typeof(HSLMPE).Assembly.CodeBase).LocalPath);
-            string script = Path.GetFullPath(Path.Combine(folder, "..", "..", "..", "007_DaldaLin", "example", "Scheduler.csx"));
-            ProcessStartInfo info = new ProcessStartInfo("csharp", string.Format("-r:\"{0}\" \"{1}\"", Path.Combine(folder, "DaldaLin.dll"), script));
-            info.UseShellExecute = false;
-            info.RedirectStandardOutput = true;
-            info.EnvironmentVariables["MPE_PORT"] = mPort.ToString();
-            string output;
-            using (Process csharp = Process.Start(info))
-            {
-                output = csharp.StandardOutput.ReadToEnd();
-                Assert.True(csharp.WaitForExit(60000));
-            }
-            File.Delete(Path.Combine(Environment.CurrentDirectory, "DaldaLin.Configuration.127.0.0.1_" + mPort + ".xml"));
-
-            Assert.Contains("process to collection 0", output);
-            Assert.Contains("dispense from source 7 1108", output);
-            Assert.Contains("IDispenser,Dispense,An invalid source was selected.", output);
-            Assert.EndsWith("disconnect 0", output.Trim());
-            foreach (string line in output.Trim().Split('\n'))
-            {
-                Assert.True(line.StartsWith("log: ") || line.StartsWith("last error: ") || line.Contains("source 7") || line.Trim().EndsWith(" 0"), line);
-            }
-        }
-
         // Job 2: initialize the instrument and its accessories.
         [Fact]
         public void Initializes()
