@@ -163,7 +163,10 @@ namespace Quasavel.Components.TransportLayer.SysCon
         /// <param name="protocol">The protocol to add</param>
         internal static void Add(HoiProtocol2Ex protocol)
         {
-            mEndPoints.Add(protocol);
+            lock (mEndPoints)
+            {
+                mEndPoints.Add(protocol);
+            }
         }
 
 
@@ -178,9 +181,14 @@ namespace Quasavel.Components.TransportLayer.SysCon
         /// <param name="timeout">The send and response timeout</param>
         public static void SendEvent(HarpAddress srcAddress, HarpAddress dstAddress, HoiPacket2 packet, int timeout)
         {
-            // Adding an endpoint while this loop runs would make the enumerator throw an
-            // InvalidOperationException outside the try block.
-            foreach (HoiProtocol2Ex hoiProt in mEndPoints)
+            // The loop runs over a copy, so an endpoint added by a new connection meanwhile doesn't
+            // break it.
+            HoiProtocol2Ex[] endPoints;
+            lock (mEndPoints)
+            {
+                endPoints = mEndPoints.ToArray();
+            }
+            foreach (HoiProtocol2Ex hoiProt in endPoints)
             {
                 try
                 {
