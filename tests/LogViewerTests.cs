@@ -129,6 +129,20 @@ namespace Quasavel.Tests
             mForm.Dispose();
         }
 
+        /// <summary>
+        /// The entry times of the threads merged as the view must: always the earliest next entry
+        /// of any thread (a thread's entries keep their file order).
+        /// </summary>
+        private static List<DateTime> MergedTimes(System.Xml.XmlNodeList threads)
+        {
+            List<Queue<DateTime>> queues = threads.Cast<System.Xml.XmlNode>().Select(thread => new Queue<DateTime>(thread.SelectNodes("Entry").Cast<System.Xml.XmlNode>()
+                .Select(entry => new DateTime(long.Parse(entry.Attributes["Time"].Value, System.Globalization.NumberStyles.HexNumber))))).ToList();
+            List<DateTime> merged = new List<DateTime>();
+            while (queues.Any(queue => queue.Count > 0))
+                merged.Add(queues.Where(queue => queue.Count > 0).OrderBy(queue => queue.Peek()).First().Dequeue());
+            return merged;
+        }
+
         private List<ListViewItem> Rows
         {
             get { return mView.mPacketView.Items.Cast<ListViewItem>().ToList(); }
@@ -160,7 +174,7 @@ namespace Quasavel.Tests
             System.Xml.XmlDocument log = new System.Xml.XmlDocument();
             log.Load(mLog.LogFile);
             Assert.Equal(log.SelectNodes("LogFile/Log[1]/Entries/Entry").Count, Rows.Count);
-            Assert.Equal(Rows.OrderBy(row => Packet(row).PacketContainer.TimeStamp).ToList(), Rows);
+            Assert.Equal(MergedTimes(log.SelectNodes("LogFile/Log[1]/Entries")), Rows.Select(row => Packet(row).PacketContainer.TimeStamp));
 
             Assert.Contains(Rows, row => Type(row).StartsWith("Connected to 127.0.0.1:"));
             ListViewItem request = Rows.First(row => Type(row).StartsWith("Hoi2 CommandRequest") && row.SubItems[6].Text == "0x0006.0x0001.0x0111");
@@ -225,7 +239,7 @@ namespace Quasavel.Tests
             log.Load(mLog.LogFile);
             Assert.Equal(log.SelectNodes("LogFile/Log/Entries/Entry").Count, Rows.Count);
             Assert.True(Rows.Count > all);
-            Assert.Equal(Rows.OrderBy(row => Packet(row).PacketContainer.TimeStamp).ToList(), Rows);
+            Assert.Equal(MergedTimes(log.SelectNodes("LogFile/Log/Entries")), Rows.Select(row => Packet(row).PacketContainer.TimeStamp));
         }
 
         /// <summary>
