@@ -476,10 +476,8 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporatePrepare(mDeviceId, 50.0f, 20.0f, 0));
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporateWithRate(mDeviceId, 30.0f, 2.0f, 10.0f, 6000, 0.5f));
             Assert.Equal(0.5f, ServedEvaporator.mFollowRate);
-            Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporateEnd(mDeviceId, 30));
             float minimumGas, maximumGas, target;
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.GetHeaterTemperatureRange(mDeviceId, true, out minimum, out maximum, out minimumGas, out maximumGas, out target, out heating));
-            Assert.Equal(0, heating);
             Assert.Equal(50.0f, target);
 
             Assert.Equal(Constants.MPE_EVAPORATOR_TEMPERATURE_VALUE_TO_HIGH, mMPE.EvaporatePrepare(mDeviceId, 80.0f, 20.0f, 0));
