@@ -471,13 +471,15 @@ namespace Quasavel.Tests
             Assert.Equal(45.0f, evaporator);
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.Evaporate(mDeviceId, 30.0f, 2.0f, 10.0f, 5000));
             Assert.Equal(5000u, ServedEvaporator.mEvaporationTime);
-            Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporateEnd(mDeviceId, 30));
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporateEnd(mDeviceId, 5));
 
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporatePrepare(mDeviceId, 50.0f, 20.0f, 0));
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporateWithRate(mDeviceId, 30.0f, 2.0f, 10.0f, 6000, 0.5f));
             Assert.Equal(0.5f, ServedEvaporator.mFollowRate);
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.EvaporateEnd(mDeviceId, 5));
             float minimumGas, maximumGas, target;
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.GetHeaterTemperatureRange(mDeviceId, true, out minimum, out maximum, out minimumGas, out maximumGas, out target, out heating));
+            Assert.Equal(0, heating);
             Assert.Equal(50.0f, target);
 
             Assert.Equal(Constants.MPE_EVAPORATOR_TEMPERATURE_VALUE_TO_HIGH, mMPE.EvaporatePrepare(mDeviceId, 80.0f, 20.0f, 0));

@@ -19,8 +19,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
         public HoiProtocol2Ex()
             : base((HoiEventCallBack2)null)
         {
-            // Each instance registers itself with the dispatcher, so every HoiProtocol2Ex ever
-            // built receives broadcast events and stays referenced by the static list.
+            // Each instance registers itself with the dispatcher, so it receives broadcast events
+            // until the controller's Stop removes it.
             EventDispatcher.Add(this);
         }
 
@@ -166,6 +166,19 @@ namespace Quasavel.Components.TransportLayer.SysCon
             lock (mEndPoints)
             {
                 mEndPoints.Add(protocol);
+            }
+        }
+
+
+        /// <summary>
+        /// Removes the protocol of a link that was closed, so events no longer wait on it.
+        /// </summary>
+        /// <param name="protocol">The protocol to remove</param>
+        internal static void Remove(HoiProtocol2Ex protocol)
+        {
+            lock (mEndPoints)
+            {
+                mEndPoints.Remove(protocol);
             }
         }
 

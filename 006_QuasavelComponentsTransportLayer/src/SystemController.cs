@@ -381,6 +381,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     // Stop the Serial controller
                     mSerialInterface.Close();
                     mSerialInterface = null;
+                    EventDispatcher.Remove(mHoiProtocol2Ex);
 
                     // Null out the links to the transports.
                     mHarpProtocol2Ex = null;
@@ -392,6 +393,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     // Stop the CAN bus controller
                     mCanInterface.Close();
                     mCanInterface = null;
+                    EventDispatcher.Remove(mHoiProtocol2Ex);
 
                     // Null out the links to the transports.
                     mHarpProtocol2Ex = null;
