@@ -471,6 +471,9 @@ namespace Quasavel.Tests
                     Assert.Equal(CpuObject.BufferSize, cpu.BufferSize);
                     Assert.False(cpu.InBoot);
 
+                    // Another client comes and goes (an identify opens and closes its own
+                    // connection): the session's download events still arrive.
+                    Assert.Throws<ComLinkException>(() => ComLink.IdentifyStop("127.0.0.1", instrument.mPort));
                     cpu.FileName = file;
                     comLink.InitiateDownload(cpu);
                     Assert.True(finished.WaitOne(30000), "download states: " + string.Join(",", states));

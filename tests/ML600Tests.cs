@@ -187,6 +187,8 @@ namespace Quasavel.Tests
         public void NVConfiguration_ReadsAndWritesTheSettings()
         {
             CNVConfiguration nv = mML600.NVConfiguration;
+            // Its methods are listed, overrides of [HoiType] methods among them.
+            Assert.Contains(mFixture.ComLink.GetObjectInformation(nv.Address, true, true, false).Methods, m => m.Name == "SaveConfiguration");
             nv.SetInstrumentType((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_LEFT_ONLY, Password);
             Assert.Equal((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_LEFT_ONLY, nv.GetInstrumentType());
             ComLinkException ex = DeviceError(() => nv.SetInstrumentType((byte)INSTRUMENT_TYPE.INSTRUMENT_TYPE_BOTH, 1));

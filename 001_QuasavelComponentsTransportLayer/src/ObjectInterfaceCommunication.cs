@@ -646,7 +646,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
 
             // KillReceiveThread returns before the receive thread has stopped. The connection may
-            // therefore be closed while the loop is still running.
+            // therefore be closed while the loop is still running; the loop then waits for the
+            // terminate event.
             KillReceiveThread();
             if (mConnection != null && mConnection.Connected)
             {
@@ -840,6 +841,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                             }
                         }
                     }
+                }
+                else if (mReceiveThreadTerminateEvent.WaitOne(timeout / waits / 1000, mExitContext))
+                {
+                    return;
                 }
             }
         }

@@ -198,8 +198,9 @@ namespace Quasavel.Components.TransportLayer.SysCon
             MethodInfo m = GetMethodInfo((int)methodIndex);          // method info objects are stored in No particular order
             if (m != null)
             {
-                // Get the attributes (which have Hoi method indexing and type)
-                object[] attrs = m.GetCustomAttributes(false);
+                // Get the attributes (which have Hoi method indexing and type), an override's
+                // inherited ones too, as the methods were collected
+                object[] attrs = m.GetCustomAttributes(true);
 
                 // Search through the attributes to find the Hoi method type
                 HoiType t = null;

@@ -20,7 +20,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             : base((HoiEventCallBack2)null)
         {
             // Each instance registers itself with the dispatcher, so it receives broadcast events
-            // until the controller's Stop removes it.
+            // until its link closes (a TCP client leaving, or the controller's Stop for serial and CAN).
             EventDispatcher.Add(this);
         }
 

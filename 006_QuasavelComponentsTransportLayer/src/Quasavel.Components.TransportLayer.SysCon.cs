@@ -539,7 +539,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
     	}
     	/// <summary>
     	/// Only ConnectionClosed from a client is forwarded. The client is then dropped from the
-    	/// list, and a failure in a handler or the cast is ignored.
+    	/// list and its protocol from the event dispatcher; indications go to the latest client
+    	/// still open. A failure in a handler or the cast is ignored.
     	/// </summary>
     	private void OnClosedEventHandler(object sender, TcpClientEventArgs e)
     	{
@@ -558,6 +559,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
     				lock (mClientList)
     				{
     					mClientList.Remove(client);
+    					EventDispatcher.Remove(client.mHoi2);
+    					if (HoiObjectBase.mHoiProtocol == client.mHoi2 && mClientList.Count > 0)
+    					{
+    						HoiObjectBase.mHoiProtocol = mClientList[mClientList.Count - 1].mHoi2;
+    					}
     				}
     			}
     			catch (System.Exception)

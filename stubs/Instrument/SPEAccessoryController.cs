@@ -353,11 +353,14 @@ namespace Quasavel.Stubs.Instrument
         [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public void GetCurrentVolume(out float value)
         {
+            value = Volume;
             if (!IsCalibrated)
             {
-                throw Error(1, 3, 0x8F01);
+                // A warning still succeeds, so it carries the out value.
+                SimulatorException warning = Error(1, 3, 0x8F01);
+                warning.AddParameter(value);
+                throw warning;
             }
-            value = Volume;
         }
 
         [HoiParameterType(0, typeof(float), "value", HoiParameterType.Direction.In)]
