@@ -310,6 +310,7 @@ namespace Quasavel.Tests
             string message;
             Assert.Equal(Constants.MPE_SUCCESS, mpe.GetLastError(Constants.UNSET_DEVICE_ID, 1, out message));
             Assert.Contains("ComLinkTcpConnectionFailedConnectionRefused", message);
+            Assert.StartsWith("Device: 0 Error: ", message);
 
             // The stand-in is free for this HSLMPE once the fixture's connection is gone.
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.Disconnect(mDeviceId));
@@ -327,6 +328,7 @@ namespace Quasavel.Tests
             string message;
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.GetLastError(Constants.UNSET_DEVICE_ID, 1, out message));
             Assert.Contains("ComLinkRs232ConnectionFailed", message);
+            Assert.StartsWith("Device: 0 Error: ", message);
         }
 
         // Job 2: initialize the instrument and its accessories.
@@ -514,7 +516,7 @@ namespace Quasavel.Tests
         {
             SPEAccessorySourceContainer bottle = Served<SPEAccessorySourceContainer>(SPEAccessoryInstrument.ModuleId, SPEAccessorySourceContainer.NodeId, 0x1000);
             int empty, full;
-            Assert.Equal(Constants.MPE_SOURCE_CONTAINER_CALIBRATION_INCORRECT_STATE, mMPE.MeasureEmptyContainer(mDeviceId, 1, out empty));
+            Assert.Equal(Constants.MPE_SOURCE_CONTAINER_CALIBRATION_NOT_INITIALIZED, mMPE.MeasureEmptyContainer(mDeviceId, 1, out empty));
 
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.StartContainerCalibration(mDeviceId, 1, 1000.0f));
             bottle.SetFrequency(2000);

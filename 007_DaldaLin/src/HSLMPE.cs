@@ -12,10 +12,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 // The error enums the mapping methods name, each in the library of the interface that reports it.
-// ISourceContainerCalibration has no Error enum of its own: it reports the Ex05 interface's errors.
 using IDispenserNamespace = Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace;
 using IEvaporatorNamespace = Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace;
-using ISourceContainerCalibrationNamespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
+using ISourceContainerCalibrationNamespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationNamespace;
 using ISourceContainerCalibrationEx05Namespace = Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx05Namespace;
 using IWasteSystemNamespace = Quasavel.SPEMainController.IWasteSystemNamespace;
 using IVacuumNamespace = Quasavel.SPEMainController.IVacuumNamespace;
@@ -455,7 +454,7 @@ namespace DaldaLin
 
                 mpeError = GetMPEReturnCode(cle, out message);
 
-                localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", deviceId, message));
+                localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", Constants.UNSET_DEVICE_ID, message));
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
                 // The firmware object of the failed attempt goes too, so the id can be handed out again.
                 localInstruments.Remove(deviceId);
@@ -536,7 +535,7 @@ namespace DaldaLin
 
                 mpeError = GetMPEReturnCode(cle, out message);
 
-                localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", deviceId, message));
+                localInstrumentErrors.Add(Constants.UNSET_DEVICE_ID, string.Format("Device: {0} Error: {1}", Constants.UNSET_DEVICE_ID, message));
                 if (globalInstruments.ContainsValue(instrumentKey)) { globalInstruments.Remove(deviceId); }
                 // The firmware object of the failed attempt goes too, so the id can be handed out again.
                 localInstruments.Remove(deviceId);

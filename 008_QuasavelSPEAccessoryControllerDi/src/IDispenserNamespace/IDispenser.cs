@@ -331,21 +331,21 @@ namespace Quasavel.SPEAccessoryController.Dispenser.IDispenserNamespace
         /// </summary>
         NoWellToWellOffsetSpecified = 3857,
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
+        // The names DaldaLin (HSLMPE) maps to its codes. A name takes the value of the error above only
+        // where that error is the same condition; every other name takes a value from 0xFF01 up, which
+        // the device does not send, so its case in the mapping is never taken.
         INSTRUMENT_STATE = InvalidMotorControllerState,
-        NOT_INITIALIZED = InvalidPrimeState,
+        NOT_INITIALIZED = 0xFF04,
         PLATE_MISSING_WARN = 0xFF01,
         VOLUME_EXCEEDS_LIQUID_CAPACITY = NotEnoughFluid,
-        VOLUME_EXCEEDS_WELL_CAPACITY = VolumeTooHigh,
-        INCONSISTENT_MEMORY = DeionizedWaterMustBeLastSourceContainer,
-        OUTSIDE_INTEGRATION = EdgeToWellOffsetTooHigh,
+        VOLUME_EXCEEDS_WELL_CAPACITY = 0xFF05,
+        INCONSISTENT_MEMORY = 0xFF06,
+        OUTSIDE_INTEGRATION = 0xFF07,
         SOURCE_INEXISTENT = InvalidSourceSelected,
         TARGET_EMPTY_WARN = 0xFF02,
-        INVALID_FLOW_RATE_DISPENSE = VolumeFlowTooLow,
+        INVALID_FLOW_RATE_DISPENSE = 0xFF08,
         WELL_POSITION_NOT_CALCULABLE = NoWellToWellOffsetSpecified,
         KIM_DISPENSE_ASSERT = 0xFF03,
-        INVALID_FLOW_RATE_ASPIRATE = VolumeFlowTooHigh,
+        INVALID_FLOW_RATE_ASPIRATE = 0xFF09,
     }
 }

@@ -150,17 +150,17 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		/// </summary>
 		GasTemperatureNotHeatingFastEnough = 0xF19,
 
-		// The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-		// is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-		// which the device does not send, so their case in the mapping is never taken.
-		BAD_PARAM = EvaporationParametersWillCauseLifterCollision,
+		// The names DaldaLin (HSLMPE) maps to its codes. A name takes the value of the error above only
+		// where that error is the same condition; every other name takes a value from 0xFF01 up, which
+		// the device does not send, so its case in the mapping is never taken.
+		BAD_PARAM = 0xFF0E,
 		NOT_INITIALIZED = 0xFF01,
 		EVAPORATOR_STATE = InvalidCommand,
-		BAD_QUASAVEL_DEVICE = ObjectCannotBeUsedDueToMissingHardware,
+		BAD_QUASAVEL_DEVICE = 0xFF0F,
 		EVAPORATOR_NOT_FOUND = 0xFF02,
 		FILTER_PLATE_NOT_VISIBLE = 0xFF03,
 		CLAMPED_PLATE_NOT_VISIBLE = 0xFF04,
-		PRESSURE_VALUE_TO_LOW = HeatingAbortedDueToAirFlowFailure,
+		PRESSURE_VALUE_TO_LOW = 0xFF10,
 		PRESSURE_VALUE_TO_HIGH = 0xFF05,
 		TEMPERATURE_VALUE_TO_LOW = TargetTemperatureTooLow,
 		TEMPERATURE_VALUE_TO_HIGH = TargetTemperatureTooHigh,
@@ -169,11 +169,11 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
 		ST1_BATHROOM = 0xFF08,
 		DROPPED_FILTER_PLATE = 0xFF09,
 		CLAMP_CYLINDER_NOT_FOUND = 0xFF0A,
-		WELL_DEPTH_TOO_SHALLOW = InvalidFollowRate,
-		FILTER_PLATE_TOO_HIGH = PlateTooTall,
-		FILTER_PLATE_TOO_LOW = PlateTooShort,
+		WELL_DEPTH_TOO_SHALLOW = 0xFF11,
+		FILTER_PLATE_TOO_HIGH = 0xFF12,
+		FILTER_PLATE_TOO_LOW = 0xFF13,
 		BYBASS_MODE = 0xFF0B,
-		FOLLOW_RATE_OUT_INPUT_RANGE = InvalidFlowRate,
+		FOLLOW_RATE_OUT_INPUT_RANGE = 0xFF14,
 		FOLLOW_RATE_NO_EVAPORATE = 0xFF0C,
 		INSTRUMENT_STATE = 0xFF0D,
 	}

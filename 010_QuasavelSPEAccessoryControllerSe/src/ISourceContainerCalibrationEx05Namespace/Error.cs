@@ -34,12 +34,12 @@ namespace Quasavel.SPEAccessoryController.Service.ISourceContainerCalibrationEx0
         /// </summary>
         InvalidWeight = 0x00000F03, // Field is optional, has default: True, binary type: marshalNumber
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
-        NOT_INITIALIZED = EmptyWeightNotCalibrated,
-        INCORRECT_STATE = FullWeightNotCalibrated,
-        CONTAINER_NOT_INSTALLED = InvalidWeight,
+        // The names DaldaLin (HSLMPE) maps to its codes. No error above is the same condition as any of
+        // them, so each takes a value from 0xFF01 up, which the device does not send: their case in the
+        // mapping is never taken.
+        NOT_INITIALIZED = 0xFF01,
+        INCORRECT_STATE = 0xFF02,
+        CONTAINER_NOT_INSTALLED = 0xFF03,
         
     }
 }

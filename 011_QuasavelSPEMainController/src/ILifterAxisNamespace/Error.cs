@@ -23,9 +23,9 @@ namespace Quasavel.SPEMainController.ILifterAxisNamespace {
         /// </summary>
         MotorStallDetected = 3842,
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
+        // The names DaldaLin (HSLMPE) maps to its codes. No error above is the same condition as any of
+        // them, so each takes a value from 0xFF01 up, which the device does not send: their case in the
+        // mapping is never taken.
         RESERVED_TO_NOT_IMPLEMENTED = 0xFF01,
         RESERVED_TO_NOT_USED = 0xFF02,
     }

@@ -30,10 +30,10 @@ namespace Quasavel.SPEMainController.IPlateShuttleAxisNamespace
 		/// </summary>
 		StallDetected = 0xf04,
 
-		// The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-		// is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-		// which the device does not send, so their case in the mapping is never taken.
-		NOT_INITIALIZED = HomeFlagNotActive,
+		// The names DaldaLin (HSLMPE) maps to its codes. No error above is the same condition as any of
+		// them, so each takes a value from 0xFF01 up, which the device does not send: their case in the
+		// mapping is never taken.
+		NOT_INITIALIZED = 0xFF04,
 		INCORRECT_STATE = 0xFF01,
 		INSTRUMENT_BUSY = 0xFF02,
 		BAD_QUASAVEL_MOTOR_CONTROLLER = 0xFF03,

@@ -45,13 +45,13 @@ public enum Error : ushort
     /// </summary>
     MinimumInputPressureNotProvided = 0x0F07, // 3847 = PcsPressureInputBelowMinimumThreshold
 
-    // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-    // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-    // which the device does not send, so their case in the mapping is never taken.
+    // The names DaldaLin (HSLMPE) maps to its codes. A name takes the value of the error above only
+    // where that error is the same condition; every other name takes a value from 0xFF01 up, which
+    // the device does not send, so its case in the mapping is never taken.
     NOT_INITIALIZED = PIDControlNotEnabled,
-    INCORRECT_STATE = PIDControlLost,
+    INCORRECT_STATE = 0xFF02,
     INSTRUMENT_BUSY = 0xFF01,
     PRESSURE_TOO_HIGH = MaximumInputPressureExceeded,
     PRESSURE_TOO_LOW = MinimumInputPressureNotProvided,
-    NO_TEST_RESULTS = SensorReadFailure,
+    NO_TEST_RESULTS = 0xFF03,
 }

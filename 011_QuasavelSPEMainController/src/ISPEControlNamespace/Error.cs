@@ -125,27 +125,27 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
         /// </summary>
         AcmeUnitNotAvailable = 3858,
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
+        // The names DaldaLin (HSLMPE) maps to its codes. A name takes the value of the error above only
+        // where that error is the same condition; every other name takes a value from 0xFF01 up, which
+        // the device does not send, so its case in the mapping is never taken.
         NOT_INITIALIZED = 0xFF01,
         INCORRECT_STATE = InvalidCommandForState,
-        BAD_QUASAVEL_INTERFACE = MotorControlUnitNotAvailable,
-        TIP_DITCH_REMOVAL_FAILED_DOOR_OPEN = IntrusionDetectedCausedAbort,
+        BAD_QUASAVEL_INTERFACE = 0xFF0C,
+        TIP_DITCH_REMOVAL_FAILED_DOOR_OPEN = 0xFF0D,
         TIP_DITCH_REMOVAL_FAILED_STACKER_DOOR_OPEN = 0xFF02,
-        BAD_USER_INPUT = InvalidDelay,
+        BAD_USER_INPUT = 0xFF0E,
         BAD_INTEGRATION_TEMPERATURE = 0xFF03,
-        INVALID_HEAD_ARRANGEMENT = InvalidNumberOfPorts,
+        INVALID_HEAD_ARRANGEMENT = 0xFF0F,
         INVALID_X_OFFSET = 0xFF04,
         INVALID_Y_OFFSET = 0xFF05,
-        CONTAINER_NOT_PRESENT = AcmeRequiresWasteContainer,
+        CONTAINER_NOT_PRESENT = 0xFF10,
         OCCUPIED_TIP_REMOVED = 0xFF06,
         PLATE_NOT_VISIBLE = 0xFF07,
-        Z_AXIS_MOVED_INCORRECTLY = InvalidHeight,
+        Z_AXIS_MOVED_INCORRECTLY = 0xFF11,
         Z_AXIS_MOVED_UNEXPECTEDLY = 0xFF08,
         LUMINANCE_SOURCE_LAMP_TOO_LOW = 0xFF09,
         LUMINANCE_SOURCE_LAMP_TOO_HIGH = 0xFF0A,
-        INSTRUMENT_BUSY = InvalidMotorControlState,
+        INSTRUMENT_BUSY = 0xFF12,
         NOT_ENOUGH_SPACE_FOR_Y_AXIS_RETURN = 0xFF0B,
     }
 }

@@ -28,19 +28,19 @@ namespace Quasavel.SPEMainController.ISPEMotorControlNamespace
         DispensingArmNotPresent = 0x0f0e,
         EvaporatorDetectedDuringInitialization = 0x0f0f,
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
+        // The names DaldaLin (HSLMPE) maps to its codes. No error above is the same condition as any of
+        // them, so each takes a value from 0xFF01 up, which the device does not send: their case in the
+        // mapping is never taken.
         NOT_INITIALIZED_OR_TORQUED_OFF = 0xFF01,
-        INITIALIZATION_FAILED = FilterPlateDetectedDuringInitialization,
-        INCORRECT_AXIS_STATE = InvalidCommand,
-        POS_TOO_SMALL = FilterPlateTooShort,
-        POS_TOO_BIG = FilterPlateCollectionPlateComboTooLarge,
-        MOTION_INTO_LOWER_STOP = NozzlePenetrationTooGreat,
+        INITIALIZATION_FAILED = 0xFF09,
+        INCORRECT_AXIS_STATE = 0xFF0A,
+        POS_TOO_SMALL = 0xFF0B,
+        POS_TOO_BIG = 0xFF0C,
+        MOTION_INTO_LOWER_STOP = 0xFF0D,
         MOTOR_OVERCURRENT = 0xFF02,
         NOT_CALIBRATED_IN_SPEED = 0xFF03,
         LOCKED_BUT_MUST_BE_ULNLOCKED = 0xFF04,
-        RESERVED_TO_NOT_IMPLEMENTED = DispensingNotSupportedWithCurrentHardware,
+        RESERVED_TO_NOT_IMPLEMENTED = 0xFF0E,
         RESERVED_TO_NOT_USED = 0xFF05,
         INVALID_POLL_STATUS = 0xFF06,
         INVALID_EVAD_MODE = 0xFF07,

@@ -41,14 +41,14 @@ namespace Quasavel.SPEMainController.IUpperLifterAxisNamespace
 		EvaporatorTooTall = 3849,
 		EvaporatorTooShort = 3850,
 
-		// The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-		// is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-		// which the device does not send, so their case in the mapping is never taken.
-		NOT_INITIALIZED = UpperLifterNotCalibrated,
+		// The names DaldaLin (HSLMPE) maps to its codes. A name takes the value of the error above only
+		// where that error is the same condition; every other name takes a value from 0xFF01 up, which
+		// the device does not send, so its case in the mapping is never taken.
+		NOT_INITIALIZED = 0xFF06,
 		INCORRECT_STATE = AlreadyClamped,
-		POSITION_OUT_OF_RANGE = FilterPlateTooTall,
+		POSITION_OUT_OF_RANGE = 0xFF07,
 		BAD_QUASAVEL_MOTOR_CONTROLLER = 0xFF01,
-		MOVEMENT_FAILED = UnableToMoveDueToIntrusion,
+		MOVEMENT_FAILED = 0xFF08,
 		ALREADY_EXCLUSIVE = 0xFF02,
 		BAD_EXCLUSIVE_KEY = 0xFF03,
 		ALREADY_INITIALIZED = 0xFF04,

@@ -24,14 +24,14 @@ namespace Quasavel.SPEMainController.IVacuumNamespace
         NewWasteSystemNotSupported = 3846,
         VacuumNotStableBeforeTimeout = 3847,
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
+        // The names DaldaLin (HSLMPE) maps to its codes. No error above is the same condition as any of
+        // them, so each takes a value from 0xFF01 up, which the device does not send: their case in the
+        // mapping is never taken.
         NOT_INITIALIZE = 0xFF01,
         NOT_INITIALIZE_AND_VOID = 0xFF02,
-        INSTRUMENT_STATE = VacuumAlreadyStarted,
-        CONTAINER_NOT_INSTALLED = UnableToBuildVacuum,
-        RUNTIME_NOT_FOUND = VacuumNotStableBeforeTimeout,
+        INSTRUMENT_STATE = 0xFF05,
+        CONTAINER_NOT_INSTALLED = 0xFF06,
+        RUNTIME_NOT_FOUND = 0xFF07,
         INTERNAL_COMMUNICATION = 0xFF03,
         ASSERT_ERROR = 0xFF04,
     };

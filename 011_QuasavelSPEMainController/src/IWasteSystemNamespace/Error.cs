@@ -52,15 +52,15 @@ namespace Quasavel.SPEMainController.IWasteSystemNamespace
         /// </summary>
         VacuumInUseBySPEProcess = 3847,
 
-        // The names DaldaLin (HSLMPE) maps to its codes. Each takes the value of the error above that
-        // is nearest in name and meaning; those no error above matches take a value from 0xFF01 up,
-        // which the device does not send, so their case in the mapping is never taken.
+        // The names DaldaLin (HSLMPE) maps to its codes. A name takes the value of the error above only
+        // where that error is the same condition; every other name takes a value from 0xFF01 up, which
+        // the device does not send, so its case in the mapping is never taken.
         NOT_INITIALIZED = 0xFF01,
         CONTAINER_NOT_INSTALLED = WasteContainerNotPresent,
         INSTRUMENT_STATE = VacuumInUseBySPEProcess,
         CONTAINER_FULL = WasteContainerIsFull,
-        CONTAINER_SWAP = WasteContainerRemoved,
-        WASTE_GROUP_DOES_NOT_EXIST = NoWasteContainerSelected,
+        CONTAINER_SWAP = 0xFF03,
+        WASTE_GROUP_DOES_NOT_EXIST = 0xFF04,
         BARCODE_NOT_READABLE = 0xFF02,
     }
 }
