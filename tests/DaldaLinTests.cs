@@ -102,6 +102,21 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.Disconnect(serialId));
         }
 
+        // An HSLMPE that is dropped and finalized frees only its own ids: the next connect of a
+        // live one gets an id its device does not hold.
+        [Fact]
+        public void AFinalizedLibraryLeavesTheIdsOfOthers()
+        {
+            new Action(() => new HSLMPE())();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            int serialId;
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.ConnectUsingCOM(9, 115200, true, out serialId, null));
+            Assert.NotEqual(mDeviceId, serialId);
+            Assert.Equal(Constants.MPE_SUCCESS, mMPE.Disconnect(serialId));
+        }
+
         // Job 2: initialize.
         [Fact]
         public void Initializes()

@@ -278,6 +278,43 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
+        /// An entry whose two length bytes come in two reads is read whole, and so is the entry
+        /// after it.
+        /// </summary>
+        [Fact]
+        public void EntryWhoseLengthComesInTwoReadsIsLogged()
+        {
+            using (LoggerInstance logger = new LoggerInstance(QuickExit))
+            {
+                logger.Start(true);
+                Guid guid = Guid.NewGuid();
+                using (TcpClient client = new TcpClient())
+                {
+                    client.NoDelay = true;
+                    client.Connect(Dns.GetHostName(), 3000);
+                    NetworkStream stream = client.GetStream();
+                    stream.ReadTimeout = 10000;
+                    // The version reply shows the logger is reading this connection.
+                    SendCommand(stream, "<cmd cmd=\"version\" type=\"req\"/>");
+                    ReadExactly(stream, BitConverter.ToUInt16(ReadExactly(stream, 2), 0));
+
+                    byte[] first = new LogFileEntry(LoggingEntryType.Information, DateTime.Now, 1, "first", guid, LoggingTransport.None, 0).GetBytes();
+                    stream.Write(first, 0, 1);
+                    Thread.Sleep(200);
+                    stream.Write(first, 1, first.Length - 1);
+                    byte[] second = new LogFileEntry(LoggingEntryType.Information, DateTime.Now, 1, "second", guid, LoggingTransport.None, 0).GetBytes();
+                    stream.Write(second, 0, second.Length);
+                }
+
+                Assert.True(logger.mProcess.WaitForExit(20000));
+                XmlDocument doc = new XmlDocument();
+                doc.Load(logger.LogFiles().Single());
+                Assert.Equal(new[] { "first", "second" },
+                    doc.SelectNodes("/LogFile/Log[@Guid='" + guid + "']/Entries/Entry/Data").Cast<XmlNode>().Select(data => data.InnerText));
+            }
+        }
+
+        /// <summary>
         /// The rule the command handling rests on: a packet whose version byte has another major
         /// number (an XML command has '&lt;' there) is not read as an entry.
         /// </summary>

@@ -99,19 +99,6 @@ namespace DaldaLin
             // Runs on the finalizer thread, so every failure in here is swallowed rather than
             // allowed to escape.
             DisconnectAll();
-            lock (objectLock)
-            {
-                try
-                {
-                    // This clears the whole shared table, including entries registered by other
-                    // live instances, not just this instance's devices.
-                    globalInstruments.Clear();
-                }
-                catch
-                {
-                    //do nothing, just can't clear the dictionary...
-                }
-            }
             // By this point DisconnectAll has already cleared this dictionary, so this call only
             // repeats that work.
             localInstruments.Clear();
@@ -134,8 +121,7 @@ namespace DaldaLin
         /// </summary>
         public void Abort()
         {
-            // Disconnects every device of this instance and empties both registries, which
-            // releases the connection keys for reuse.
+            // Disconnects every device of this instance and releases their ids for reuse.
             DisconnectAll();
         }
         
@@ -165,12 +151,16 @@ namespace DaldaLin
             try
             {
                 if (localInstruments != null)
-                { localInstruments.Clear(); }
-
-                // This clears the shared table for all instances, not only the ids this instance
-                // registered.
-                if (globalInstruments != null)
-                { globalInstruments.Clear(); }
+                {
+                    // Only this instance's ids are released: another instance's devices keep
+                    // theirs, so a later connect cannot be given an id that is still in use.
+                    lock (objectLock)
+                    {
+                        foreach (int deviceId in localInstruments.Keys)
+                        { globalInstruments.Remove(deviceId); }
+                    }
+                    localInstruments.Clear();
+                }
             }
             catch
             {

@@ -356,6 +356,12 @@ namespace Quasavel.Tools.ComLinkLogger
                 return null;
             }
 
+            // The two length bytes can arrive in two reads.
+            if (receivedBytes == 1 && this.mSocket.Receive(this.mPacketLength, 1, 1, SocketFlags.None) == 0)
+            {
+                return null;
+            }
+
             // Get the next packet length.
             ushort dataLength = (ushort)(BitConverter.ToUInt16(this.mPacketLength, 0) + 2);
 
@@ -554,6 +560,8 @@ namespace Quasavel.Tools.ComLinkLogger
         {
             LogFileEntry[] entryArray = null;
 
+            // The write thread, a Flush and the close all drain this list. A batch is taken and
+            // inserted under one lock, so the entries reach the log in the order they came.
             lock (this.mEntryList)
             {
                 if (this.mEntryList.Count > 0)
@@ -564,52 +572,52 @@ namespace Quasavel.Tools.ComLinkLogger
                     this.mEntryList.CopyTo(0, entryArray, 0, entryArray.Length);
                     this.mEntryList.RemoveRange(0, entryArray.Length);
                 }
-            }
 
-            if (entryArray != null)
-            {
-                // Insert all entries into the log file data.
-                for (int i = 0; i < entryArray.Length; i++)
+                if (entryArray != null)
                 {
-                    try
+                    // Insert all entries into the log file data.
+                    for (int i = 0; i < entryArray.Length; i++)
                     {
-                        if (
-                                 entryArray[i].Type == LoggingEntryType.NotifyData)
+                        try
                         {
-                            // "EndSession" ends the write thread and is never written. Other
-                            // NotifyData entries besides "Flush" are dropped.
-                            if (entryArray[i].StringData == "EndSession")
+                            if (
+                                     entryArray[i].Type == LoggingEntryType.NotifyData)
                             {
-                                this.mTerminateEvent.Set();
+                                // "EndSession" ends the write thread and is never written. Other
+                                // NotifyData entries besides "Flush" are dropped.
+                                if (entryArray[i].StringData == "EndSession")
+                                {
+                                    this.mTerminateEvent.Set();
+                                }
+                                else if (entryArray[i].StringData == "Flush")
+                                {
+                                    this.mLogFileData.Insert(entryArray[i]);
+                                }
                             }
-                            else if (entryArray[i].StringData == "Flush")
+                            else
                             {
                                 this.mLogFileData.Insert(entryArray[i]);
                             }
                         }
-                        else
+                        catch (Exception e)
                         {
-                            this.mLogFileData.Insert(entryArray[i]);
+                            string strErr;
+                            strErr = e.Message + "\n" + e.StackTrace;
+                            Trace.Write(strErr);
                         }
                     }
-                    catch (Exception e)
+
+                    // Clear all array elements to allow garbage collection to free up more memory.
+                    for (int i = 0; i < entryArray.Length; i++)
                     {
-                        string strErr;
-                        strErr = e.Message + "\n" + e.StackTrace;
-                        Trace.Write(strErr);
+                        entryArray[i] = null;
                     }
-                }
 
-                // Clear all array elements to allow garbage collection to free up more memory.
-                for (int i = 0; i < entryArray.Length; i++)
-                {
-                    entryArray[i] = null;
+                    entryArray = null;
+                    // A full collection runs after every non-empty batch, which is once per 100 ms
+                    // pass at most while data arrives.
+                    GC.Collect();
                 }
-
-                entryArray = null;
-                // A full collection runs after every non-empty batch, which is once per 100 ms
-                // pass at most while data arrives.
-                GC.Collect();
             }
         }
     }
