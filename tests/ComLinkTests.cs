@@ -563,6 +563,40 @@ namespace Quasavel.Tests
                 socat.WaitForExit();
             }
         }
+        // Stop resets each registered module; one whose serial link is gone cannot take its reset,
+        // and the controller still stops and closes its port.
+        [Fact]
+        public void StopGoesOnPastAModuleWhoseLinkIsGone()
+        {
+            string portA, portB;
+            System.Diagnostics.Process socat = ServedInstrument.StartPtyPair(out portA, out portB);
+            ComLink comLink = new ComLink();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(portA, 115200);
+                    SerialPortSettings settings = new SerialPortSettings();
+                    settings.Name = portB;
+                    settings.BitRate = 115200;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    socat.Kill();
+                    socat.WaitForExit();
+
+                    instrument.mController.Stop();
+                    Assert.False(instrument.mController.IsRunning);
+                }
+            }
+            finally
+            {
+                comLink.Close();
+                if (!socat.HasExited)
+                {
+                    socat.Kill();
+                    socat.WaitForExit();
+                }
+            }
+        }
         // Job 8: connect over CAN through the Canalyzer stand-in bus to the SystemController's
         // CAN server and make one call.
         [Fact]

@@ -178,10 +178,18 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     try
                     {
-                        bytesRead += mSerialPort.Read(buffer, offset + bytesRead, (int)(count - bytesRead));
+                        int read = mSerialPort.Read(buffer, offset + bytesRead, (int)(count - bytesRead));
+                        bytesRead += read;
 
                         if (bytesRead == count)
                         {
+                            break;
+                        }
+
+                        // A port whose other end hung up reads nothing at once: bail as below.
+                        if (read == 0 && mReceiveThreadTerminateEvent.WaitOne(0, mExitContext))
+                        {
+                            bytesRead = 0;
                             break;
                         }
                     }

@@ -379,8 +379,11 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				}
 				catch( TimeoutException )
 				{
-					if( true == TernimateRecvThread ) return 0;
 				}
+
+				// Checked on every pass: a port whose other end hung up reads nothing at once and
+				// never times out.
+				if( true == TernimateRecvThread ) return 0;
 
 				current = DateTime.Now;
 				if( mStartByte == startAttempt[0] )

@@ -305,11 +305,19 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     try
                     {
                         // exercise the read
-                        ret += mSerialPort.Read(buffer, (int)(offset + ret), (int)(count - ret));
+                        int read = mSerialPort.Read(buffer, (int)(offset + ret), (int)(count - ret));
+                        ret += read;
 
                         // have we the data we want
                         if (ret == (int)count)
                             break;
+
+                        // a port whose other end hung up reads nothing at once: bail as below
+                        if (read == 0 && mReceiveThreadTerminateEvent.WaitOne(0, mExitContext))
+                        {
+                            ret = 0;
+                            break;
+                        }
                     }
                     // timeout expiration
                     catch (TimeoutException)

@@ -431,13 +431,21 @@ namespace Quasavel.Components.TransportLayer.SysCon
 
             // Each registered module gets one reset indication from the root object address with a
             // 1000 ms timeout. Deregistrations arriving in response shrink mRegistrants, which the
-            // wait loop below watches.
-            foreach (RegistrationEventArgs registrant in registrationServer.mRegistrants)
+            // wait loop below watches, so the indications go out over a copy. A module whose link is
+            // already gone cannot take its indication; that is logged and the stop goes on.
+            foreach (RegistrationEventArgs registrant in registrationServer.mRegistrants.ToArray())
             {
-                mRegistrationProtocol2Ex.Send(
-                    new HarpAddress(FirmwareConstants2.RootObject),
-                    registrant.DestinationAddress,
-                    resetIndication, false, 1000);
+                try
+                {
+                    mRegistrationProtocol2Ex.Send(
+                        new HarpAddress(FirmwareConstants2.RootObject),
+                        registrant.DestinationAddress,
+                        resetIndication, false, 1000);
+                }
+                catch (HarpProtocolException harpProtocolException)
+                {
+                    mLoggingInterface.SendLogFileEntry(LoggingEntryType.ErrorOrWarning, harpProtocolException.Message);
+                }
             }
 
             // Polls every 500 ms while any registrant remains, allowing at most 500 ms per
