@@ -397,7 +397,8 @@ namespace Quasavel.Components.TransportLayer.SysCon
     	private System.Net.IPEndPoint mLocalEndPoint;
     	private System.Threading.Thread mAcceptThread;
     	private System.Threading.ManualResetEvent mAcceptEvent;
-    	private bool mListening;
+    	// Volatile so the accept thread sees the listener started once it sees the flag set.
+    	private volatile bool mListening;
     	private System.Collections.Generic.List<ClientSimulator> mClientList;
     	private Quasavel.Components.TransportLayer.ComLib.ILogging mLogger;
     	internal TcpServer(Quasavel.Components.TransportLayer.ComLib.ILogging logger) : base()
