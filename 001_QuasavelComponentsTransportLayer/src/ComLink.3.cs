@@ -60,11 +60,14 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // Get the enums for the object
             if (intDscSuccess)
                 enumSuccess = GetEnumerations(gObject);
-            // The global object's shared enumerations are taken from interface 1. This indexing
-            // throws if there is no second interface, even when retrieval failed.
-            foreach (EnumerationWrapper enumerationPair in gObject.Interfaces[1].mEnumerations)
+            // The global object's shared enumerations are taken from interface 1, when the object
+            // has a second interface.
+            if (gObject.Interfaces.Length > 1)
             {
-                enumerationPair.IsGlobal = true;
+                foreach (EnumerationWrapper enumerationPair in gObject.Interfaces[1].mEnumerations)
+                {
+                    enumerationPair.IsGlobal = true;
+                }
             }
 
             // Get the structures for the object
@@ -72,9 +75,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 structSuccess = GetStructures(gObject);
             // Structures of interface 1 are flagged global so that module-scoped struct lookups
             // resolve against them.
-            foreach (StructureWrapper structurePair in gObject.Interfaces[1].mStructures)
+            if (gObject.Interfaces.Length > 1)
             {
-                structurePair.IsGlobal = true;
+                foreach (StructureWrapper structurePair in gObject.Interfaces[1].mStructures)
+                {
+                    structurePair.IsGlobal = true;
+                }
             }
 
             ValidateInterface(gObject, intDscSuccess, enumSuccess, structSuccess);
