@@ -832,8 +832,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         #region Destructor
         public void Dispose()
         {
-            // Throws if no IP interface was ever created.
-            mIpInterface.Close();
+            // Closes the IP interface, if one was ever created.
+            if (null != mIpInterface)
+            {
+                mIpInterface.Close();
+            }
         }
         #endregion Destructor
 
