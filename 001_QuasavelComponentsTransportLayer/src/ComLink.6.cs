@@ -1056,10 +1056,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
 
             this.mListeners.Add(listener);
-            // Each added listener adds one more DataLogEvent subscription, and RemoveListener
-            // takes one away. Adds and removes must stay paired, or log events are delivered again
-            // for each extra subscription.
-            mLogger.DataLogEvent += this.OnDataLogEvent;
+            // The first listener adds the single DataLogEvent subscription, which forwards to
+            // every listener. RemoveListener takes it away once no listener is left.
+            if (this.mListeners.Count == 1)
+            {
+                mLogger.DataLogEvent += this.OnDataLogEvent;
+            }
         }
 
         /// <summary>
@@ -1074,8 +1076,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
 
             this.mListeners.Remove(listener);
-            // This unsubscribes one handler, whether or not Remove found the listener.
-            mLogger.DataLogEvent -= this.OnDataLogEvent; 
+            // The handler is unsubscribed once the last listener is gone.
+            if (this.mListeners.Count == 0)
+            {
+                mLogger.DataLogEvent -= this.OnDataLogEvent; 
+            }
         }
 
         /// <summary>
