@@ -584,6 +584,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 e.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Failed);
                 e.AppendEventArgument("Timed out after 30 seconds while waiting on the the \"BootToRuntimeTransitioned\" event.");
                 SendEvent(e);
+                OnComLinkEvent -= DownloadMonitor;
+                mDownloading = false;
                 return;
             }
 
@@ -600,6 +602,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 e.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Failed);
                 e.AppendEventArgument(exception.Message);
                 SendEvent(e);
+                OnComLinkEvent -= DownloadMonitor;
+                mDownloading = false;
                 return;
             }
 
@@ -711,6 +715,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // completion event follows it.
             if (DownloadState.Failed == mDownloadMembers.mDownloadState)
             {
+                OnComLinkEvent -= DownloadMonitor;
                 return;
             }
 
