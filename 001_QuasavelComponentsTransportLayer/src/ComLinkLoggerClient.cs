@@ -255,8 +255,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 mLogList.Add(entry);
             }
 
-            // A Flush sends synchronously on the caller's thread, alongside the background
-            // thread's batches.
+            // A Flush sends synchronously on the caller's thread, taking turns with the
+            // background thread's batches.
             if (entry.Type == LogFileEntryType.Flush)
             {
                 SendEntries(true);
@@ -276,6 +276,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 return;
             }
 
+            // One sender at a time, so batches and their acknowledgements stay in order on the socket.
+            lock (mSendLock)
+            {
             LogFileEntry[] entries = null;
 
             lock (mLogList)
@@ -330,6 +333,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         Thread.Sleep(0);
                     }
                 }
+            }
             }
 
         }
@@ -489,6 +493,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         /// The log thread object used to lock the thread.
         /// </summary>
         private object mLogThreadLockingObject;
+
+        /// <summary>
+        /// Serialises sending and acknowledgement reads on the logger connection.
+        /// </summary>
+        private readonly object mSendLock = new object();
 
         /// <summary>
         /// Log entry list; entries pending transmission.
