@@ -30,8 +30,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         // Sets the event.
         internal void Set(EventType type)
         {
-            // Remember the type.
-            mEventType = type;
+            // Remember the type; a pending terminate request is kept until it is read.
+            lock (mEvent)
+            {
+                if (mEventType != EventType.Terminate)
+                    mEventType = type;
+            }
 
             // Let the waiting thread continue...
             mEvent.Set();
@@ -59,7 +63,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
 
             // Return the event...
-            return mEventType;
+            lock (mEvent)
+            {
+                EventType type = mEventType;
+                mEventType = EventType.None;
+                return type;
+            }
         }
     }
 }
