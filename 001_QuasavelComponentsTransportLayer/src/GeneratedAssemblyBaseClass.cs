@@ -67,6 +67,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     }
                     catch (Exception exc)
                     {
+                        if (exc is TargetInvocationException && exc.InnerException != null)
+                        {
+                            exc = exc.InnerException;
+                        }
                         // Qualifies the method name with its declaring type, so the log shows
                         // which consumer class threw and not only a bare method name.
                         string method = this.mTheDelegate.Method.ToString();
@@ -405,11 +409,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     else if (type == typeof(double))
                     {
                         // Floating values are truncated toward zero before masking, so 2.9 adds 2.
-                        num += ((int)(0xfffffffful & ((ulong)((double)obj1))));
+                        num += ((int)(0xfffffffful & ((double)obj1 < 0 ? (ulong)(long)((double)obj1) : (ulong)((double)obj1))));
                     }
                     else if (type == typeof(float))
                     {
-                        num += ((int)(0xfffffffful & ((ulong)((float)obj1))));
+                        num += ((int)(0xfffffffful & ((float)obj1 < 0 ? (ulong)(long)((float)obj1) : (ulong)((float)obj1))));
                     }
                     else if (type == typeof(HcResult))
                     {
@@ -427,7 +431,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     }
                     else if (type.IsEnum)
                     {
-                        num += (int)(0xffffffffL & (int)obj1);
+                        num += Add(new object[] { Convert.ChangeType(obj1, Enum.GetUnderlyingType(type)) });
                     }
                     else
                     {
