@@ -31,11 +31,28 @@ namespace Quasavel.Components.TransportLayer.Discovery
         private TcpInterface mTcpInterface;
         private XmlProtocol mXmlProtocolTcp;
 
+        // One lasting NetworkChange subscription hands address changes on to the live instances:
+        // under Mono, removing the last NetworkChange handler closes its netlink socket twice, the
+        // second time closing whatever handle has taken that number since.
+        private static event NetworkAddressChangedEventHandler AdapterChanged;
+
+        static Discovery()
+        {
+            NetworkChange.NetworkAddressChanged += delegate(object sender, EventArgs e)
+            {
+                NetworkAddressChangedEventHandler adapterChanged = AdapterChanged;
+                if (adapterChanged != null)
+                {
+                    adapterChanged(sender, e);
+                }
+            };
+        }
+
         internal Discovery()
         {
             // Adapters can change while the object lives, so the broadcast senders are rebuilt on
             // each address change.
-            NetworkChange.NetworkAddressChanged += new NetworkAddressChangedEventHandler(this.OnAdapterChanged);
+            AdapterChanged += new NetworkAddressChangedEventHandler(this.OnAdapterChanged);
             this.mUdpContainer = new List<UdpInterfaceContainer>();
             foreach (DiscoveryNicContainer container in NetworkInterfaces.GetNetworkIntrfaces().mNicContainer)
             {
@@ -46,6 +63,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
 
         public void Dispose()
         {
+            AdapterChanged -= new NetworkAddressChangedEventHandler(this.OnAdapterChanged);
             // Joining each listener thread first means the ended event below follows all replies
             // that are handled.
             foreach (DiscoveryNicContainer container in NetworkInterfaces.GetNetworkIntrfaces().mNicContainer)
@@ -237,8 +255,8 @@ namespace Quasavel.Components.TransportLayer.Discovery
                 container.mDiscoveryServerThread = new Thread(new ThreadStart(wrapper.Thread));
                 container.mDiscoveryServerThread.Name = "DiscoveryServer " + num2;
                 container.mDiscoveryServerThread.Start();
-                // Waits for each listener in turn. If a thread fails before it signals, this wait
-                // never ends.
+                // Waits for each listener in turn. A thread that fails also signals, so this wait
+                // ends.
                 wrapper.Wait();
                 num2++;
             }
@@ -441,6 +459,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
                         if (listener.Pending())
                         {
                             TcpClient client = listener.AcceptTcpClient();
+                            client.ReceiveTimeout = Math.Max(1, (int)(this.mDiscoveryTime - (DateTime.Now - now).TotalMilliseconds));
                             NetworkStream stream = client.GetStream();
                             int num3 = 0;
                             try
@@ -460,9 +479,12 @@ namespace Quasavel.Components.TransportLayer.Discovery
                                 Array.Copy(size, buffer2, size.Length);
                                 try
                                 {
-                                    // A single Read can return fewer bytes than asked for, and the
-                                    // rest of the buffer then stays zero.
-                                    num3 = stream.Read(buffer2, size.Length, buffer2.Length - size.Length);
+                                    // Reads until the whole payload is in or the peer closes early.
+                                    int offset = size.Length;
+                                    while (offset < buffer2.Length && (num3 = stream.Read(buffer2, offset, buffer2.Length - offset)) > 0)
+                                    {
+                                        offset += num3;
+                                    }
                                 }
                                 catch (Exception)
                                 {
@@ -487,9 +509,12 @@ namespace Quasavel.Components.TransportLayer.Discovery
                 }
                 finally
                 {
-                    // If the TcpListener constructor throws, listener is null and Stop throws
-                    // here, so the ended event is not raised.
-                    listener.Stop();
+                    // If the TcpListener constructor throws, listener is null and is not stopped.
+                    this.mServerStartedEvent.Set();
+                    if (listener != null)
+                    {
+                        listener.Stop();
+                    }
                     this.mDiscovery.SendEvent(new DiscoveryEventArgs(null, false, true));
                 }
             }
