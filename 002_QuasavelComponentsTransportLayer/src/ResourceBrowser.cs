@@ -107,6 +107,17 @@ namespace Quasavel.Components.TransportLayer.Discovery
 
     private void LaunchDiscoveryThread(DiscoveryParms discoveryParms)
     {
+      if (mDiscoveryThread != null)
+      {
+        DiscoveryException discoveryException =
+          new DiscoveryException("Cannot start more than one instance of the discovery server.", 
+          null);
+
+        OnDiscoveryError(this, new DiscoveryExceptionEventArgs(discoveryException));
+
+        throw discoveryException;
+      }
+
       mLogData = new StringBuilder();
 
       // The log thread is started before any check below, so a run that throws still has a log
@@ -117,6 +128,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
 
       // Clear the cache of discovery events each time this method is called.
       mDiscoveryResponses.Clear();
+      mLastServer = 0;
 
       // The error event fires before the throw so subscribers see the failure even if the caller
       // swallows the exception.
@@ -133,7 +145,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
       if (discoveryParms == null) return;
 
       // mDiscoveryThread is cleared only by the thread itself when it finishes, so a second call
-      // during a run lands in the else branch.
+      // during a run is rejected by the check at the top of this method.
       if (mDiscoveryThread == null)  // No thread exists for Discovery so launch one.
       {
         // The launchThread will fire when the thread has started and all 
@@ -222,8 +234,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
         {
           if (mLastServer < mDiscoveryResponses.Count)
           {
-            // mLastServer is not reset when Discover clears the list, only by PurgeAllServers, so
-            // after a new run the cursor can sit past the new entries.
+            // mLastServer is reset whenever the list is cleared, by Discover or PurgeAllServers.
             return mDiscoveryResponses[mLastServer++].mInstrument;
           }
         }
