@@ -934,11 +934,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
         internal static int SetFacilityCode(int id, bool facility)
         {
             uint textId = (uint)id;
-            // Clears bit 28 and then always writes the pattern bit, so the result always has the
-            // facility bit set to 1 whatever facility is passed. IsRno therefore reports false for
-            // it.
+            // Clears bit 28 and then writes the pattern bit only when facility is true, so IsRno
+            // reports false only for a true facility.
             textId &= (uint)~FacilityMask;
-            textId |= (ushort)(FacilityPattern << FacilityStartBit);
+            if (facility)
+            {
+                textId |= (uint)(FacilityPattern << FacilityStartBit);
+            }
             return (int)textId;
         }
 
