@@ -322,9 +322,14 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			Byte version = (Byte)((packet.mData[2] & 240) >> 4);
 			UInt16 totalBytes = BitConverter.ToUInt16(packet.mData, 0);
 			CanProtocol0Constants.NakCode responseCode = CanProtocol0Constants.NakCode.NoError;
-			lock (mStats)
+			LockMessageMap();
 			{
 				CanWireProtocol0Message message = GetMessageContainer(CanWireProtocol0IdInterpreter.GetTransactionID(packet.mIdentifier), false);
+				if (message != null && message.mBytesProcessed > 0)
+				{
+					mStats.mRx.mAborts++;
+					message = null;
+				}
 				if (message == null)
 				{
 					//
@@ -356,6 +361,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				else
 					responseCode = CanProtocol0Constants.NakCode.StartRefused;
 			}
+			UnlockMessageMap();
 			//
 			// Send Ack
 			//
@@ -696,7 +702,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		}
 		private void LockMessageMap()
 		{
-			mMessageSemaphore.WaitOne(0);
+			mMessageSemaphore.WaitOne();
 		}
 		private void UnlockMessageMap()
 		{
