@@ -17,6 +17,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// sequence. It is a byte, so it wraps from 255 back to 0.
 		/// </summary>
 		private static byte mNextSequenceNumber;
+		private static readonly object mSequenceLock = new object();
 		private bool mServer;
 		private ConnectionProtocolStats mStats;
 		#endregion
@@ -182,11 +183,14 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// <returns>Returns the Next Sequence Number, which should be used for the next packet to be sent.</returns>
 		private static byte GetNextSequenceNumber()
 		{
-			// Nothing locks this read and increment, so two threads sending at once can receive
-			// the same number.
-			byte returnValue = mNextSequenceNumber;
-			mNextSequenceNumber += 1;
-			return returnValue;
+			// The read and increment are done under a shared lock, so two threads sending at once
+			// receive different numbers.
+			lock (mSequenceLock)
+			{
+				byte returnValue = mNextSequenceNumber;
+				mNextSequenceNumber += 1;
+				return returnValue;
+			}
 		}
 
 		/// <summary>
