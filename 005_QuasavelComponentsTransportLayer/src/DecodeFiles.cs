@@ -222,8 +222,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
                     mAddress = new HarpAddress();
                     // Only the first Module child supplies the address. In the old layout, where
                     // the root itself is "Module", this selects its Module children, and a file
-                    // with none fails here with an exception.
-                    XmlAttribute moduleIdAttribute = modules[0].Attributes["ModuleId"];
+                    // with none uses the root Module itself.
+                    XmlNode moduleNode = (modules.Count > 0) ? modules[0] : mRootNode;
+                    XmlAttribute moduleIdAttribute = moduleNode.Attributes["ModuleId"];
                     // ModuleId is read as hexadecimal; for example, "20" gives 32, which falls in
                     // the 32–63 range of the table below.
                     mAddress.ModuleID = Convert.ToUInt16(moduleIdAttribute.Value, 16);
