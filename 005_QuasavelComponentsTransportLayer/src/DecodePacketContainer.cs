@@ -313,9 +313,19 @@ namespace Quasavel.Components.TransportLayer.Protocols
                         break;
 
                     case TransportableProtocol.Xml:
-                        // XML is read from the raw bytes after the IP header, with no offset for
-                        // the serial link.
-                        mXmlPacket = XmlProtocolDecoder.Convert(bytes, l);
+                        // XML is read from the raw bytes after the IP header, or from the
+                        // Protocol 0 frame data on the serial link.
+                        if (transport == LoggingTransport.DataLink)
+                        {
+                            if (mSerialProtocol0 != null)
+                            {
+                                mXmlPacket = XmlProtocolDecoder.Convert(mSerialProtocol0.Data, 0);
+                            }
+                        }
+                        else
+                        {
+                            mXmlPacket = XmlProtocolDecoder.Convert(bytes, l);
+                        }
                         break;
                 }
             }
