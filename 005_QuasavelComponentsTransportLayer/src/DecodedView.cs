@@ -81,7 +81,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				// unchanged selection does nothing.
 				if(button == null)
 				{
-					if(newItem != null)
+					if(newItem != null && newItem != currentItem)
 						newItem.Selected = false;
 
 					if(newItem != currentItem && newItem != null)
