@@ -444,7 +444,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			else if (HarpDecoder2.InjectPadding)
 			{
 				byte[] padding = new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 };
-				Array.Copy(padding, 0, payload, HarpDecoder2.PacketLength + packet.OptionsLength + bytes.Length, padding.Length);
+				Array.Copy(padding, 0, payload, payload.Length - padding.Length, padding.Length);
 			}
 
 			return payload;
