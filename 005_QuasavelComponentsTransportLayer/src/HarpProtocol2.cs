@@ -85,6 +85,11 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
                 lock (mOutstandingSequenceNumbers) 
                 {
+                    if (mOutstandingSequenceNumbers.Count >= byte.MaxValue)
+                    {
+                        throw new InvalidOperationException("No sequence number is free for this destination.");
+                    }
+
                     do
                     {
                         sequenceNumber = ++mNextSequenceNumber;
