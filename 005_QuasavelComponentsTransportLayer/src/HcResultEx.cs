@@ -59,6 +59,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// </summary>
 		public HcResultEx()
 		{
+			mAddress			= new HarpAddress();
 			mObjectName			= string.Empty;
 			mInterfaceName		= string.Empty;
 			mMethodName			= string.Empty;
