@@ -300,8 +300,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			}
 
 			// The key is registered before sending, so a reply that arrives quickly still finds
-			// its waiter. The packet is used here before its null check further down.
-			HarpTransactionContainer htc = new HarpTransactionContainer(srcAddress, dstAddress, packet.InterfaceID, packet.ActionID, sequenceNumber, timeout);
+			// its waiter. Without a packet, the interface and action IDs are zero.
+			HarpTransactionContainer htc = (packet == null)
+				? new HarpTransactionContainer(srcAddress, dstAddress, 0, 0, sequenceNumber, timeout)
+				: new HarpTransactionContainer(srcAddress, dstAddress, packet.InterfaceID, packet.ActionID, sequenceNumber, timeout);
 			InsertKey(htc.TransactionKey);
 
 			//track statistics
