@@ -23,8 +23,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// </summary>
 		private List<HcResultEx>	mHcResults;
 		/// <summary>
-		/// Enumeration state lives in the object itself, so only one foreach over an instance can
-		/// run at a time.
+		/// Position of the IEnumerator members the object itself implements; foreach takes its own
+		/// enumerator from GetEnumerator and does not use it.
 		/// </summary>
 		private int					mPosition;
 		#endregion
@@ -312,15 +312,15 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 			bool		readError	= false;
 
-			// Text with '(' is taken to be the detailed form ToString writes; otherwise each node
-			// must carry "Source:" and "ErrorCode:" keywords.
+			// Text with '(' is taken to be the detailed form ToString writes, read from each node
+			// with " ("; every other node must carry "Source:" and "ErrorCode:" keywords.
 			if(errors.Contains("("))		// Detailed message
 				readError			= true;
 
 			for(int i=0;i<errNodes.Length;i++)
 			{
 				string	errNode	= errNodes[i];
-				if(readError)
+				if(readError && errNode.Contains(" ("))
 				{
 					// Only the part before " (" holds the address and codes; the names are read
 					// from the saved copy of the node further down.
@@ -328,13 +328,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				}
 				else
 				{
-					// A node without the keywords stops parsing and returns true, keeping the
+					// A node without the keywords stops parsing and returns false, keeping the
 					// nodes already read.
 					if(errNodes[i].Contains("Source:") == false)
-						return true;
+						return false;
 
 					if(errNodes[i].Contains("ErrorCode:") == false)
-						return true;
+						return false;
 					
 					// Remove keyword not really needed
 					errNodes[i]			= errNodes[i].Replace("Source:","");
@@ -362,7 +362,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 					Convert.ToUInt16(errElems[1],16),	// ActionID
 					(HcResult)Convert.ToUInt16(errElems[2],16)); // Result Code
 
-				if(readError)
+				if(readError && errNode.Contains(" ("))
 				{
 					// The names sit between the brackets as "object:interface,method,error".
 					errNode					= errNode.Substring(errNode.IndexOf('(')+1);
@@ -380,8 +380,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 				mHcResults.Add(result);
 			}
-			// A full parse returns false; true is returned only when a node lacks a keyword.
-			return false;
+			// A full parse returns true; false is returned only when a node lacks a keyword.
+			return true;
 		}
 
 		/// <summary>
@@ -418,8 +418,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		/// <returns>System.Collections.IEnumerator</returns>
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// The collection is its own enumerator, so every foreach shares mPosition.
-			return this;
+			// Each foreach gets its own enumerator over the list.
+			return mHcResults.GetEnumerator();
 		}
 
 		/// <summary>
@@ -432,8 +432,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			bool moved		= mPosition < mHcResults.Count;
 			if(!moved)
 			{
-				// The position is reset at the end so the next foreach starts again from the first
-				// item.
+				// The position is reset at the end so the next pass through these members starts
+				// again from the first item.
 				Reset();
 			}
 			return moved;
