@@ -475,7 +475,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
 			while( amountLeftToRead != bytesRead )
 			{
-				DataReadStats[ amountLeftToRead - bytesRead ] ++;
+				DataReadStats[ Math.Min( amountLeftToRead - bytesRead, DataReadStats.Length - 1 ) ] ++;
 
 				byte[] moreData = new byte[ amountLeftToRead - bytesRead ];
 
