@@ -131,6 +131,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
                         mStats.mTx.mRetransmits += 1;
                     }
 
+                    frameWrapper.mRxEvent.WaitOne(MINIMUM_RETRANSMIT_TIME, mExitContext);
+
                     // A Nak also sets mFrameReceived, so Send returns normally for a Nak as well
                     // as an Ack.
                     if (mOutstandingFrame.mFrameReceived == false)
