@@ -161,10 +161,12 @@ namespace Quasavel.Components.TransportLayer.SysCon {
                                 xmlRootNode = xmlRootNode.SelectSingleNode("client");
                                 if (xmlRootNode != null) {
                                     XmlAttribute xmlAttribute = xmlRootNode.Attributes["address"];
+                                    XmlAttribute portAttribute = xmlRootNode.Attributes["port"];
+                                    int remotePort;
+                                    if (xmlAttribute == null || portAttribute == null || !Int32.TryParse(portAttribute.Value, out remotePort)) {
+                                        continue;
+                                    }
                                     remoteAddress = xmlAttribute.Value;
-
-                                    xmlAttribute = xmlRootNode.Attributes["port"];
-                                    int remotePort = Convert.ToInt32(xmlAttribute.Value);
 
                                     using (TcpClient tcpClient = new TcpClient()) {
                                         IAsyncResult result = tcpClient.BeginConnect(remoteAddress, remotePort, null, null);
@@ -177,7 +179,8 @@ namespace Quasavel.Components.TransportLayer.SysCon {
                                             else {
                                                 tcpClient.EndConnect(result);
 
-                                                string discoveryResponse = GetDiscoverResponseMessage(remoteAddress);
+                                                string discoveryResponse = GetDiscoverResponseMessage(
+                                                      ((IPEndPoint)tcpClient.Client.RemoteEndPoint).Address.ToString());
 
                                                 IpPacket2 packet = new IpPacket2(
                                                       Encoding.ASCII.GetBytes(discoveryResponse), TransportableProtocol.Xml);
@@ -619,7 +622,14 @@ namespace Quasavel.Components.TransportLayer.SysCon {
 
                         Array.Copy(packet, data, packet.Length);
                         try {
-                            lengthOfGarbage = mSocket.Receive(data, SizeOfHeader, (int)(length), SocketFlags.None);
+                            int received = 0;
+                            while (received < length) {
+                                lengthOfGarbage = mSocket.Receive(data, SizeOfHeader + received, (int)(length) - received, SocketFlags.None);
+                                if (lengthOfGarbage == 0) {
+                                    break;
+                                }
+                                received += lengthOfGarbage;
+                            }
                         }
                         catch (Exception) {
                         }
