@@ -456,8 +456,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
     			WriteToLog("Stopping the TCP system controller...");
     			// mListening is cleared and the listener stopped first, so the accept loop takes
     			// no new sockets while the clients are closing.
-    			mListening = false;
-    			mListener.Stop();
+    			lock (mListener)
+    			{
+    				mListening = false;
+    				mListener.Stop();
+    			}
     			lock (mClientList)
     			{
     				// The loop closes a copy of the list. Close can raise ConnectionClosed, and on
