@@ -112,7 +112,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 bool recovered = false;
 
                 // attempt several times at a specified inverval making sure we honor the outgoing timeout
-                for (int t = outputTimeout/10; t < outputTimeout; t += outputTimeout/10)
+                for (int t = outputTimeout/10; outputTimeout/10 > 0 && t < outputTimeout; t += outputTimeout/10)
                 {
                     // attempt to make send
                     try
