@@ -218,10 +218,21 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 new EventHandler<TcpClientEventArgs>(OnTcpClientConnected);
 
             // Start it up
-            mTcpServer.Start(address, port);
+            try
+            {
+                mTcpServer.Start(address, port);
+            }
+            catch
+            {
+                mDiscovery.Stop();
+                mDiscovery = null;
+                mTcpServer = null;
+                AbortStart();
+                throw;
+            }
             // Set only after the listener started; if mTcpServer.Start throws, the controller
-            // stays not running but the discovery server and registration handlers are already
-            // live.
+            // stays not running and the discovery server, registration handlers and log thread
+            // are released.
             mIsRunning = true;
 
             SendEvent("System controller started.", true);
@@ -328,6 +339,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             catch (Exception exception)
             {
                 mIsRunning = false;
+                AbortStart();
                 throw new SystemControllerException(exception.Message);
             }
 
@@ -465,6 +477,18 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 new RegistrationServer.RegistrationEventHandler(mRegistrationServerEvents.OnDeRegister);
             // Clear the Registration Server
             RegistrationServer.GetRegistrationServer().Clear();
+        }
+
+        /// <summary>
+        /// Releases the registration handlers and log thread of a Start that did not complete.
+        /// </summary>
+        private void AbortStart()
+        {
+            RegistrationServer.GetRegistrationServer().Registered -=
+                new RegistrationServer.RegistrationEventHandler(mRegistrationServerEvents.OnRegister);
+            RegistrationServer.GetRegistrationServer().Deregistered -=
+                new RegistrationServer.RegistrationEventHandler(mRegistrationServerEvents.OnDeRegister);
+            mLoggingInterface.KillLogThread();
         }
 
         /// <summary>
@@ -1540,7 +1564,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 }
 
                 // Fire the event
-                mRegisterEvent(this, registrationEventArgs);
+                EventHandler<RegistrationEventArgs> registerEvent = mRegisterEvent;
+                if (registerEvent != null)
+                {
+                    registerEvent(this, registrationEventArgs);
+                }
             }
             #endregion
         }
