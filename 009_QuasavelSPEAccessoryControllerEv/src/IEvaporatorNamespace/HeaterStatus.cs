@@ -69,7 +69,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
             hash += (long)(UInt32.MaxValue & (int)this.RTD1Temperature);
             hash += (long)(UInt32.MaxValue & (int)this.RTD2Temperature);
             // Reference-based hash, matching the reference comparison of Errors in ==.
-            hash += ((object)this.Errors).GetHashCode();
+            hash += ((object)this.Errors == null) ? 0 : ((object)this.Errors).GetHashCode();
             // Eleven terms below 2^32 cannot overflow a long. Only the low 32 bits are returned.
             return (int)(UInt32.MaxValue & hash);
         }
