@@ -503,7 +503,8 @@ namespace Quasavel.SPEAccessoryController.Service
                 this.mSourceVolumeLimitCrossed = (SourceVolumeLimitCrossedEventHandler)Delegate.Remove(this.mSourceVolumeLimitCrossed, value);
                 // Delegate.Remove returns null when the last handler goes, so the null test is
                 // what normally triggers unregistering. The length test covers a non-null list.
-                if ((this.mSourceVolumeLimitCrossed == null) || (this.mSourceVolumeLimitCrossed.GetInvocationList().Length < 1))
+                // While a COM listener remains, the registration is kept.
+                if (((this.mSourceVolumeLimitCrossed == null) || (this.mSourceVolumeLimitCrossed.GetInvocationList().Length < 1)) && (mListeners.Count == 0))
                 {
                     // Failures while unregistering are swallowed so that removing a handler never
                     // throws, even when the link to the instrument is already gone.
@@ -560,9 +561,10 @@ namespace Quasavel.SPEAccessoryController.Service
                 return ;
             }
             // List.Remove drops only the first matching entry and does nothing if the listener is
-            // absent. Unregistering below happens only once the list is empty.
+            // absent. Unregistering below happens only once the list is empty and no handler is
+            // attached to the event.
             mListeners.Remove(listener);
-            if (mListeners.Count > 0)
+            if ((mListeners.Count > 0) || (this.mSourceVolumeLimitCrossed != null))
             {
                 return ;
             }
