@@ -2621,16 +2621,19 @@ namespace Quasavel.SPEMainController {
             if(mListeners.Count > 0)
                 return;
 
-            // Each event is unregistered in its own try. A failure on one does not stop the
-            // others, and none of them reaches the caller.
+            // Each event that has no .NET handler left is unregistered in its own try. A failure
+            // on one does not stop the others, and none of them reaches the caller.
+            if(InternalSPEControlStateChanged == null)
             try {
                 RegisterForEvent(false, 1, 1);
             }
             catch(Exception){}
+            if(InternalCommandProcessingComplete == null)
             try {
                 RegisterForEvent(false, 1, 2);
             }
             catch(Exception){}
+            if(InternalAirflowSensorUpdate == null)
             try {
                 RegisterForEvent(false, 1, 3);
             }
