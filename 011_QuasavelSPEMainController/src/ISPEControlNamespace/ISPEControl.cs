@@ -19,7 +19,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             Value = value;
         }
 
-        public override bool Equals(object obj) { return this == (SPEControlPoint)obj; }
+        public override bool Equals(object obj) { return obj is SPEControlPoint && this == (SPEControlPoint)obj; }
         public static bool operator == (SPEControlPoint left, SPEControlPoint right)
         {
             // Plain float comparison: a NaN field makes a value unequal to itself, and 0.0 equals
@@ -65,7 +65,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 			MaxPressurePerWell = maxPressurePerWell;
 		}
 
-		public override bool Equals(object obj) { return this == (SPEControlPointRanges)obj; }
+		public override bool Equals(object obj) { return obj is SPEControlPointRanges && this == (SPEControlPointRanges)obj; }
 		public static bool operator == (SPEControlPointRanges left, SPEControlPointRanges right)
 		{
 			return (left.MinFlowPerWell == right.MinFlowPerWell && 
@@ -103,7 +103,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             CurrentState = currentState;
         }
 
-        public override bool Equals(object obj) { return this == (SPEControlStateChangedEventData)obj; }
+        public override bool Equals(object obj) { return obj is SPEControlStateChangedEventData && this == (SPEControlStateChangedEventData)obj; }
         public static bool operator == (SPEControlStateChangedEventData left, SPEControlStateChangedEventData right)
         {
             return (left.PreviousState == right.PreviousState && left.CurrentState == right.CurrentState);
@@ -149,7 +149,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
 			NumberOfPorts = numberOfPorts;
 		}
 		
-		public override bool Equals(object obj) { return this == (ManifoldInfo)obj; }
+		public override bool Equals(object obj) { return obj is ManifoldInfo && this == (ManifoldInfo)obj; }
 		public static bool operator == (ManifoldInfo left, ManifoldInfo right)
 		{
 			// String == is ordinal and case-sensitive.
@@ -183,7 +183,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
             AirFlow = airFlow;
         }
 
-        public override bool Equals(object obj) { return this == (AirflowSensorEventData)obj; }
+        public override bool Equals(object obj) { return obj is AirflowSensorEventData && this == (AirflowSensorEventData)obj; }
         public static bool operator == (AirflowSensorEventData left, AirflowSensorEventData right)
         {
             return (left.AirFlow == right.AirFlow);
