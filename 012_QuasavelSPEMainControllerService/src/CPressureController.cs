@@ -690,8 +690,9 @@ namespace Quasavel.SPEMainController.Service {
                 // Delegate.Remove returns null once the last handler is gone, which is what the
                 // null check below catches.
                 this.mPressureOperationError = ((PressureOperationErrorEventHandler)(System.Delegate.Remove(this.mPressureOperationError, value)));
-                if (((this.mPressureOperationError == null) 
-                            || (this.mPressureOperationError.GetInvocationList().Length == 0))) {
+                if ((((this.mPressureOperationError == null) 
+                            || (this.mPressureOperationError.GetInvocationList().Length == 0))
+                            && (mListeners.Count <= 0))) {
                     // Exceptions from unregistering are swallowed so that removing a handler never
                     // throws, even if the link is down.
                     try {
@@ -749,9 +750,9 @@ namespace Quasavel.SPEMainController.Service {
             }
 
             mListeners.Remove(listener);
-            // The device is unregistered only when no listeners remain, even if delegate
-            // subscribers still exist. Failures are swallowed.
-            if (mListeners.Count <= 0)
+            // The device is unregistered only when no listeners and no delegate subscribers
+            // remain. Failures are swallowed.
+            if (mListeners.Count <= 0 && this.mPressureOperationError == null)
             {
                 try
                 {
