@@ -68,14 +68,11 @@ namespace Quasavel.SPEMainController.Service.IPressureControllerNamespace
         ///   true if the specified <see cref="T:System.Object"></see> is equal to the current
         ///   <see cref="T:System.Object"></see>; otherwise, false.
         /// </returns>
-        /// <exception cref="T:System.NullReferenceException">
-        ///   The <paramref name="obj"/> parameter is null.
-        /// </exception>
         public override bool Equals( Object obj )
         {
             // Transform object into a PressureControlStatusIndications type so that it can properly be typed
             //  as we are requred to override Object.Equals()
-            return this == ( PressureControlStatusIndications ) obj;
+            return ( obj is PressureControlStatusIndications ) && this == ( PressureControlStatusIndications ) obj;
         }
 
         /// <summary> Compares two PressureControlStatusIndications struct.
