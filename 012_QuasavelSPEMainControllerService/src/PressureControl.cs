@@ -852,8 +852,8 @@ namespace Quasavel.SPEMainController.Service
             lostPIDControl -= value;
             // The device subscription is dropped only once no delegate handlers remain, and a
             // failure to unregister is swallowed so that detaching a handler always succeeds
-            // locally. COM listeners in mListeners are counted separately by RemoveListener.
-            if (lostPIDControl == null || lostPIDControl.GetInvocationList().Length == 0)
+            // locally. The subscription is also kept while any COM listener is in mListeners.
+            if ((lostPIDControl == null || lostPIDControl.GetInvocationList().Length == 0) && mListeners.Count == 0)
             {
                try
                {
@@ -932,10 +932,10 @@ namespace Quasavel.SPEMainController.Service
          // List.Remove drops only the first matching entry and does nothing if the listener was
          // never added.
          mListeners.Remove(listener);
-         // The device stays subscribed while at least one COM listener is still in the list. Only
-         // the removal that empties the list sends the unregister request, and any failure there
-         // is ignored.
-         if (mListeners.Count > 0) return;
+         // The device stays subscribed while at least one COM listener is still in the list or a
+         // delegate handler is attached. Only when neither remains is the unregister request sent,
+         // and any failure there is ignored.
+         if (mListeners.Count > 0 || lostPIDControl != null) return;
 
          try
          {
