@@ -84,9 +84,9 @@ namespace Quasavel.Tools.ComLinkLogger {
                 lock (this.mClientList)
                 {
                     // client.Stop ends up calling OnClientClosed, which takes the same lock
-                    // (allowed on the same thread) and removes the client from the list being
-                    // enumerated, so the loop can throw after the first client.
-                    foreach (ComLinkLoggerClient client in this.mClientList)
+                    // (allowed on the same thread) and removes the client from the list, so
+                    // the loop walks a copy of the list.
+                    foreach (ComLinkLoggerClient client in this.mClientList.ToArray())
                     {
                         client.Stop();
                     }
@@ -114,12 +114,11 @@ namespace Quasavel.Tools.ComLinkLogger {
 
             if (e.EventType == ServedClientEventType.Connected)
             {
-                // Setting the event first keeps the monitor thread from timing out while the
-                // client is being registered.
-                this.mNewClientEvent.Set();
-
+                // Setting the event under the same lock as the add keeps the monitor thread from
+                // timing out while the client is being registered.
                 lock (this.mClientList)
                 {
+                    this.mNewClientEvent.Set();
                     this.mClientList.Add(client);
                 }
 
