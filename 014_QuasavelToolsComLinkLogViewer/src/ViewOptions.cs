@@ -581,7 +581,8 @@ namespace Quasavel.Tools.ComLinkLogViewer
 				mProtocolColoring = colorsNode.Attributes["ProtocolColoring"].Value == "True";
 
 				XmlNode thresholdElement = colorsNode.SelectSingleNode("TimeRemainingThreshold");
-				mTimeRemainingThreshold = Convert.ToInt32(thresholdElement.InnerText);
+				if (thresholdElement != null)
+					mTimeRemainingThreshold = Convert.ToInt32(thresholdElement.InnerText);
 
 				XmlNode addressSingleColor = colorsNode.SelectSingleNode("AddressColorType");
 				// Enum.Parse accepts only BySrc, ByDst or ByBoth, or a number. Renaming an enum
