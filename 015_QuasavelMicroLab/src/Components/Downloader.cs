@@ -199,8 +199,9 @@ namespace Quasavel.MicroLab.Components
                                 }
                                 else
                                 {
-                                    // Throwing here does not Set the handle, so the waiting
-                                    // download stays blocked.
+                                    // The handle is Set before throwing, so the waiting download
+                                    // ends with a false result.
+                                    m_evntDownloadComplete.Set();
                                     throw new Exception("Invalid parameter in download completed event");
                                 }
 
@@ -216,6 +217,7 @@ namespace Quasavel.MicroLab.Components
                                 }
                                 else
                                 {
+                                    m_evntDownloadComplete.Set();
                                     throw new Exception("Invalid parameter in download update event");
                                 }
                             // Failure also releases the waiting download; the result stays false.
@@ -238,6 +240,7 @@ namespace Quasavel.MicroLab.Components
                     }
                     else
                     {
+                        m_evntDownloadComplete.Set();
                         throw new Exception("Invalid parameters in ComLink Download event");
                     }
                     break;
