@@ -284,12 +284,16 @@ namespace Quasavel.MicroLab.Components
 
 
         /// <summary>
-        /// Compares the wrapped system objects by reference; both operands must be non-null or this
-        /// throws.
+        /// Compares the wrapped system objects by reference; a null operand equals only another
+        /// null.
         /// </summary>
         public static bool operator ==(ML600Instrument lh, ML600Instrument rh)
         {
             bool retVal = false;
+            if ((object)lh == null || (object)rh == null)
+            {
+                return (object)lh == (object)rh;
+            }
             if ((object)lh._ml600System == (object)rh._ml600System)
             {
                 retVal = true;
@@ -302,6 +306,10 @@ namespace Quasavel.MicroLab.Components
         {
             bool retVal = false;
 
+            if ((object)lh == null || (object)rh == null)
+            {
+                return (object)lh != (object)rh;
+            }
             if ((object)lh._ml600System != (object)rh._ml600System)
             {
                 retVal = true;
@@ -448,11 +456,15 @@ namespace Quasavel.MicroLab.Components
 
         /// <summary>
         /// Walks public non-indexed properties depth-first and stops at the first match; a null
-        /// property value throws on GetType.
+        /// property value is skipped.
         /// </summary>
         private static string ParseMember(string address, object o, string propretyName)
         {
             string name = null;
+            if (o == null)
+            {
+                return name;
+            }
             PropertyInfo[] pi = o.GetType().GetProperties();
             foreach (PropertyInfo p in pi)
             {
