@@ -70,7 +70,6 @@ namespace Quasavel.ML600
       // Unboxing needs the exact boxed type, so the device value must arrive as a uint. A boxed
       // int or ushort here throws InvalidCastException.
       RemainingVolume = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return RemainingVolume;
     } // GetRemainingVolume
 
@@ -128,7 +127,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       RemainingVolume = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return RemainingVolume;
     } // GetRemainingVolume
     #endregion
@@ -267,7 +265,6 @@ namespace Quasavel.ML600
       }
       // The value must arrive boxed as a byte.
       RemainingVolumePercent = (byte)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return RemainingVolumePercent;
     } // GetRemainingPercent
 
@@ -322,7 +319,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       RemainingVolumePercent = (byte)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return RemainingVolumePercent;
     } // GetRemainingPercent
     #endregion
@@ -455,7 +451,6 @@ namespace Quasavel.ML600
       }
       // The boxed value must be exactly a uint.
       RemainingVolumeSteps = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return RemainingVolumeSteps;
     } // GetRemainingSteps
 
@@ -509,7 +504,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       RemainingVolumeSteps = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return RemainingVolumeSteps;
     } // GetRemainingSteps
     #endregion
@@ -636,7 +630,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       MaxStep = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return MaxStep;
     } // GetMaxStepsPos
 
@@ -688,7 +681,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       MaxStep = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return MaxStep;
     } // GetMaxStepsPos
     #endregion
@@ -815,7 +807,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       StokeLength = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return StokeLength;
     } // GetStrokeLength
 
@@ -867,7 +858,6 @@ namespace Quasavel.ML600
         throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
       }
       StokeLength = (uint)outputParameters[0];
-      warnings = (Quasavel.Components.TransportLayer.Protocols.HoiResult)outputParameters[1];
       return StokeLength;
     } // GetStrokeLength
     #endregion
