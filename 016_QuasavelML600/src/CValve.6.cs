@@ -75,7 +75,6 @@ namespace Quasavel.ML600
 			// Unboxing needs the exact boxed type. If the link returned the value as another
 			// integer type, this cast would throw InvalidCastException.
 			usSpeed = (System.UInt16)(System.UInt16)result[0];
-			warnings = (HoiResult)result[1];
 
 			return usSpeed;
 		}
@@ -210,7 +209,6 @@ namespace Quasavel.ML600
 			}
 
 			usSpeedActual = (System.UInt16)(System.UInt16)result[0];
-			warnings = (HoiResult)result[1];
 
 			return usSpeedActual;
 		}
@@ -261,7 +259,6 @@ namespace Quasavel.ML600
 			}
 
 			usSpeedActual = (System.UInt16)(System.UInt16)result[0];
-			warnings = (HoiResult)result[1];
 
 			return usSpeedActual;
 		}
@@ -543,7 +540,6 @@ namespace Quasavel.ML600
 			}
 
 			bStallDetectionEnable = (System.Boolean)(System.Boolean)result[0];
-			warnings = (HoiResult)result[1];
 
 			return bStallDetectionEnable;
 		}
@@ -592,7 +588,6 @@ namespace Quasavel.ML600
 			}
 
 			bStallDetectionEnable = (System.Boolean)(System.Boolean)result[0];
-			warnings = (HoiResult)result[1];
 
 			return bStallDetectionEnable;
 		}
@@ -873,7 +868,6 @@ namespace Quasavel.ML600
 			}
 
 			eValveType = (System.Byte)(System.Byte)result[0];
-			warnings = (HoiResult)result[1];
 
 			return eValveType;
 		}
@@ -922,7 +916,6 @@ namespace Quasavel.ML600
 			}
 
 			eValveType = (System.Byte)(System.Byte)result[0];
-			warnings = (HoiResult)result[1];
 
 			return eValveType;
 		}
