@@ -108,14 +108,13 @@ namespace Quasavel.ML600
             Module[] modules = instrumentAssembly.GetModules();
             Type[] types = modules[0].GetTypes();
 
-            string objectName = String.Empty;
-            string objectType = String.Empty;
-            string method = String.Empty;
-            string message = String.Empty;
-
             // Get each ComLinkException error.
             foreach (HcResultEx hcResult in ex.HoiResult)
             {
+                string objectName = String.Empty;
+                string objectType = String.Empty;
+                string method = String.Empty;
+                string message = String.Empty;
                 // looks up the address.
                 foreach (HOIAddressTable.AddressTableItem item in this.mAddressTable.mItems)
                 {
@@ -151,7 +150,7 @@ namespace Quasavel.ML600
                     {
                         // Source must have been registered in exactly the text form that
                         // HarpAddress.ToString produces, and the code must match too. Otherwise
-                        // the message stays as it was before this result.
+                        // the message stays empty for this result.
                         if (err.Source == hcResult.Address.ToString() && err.ErrorCode == hcResult.Result)
                         {
                             message = err.Message;
@@ -189,7 +188,7 @@ namespace Quasavel.ML600
                                     // Only the first custom attribute of each member is checked,
                                     // so a HoiType attribute placed after another attribute is not
                                     // seen.
-                                    if (attList[0].GetType() == typeof(HoiType))
+                                    if (attList.Length > 0 && attList[0].GetType() == typeof(HoiType))
                                     {
                                         // Found our attribute... now get our data ...
                                         HoiType hAtt = attList[0] as HoiType;
