@@ -14,15 +14,18 @@ namespace Quasavel.ML600
     public class ML600System: IML600System
     {
         /// <summary>
-        /// The constructor stores this instance in the static mML600System field, so the most
-        /// recently constructed instance is the one that ResolveException and the lock in Create
-        /// refer to.
+        /// The constructor stores this instance in the static mML600System field only when it is
+        /// still empty; after that, the most recently created instance is the one that
+        /// ResolveException and the lock in Create refer to.
         /// </summary>
         public ML600System()
         {
-            // Every new instance replaces the shared static reference, including instances that
-            // are never created against a link.
-            mML600System = this;
+            // The first instance fills the shared static reference so Create has an object to
+            // lock on; later instances replace it only once they are created against a link.
+            if (mML600System == null)
+            {
+                mML600System = this;
+            }
             mVersion = "2.1.0.0";
             mComLink = null;
             mCreated = false;
@@ -55,8 +58,8 @@ namespace Quasavel.ML600
 		public void Create(IComLink comLink, IHarpAddress address)
         {
 			// The lock is taken on the static instance reference rather than on this object, so
-			// concurrent Create calls on different instances wait on whichever instance was
-			// constructed last.
+			// concurrent Create calls on different instances wait on whichever instance the
+			// static reference held when the call began.
 			lock(mML600System)
 			{
 				if(mCreated == false)
@@ -97,6 +100,7 @@ namespace Quasavel.ML600
 						// Set only after the root object is built, so any exception above leaves
 						// the instance free for another Create attempt.
 						mCreated = true;
+						mML600System = this;
 					}
 				}
 				else
@@ -138,7 +142,7 @@ namespace Quasavel.ML600
             HoiResult clientStack = new HoiResult();
             foreach (HcResultEx HOIResult in ex.HoiResult)
             {
-                // The hook of the most recently constructed instance is used, not of the instance
+                // The hook of the most recently created instance is used, not of the instance
                 // that made the failing call.
                 clientStack.Add(mML600System.OnErrorCaught(HOIResult));
             }
@@ -1387,7 +1391,8 @@ namespace Quasavel.ML600
 		private bool mCreated;
 		private string mVersion;
 		/// <summary>
-		/// Shared by all instances and set by every constructor; ResolveException reads its error
+		/// Shared by all instances, set by the first constructor and by every successful Create;
+		/// ResolveException reads its error
 		/// lookup, link and hook from it.
 		/// </summary>
 		private static ML600System mML600System = null;
