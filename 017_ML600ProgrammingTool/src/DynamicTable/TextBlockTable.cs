@@ -46,8 +46,8 @@ namespace DynamicTable
         {
             string remainingText = textToParse;
 
-            // Empty segments end the split: text starting "\n" or containing "a\n\nb" yields only
-            // what precedes the empty piece, so "a\n\nb" gives just "a".
+            // Empty segments are yielded as empty strings: text starting "\n" yields "" first and
+            // "a\n\nb" gives "a", "" and "b"; only a trailing delimiter adds nothing.
             while (!String.IsNullOrEmpty(remainingText))
             {
                 int delimiterIndex = remainingText.IndexOf(delimiter);
@@ -74,11 +74,11 @@ namespace DynamicTable
             bool good;
             TableRow newRow = new TableRow(rowContents);
 
-            // The first row is always accepted and fixes the cell count every later row must
-            // match, so a short or long header rejects the rest of the table.
+            // The first row with at least one cell is accepted and fixes the cell count every later
+            // row must match, so a short or long header rejects the rest of the table.
             if(Rows.Count() == 0)
             {
-                good = true;
+                good = newRow.Count() > 0;
             }
             else if (newRow.Count() != Rows.First().Count())
             {
@@ -114,9 +114,15 @@ namespace DynamicTable
             {
                 col = new DataColumn();
                 col.DataType = typeof(string);
-                // Duplicate heading text makes Columns.Add throw, since DataTable column names
-                // must be unique.
-                col.ColumnName = colName;
+                // DataTable column names must be unique, so repeated heading text gets a numbered
+                // suffix.
+                string uniqueName = colName;
+                int suffix = 2;
+                while (uniqueName.Length > 0 && newTable.Columns.Contains(uniqueName))
+                {
+                    uniqueName = colName + " (" + suffix++ + ")";
+                }
+                col.ColumnName = uniqueName;
                 col.ReadOnly = true;
                 newTable.Columns.Add(col);
             }
