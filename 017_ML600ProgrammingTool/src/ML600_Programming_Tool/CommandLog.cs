@@ -569,6 +569,10 @@ namespace ML600_Programming_Tool
             CodeStatement clientCode;
             if (selectedMethod.HasReturnValue) {
                 clientCode = new CodeAssignStatement(new CodeVariableReferenceExpression(GetResource("returnValue")), functionCall);
+            } else if (selectedMethod.MethodInformation.IsSpecialName && selectedMethod.MethodInformation.Name.StartsWith("set_")) {
+                // A setter is not IsProperty (it takes the value), so it is written as an assignment
+                // of its last parameter to the property instead of a call to the accessor.
+                clientCode = new CodeAssignStatement(new CodePropertyReferenceExpression(obj, selectedMethod.MethodInformation.Name.Substring(4)), parameters[parameters.Length - 1]);
             } else {
                 clientCode = new CodeExpressionStatement(functionCall);
             }
@@ -601,7 +605,9 @@ namespace ML600_Programming_Tool
                 System.Reflection.ParameterInfo paramterInformation = selectedMethod.MethodInformation.GetParameters()[parameterCounter];
                 System.Type parameterType = paramterInformation.ParameterType;
                 if (parameterType.IsByRef) {
-                    if (SpecialParameters.IsSpecialParameter(outputParameter)) {
+                    if (outputParameter == null) {
+                        value = "null";
+                    } else if (SpecialParameters.IsSpecialParameter(outputParameter)) {
                         value = SpecialParameters.GetDefinition(outputParameter).ToString(outputParameter);
                     } else {
                         value = outputParameter.ToString();
