@@ -859,9 +859,8 @@ namespace ML600_Programming_Tool
                 if (offset <= CommandToSend.Text.Length)
                 {
                     // One is added so the character under the pointer falls inside the prefix that
-                    // FindContextOfCursor reads. That can equal Text.Length + 1 and make Substring
-                    // throw.
-                    ProcessCursorMovement(offset + 1, false, false);
+                    // FindContextOfCursor reads. The result is capped at Text.Length.
+                    ProcessCursorMovement(Math.Min(offset + 1, CommandToSend.Text.Length), false, false);
                 }
             }
         }
