@@ -371,7 +371,7 @@ namespace ML600_Programming_Tool
 
 		/// <summary>
 		/// A leading '{' means list syntax; any other text becomes a one-element array. Any
-		/// failure, such as a number out of range for T, gives an empty array instead of throwing.
+		/// failure, such as a number out of range for T, throws like the other converters.
 		/// </summary>
 		static object ConvertArrayToObject<T>(string userString)
 		{
@@ -399,7 +399,7 @@ namespace ML600_Programming_Tool
 			}
 			catch
 			{
-				return new T[0]; // Empty array;
+				throw;
 			}
 		}
 
