@@ -649,6 +649,26 @@ namespace Quasavel.Tests
             Assert.False(comLink.Connected);
         }
 
+        // Each COM listener gets a log entry once, however many listeners there are; a ComLink
+        // that never connected disposes cleanly.
+        [Fact]
+        public void EachListenerGetsALogEntryOnce()
+        {
+            CountingListener first = new CountingListener();
+            CountingListener second = new CountingListener();
+            using (ComLink comLink = new ComLink())
+            {
+                comLink.LoggingMode = Quasavel.Components.TransportLayer.ComLib.LogMode.Internal;
+                comLink.AddListener(first);
+                comLink.AddListener(second);
+                comLink.InsertLogEntry("one entry");
+                comLink.RemoveListener(first);
+                comLink.InsertLogEntry("another entry");
+            }
+            Assert.Equal(1, first.mDataLogs);
+            Assert.Equal(2, second.mDataLogs);
+        }
+
         // The IP 2 layer hands a packet's payload to the protocol it names; a peer's reply that
         // rejects the version or options goes no further and leaves its error for the sender.
         [Fact]
@@ -695,6 +715,28 @@ namespace Quasavel.Tests
 
             protected override void OnReceiveError(Exception ex)
             {
+            }
+        }
+
+        private class CountingListener : IComLinkEvents
+        {
+            internal int mDataLogs;
+
+            public void ComLinkEvent(object sender, IComLinkEventArgs e)
+            {
+            }
+
+            public void TcpConnectionEvent(object sender, Quasavel.Components.TransportLayer.DorvaZa.ITcpConnectionEventArgs e)
+            {
+            }
+
+            public void ConnectionInterfaceEvent(object sender, IConnectionEventArgs e)
+            {
+            }
+
+            public void DataLogEvent(object sender, Quasavel.Components.TransportLayer.ComLib.IDataLogEventArgs e)
+            {
+                mDataLogs++;
             }
         }
 
