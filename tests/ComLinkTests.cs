@@ -649,6 +649,51 @@ namespace Quasavel.Tests
             Assert.False(comLink.Connected);
         }
 
+        // An instrument whose global object has only the default interface is walked like any
+        // other.
+        [Fact]
+        public void WalkAnInstrumentWithAPlainGlobalObject()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                PlainGlobal global = new PlainGlobal(instrument.mRoot.Address);
+                instrument.mRoot.Add(global);
+                instrument.mController.SetGlobalObject(global);
+                try
+                {
+                    instrument.StartTcp();
+                    ComLink comLink = instrument.ConnectTcp();
+                    try
+                    {
+                        // The global object comes first.
+                        ObjectInformation[] modules = comLink.GetModules();
+                        Assert.Equal("Globals", modules[0].Name);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+                finally
+                {
+                    instrument.mController.SetGlobalObject(null);
+                }
+            }
+        }
+
+        public class PlainGlobal : GlobalObjectBase, PlainGlobal.IDefault
+        {
+            [HoiInterface]
+            public interface IDefault
+            {
+            }
+
+            public PlainGlobal(HarpAddress root)
+                : base("Globals", "1.0", new HarpAddress(root.ModuleID, root.NodeID, 0xBEC1))
+            {
+            }
+        }
+
         // Each COM listener gets a log entry once, however many listeners there are; a ComLink
         // that never connected disposes cleanly.
         [Fact]
