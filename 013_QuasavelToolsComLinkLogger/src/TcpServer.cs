@@ -115,10 +115,13 @@ namespace Quasavel.Tools.ComLinkLogger
         {
             if (mAcceptEvent != null)
             {
-                // Clears the flag before stopping the listener so the accept loop does not call
-                // Pending or AcceptSocket on a stopped listener.
-                mListening = false;
-                mListener.Stop();
+                // Clears the flag and stops the listener under the accept loop's lock, so the
+                // loop does not call Pending or AcceptSocket on a stopped listener.
+                lock (mListener)
+                {
+                    mListening = false;
+                    mListener.Stop();
+                }
 
                 lock (mClientList)
                 {
