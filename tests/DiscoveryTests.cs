@@ -70,6 +70,31 @@ namespace Quasavel.Tests
         }
 
         [Fact]
+        public void GetNextServerListsTheStandInAfterASecondDiscovery()
+        {
+            int port = ServedInstrument.FreePort();
+            StandIn standIn = StandIn.Start(port);
+            try
+            {
+                using (ResourceBrowser browser = new ResourceBrowser())
+                {
+                    for (int run = 0; run < 2; run++)
+                    {
+                        browser.Discover(port, 2);
+                        Thread.Sleep(3000);
+                        Instrument instrument = browser.GetNextServer();
+                        Assert.NotNull(instrument);
+                        Assert.Equal(port, instrument.Port);
+                    }
+                }
+            }
+            finally
+            {
+                standIn.Stop();
+            }
+        }
+
+        [Fact]
         public void DirectDiscoveryOfASilentHostReportsAnError()
         {
             List<DiscoveryException> errors = new List<DiscoveryException>();
