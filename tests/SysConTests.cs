@@ -85,6 +85,43 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
+        /// A TCP Start on a port that is taken throws and stops its discovery responder, so a
+        /// broadcast finds no instrument there.
+        /// </summary>
+        [Fact]
+        public void FailedStartLeavesNoDiscoveryResponder()
+        {
+            System.Net.Sockets.TcpListener busy = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            busy.Start();
+            DiscoverySettings settings = new DiscoverySettings();
+            settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
+
+            SystemController controller = new SystemController();
+            controller.SetRoot(new RootObjectBase("SysCon test", "1.0"));
+            try
+            {
+                Assert.ThrowsAny<System.Net.Sockets.SocketException>(() => controller.Start(IPAddress.Loopback, ((IPEndPoint)busy.LocalEndpoint).Port, settings));
+                Assert.False(controller.IsRunning);
+                int found = 0;
+                using (Quasavel.Components.TransportLayer.Discovery.ResourceBrowser browser = new Quasavel.Components.TransportLayer.Discovery.ResourceBrowser())
+                {
+                    browser.DiscoveryEvent += delegate(object sender, Quasavel.Components.TransportLayer.Discovery.DiscoveryEventArgs e)
+                    {
+                        if (!e.Started && !e.Ended)
+                            Interlocked.Increment(ref found);
+                    };
+                    browser.Discover(settings.UdpPort, 1);
+                    Thread.Sleep(2000);
+                }
+                Assert.Equal(0, found);
+            }
+            finally
+            {
+                busy.Stop();
+            }
+        }
+
+        /// <summary>
         /// SendAndReceive needs a running controller: before Start it throws
         /// SystemControllerException.
         /// </summary>
