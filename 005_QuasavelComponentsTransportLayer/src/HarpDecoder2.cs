@@ -439,7 +439,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				byte[] padding = new byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x77, 0x88 };
 				// Oversized wins over padding when both are set; each adds 8 bytes after the
 				// payload.
-				Array.Copy(padding, 0, payload, HarpDecoder2.PacketLength + packet.OptionsLength + bytes.Length, padding.Length);
+				Array.Copy(padding, 0, payload, payload.Length - padding.Length - (HarpDecoder2.InjectPadding ? 8 : 0), padding.Length);
 			}
 			else if (HarpDecoder2.InjectPadding)
 			{
