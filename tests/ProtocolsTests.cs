@@ -155,6 +155,21 @@ namespace Quasavel.Tests
             Assert.Equal(0, device.Requests);
         }
 
+        [Fact]
+        public void HarpSequenceNumbersOfOneDestinationRunOutWithAnError()
+        {
+            // 255 requests to one device that never answered keep every number from 1 to 255.
+            HarpProtocol2 harp = new HarpProtocol2();
+            for (int i = 0; i < 255; i++)
+                harp.GetNextSequenceNumber(DeviceAddress);
+
+            Exception error = null;
+            Thread next = new Thread(() => { try { harp.GetNextSequenceNumber(DeviceAddress); } catch (Exception e) { error = e; } }) { IsBackground = true };
+            next.Start();
+            Assert.True(next.Join(5000));
+            Assert.IsType<InvalidOperationException>(error);
+        }
+
         /// <summary>
         /// The device end of HOI: action 1 computes its answer from the parameters, any other
         /// action is answered with a GenericNotSupported exception.
@@ -316,6 +331,37 @@ namespace Quasavel.Tests
             }
         }
 
+        [Fact]
+        public void SerialFrameAcknowledgedAfterItsLastRetransmissionIsSent()
+        {
+            PipeSerial a = new PipeSerial(), b = new PipeSerial();
+            a.Peer = b;
+            b.Peer = a;
+            Sink sender = new Sink(), receiver = new Sink();
+            a.Introduce(sender);
+            b.Introduce(receiver);
+            a.Start();
+            b.Start();
+            try
+            {
+                Assert.True(a.ConnectedEvent.WaitOne(10000) && b.ConnectedEvent.WaitOne(10000));
+
+                // The first send and four retransmissions are lost; the fifth retransmission gets
+                // through and is acknowledged.
+                a.LoseLongFrames = 5;
+                sender.Send(AllBytes);
+
+                byte[] got;
+                Assert.True(receiver.Received.TryTake(out got, 3000));
+                Assert.Equal(AllBytes, got);
+            }
+            finally
+            {
+                a.Stop();
+                b.Stop();
+            }
+        }
+
         /// <summary>
         /// A serial port whose line is joined in memory to another one: bytes written by one end
         /// are read by the other.
@@ -326,6 +372,8 @@ namespace Quasavel.Tests
             volatile bool mStop;
             internal PipeSerial Peer;
             internal readonly ManualResetEvent ConnectedEvent = new ManualResetEvent(false);
+            /// <summary>Frames longer than the PPP control frames that are dropped instead of sent.</summary>
+            internal int LoseLongFrames;
 
             public PipeSerial()
             {
@@ -346,6 +394,11 @@ namespace Quasavel.Tests
 
             protected override void Send2(byte[] buffer, int timeout)
             {
+                if (buffer.Length > 100 && LoseLongFrames > 0)
+                {
+                    LoseLongFrames--;
+                    return;
+                }
                 foreach (byte b in buffer)
                     Peer.mLine.Add(b);
             }
