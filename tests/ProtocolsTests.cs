@@ -456,12 +456,41 @@ namespace Quasavel.Tests
             }
         }
 
+        [Fact]
+        public void CanMessageAfterOneCutOffIsPutBackTogetherFromItsOwnFrames()
+        {
+            BusCan device = new BusCan(0x31, 0xFF), client = new BusCan(0x32, 0x31);
+            Sink sender = new Sink(), receiver = new Sink();
+            client.Introduce(sender);
+            device.Introduce(receiver);
+            try
+            {
+                // The line goes dead after the start frame and the first data frame of a
+                // 30-byte message; the next message starts over with its own start frame.
+                client.FramesBeforeCut = 2;
+                sender.Send(AllBytes.Take(30).ToArray());
+                client.FramesBeforeCut = -1;
+                sender.Send(AllBytes);
+
+                byte[] got;
+                Assert.True(receiver.Received.TryTake(out got, 3000));
+                Assert.Equal(AllBytes, got);
+            }
+            finally
+            {
+                client.Stop();
+                device.Stop();
+            }
+        }
+
         /// <summary>A CAN node on the Canalyzer stand-in bus.</summary>
         class BusCan : CanProtocol0Interface
         {
             readonly CanIo mCanIo = CanIo.GetCanIo();
             readonly CanReceiveCallback mCallback;
             internal int SentFrames;
+            /// <summary>Frames still sent before the rest are dropped; -1 drops none.</summary>
+            internal int FramesBeforeCut = -1;
 
             public BusCan(byte local, byte remote)
             {
@@ -480,6 +509,10 @@ namespace Quasavel.Tests
 
             protected override void OnSend(CanPacket packet, int timeout)
             {
+                if (FramesBeforeCut == 0)
+                    return;
+                if (FramesBeforeCut > 0)
+                    FramesBeforeCut--;
                 packet.mIdentifier = CanWireProtocol0IdInterpreter.SetSrcAddress(packet.mIdentifier, mLocalAddress);
                 Interlocked.Increment(ref SentFrames);
                 mCanIo.Send(ref packet);
