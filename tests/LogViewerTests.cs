@@ -303,6 +303,28 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
+        /// Job 5: a decode file of the old layout, whose root is the module itself, loads.
+        /// </summary>
+        [Fact]
+        public void OldLayoutDecodeFileLoads()
+        {
+            string decodeFile = Path.Combine(mLog.Folder, "OldStandIn.xml");
+            File.WriteAllText(decodeFile,
+                "<Module Name=\"ML600\" ModuleId=\"0x0006\" ClassName=\"StandIn\" Version=\"1.0\">" +
+                "<Object ClassName=\"CSyringe\" ObjectName=\"RightSyringe\" Address=\"0x0006.0x0001.0x0111\" />" +
+                "</Module>");
+            try
+            {
+                PicoPacketDecoder.PicoDecoder.LoadDecodeFile(decodeFile, true);
+                Assert.Equal("StandIn", PicoPacketDecoder.PicoDecoder.GetDecodeFiles().Single().Instrument);
+            }
+            finally
+            {
+                PicoPacketDecoder.PicoDecoder.RemoveDecodeFile(decodeFile);
+            }
+        }
+
+        /// <summary>
         /// Job 6: Preferences change the view options (here: no information entries), Apply hands
         /// them on at once, and they are kept in the settings file for the next start; About opens.
         /// </summary>

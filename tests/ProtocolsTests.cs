@@ -136,6 +136,31 @@ namespace Quasavel.Tests
         }
 
         [Fact]
+        public void HoiResultKeepsEveryResultAfterALoopThatStoppedEarly()
+        {
+            HoiResult result = new HoiResult(new HcResultEx(DeviceAddress, 3, 9, HcResult.GenericInvalidParameter));
+            result.Add(new HcResultEx(HcResult.GenericError));
+            foreach (HcResultEx item in result)
+            {
+                if (item.Result == HcResult.GenericInvalidParameter)
+                    break;
+            }
+
+            Assert.Equal(2, new HoiResult(result).Count);
+        }
+
+        [Fact]
+        public void HoiResultTextParsesBack()
+        {
+            HoiResult written = new HoiResult(new HcResultEx(DeviceAddress, 3, 9, HcResult.GenericInvalidParameter));
+            written.Add(new HcResultEx(HcResult.GenericError));
+
+            HoiResult read = new HoiResult();
+            Assert.True(read.TryParse(written.ToString()));
+            Assert.True(read.CompareTo(written));
+        }
+
+        [Fact]
         public void HarpPacketOfNewerVersionIsNotDelivered()
         {
             DeviceHoi device = new DeviceHoi();
@@ -561,6 +586,18 @@ namespace Quasavel.Tests
             Assert.Equal("9", summary.mCol4);
             Assert.True(details.Count >= 3, "frame, IP and HARP/HOI sections");
             Assert.Contains(details, d => d.Text.Contains("Frame ID 000001"));
+        }
+
+        [Fact]
+        public void LoggedSerialXmlFrameDecodesItsXml()
+        {
+            byte[] frame = SerialProtocol0Decoder.GetBytes(new SerialProtocol0Frame(System.Text.Encoding.ASCII.GetBytes(DiscoverRequest), TransportableProtocol.Xml));
+            Rs232PppPacket link = new Rs232PppPacket(frame, WireProtocol.WireProtocol0);
+            link.CalculateCrc();
+
+            DecodePacketContainer logged = new DecodePacketContainer(Rs232PppDecoder.GetBytes(link), DateTime.Now, null, LoggingEntryType.TcpSend, 1, 0, LoggingTransport.DataLink);
+
+            Assert.Equal(DiscoverRequest, logged.XmlPacket.XmlData);
         }
 
         // ---------------------------------------------------------------- the in-memory link
