@@ -60,8 +60,8 @@ namespace Quasavel.SPEAccessoryController.Evaporator
                 this.InternalHeaterError += value;
             }
 
-            // Registration is dropped only once no handlers remain. If several handlers are
-            // attached, removing one of them leaves the server registration in place.
+            // Registration is dropped only once no handlers and no COM listeners remain. If several
+            // handlers are attached, removing one of them leaves the server registration in place.
             remove
             {
                 // Remove the callback from the collection of event invocation subscribers.
@@ -72,7 +72,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
                 try
                 {
                     // Decrement the count and report to the server.
-                    if (InternalHeaterError == null || InternalHeaterError.GetInvocationList().Length == 0)
+                    if ((InternalHeaterError == null || InternalHeaterError.GetInvocationList().Length == 0) && mListeners.Count == 0)
                         RegisterForEvent(false, 1, 1);
                 }
                 catch (Exception)
@@ -99,7 +99,8 @@ namespace Quasavel.SPEAccessoryController.Evaporator
                 this.InternalEvaporateEndComplete += value;
             }
 
-            // Only the removal of the last handler sends the unregister for event id 2.
+            // Only the removal of the last handler, with no COM listener left, sends the unregister
+            // for event id 2.
             remove
             {
                 // Remove the callback from the collection of event invocation subscribers.
@@ -110,7 +111,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
                 try
                 {
                     // Decrement the count and report to the server.
-                    if (InternalEvaporateEndComplete == null || InternalEvaporateEndComplete.GetInvocationList().Length == 0)
+                    if ((InternalEvaporateEndComplete == null || InternalEvaporateEndComplete.GetInvocationList().Length == 0) && mListeners.Count == 0)
                         RegisterForEvent(false, 1, 2);
                 }
                 catch (Exception)
@@ -165,7 +166,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             // absent.
             mListeners.Remove(listener);
             // Server registrations stay in place while any COM listener remains. They are released
-            // only when the list becomes empty.
+            // only when the list becomes empty, each event only if no .NET handler is attached to it.
             if (mListeners.Count > 0)
                 return;
 
@@ -174,7 +175,8 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             try
             {
                 // Decrement the count and report to the server.
-                RegisterForEvent(false, 1, 1);
+                if (InternalHeaterError == null)
+                    RegisterForEvent(false, 1, 1);
             }
             catch (Exception)
             { }
@@ -182,7 +184,8 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             try
             {
                 // Decrement the count and report to the server.
-                RegisterForEvent(false, 1, 2);
+                if (InternalEvaporateEndComplete == null)
+                    RegisterForEvent(false, 1, 2);
             }
             catch (Exception)
             { }
