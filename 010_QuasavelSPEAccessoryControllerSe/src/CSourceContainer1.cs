@@ -56,7 +56,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				this.SourceVolumeLimitCrossedEventHandlerDelegate -= value;
 
 				// unregister for the event
-				if ((this.SourceVolumeLimitCrossedEventHandlerDelegate == null) || (this.SourceVolumeLimitCrossedEventHandlerDelegate.GetInvocationList().Length == 0))
+				if (((this.SourceVolumeLimitCrossedEventHandlerDelegate == null) || (this.SourceVolumeLimitCrossedEventHandlerDelegate.GetInvocationList().Length == 0)) && (mListeners.Count == 0))
 				{
 					try
 					{
@@ -529,7 +529,7 @@ namespace Quasavel.SPEAccessoryController.Service
 				return;
 			}
 			mListeners.Remove(listener);
-			if (mListeners.Count > 0)
+			if ((mListeners.Count > 0) || (this.SourceVolumeLimitCrossedEventHandlerDelegate != null))
 			{
 				return;
 			}
