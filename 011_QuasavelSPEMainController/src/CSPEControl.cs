@@ -2537,11 +2537,12 @@ namespace Quasavel.SPEMainController {
                 InternalSPEControlStateChanged += value;
             }
             remove {
-                // Removal happens first. Unregistering is attempted only when no delegate is left.
+                // Removal happens first. Unregistering is attempted only when no delegate and no COM
+                // listener is left.
                 InternalSPEControlStateChanged -= value;
                 // After the last handler is removed, the field is null. The length check covers a
                 // non-null list that ends up empty.
-                if(InternalSPEControlStateChanged == null || InternalSPEControlStateChanged.GetInvocationList().Length == 0) {
+                if((InternalSPEControlStateChanged == null || InternalSPEControlStateChanged.GetInvocationList().Length == 0) && mListeners.Count == 0) {
                     // A failed unregister is ignored, so removing a handler never throws for that
                     // reason.
                     try {
@@ -2561,9 +2562,9 @@ namespace Quasavel.SPEMainController {
                 InternalCommandProcessingComplete += value;
             }
             remove {
-                // Unregister only after the last handler is gone, and ignore any failure.
+                // Unregister only after the last handler and listener are gone, and ignore any failure.
                 InternalCommandProcessingComplete -= value;
-                if(InternalCommandProcessingComplete == null || InternalCommandProcessingComplete.GetInvocationList().Length == 0) {
+                if((InternalCommandProcessingComplete == null || InternalCommandProcessingComplete.GetInvocationList().Length == 0) && mListeners.Count == 0) {
                     try {
                         RegisterForEvent(false, 1, 2);
                     }
@@ -2581,9 +2582,9 @@ namespace Quasavel.SPEMainController {
                 InternalAirflowSensorUpdate += value;
             }
             remove {
-                // Unregister only after the last handler is gone, and ignore any failure.
+                // Unregister only after the last handler and listener are gone, and ignore any failure.
                 InternalAirflowSensorUpdate -= value;
-                if(InternalAirflowSensorUpdate == null || InternalAirflowSensorUpdate.GetInvocationList().Length == 0) {
+                if((InternalAirflowSensorUpdate == null || InternalAirflowSensorUpdate.GetInvocationList().Length == 0) && mListeners.Count == 0) {
                     try {
                         RegisterForEvent(false, 1, 3);
                     }
