@@ -816,17 +816,20 @@ namespace Quasavel.SPEMainController
          if (this.mListeners.Count > 0)
             return;
          // Each unregistration sits in its own try block so a failure on event 1 still lets event
-         // 2 be unregistered, and neither failure stops the removal.
+         // 2 be unregistered, and neither failure stops the removal. An event that still has a
+         // public handler stays registered.
          try
          {
-            this.RegisterForEvent(false, 1, 1);
+            if (this.mWasteContainerStatus == null)
+               this.RegisterForEvent(false, 1, 1);
          }
          catch (Exception)
          {
          }
          try
          {
-            this.RegisterForEvent(false, 1, 2);
+            if (this.mVacuumFailure == null)
+               this.RegisterForEvent(false, 1, 2);
          }
          catch (Exception)
          {
@@ -1115,9 +1118,9 @@ namespace Quasavel.SPEMainController
          remove
          {
             this.mWasteContainerStatus -= value;
-            // The device is unsubscribed only when no public handlers remain. A null check covers
-            // the delegate becoming empty after the last removal.
-            if (this.mWasteContainerStatus == null || this.mWasteContainerStatus.GetInvocationList().Length == 0)
+            // The device is unsubscribed only when no public handlers and no listeners remain. A
+            // null check covers the delegate becoming empty after the last removal.
+            if ((this.mWasteContainerStatus == null || this.mWasteContainerStatus.GetInvocationList().Length == 0) && this.mListeners.Count == 0)
             {
                // Failures here are swallowed so that removing a handler never throws, for example
                // while the device is unreachable.
@@ -1166,8 +1169,9 @@ namespace Quasavel.SPEMainController
          remove
          {
             this.mVacuumFailure -= value;
-            // The device is unsubscribed only when the last public handler is removed.
-            if (this.mVacuumFailure == null || this.mVacuumFailure.GetInvocationList().Length == 0)
+            // The device is unsubscribed only when the last public handler is removed and no
+            // listener remains.
+            if ((this.mVacuumFailure == null || this.mVacuumFailure.GetInvocationList().Length == 0) && this.mListeners.Count == 0)
             {
                // Failures are swallowed so that removing a handler never throws.
                try
