@@ -1100,11 +1100,10 @@ namespace Quasavel.SPEMainController
             remove
             {
                 InternalLostPIDControl -= value;
-                // The instrument registration is dropped only when no .NET subscriber remains. It
-                // does not check mListeners, so removing the last .NET handler unregisters even
-                // while COM listeners are still attached.
-                if ((InternalLostPIDControl == null) ||
-                    (InternalLostPIDControl.GetInvocationList().Length == 0))
+                // The instrument registration is dropped only when no .NET subscriber and no COM
+                // listener in mListeners remains.
+                if (((InternalLostPIDControl == null) ||
+                    (InternalLostPIDControl.GetInvocationList().Length == 0)) && mListeners.Count == 0)
                 {
                     try
                     {
@@ -1150,15 +1149,14 @@ namespace Quasavel.SPEMainController
             // absent.
             mListeners.Remove(listener);
 
-            // There are still listeners left, exit
-            if (mListeners.Count > 0)
+            // There are still listeners or .NET subscribers left, exit
+            if (mListeners.Count > 0 || InternalLostPIDControl != null)
                 return;
 
             try
             {
-                // Unregistering happens only after the last COM listener is removed, and any
-                // failure is ignored, as in the event remover. This also unregisters while .NET
-                // subscribers may still be attached.
+                // Unregistering happens only after the last COM listener is removed and no .NET
+                // subscriber is attached, and any failure is ignored, as in the event remover.
                 RegisterForEvent(false, 0x01 , 0x01);
             }
             catch (Exception)
