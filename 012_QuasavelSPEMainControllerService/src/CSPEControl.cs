@@ -3949,9 +3949,10 @@ namespace Quasavel.SPEMainController.Service
             remove
             {
                 // The handler is removed locally first. The server is told to stop sending only
-                // once no handler is left, which `-=` signals by leaving the field null.
+                // once no handler is left, which `-=` signals by leaving the field null, and no
+                // listener remains.
                 mSPEControlStateChangedHandler -= value;
-                if ((mSPEControlStateChangedHandler == null) || (mSPEControlStateChangedHandler.GetInvocationList().Length == 0))
+                if (((mSPEControlStateChangedHandler == null) || (mSPEControlStateChangedHandler.GetInvocationList().Length == 0)) && (mListeners.Count == 0))
                 {
                     try
                     {
@@ -3996,10 +3997,10 @@ namespace Quasavel.SPEMainController.Service
             }
             remove
             {
-                // Local removal first; id 2 is unregistered only when no completion handler
-                // remains.
+                // Local removal first; id 2 is unregistered only when no completion handler and no
+                // listener remains.
                 mCommandProcessingCompleteHandler -= value;
-                if ((mCommandProcessingCompleteHandler == null) || (mCommandProcessingCompleteHandler.GetInvocationList().Length == 0))
+                if (((mCommandProcessingCompleteHandler == null) || (mCommandProcessingCompleteHandler.GetInvocationList().Length == 0)) && (mListeners.Count == 0))
                 {
                     try
                     {
@@ -4042,9 +4043,10 @@ namespace Quasavel.SPEMainController.Service
             }
             remove
             {
-                // The airflow event is unregistered only after its last handler is removed.
+                // The airflow event is unregistered only after its last handler is removed and no
+                // listener remains.
                 mAirflowSensorUpdateHandler -= value;
-                if ((mAirflowSensorUpdateHandler == null) || (mAirflowSensorUpdateHandler.GetInvocationList().Length == 0))
+                if (((mAirflowSensorUpdateHandler == null) || (mAirflowSensorUpdateHandler.GetInvocationList().Length == 0)) && (mListeners.Count == 0))
                 {
                     try
                     {
@@ -4126,9 +4128,11 @@ namespace Quasavel.SPEMainController.Service
             // ensure not configured for events
             try
             {
-                // Reached only when the list is empty. Each id is unregistered in its own try so
-                // that one failure does not stop the other two; all failures are discarded.
-                RegisterForEvent(false, 1, 1);
+                // Reached only when the list is empty. Each id that has no handler left is
+                // unregistered in its own try so that one failure does not stop the other two; all
+                // failures are discarded.
+                if (mSPEControlStateChangedHandler == null)
+                    RegisterForEvent(false, 1, 1);
             }
             catch (Exception)
             {
@@ -4136,7 +4140,8 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Unregisters the completion event independently of the state-change id above.
-                RegisterForEvent(false, 1, 2);
+                if (mCommandProcessingCompleteHandler == null)
+                    RegisterForEvent(false, 1, 2);
             }
             catch (Exception)
             {
@@ -4144,7 +4149,8 @@ namespace Quasavel.SPEMainController.Service
             try
             {
                 // Unregisters the airflow event independently of the other two.
-                RegisterForEvent(false, 1, 3);
+                if (mAirflowSensorUpdateHandler == null)
+                    RegisterForEvent(false, 1, 3);
             }
             catch (Exception)
             {
