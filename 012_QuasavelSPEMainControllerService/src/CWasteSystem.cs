@@ -840,9 +840,9 @@ public event WasteContainerStatusEventHandler WasteContainerStatus
    }
    remove
    {
-      // The device is unregistered only after the last handler is gone.
+      // The device is unregistered only after the last handler is gone and no listener remains.
       this.mWasteContainerStatus -= value;
-      if(mWasteContainerStatus == null || mWasteContainerStatus.GetInvocationList().Length == 0)
+      if((mWasteContainerStatus == null || mWasteContainerStatus.GetInvocationList().Length == 0) && this.mListeners.Count == 0)
       {
          try
          {
@@ -886,7 +886,7 @@ public event VacuumFailureEventHandler VacuumFailure
    remove
    {
       this.mVacuumFailure -= value;
-      if(mVacuumFailure == null || mVacuumFailure.GetInvocationList().Length == 0)
+      if((mVacuumFailure == null || mVacuumFailure.GetInvocationList().Length == 0) && this.mListeners.Count == 0)
       {
          try
          {
@@ -947,20 +947,23 @@ public void RemoveListener(IWasteSystemNamespace.IWasteSystemCom listener)
   // Only the first matching entry is removed.
   this.mListeners.Remove(listener);
 
-  // Both registrations are dropped only when no listener is left. Each is tried on its own, so a
-  // failure on the first does not skip the second.
+  // Both registrations are dropped only when no listener is left, each only if no handler is
+  // attached to its event. Each is tried on its own, so a failure on the first does not skip the
+  // second.
   if(this.mListeners.Count == 0)
   {
 
     try
     {
-      this.RegisterForEvent(false, 1, 1);
+      if(this.mWasteContainerStatus == null)
+        this.RegisterForEvent(false, 1, 1);
     }
     catch(System.Exception)
     {}
     try
     {
-      this.RegisterForEvent(false, 1, 2);
+      if(this.mVacuumFailure == null)
+        this.RegisterForEvent(false, 1, 2);
     }
     catch(System.Exception)
     {}
