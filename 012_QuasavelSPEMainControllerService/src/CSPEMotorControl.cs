@@ -2273,10 +2273,10 @@ namespace Quasavel.SPEMainController.Service
 			remove
 			{
 				this.InternalIntrusionDetected -= value;
-				// The device registration is dropped only once no .NET handler is left. A delegate
-				// with nothing left in it becomes null after -=, so the null test covers the empty
-				// case.
-				if ((this.InternalIntrusionDetected == null) || (this.InternalIntrusionDetected.GetInvocationList().Length == 0))
+				// The device registration is dropped only once no .NET handler and no COM listener
+				// is left. A delegate with nothing left in it becomes null after -=, so the null test
+				// covers the empty case.
+				if (((this.InternalIntrusionDetected == null) || (this.InternalIntrusionDetected.GetInvocationList().Length == 0)) && (this.mListeners.Count == 0))
 				{
 					// Failures while unregistering are swallowed, so removing a handler always
 					// completes, even when the link to the device is gone.
@@ -2299,7 +2299,7 @@ namespace Quasavel.SPEMainController.Service
 		
 		/// <summary>
 		/// Same scheme as IntrusionDetected, using event id 2. Every add registers, and only the
-		/// last remove unregisters.
+		/// last remove unregisters, once no COM listener remains.
 		/// </summary>
 		public event StateChangedEventHandler StateChanged
 		{
@@ -2311,7 +2311,7 @@ namespace Quasavel.SPEMainController.Service
 			remove
 			{
 				this.InternalStateChanged -= value;
-				if ((this.InternalStateChanged == null) || (this.InternalStateChanged.GetInvocationList().Length == 0))
+				if (((this.InternalStateChanged == null) || (this.InternalStateChanged.GetInvocationList().Length == 0)) && (this.mListeners.Count == 0))
 				{
 					try
 					{
@@ -2359,17 +2359,20 @@ namespace Quasavel.SPEMainController.Service
 			if (this.mListeners.Count > 0) return;
 
 			// Each unregistration is tried separately and its failure is swallowed. Failing on
-			// event 1 still lets event 2 be unregistered.
+			// event 1 still lets event 2 be unregistered. An event with a .NET handler attached
+			// stays registered.
 			try
 			{
-				this.RegisterForEvent(false, 1, 1);
+				if (this.InternalIntrusionDetected == null)
+					this.RegisterForEvent(false, 1, 1);
 			}
 			catch (Exception)
 			{
 			}
 			try
 			{
-				this.RegisterForEvent(false, 1, 2);
+				if (this.InternalStateChanged == null)
+					this.RegisterForEvent(false, 1, 2);
 			}
 			catch (Exception)
 			{
