@@ -42,12 +42,11 @@ namespace Quasavel.SPEAccessoryController.Service
       }
 
       /// <summary>
-      /// Casting rather than using "as" means comparing with null or with another type throws
-      /// instead of returning false.
+      /// Comparing with null or with another type returns false.
       /// </summary>
       public override bool Equals(object obj) 
       { 
-        return this == (SDateTime)obj; 
+        return obj is SDateTime && this == (SDateTime)obj; 
       }
 
       /// <summary>
@@ -122,11 +121,11 @@ namespace Quasavel.SPEAccessoryController.Service
       }
 
       /// <summary>
-      /// Throws on null or on another type for the same reason as SDateTime.Equals.
+      /// Returns false for null or another type, as SDateTime.Equals does.
       /// </summary>
       public override bool Equals(object obj) 
       { 
-        return this == (SourceConfiguration)obj; 
+        return obj is SourceConfiguration && this == (SourceConfiguration)obj; 
       }
 
       /// <summary>
