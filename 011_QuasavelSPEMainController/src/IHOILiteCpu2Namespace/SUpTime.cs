@@ -25,7 +25,7 @@ namespace Quasavel.SPEMainController.IHOILiteCpu2Namespace
         }
         public override bool Equals(object obj)
         {
-            return this == (SUpTime)obj;
+            return obj is SUpTime && this == (SUpTime)obj;
         }
         /// <summary>
         /// Components are compared, not total time, so 0 min 60 s and 1 min 0 s are unequal.
