@@ -26,7 +26,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
         }
         public override bool Equals(object obj)
         {
-            return this == (PredictiveGain)obj;
+            return obj is PredictiveGain && this == (PredictiveGain)obj;
         }
         public static bool operator ==(PredictiveGain left, PredictiveGain right)
         {
@@ -88,7 +88,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
         }
         public override bool Equals(object obj)
         {
-            return this == (PIDParameters)obj;
+            return obj is PIDParameters && this == (PIDParameters)obj;
         }
         public static bool operator ==(PIDParameters left, PIDParameters right)
         {
@@ -132,7 +132,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
         }
         public override bool Equals(object obj)
         {
-            return this == (FlowCalibrationPoint)obj;
+            return obj is FlowCalibrationPoint && this == (FlowCalibrationPoint)obj;
         }
         public static bool operator ==(FlowCalibrationPoint left, FlowCalibrationPoint right)
         {
@@ -181,7 +181,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
         }
         public override bool Equals(object obj)
         {
-            return this == (ManifoldCalibrationDataInfo)obj;
+            return obj is ManifoldCalibrationDataInfo && this == (ManifoldCalibrationDataInfo)obj;
         }
         public static bool operator ==(ManifoldCalibrationDataInfo left, ManifoldCalibrationDataInfo right)
         {
