@@ -36,14 +36,11 @@ namespace Quasavel.SPEMainController.Service.IPressureCalibrationNamespace
         ///   true if the specified <see cref="T:System.Object"></see> is equal to the current
         ///   <see cref="T:System.Object"></see>; otherwise, false.
         /// </returns>
-        /// <exception cref="T:System.NullReferenceException">
-        ///   The <paramref name="obj"/> parameter is null.
-        /// </exception>
         public override bool Equals( Object obj )
         {
             // Transform object into a PressureSensorCalibrationPoint type so that it can properly be typed
             //  as we are requred to override Object.Equals()
-            return this == ( PressureSensorCalibrationPoint ) obj;
+            return ( obj is PressureSensorCalibrationPoint ) && this == ( PressureSensorCalibrationPoint ) obj;
         }
 
         /// <summary> Compares two PressureSensorCalibrationPoint struct.
