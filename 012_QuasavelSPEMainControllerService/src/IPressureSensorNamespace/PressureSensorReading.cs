@@ -39,14 +39,11 @@ namespace Quasavel.SPEMainController.Service.IPressureSensorNamespace
         ///   true if the specified <see cref="T:System.Object"></see> is equal to the current
         ///   <see cref="T:System.Object"></see>; otherwise, false.
         /// </returns>
-        /// <exception cref="T:System.NullReferenceException">
-        ///   The <paramref name="obj"/> parameter is null.
-        /// </exception>
         public override bool Equals( Object obj )
         {
             // Transform object into a PressureSensorReading type so that it can properly be typed
             //  as we are requred to override Object.Equals()
-            return this == ( PressureSensorReading ) obj;
+            return ( obj is PressureSensorReading ) && this == ( PressureSensorReading ) obj;
         }
 
         /// <summary> Compares two PressureSensorReading struct.
