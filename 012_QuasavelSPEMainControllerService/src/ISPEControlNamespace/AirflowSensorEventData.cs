@@ -18,7 +18,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
         }
         public override bool Equals(object obj)
         {
-            return (this == (AirflowSensorEventData)obj);
+            return (obj is AirflowSensorEventData && this == (AirflowSensorEventData)obj);
         }
         public static bool operator ==(AirflowSensorEventData left, AirflowSensorEventData right)
         {
