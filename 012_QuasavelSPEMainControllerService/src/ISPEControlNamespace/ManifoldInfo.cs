@@ -25,7 +25,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
         }
         public override bool Equals(object obj)
         {
-            return (this == (ManifoldInfo)obj);
+            return (obj is ManifoldInfo && this == (ManifoldInfo)obj);
         }
         public static bool operator ==(ManifoldInfo left, ManifoldInfo right)
         {
