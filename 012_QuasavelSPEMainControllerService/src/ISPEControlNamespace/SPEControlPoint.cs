@@ -22,7 +22,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
         }
         public override bool Equals(object obj)
         {
-            return (this == (SPEControlPoint)obj);
+            return (obj is SPEControlPoint && this == (SPEControlPoint)obj);
         }
         public static bool operator ==(SPEControlPoint left, SPEControlPoint right)
         {
