@@ -24,7 +24,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
         }
         public override bool Equals(object obj)
         {
-            return (this == (SPEControlPointRanges)obj);
+            return (obj is SPEControlPointRanges && this == (SPEControlPointRanges)obj);
         }
         public static bool operator ==(SPEControlPointRanges left, SPEControlPointRanges right)
         {
