@@ -20,7 +20,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
         }
         public override bool Equals(object obj)
         {
-            return (this == (SPEControlStateChangedEventData)obj);
+            return (obj is SPEControlStateChangedEventData && this == (SPEControlStateChangedEventData)obj);
         }
         public static bool operator ==(SPEControlStateChangedEventData left, SPEControlStateChangedEventData right)
         {
