@@ -59,7 +59,7 @@ namespace Quasavel.SPEMainController.IPressureControllerNamespace
             result += (Int32)(UInt32.MaxValue & (Int32)this.CurrentPressure);
             result += (Int32)(UInt32.MaxValue & (Int32)this.MinimumPressure);
             result += (Int32)(UInt32.MaxValue & (Int32)this.MaximumPressure);
-            result += this.AccumulatedErrors.GetHashCode();
+            result += ((Object)this.AccumulatedErrors == null) ? 0 : this.AccumulatedErrors.GetHashCode();
 
             return (Int32)(UInt32.MaxValue & result);
         }
