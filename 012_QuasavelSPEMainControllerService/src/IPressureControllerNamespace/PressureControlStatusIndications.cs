@@ -132,8 +132,8 @@ namespace Quasavel.SPEMainController.Service.IPressureControllerNamespace
             hash += 0xFFFFFFFF & ( int ) MaximumPressure;
             // The error hash is added as a signed int without the mask, so a negative hash lowers
             // the sum. Indications that are equal hold the same object here and so get the same
-            // hash.
-            hash += ( AccumulatedErrors ).GetHashCode( );
+            // hash. A null error result adds 0.
+            hash += ( ( object ) AccumulatedErrors == null ) ? 0 : ( AccumulatedErrors ).GetHashCode( );
 
             // Only the low 32 bits survive. Status 1 with pressures 400.5, 0 and 900 and an error
             // hash of 7 gives 1 + 400 + 0 + 900 + 7 = 1308.
