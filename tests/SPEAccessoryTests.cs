@@ -152,6 +152,24 @@ namespace Quasavel.Tests
             Assert.Equal(Evaporator.IEvaporatorNamespace.EvaporateState.EvaporatingComplete, evaporator.EvaporateState);
         }
 
+        // A listener keeps getting HeaterError after a handler of the event was attached and
+        // removed again.
+        [Fact]
+        public void EvaporatorListenerKeepsHeaterErrorAfterAHandlerIsRemoved()
+        {
+            Evaporator.SPEAccessoryEvaporatorSystem system = new Evaporator.SPEAccessoryEvaporatorSystem(mComLink, new HarpAddress(0x202, 1, 0xBF00));
+            Evaporator.CEvaporator evaporator = system.SPEAccessoryEvaporatorRoot.Evaporator;
+            EvaporatorListener listener = new EvaporatorListener();
+            evaporator.AddListener(listener);
+            Evaporator.CEvaporator.HeaterErrorEventHandler handler = delegate { };
+            evaporator.HeaterError += handler;
+            evaporator.HeaterError -= handler;
+
+            evaporator.Initialize();
+            evaporator.EvaporatePrepare(40.0f, 0.0f);
+            Assert.True(listener.mHeaterError.WaitOne(5000), "HeaterError");
+        }
+
         private Service.CSPEAccessoryControllerRoot ServiceRoot()
         {
             Service.SPEAccessoryControllerSystem system = new Service.SPEAccessoryControllerSystem(mComLink, new HarpAddress(0x200, 1, 0xBF00));
@@ -264,6 +282,28 @@ namespace Quasavel.Tests
             Assert.True(listener.mCrossed.WaitOne(5000), "SourceVolumeLimitCrossed");
             Assert.False(listener.mWithinLimit);
             Assert.False(container.WithinLimit);
+        }
+
+        // A handler keeps getting SourceVolumeLimitCrossed after a listener was added and removed
+        // again.
+        [Fact]
+        public void SourceContainerHandlerKeepsItsEventAfterAListenerIsRemoved()
+        {
+            Service.CSourceContainer1 container = ServiceRoot().Dispenser.BottleSensorRoot1.SourceContainer1;
+            SPEAccessorySourceContainer bottle = Served<SPEAccessorySourceContainer>(0x200, 0x220, 0x1000);
+            bottle.mCalibratedVolume = 1000.0f;
+            bottle.mEmpty = 2000;
+            bottle.mFull = 6000;
+            bottle.SetFrequency(4000);
+            ManualResetEvent crossed = new ManualResetEvent(false);
+            container.SourceVolumeLimitCrossed += delegate { crossed.Set(); };
+            SourceContainerListener listener = new SourceContainerListener();
+            container.AddListener(listener);
+            container.RemoveListener(listener);
+
+            container.VolumeLimit = 100.0f;
+            bottle.SetFrequency(2200);
+            Assert.True(crossed.WaitOne(5000), "SourceVolumeLimitCrossed");
         }
 
         // A measurement outside a started calibration comes back as the calibration's error text.
