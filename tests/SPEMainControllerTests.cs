@@ -243,6 +243,61 @@ namespace Quasavel.Tests
             Assert.Throws<ComLinkException>(() => ethernet.RecallSettings());
         }
 
+        private class CompletionListener : ISPEControlCom
+        {
+            internal ManualResetEvent mCompleted = new ManualResetEvent(false);
+
+            public void OnSPEControlStateChanged(object sender, SPEControlStateChangedEventDataEventArgs e)
+            {
+            }
+
+            public void OnCommandProcessingComplete(object sender, HoiResultEventArgs e)
+            {
+                mCompleted.Set();
+            }
+
+            public void OnAirflowSensorUpdate(object sender, AirflowSensorEventDataEventArgs e)
+            {
+            }
+        }
+
+        // A handler keeps getting CommandProcessingComplete after a listener was added and
+        // removed again.
+        [Fact]
+        public void CommandProcessingCompleteReachesAHandlerAfterAListenerIsRemoved()
+        {
+            CSPEControl control = SPEControl;
+            CompletionListener listener = new CompletionListener();
+            Run(control, delegate
+            {
+                control.AddListener(listener);
+                control.RemoveListener(listener);
+                control.Initialize();
+            });
+        }
+
+        // A listener keeps getting CommandProcessingComplete after a handler of the event was
+        // attached and removed again.
+        [Fact]
+        public void CommandProcessingCompleteReachesAListenerAfterAHandlerIsRemoved()
+        {
+            CSPEControl control = SPEControl;
+            CompletionListener listener = new CompletionListener();
+            control.AddListener(listener);
+            try
+            {
+                Run(control, control.Initialize);
+                Assert.True(listener.mCompleted.WaitOne(EventWait), "CommandProcessingComplete did not reach the listener");
+                listener.mCompleted.Reset();
+                control.Initialize();
+                Assert.True(listener.mCompleted.WaitOne(EventWait), "CommandProcessingComplete did not reach the listener");
+            }
+            finally
+            {
+                control.RemoveListener(listener);
+            }
+        }
+
         private class StateListener : ISPEControlCom
         {
             internal ManualResetEvent mProcessing = new ManualResetEvent(false);
