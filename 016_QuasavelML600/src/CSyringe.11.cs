@@ -113,18 +113,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            // In the warning overloads the expected length is 3, not 2, because the third slot
-            // carries the device's HoiResult.
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            // This overwrites the resolved warnings with the HoiResult from the reply's third
-            // slot. The caller receives the reply value, while the resolved text only goes to the
-            // log.
-            warnings = (HoiResult)call_out[2];
         }
         
         [HoiType(1,58, HoiType.HoiMethodType.Status)]
@@ -164,13 +158,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
              
         /// <summary>
@@ -292,15 +285,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            // The returned warnings come from the reply's third slot, not from the resolved result
-            // that was logged.
-            warnings = (HoiResult)call_out[2];
         }
         
         [HoiType(1,59, HoiType.HoiMethodType.Status)]
@@ -340,18 +330,17 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
              
         /// <summary>
-        /// Method 60 returns the allowed range of return steps. It follows the same no-input, two-
-        /// or three-value reply pattern.
+        /// Method 60 returns the allowed range of return steps. It follows the same no-input,
+        /// two-value reply pattern.
         /// </summary>
         [HoiType(1,60, HoiType.HoiMethodType.Status)]
         public void GetValidReturnStepsRange(out System.UInt32 Min,out System.UInt32 Max)
@@ -466,14 +455,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            // The warnings reported to the caller are replaced by the reply's third value.
-            warnings = (HoiResult)call_out[2];
         }
         
         [HoiType(1,60, HoiType.HoiMethodType.Status)]
@@ -513,13 +500,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
              
         /// <summary>
@@ -640,13 +626,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
         
         [HoiType(1,61, HoiType.HoiMethodType.Status)]
@@ -686,13 +671,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
              
         /// <summary>
@@ -812,13 +796,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
         
         [HoiType(1,62, HoiType.HoiMethodType.Status)]
@@ -858,13 +841,12 @@ namespace Quasavel.ML600
             {
                 ML600System.ResolveException(cle_exception);
             }
-            if (call_out.Length!= (3))
+            if (call_out.Length!= (2))
             {
                     throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             Min = (System.UInt32)call_out[0];
             Max = (System.UInt32)call_out[1];
-            warnings = (HoiResult)call_out[2];
         }
              
         /// <summary>
