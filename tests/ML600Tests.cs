@@ -183,6 +183,25 @@ namespace Quasavel.Tests
             Assert.Equal("GenericInvalidParameter", ex.HoiResult[0].Error);
         }
 
+        // The overloads with warnings read the reply as the plain ones do; warnings come through
+        // the out parameter.
+        [Fact]
+        public void WarningOverloads_ReturnTheReplyValues()
+        {
+            CSyringe syringe = mML600.LeftPump.Syringe;
+            HoiResult warnings;
+            Assert.Equal(syringe.GetRemainingVolume(), syringe.GetRemainingVolume(out warnings));
+            Assert.Equal(0, warnings.Count);
+            uint min, max, minW, maxW;
+            syringe.GetValidFlowRateRange(out min, out max);
+            syringe.GetValidFlowRateRange(out minW, out maxW, out warnings);
+            Assert.Equal(min, minW);
+            Assert.Equal(max, maxW);
+
+            CValve valve = mML600.LeftPump.Valve;
+            Assert.Equal(valve.GetType(), valve.GetType(out warnings));
+        }
+
         [Fact]
         public void NVConfiguration_ReadsAndWritesTheSettings()
         {
