@@ -202,6 +202,19 @@ namespace Quasavel.Tests
             Assert.Equal(valve.GetType(), valve.GetType(out warnings));
         }
 
+        // A second system that is never created does not take over the error handling.
+        [Fact]
+        public void DeviceError_StaysResolvedAfterAnUncreatedSystemIsConstructed()
+        {
+            new ML600System();
+            CSyringe syringe = mML600.LeftPump.Syringe;
+            uint min, max;
+            syringe.GetValidFlowRateRange(out min, out max);
+
+            ComLinkException ex = DeviceError(() => syringe.SetFlowRate(max + 1));
+            Assert.Equal(HcResult.GenericInvalidParameter, ex.HoiResult[0].Result);
+        }
+
         [Fact]
         public void NVConfiguration_ReadsAndWritesTheSettings()
         {
