@@ -493,7 +493,9 @@ namespace ML600_Programming_Tool
                 else
                     functionCall = functionCall + ", ";
 
-                if (SpecialParameters.IsSpecialParameter(parameter.GetType())) {
+                if (parameter == null) {
+                    functionCall = functionCall + "null";
+                } else if (SpecialParameters.IsSpecialParameter(parameter.GetType())) {
                     var toString = SpecialParameters.GetDefinition(parameter.GetType()).ToString;
                     functionCall = functionCall + toString(parameter);
                 } else if (parameter.GetType() == typeof(System.String))
