@@ -9,8 +9,8 @@ namespace Quasavel.Tests
 {
     /// <summary>
     /// The classes of the ML600 programming tool (017) that need no WPF type at run time: the
-    /// instrument list, the parameter memory, the help index lookup and the method help text
-    /// read from 016's documentation file.
+    /// instrument list, the parameter memory, the help index lookup, the method help text read
+    /// from 016's documentation file and the rows of a table in that text.
     /// </summary>
     public class ProgrammingToolTests
     {
@@ -79,6 +79,17 @@ namespace Quasavel.Tests
             System.Xml.XmlDocument documentation = new System.Xml.XmlDocument();
             documentation.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Quasavel.ML600.xml"));
             Assert.NotNull(documentation.DocumentElement.SelectSingleNode("members/member[@name='" + node.XmlLookupName + "']/summary"));
+        }
+
+        // Method help: a table whose text starts with a line break after its opening delimiter
+        // keeps its heading row and its data rows.
+        [Fact]
+        public void HelpTableStartingWithALineBreakKeepsItsRows()
+        {
+            DynamicTable.TextBlockTable table = new DynamicTable.TextBlockTable("\nPort\tUse\n1\tInput\n2\tOutput\n");
+
+            Assert.Equal(3, table.Rows.Count);
+            Assert.Equal(new[] { "Port", "Use" }, table.Rows[0]);
         }
     }
 }
