@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using Quasavel.Components.TransportLayer.Discovery;
 using Quasavel.Stubs.Instrument;
@@ -102,6 +104,48 @@ namespace Quasavel.Tests
             List<Instrument> found = Run(b => Assert.Throws<DiscoveryException>(() => b.Discover("127.0.0.1", port, 1)), errors);
             Assert.Empty(found);
             Assert.NotEmpty(errors);
+        }
+
+        /// <summary>
+        /// Under Mono, dropping the last NetworkChange handler later closed handles the process
+        /// had opened since (a file here; the stand-in's sockets and serial links in other tests).
+        /// </summary>
+        [Fact]
+        public void DisposedBrowsersLeaveTheHandlesOfOthersOpen()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DiscoveryTest-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            List<FileStream> streams = new List<FileStream>();
+            try
+            {
+                for (int i = 0; i < 10; i++)
+                {
+                    new ResourceBrowser().Dispose();
+                    streams.Add(new FileStream(Path.Combine(folder, i.ToString()), FileMode.Create));
+                    Thread.Sleep(20);
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                }
+                int lost = 0;
+                foreach (FileStream stream in streams)
+                {
+                    try
+                    {
+                        stream.WriteByte(1);
+                        stream.Dispose();
+                    }
+                    catch (IOException)
+                    {
+                        lost++;
+                        GC.SuppressFinalize(stream);
+                    }
+                }
+                Assert.Equal(0, lost);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }
