@@ -136,6 +136,31 @@ namespace Quasavel.Tests
         }
 
         [Fact]
+        public void HoiResultKeepsEveryResultAfterALoopThatStoppedEarly()
+        {
+            HoiResult result = new HoiResult(new HcResultEx(DeviceAddress, 3, 9, HcResult.GenericInvalidParameter));
+            result.Add(new HcResultEx(HcResult.GenericError));
+            foreach (HcResultEx item in result)
+            {
+                if (item.Result == HcResult.GenericInvalidParameter)
+                    break;
+            }
+
+            Assert.Equal(2, new HoiResult(result).Count);
+        }
+
+        [Fact]
+        public void HoiResultTextParsesBack()
+        {
+            HoiResult written = new HoiResult(new HcResultEx(DeviceAddress, 3, 9, HcResult.GenericInvalidParameter));
+            written.Add(new HcResultEx(HcResult.GenericError));
+
+            HoiResult read = new HoiResult();
+            Assert.True(read.TryParse(written.ToString()));
+            Assert.True(read.CompareTo(written));
+        }
+
+        [Fact]
         public void HarpPacketOfNewerVersionIsNotDelivered()
         {
             DeviceHoi device = new DeviceHoi();
@@ -153,6 +178,21 @@ namespace Quasavel.Tests
 
             harp.OnReceive(HarpDecoder2.GetBytes(packet, hoi));
             Assert.Equal(0, device.Requests);
+        }
+
+        [Fact]
+        public void HarpSequenceNumbersOfOneDestinationRunOutWithAnError()
+        {
+            // 255 requests to one device that never answered keep every number from 1 to 255.
+            HarpProtocol2 harp = new HarpProtocol2();
+            for (int i = 0; i < 255; i++)
+                harp.GetNextSequenceNumber(DeviceAddress);
+
+            Exception error = null;
+            Thread next = new Thread(() => { try { harp.GetNextSequenceNumber(DeviceAddress); } catch (Exception e) { error = e; } }) { IsBackground = true };
+            next.Start();
+            Assert.True(next.Join(5000));
+            Assert.IsType<InvalidOperationException>(error);
         }
 
         /// <summary>
@@ -316,6 +356,37 @@ namespace Quasavel.Tests
             }
         }
 
+        [Fact]
+        public void SerialFrameAcknowledgedAfterItsLastRetransmissionIsSent()
+        {
+            PipeSerial a = new PipeSerial(), b = new PipeSerial();
+            a.Peer = b;
+            b.Peer = a;
+            Sink sender = new Sink(), receiver = new Sink();
+            a.Introduce(sender);
+            b.Introduce(receiver);
+            a.Start();
+            b.Start();
+            try
+            {
+                Assert.True(a.ConnectedEvent.WaitOne(10000) && b.ConnectedEvent.WaitOne(10000));
+
+                // The first send and four retransmissions are lost; the fifth retransmission gets
+                // through and is acknowledged.
+                a.LoseLongFrames = 5;
+                sender.Send(AllBytes);
+
+                byte[] got;
+                Assert.True(receiver.Received.TryTake(out got, 3000));
+                Assert.Equal(AllBytes, got);
+            }
+            finally
+            {
+                a.Stop();
+                b.Stop();
+            }
+        }
+
         /// <summary>
         /// A serial port whose line is joined in memory to another one: bytes written by one end
         /// are read by the other.
@@ -326,6 +397,8 @@ namespace Quasavel.Tests
             volatile bool mStop;
             internal PipeSerial Peer;
             internal readonly ManualResetEvent ConnectedEvent = new ManualResetEvent(false);
+            /// <summary>Frames longer than the PPP control frames that are dropped instead of sent.</summary>
+            internal int LoseLongFrames;
 
             public PipeSerial()
             {
@@ -346,6 +419,11 @@ namespace Quasavel.Tests
 
             protected override void Send2(byte[] buffer, int timeout)
             {
+                if (buffer.Length > 100 && LoseLongFrames > 0)
+                {
+                    LoseLongFrames--;
+                    return;
+                }
                 foreach (byte b in buffer)
                     Peer.mLine.Add(b);
             }
@@ -403,12 +481,41 @@ namespace Quasavel.Tests
             }
         }
 
+        [Fact]
+        public void CanMessageAfterOneCutOffIsPutBackTogetherFromItsOwnFrames()
+        {
+            BusCan device = new BusCan(0x31, 0xFF), client = new BusCan(0x32, 0x31);
+            Sink sender = new Sink(), receiver = new Sink();
+            client.Introduce(sender);
+            device.Introduce(receiver);
+            try
+            {
+                // The line goes dead after the start frame and the first data frame of a
+                // 30-byte message; the next message starts over with its own start frame.
+                client.FramesBeforeCut = 2;
+                sender.Send(AllBytes.Take(30).ToArray());
+                client.FramesBeforeCut = -1;
+                sender.Send(AllBytes);
+
+                byte[] got;
+                Assert.True(receiver.Received.TryTake(out got, 3000));
+                Assert.Equal(AllBytes, got);
+            }
+            finally
+            {
+                client.Stop();
+                device.Stop();
+            }
+        }
+
         /// <summary>A CAN node on the Canalyzer stand-in bus.</summary>
         class BusCan : CanProtocol0Interface
         {
             readonly CanIo mCanIo = CanIo.GetCanIo();
             readonly CanReceiveCallback mCallback;
             internal int SentFrames;
+            /// <summary>Frames still sent before the rest are dropped; -1 drops none.</summary>
+            internal int FramesBeforeCut = -1;
 
             public BusCan(byte local, byte remote)
             {
@@ -427,6 +534,10 @@ namespace Quasavel.Tests
 
             protected override void OnSend(CanPacket packet, int timeout)
             {
+                if (FramesBeforeCut == 0)
+                    return;
+                if (FramesBeforeCut > 0)
+                    FramesBeforeCut--;
                 packet.mIdentifier = CanWireProtocol0IdInterpreter.SetSrcAddress(packet.mIdentifier, mLocalAddress);
                 Interlocked.Increment(ref SentFrames);
                 mCanIo.Send(ref packet);
@@ -475,6 +586,18 @@ namespace Quasavel.Tests
             Assert.Equal("9", summary.mCol4);
             Assert.True(details.Count >= 3, "frame, IP and HARP/HOI sections");
             Assert.Contains(details, d => d.Text.Contains("Frame ID 000001"));
+        }
+
+        [Fact]
+        public void LoggedSerialXmlFrameDecodesItsXml()
+        {
+            byte[] frame = SerialProtocol0Decoder.GetBytes(new SerialProtocol0Frame(System.Text.Encoding.ASCII.GetBytes(DiscoverRequest), TransportableProtocol.Xml));
+            Rs232PppPacket link = new Rs232PppPacket(frame, WireProtocol.WireProtocol0);
+            link.CalculateCrc();
+
+            DecodePacketContainer logged = new DecodePacketContainer(Rs232PppDecoder.GetBytes(link), DateTime.Now, null, LoggingEntryType.TcpSend, 1, 0, LoggingTransport.DataLink);
+
+            Assert.Equal(DiscoverRequest, logged.XmlPacket.XmlData);
         }
 
         // ---------------------------------------------------------------- the in-memory link
