@@ -1,9 +1,9 @@
 namespace Peach.ObjectInterface.SerialProtocol1
 {
 	/// <summary>
-	/// Interface and method ids of the serial-protocol objects, as ML600.2.cs names them: interface 1
+	/// Interface and method ids of the serial-protocol objects, as CSerialProtocol1.cs names them: interface 1
 	/// holds the device methods, and the method ids follow the order of ISerialProtocol1 and
-	/// ISerialProtocol1Pump in ML600.2.1.0.0.cs.
+	/// ISerialProtocol1Pump in ML600.Interfaces.cs.
 	/// </summary>
 	internal static class CDispatch
 	{

@@ -8,7 +8,7 @@ namespace Quasavel.SPEAccessoryController.Service
 	/// <summary>
 	/// The core of the system class that none of the other pieces holds: construction, Create and
 	/// Destroy, exception resolution, event routing to the objects, object addresses and CPU
-	/// versions. The address and error tables come from SPEAccessoryControllerSystem.cs and .2.cs.
+	/// versions. The address and error tables come from SPEAccessoryControllerSystem.cs and .ErrorTable.cs.
 	/// </summary>
 	public partial class SPEAccessoryControllerSystem : GeneratedAssemblyBaseClass, ISPEAccessoryControllerSystem, IDisposable
 	{

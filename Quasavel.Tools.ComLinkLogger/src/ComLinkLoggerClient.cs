@@ -1,892 +1,624 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
-using System.Xml;
-using System.Globalization;
-
 namespace Quasavel.Tools.ComLinkLogger
 {
-    /// <summary>
-    /// One Log per client Guid. Its Entries nodes are keyed by thread id.
-    /// </summary>
-    class Log
+    using System;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Runtime.CompilerServices;
+    using System.Threading;
+    using System.Xml;
+    using Quasavel.Components.TransportLayer.ComLib;
+    using System.Collections.Generic;
+
+    internal delegate void OnClosedCallback(ComLinkLoggerClient client);
+
+    public enum ServedClientEventType
     {
-        internal XmlNode mLogNode;
-        internal Dictionary<Int64, XmlNode> mEntriesDictionary = new Dictionary<Int64, XmlNode>();
+        // No event
+        None,
+
+        // A client has connected
+        Connected,
+
+        // The connection is about to be closed
+        ConnectionClosing,
+
+        // The connection has been closed
+        ConnectionClosed
     }
 
     /// <summary>
-    /// Process-wide singleton that owns the in-memory XML log. Three threads work on it: one writes
-    /// the file, one watches for rollover, one deletes old files. mDocumentLock guards the document
-    /// and its index dictionaries.
+    /// ComLinkLoggerClient
+    /// 
+    /// Called for each client connected to the server.
+    /// ServerThread() waits for messages from the client.
+    /// Since each client is given its own thread, it will
+    /// perform blocking calls.
     /// </summary>
-    class LogFileData
+    public class ComLinkLoggerClient
     {
-        private class XmlStrings
-        {
-            internal const string Settings = "Settings";
-            internal const string Path = "Path";
-            internal const string MaxFileSize = "MaxFileSize";
-            internal const string UpdateRate = "UpdateRate";
-            internal const string AutoTerminateTime = "AutoTerminateTime";
+        /// <summary>
+        /// Thread sleep time when nothing to process in the write thread.
+        /// </summary>
+        private const int mWriteThreadSleepTimeMs = 100;
 
-            private XmlStrings()
+        /// <summary>
+        /// Max number of log entries in a batch sent to log file at a time.
+        /// </summary>
+        private const int mMaxNumLogEntriesThatCanBeSentAtAnyOneTime = 1000;
+
+        /// <summary>
+        /// These status values are sent in the last byte of the NAK reply.
+        /// </summary>
+        private const byte mSuccess = 0;
+        private const byte mInvalidVersion = 1;
+
+        /// <summary>
+        /// Used for s/r a thrown exception to the client.
+        /// </summary>
+        private EventHandler<ServedClientEventArgs> mServedClientEvent;
+
+        /// <summary>
+        /// Client client socket.
+        /// </summary>
+        protected Socket mSocket = null;
+
+        private LogFileData mLogFileData = LogFileData.GetLogFileData();
+
+        /// <summary>
+        /// Server Thread.
+        /// </summary>
+        private Thread mServerThread;
+
+        /// <summary>
+        /// Thread to write to log file.
+        /// </summary>
+        private Thread mProcessDataThread;
+
+        /// <summary>
+        /// Event that tells the write thread to finish working.
+        /// </summary>
+        private ManualResetEvent mTerminateEvent;
+
+        private OnClosedCallback mClientClosedCallback;
+
+        /// <summary>
+        /// The NAK packet is a 2-byte little-endian length (2) followed by the protocol version and
+        /// a status byte.
+        /// </summary>
+        private byte[] mResponseNak = new byte[] { 2, 0, LogFileEntry.CurrentVersion, mInvalidVersion };
+
+        /// <summary>
+        /// This buffer is reused for every packet's 2-byte length prefix.
+        /// </summary>
+        private byte[] mPacketLength = new byte[2];
+
+        /// <summary>
+        /// Log entries list.
+        /// </summary>
+        private List<LogFileEntry> mEntryList;
+
+        /// <summary>
+        /// Constructor
+        /// 
+        /// This object is owned by the server class, so we need to pass
+        /// a socket to it.
+        /// </summary>
+        /// <param name="socket">
+        /// Open Client connection
+        /// </param> 
+        public ComLinkLoggerClient(Socket socket)
+        {
+            this.mServedClientEvent += new EventHandler<ServedClientEventArgs>(OnServedClientEvent);
+            this.mEntryList = new List<LogFileEntry>();
+
+            this.mTerminateEvent = new ManualResetEvent(false);
+
+            // The write thread starts before mSocket is assigned; it only touches the entry list
+            // and the log data.
+            this.mProcessDataThread = new Thread(new ThreadStart(ProcessDataThread));
+
+            this.mProcessDataThread.Name = "ProcessDataThread";
+            this.mProcessDataThread.Start();
+
+            this.mSocket = socket;
+
+            // Buffers are kept near one Ethernet frame in size. Send and receive time out after 10
+            // seconds.
+            this.mSocket.SendBufferSize = 1500;
+            this.mSocket.SendTimeout = 10000;
+            this.mSocket.ReceiveBufferSize = 1500;
+            this.mSocket.ReceiveTimeout = 10000;
+
+            this.mServerThread = new Thread(new ThreadStart(ServerThread));
+
+            this.mServerThread.Name = "ServerThread";
+            this.mServerThread.Start();
+        }
+
+        /// <summary>
+        /// Stops the client.
+        /// </summary>
+        internal void Stop()
+        {
+            Close();
+
+            // Terminate the ProcessDataThread.
+            this.mTerminateEvent.Set();
+        }
+
+        /// <summary>
+        /// Closing the client's connection with the Server.
+        /// </summary>
+        public void Close()
+        {
+            ServedClientEventArgs args = new ServedClientEventArgs();
+
+            args.EventType = ServedClientEventType.ConnectionClosing;
+            this.SendEvent(args);
+
+            // The receive thread is aborted before the socket is closed, so it cannot be
+            // mid-Receive on a socket that was already disposed.
+            this.mServerThread.Abort();
+            this.mServerThread.Join();
+
+            if (this.mSocket != null)
             {
+                IPEndPoint remote = (IPEndPoint)this.mSocket.RemoteEndPoint;
+                this.mSocket.Shutdown(SocketShutdown.Both);
+                this.mSocket.Close();
+                this.mSocket = null;
+
+                args.EventType = ServedClientEventType.ConnectionClosed;
+                this.SendEvent(args);
             }
         }
 
-        private Configuration mConfiguration;
-        private string mLogFileName;
-        private DateTime mCreationTime = DateTime.Now;
         /// <summary>
-        /// Built on first use of the class. The constructor starts the background threads at that
-        /// point.
+        /// The thread dedicated to waiting on data to process.
         /// </summary>
-        private static LogFileData mLogFileData = new LogFileData();
-
-        private int mCurrentLogFileIndex;
-        private int mCurrentFileSize;
-        private XmlDocument mDocument;
-        private object mDocumentLock;
-        private bool mDirty;
-        private XmlNode mLogFileNode;
-        private Dictionary<string, Log> mLogDictionary; // <guid, log>
-
-        private List<PacketDetailsContainer> mTxItems = new List<PacketDetailsContainer>();
-
-        private Thread mDocumentWriterThread;
-        private Thread mCreateNewFileThread;
-        private Thread mDeleteLogFileThread;
-
-        private System.Threading.AutoResetEvent mWriteEvent;
-        private System.Threading.ManualResetEvent mTerminateEvent;
-
-        internal static LogFileData GetLogFileData()
+        public void ServerThread()
         {
-            return (mLogFileData);
-        }
-
-
-        /// <summary>
-        /// Reloads today's latest file if it can be parsed, so entries keep appending after a
-        /// restart. A missing or broken file is replaced by a fresh document.
-        /// </summary>
-        private LogFileData()
-        {
-            // make copy of configuration
-            mConfiguration = Configuration.GetConfiguration();
-            mLogFileName = GetLogFileName();
-
-            // initialize protecting lock
-            mDocumentLock = new object();
-
-            lock (mDocumentLock)
-            {
-                try
-                {
-                    mDocument = new XmlDocument();
-                    mDocument.Load(mLogFileName);
-                }
-                catch (System.Exception)
-                {
-                    CreateNewXmlDocument();
-                }
-
-                InitializeLocalMembers();
-            }
-
-            /// create the events mechanisms
-            mWriteEvent = new System.Threading.AutoResetEvent(false);
-            mTerminateEvent = new System.Threading.ManualResetEvent(false);
-
-
-            // create the thread to write the log file
-            mDocumentWriterThread = new Thread(XmlDocumentWritingThread);
-            mDocumentWriterThread.Priority = ThreadPriority.BelowNormal;
-            mDocumentWriterThread.Name = "DocumentWriterThread";
-            mDocumentWriterThread.Start();
-
-            // create the thread to monitor the file size
-            mCreateNewFileThread = new Thread(CreateNewFileThread);
-            mCreateNewFileThread.Priority = ThreadPriority.Normal;
-            mCreateNewFileThread.Name = "CreateNewFileThread";
-            mCreateNewFileThread.Start();
-
-            // create a thread to monitor old log files for deletion
-            mDeleteLogFileThread = new Thread(DeleteLogFileThread);
-            mDeleteLogFileThread.Priority = ThreadPriority.BelowNormal;
-            mDeleteLogFileThread.Name = "DeleteLogFileThread";
-            mDeleteLogFileThread.Start();
-        }
-
-        /// <summary>
-        /// The size counter starts at the header length. The pending Tx list is cleared, so a reply
-        /// that arrives after a rollover is not matched with a request from the old file.
-        /// </summary>
-        private void CreateNewXmlDocument()
-        {
-            DateTime systemTime = DateTime.Now;
-
-            // Create a new document instead of clearing existing data.  This
-            // implies that writes should be very rare as they may fragment
-            // memory.
-            StringBuilder logFileNode = new StringBuilder();
-            logFileNode.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
-            logFileNode.Append("<");
-            logFileNode.Append(XmlTags.LogFile);
-            logFileNode.Append(" Version=\"3.2\"");
-            logFileNode.Append(" Date=\"");
-            logFileNode.Append(systemTime.ToShortDateString());
-            logFileNode.Append("\" Time=\"");
-            logFileNode.Append(systemTime.TimeOfDay.ToString());
-            logFileNode.Append("\"/>");
+            byte[] data = null;
+            int receivedBytes;
+            bool haveData;
+            bool connectionLost = false;
 
             try
             {
-                mDocument = null;
-                // The old document is dropped and collected before the new one is built, which
-                // keeps two large documents from being in memory together.
-                GC.Collect();
-                mDocument = new XmlDocument();
-                mCreationTime = systemTime;
-                string Buf = logFileNode.ToString();
-                mDocument.LoadXml(Buf);
-
-                mCurrentFileSize = Buf.Length;
-            }
-            catch (XmlException msg)
-            {
-                Trace.Write("Unable to create new XML document. " + msg.Message);
-                throw;
-            }
-
-            mDirty = false;
-
-            lock (mTxItems)
-            {
-                mTxItems.Clear();
-            }
-        }
-
-        /// <summary>
-        /// Rebuilds the Guid and thread-id lookups from the document's nodes. Children of a Log
-        /// node are read only up to the first node without a ThreadID attribute.
-        /// </summary>
-        private void InitializeLocalMembers()
-        {
-            mLogFileNode = mDocument.SelectSingleNode(XmlTags.LogFile);
-
-            mLogDictionary = new Dictionary<string, Log>();
-            XmlNode node = mLogFileNode.FirstChild;
-            while (node != null)
-            {
-                XmlAttribute attribute = node.Attributes[XmlAttributes.Guid];
-                if (attribute != null)
+                while (this.mSocket != null)
                 {
-                    string key = attribute.Value;
-                    Log log = new Log();
-                    log.mLogNode = node;
+                    receivedBytes = 0;
 
-                    XmlNode entriesNode = node.FirstChild;
-                    while (entriesNode != null)
+                    try
                     {
-                        attribute = entriesNode.Attributes[XmlAttributes.ThreadID];
-                        if (attribute == null)
-                            break;
-                        // Add throws on a duplicate ThreadID under one Log. The constructor's load
-                        // path does not catch that.
-                        log.mEntriesDictionary.Add(Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture), entriesNode);
-
-                        entriesNode = entriesNode.NextSibling;
+                        // Poll takes microseconds while ReceiveTimeout is in milliseconds, so this
+                        // waits about 10 ms rather than 10 s.
+                        haveData = this.mSocket.Poll(this.mSocket.ReceiveTimeout, SelectMode.SelectRead);
+                    }
+                    catch (Exception)
+                    {
+                        connectionLost = true;
+                        break;
                     }
 
-                    mLogDictionary.Add(key, log);
+                    if (haveData)
+                    {
+                        try
+                        {
+                            data = Recv();
+                            if (data != null)
+                            {
+                                receivedBytes = data.Length;
+                            }
+                        }
+                        catch (SocketException e)
+                        {
+                            // This means that the remote side closed the connection
+                            if ((receivedBytes == 0) && (e.SocketErrorCode != SocketError.TimedOut))
+                            {
+                                connectionLost = true;
+                                break;
+                            }
+                        }
+
+                        // A null packet means the peer closed the connection in an orderly way, so
+                        // it is treated as a lost connection.
+                        if (receivedBytes <= 0)
+                        {
+                            connectionLost = true;
+                            break;
+                        }
+
+                        this.ProcessData(data);
+                    }
+
+                    // Give the other threads some time to work.
+                    Thread.Sleep(0);
                 }
-                node = node.NextSibling;
             }
-        }
-
-        /// <summary>
-        /// Forces a save even when nothing has changed since the last write.
-        /// </summary>
-        internal void Flush()
-        {
-            mDirty = true;
-            WriteXmlDocumentToFile();
-        }
-
-        /// <summary>
-        /// Returns a clone, so callers can read it while inserts continue.
-        /// </summary>
-        internal XmlDocument GetLog()
-        {
-            XmlDocument doc;
-
-            lock (mDocumentLock)
+            catch (ThreadAbortException)
             {
-                doc = (XmlDocument)mDocument.Clone();
+                // Swallow the exception if it is raised
+                // by the Server trying to abort this thread.
+                //
+                return;
             }
 
-            return (doc);
-        }
-
-        /// <summary>
-        /// A failed save leaves mDirty set, so the next cycle tries again. A rollover still happens
-        /// after a failed save, and those unsaved entries are then lost.
-        /// </summary>
-        private void WriteXmlDocumentToFile()
-        {
-            if (mDirty == false)
+            // If the loop ended because mSocket became null through Close, Close has already
+            // cleaned up and raised the events.
+            if (!connectionLost)
             {
                 return;
             }
 
-            lock (mDocumentLock)
-            {
-                try
-                {
-                    mDocument.Save(mLogFileName);
-                    mDirty = false;
-                }
-                catch (XmlException)
-                {
-                    Trace.Write("Unable to write log file.");
-                }
-                catch (System.Exception)
-                {
-                    Trace.Write("Unable to write log file.");
-                }
-
-                if (IsTimeForNewLogFile)
-                {
-                    CreateNewXmlDocument();
-
-                    /// reinitialize local members pointers
-                    InitializeLocalMembers();
-
-                    // The new name is taken after the new document is created, so the next save
-                    // writes the fresh document under the new name.
-                    mLogFileName = GetNextLogFileName();
-                }
-            }
-        }
-
-        /// <summary>
-        /// This thread periodically writes the log file to disk.  The XML Document needs to exist
-        /// in memory for quick response time and for potential feedback into a display.
-        /// </summary>
-        private void XmlDocumentWritingThread()
-        {
-            System.Threading.WaitHandle[] waitHandles = new System.Threading.WaitHandle[2];
-            waitHandles[0] = mWriteEvent;
-            waitHandles[1] = mTerminateEvent;
-            // The first wait is 1 second. Later waits use the configured rate, also in seconds.
-            int timeout = 1;
-
             try
             {
-                while (true)
-                {
-                    Int32 waitHandle = System.Threading.WaitHandle.WaitAny(waitHandles,
-                        timeout * 1000);
-                    // WaitAny returns 1 for mTerminateEvent. One final write is still done before
-                    // the loop exits.
-                    bool terminate = (waitHandle == 1);
-
-                    WriteXmlDocumentToFile();
-
-                    if (terminate == true)
-                    {
-                        break;
-                    }
-
-                    timeout = mConfiguration.mXmlDocumentWritingRate;
-                }
-            }
-            catch (Exception msg)
-            {
-                string reason = "XmlDocumentWritingThread threw an unexpected exception : " + msg.Message + "\n" + msg.StackTrace;
-                Trace.Write(reason);
-            }
-        }
-
-        /// <summary>
-        /// Checks every 100 ms and only signals the writer thread. The rollover itself happens
-        /// inside WriteXmlDocumentToFile.
-        /// </summary>
-        private void CreateNewFileThread()
-        {
-            bool terminate = false;
-            do
-            {
-                terminate = mTerminateEvent.WaitOne(100);
-
-                if (IsTimeForNewLogFile)
-                {
-                    // Only wakes the writer. If mDirty is false, WriteXmlDocumentToFile returns
-                    // early and does not roll over.
-                    mWriteEvent.Set();
-                }
-
-            } while (terminate == false);
-        }
-
-        /// <summary>
-        /// Reads the configuration once, and the thread ends at once if both limits are -1. Each
-        /// pass runs after a wait of up to 60 s, so files are first checked a minute after start.
-        /// </summary>
-        private void DeleteLogFileThread()
-        {
-            Configuration configuration = Configuration.GetConfiguration();
-
-            if ((configuration.mMaxLogFileAge > -1) ||
-                (configuration.mMaxLogFileBytes > -1))
-            {
-                bool terminate = false;
-                do
-                {
-                    terminate = mTerminateEvent.WaitOne(60000);
-
-                    List<FileInfo> fileList = GetFiles();
-
-                    long totalBytes = 0;
-                    foreach (FileInfo file in fileList)
-                    {
-                        totalBytes += file.Length;
-                    }
-
-                    // delete old files
-                    if (configuration.mMaxLogFileBytes > -1)
-                    {
-                        // mMaxLogFileBytes is given in MiB. For example, a value of 50 becomes
-                        // 52,428,800 bytes.
-                        DeleteFilesDueToDiskSpace(ref fileList, totalBytes,
-                            (1024 * 1024 * configuration.mMaxLogFileBytes));
-                    }
-
-                    // delete old files
-                    if (configuration.mMaxLogFileAge > -1)
-                    {
-                        DeleteFilesDueToAge(ref fileList, configuration.mMaxLogFileAge);
-                    }
-
-                } while (terminate == false);
-            }
-        }
-
-        /// <summary>
-        /// fileList is sorted by name, so the oldest date comes first. Files are deleted from the
-        /// front until the total fits, always keeping the newest one.
-        /// </summary>
-        private void DeleteFilesDueToDiskSpace(ref List<FileInfo> fileList,
-            long totalBytes, long maxBytes)
-        {
-            while (fileList.Count > 1) // always keep the most recent
-            {
-                // check the size to see if it's time
-                if (totalBytes <= maxBytes)
-                {
-                    break;
-                }
-
-                // The size is subtracted even if the delete fails, so a locked file does not stall
-                // the loop.
-                totalBytes -= fileList[0].Length;
-
-                try
-                {
-                    File.Delete(Path.Combine(mConfiguration.mLogFilePath,
-                        fileList[0].Name));
-                }
-                catch (Exception)
-                {
-                }
-
-                fileList.RemoveAt(0);
-            }
-        }
-
-        /// <summary>
-        /// Stops at the first file younger than maxAge days, measured by last write time, and
-        /// always keeps the newest file.
-        /// </summary>
-        private void DeleteFilesDueToAge(ref List<FileInfo> fileList,
-            int maxAge)
-        {
-            DateTime currentDate = DateTime.Now;
-
-            while (fileList.Count > 1) // always keep the most recent
-            {
-                // check the age to see if it's time
-                if ((currentDate - fileList[0].LastWriteTime).TotalDays <= maxAge)
-                {
-                    break;
-                }
-
-                try
-                {
-                    File.Delete(Path.Combine(mConfiguration.mLogFilePath,
-                        fileList[0].Name));
-                }
-                catch (Exception)
-                {
-                }
-
-                fileList.RemoveAt(0);
-            }
-        }
-
-        /// <summary>
-        /// An ordinal sort of the date-stamped names gives oldest-first order. Any error returns an
-        /// empty list, so nothing is deleted.
-        /// </summary>
-        private List<FileInfo> GetFiles()
-        {
-            List<FileInfo> fileList = new List<FileInfo>();
-            try
-            {
-                string[] files = Directory.GetFiles(mConfiguration.mLogFilePath, "*.xml");
-                List<string> fileSortList = new List<string>();
-
-                foreach (string file in files)
-                {
-                    fileSortList.Add(file);
-                }
-
-                fileSortList.Sort();
-
-                foreach (string file in fileSortList)
-                {
-                    fileList.Add(new FileInfo(file));
-                }
+                this.mSocket.Shutdown(SocketShutdown.Both);
+                this.mSocket.Close();
+                this.mSocket = null;
             }
             catch (Exception)
             {
             }
 
-            return (fileList);
+            ServedClientEventArgs args = new ServedClientEventArgs();
+
+            args.EventType = ServedClientEventType.ConnectionClosed;
+            // The ConnectionClosed event flushes the pending entries and tells the server to drop
+            // this client.
+            this.SendEvent(args);
         }
 
         /// <summary>
-        /// Unlike the write path, this rolls over even when nothing is dirty and regardless of size
-        /// or date.
+        /// Event handler for the client object.
         /// </summary>
-        internal void ForceNewFile()
+        public event EventHandler<ServedClientEventArgs> ServedClientEventHandler
         {
-            lock (mDocumentLock)
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
             {
-                /// write the current doc just in case
-                try
-                {
-                    mDocument.Save(mLogFileName);
-                    mDirty = false;
-                }
-                catch (XmlException)
-                {
-                    Trace.Write("Unable to write log file.");
-                }
-                catch (System.Exception)
-                {
-                    Trace.Write("Unable to write log file.");
-                }
+                this.mServedClientEvent += value;
+            }
 
-                CreateNewXmlDocument();
-
-                /// reinitialize local members pointers
-                InitializeLocalMembers();
-
-                mLogFileName = GetNextLogFileName();
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.mServedClientEvent -= value;
             }
         }
 
-        internal void Close()
+        protected void SendEvent(ServedClientEventArgs e)
         {
-            mTerminateEvent.Set();
-        }
-
-        /// <summary>
-        /// Entries of type 0 are ignored. Flush commands only wake the writer and add nothing to
-        /// the document.
-        /// </summary>
-        internal void Insert(Components.TransportLayer.ComLib.LogFileEntry entry)
-        {
-            if (entry == null)
-                return;
-
-            if (entry.Type == 0)
-                return;
-
             try
             {
-                lock (mDocumentLock)
+                if (this.mServedClientEvent != null)
                 {
-                    switch (entry.Type)
+                    Delegate[] delegates = this.mServedClientEvent.GetInvocationList();
+                    object[] args = { this, e };
+
+                    foreach (Delegate d in delegates)
                     {
-                        // trigger the writing of the file
-                        case Components.TransportLayer.ComLib.LoggingEntryType.IPCFlush:
-                            mWriteEvent.Set();
-                            break;
-
-                        case Components.TransportLayer.ComLib.LoggingEntryType.IPCCommand:
-                            if (entry.StringData == "Flush")
-                            {
-                                mWriteEvent.Set();
-                            }
-                            break;
-
-                        default:
-                            {
-                                // add the comlink entry node
-                                XmlElement xmlData = mDocument.CreateElement(XmlTags.Entry);
-                                // Ticks are written in hex, matching the Time attribute on Log and
-                                // Entries nodes.
-                                xmlData.SetAttribute(XmlAttributes.Time, entry.TimeStamp.Ticks.ToString("x"));
-                                xmlData.SetAttribute(XmlAttributes.Type, entry.Type.ToString());
-                                xmlData.SetAttribute(XmlAttributes.Transport, entry.Transport.ToString());
-
-                                // add text field with data inside node
-                                XmlElement xmlDataText = mDocument.CreateElement(XmlTags.Data);
-                                xmlDataText.InnerText = entry.StringData;
-                                xmlData.AppendChild(xmlDataText);
-
-                                /// get the entries to add information
-                                XmlNode entriesNode = GetEntriesNode(entry.Guid.ToString(),
-                                    entry.ThreadID, entry.TimeStamp);
-
-                                /// append the node to set of entries
-                                entriesNode.AppendChild(xmlData);
-                                mDirty = true;
-                                // This is an estimate of the file size, not a measured one. The
-                                // fixed 26 is added for each entry on top of the node's length.
-                                mCurrentFileSize += xmlData.OuterXml.Length; // add the size of the xml node
-                                mCurrentFileSize += 26;      // add the size of the attributes
-
-                                switch (entry.Type)
-                                {
-                                    case Components.TransportLayer.ComLib.LoggingEntryType.TxPacket:
-                                        // The Timeout is set after the size is counted, so it is
-                                        // not included in mCurrentFileSize.
-                                        xmlData.SetAttribute(XmlAttributes.Timeout, entry.Timeout.ToString());
-                                        AddToTxList(xmlData, entry);
-                                        break;
-
-                                    case Components.TransportLayer.ComLib.LoggingEntryType.RxPacket:
-                                        AddToRxList(xmlData, entry);
-                                        break;
-                                }
-                            }
-                            break;
+                        // DynamicInvoke runs the handlers one by one; an exception in one handler
+                        // skips the ones after it.
+                        d.DynamicInvoke(args);
                     }
                 }
             }
-            catch (Exception msg)
+            catch (Exception)
             {
-                string reason = msg.Message + "\n" + msg.StackTrace;
-                Trace.Write(reason);
+                // Not much can be done unless the client handles
+                // this in a thread.
+                //
             }
         }
 
-        /// <summary>
-        /// Creates the Log node the first time a Guid is seen. Its fixed overhead counted is 8.
-        /// </summary>
-        private XmlNode GetEntriesNode(string guid, long threadID, DateTime dateTime)
+        internal void SetCallback(OnClosedCallback callback)
         {
-            Log log = null;
-
-            if (mLogDictionary.TryGetValue(guid, out log) == false)
-            {
-                XmlElement logNode = mDocument.CreateElement(XmlTags.Log);
-                logNode.SetAttribute(XmlAttributes.Time, dateTime.Ticks.ToString("x"));
-                logNode.SetAttribute(XmlAttributes.Guid, guid);
-                mLogFileNode.AppendChild(logNode);
-                mCurrentFileSize += logNode.OuterXml.Length; // add the size of the xml node
-                mCurrentFileSize += 8;      // add the size of the attributes
-
-                log = new Log();
-                log.mLogNode = logNode;
-                mLogDictionary.Add(guid, log);
-            }
-
-            return (GetEntriesNode(threadID, dateTime, log));
+            this.mClientClosedCallback = callback;
         }
 
-        /// <summary>
-        /// Creates an Entries node for each new thread id under a Log. Its fixed overhead counted
-        /// is 12.
-        /// </summary>
-        private XmlNode GetEntriesNode(long threadID, DateTime dateTime, Log logNode)
+        private void OnServedClientEvent(object sender, ServedClientEventArgs e)
         {
-            XmlNode entriesNode = null;
-
-            if (logNode.mEntriesDictionary.TryGetValue(threadID, out entriesNode) == false)
+            if (e.EventType == ServedClientEventType.ConnectionClosed)
             {
-                XmlElement newEntriesNode = mDocument.CreateElement(XmlTags.Entries);
-                newEntriesNode.SetAttribute(XmlAttributes.ThreadID, threadID.ToString(CultureInfo.InvariantCulture));
-                newEntriesNode.SetAttribute(XmlAttributes.Time, dateTime.Ticks.ToString("x"));
-                logNode.mLogNode.AppendChild(newEntriesNode);
-                mCurrentFileSize += newEntriesNode.OuterXml.Length; // add the size of the xml node
-                mCurrentFileSize += 12;      // add the size of the attributes
+                // Everything still queued is written out, not just one batch of 1000, before the
+                // client goes away.
+                this.SendEntriesToLogFile(this.mEntryList.Count);
+                this.mLogFileData.Flush();
 
-                logNode.mEntriesDictionary.Add(threadID, newEntriesNode);
+                this.mTerminateEvent.Set();
 
-                entriesNode = newEntriesNode;
-            }
-
-            return (entriesNode);
-        }
-
-        /// <summary>
-        /// Each "..\" or "../" removes one folder level beyond the last separator. For example,
-        /// base "C:\a\b\c" with "..\x" cuts two levels and gives "C:\a\x". Paths using "." are
-        /// joined to the base without adding a separator.
-        /// </summary>
-        private static string GeneratePath(string baseDirectory, string path)
-        {
-            string logPath = string.Empty;
-            string strip = path.Replace(@"..\", "");
-
-            strip = strip.Replace("../", "");
-
-            int diff = (path.Length - strip.Length) / 3;
-            if (diff > 0)
-            {
-                for (int i = 0; i < (diff + 1); i++)
+                if (this.mClientClosedCallback != null)
                 {
-                    baseDirectory = baseDirectory.Substring(0, baseDirectory.LastIndexOf(@"\"));
-                }
-
-                logPath = baseDirectory + @"\" + strip;
-            }
-            else if (path.Contains(@".\") || path.Contains("./"))
-            {
-                strip = path.Replace(@".\", "");
-                strip = strip.Replace("./", "");
-                logPath = baseDirectory + strip;
-            }
-            else
-            {
-                logPath = path;
-            }
-
-            return (logPath);
-        }
-
-        /// <summary>
-        /// Resumes after the highest-numbered file for today. Its name is reused if it is still
-        /// smaller than mMaxFileSize; otherwise the first free index is used.
-        /// </summary>
-        private string GetLogFileName()
-        {
-            if (!Directory.Exists(mConfiguration.mLogFilePath))
-            {
-                Directory.CreateDirectory(mConfiguration.mLogFilePath);
-            }
-
-            DateTime dt = DateTime.Now;
-
-            // create the text file (implies it is not already in use)
-            mCurrentLogFileIndex = 0;
-
-            string descriptiveName = Path.Combine(mConfiguration.mLogFilePath,
-                string.Format("ComLinkLogFile_{0:D4}{1:D2}{2:D2}",
-                dt.Year, dt.Month, dt.Day));
-
-            string pathName = System.IO.Path.GetDirectoryName(descriptiveName);
-            string searchPattern =
-                string.Format("*{0}*.xml",
-                System.IO.Path.GetFileName(descriptiveName));
-
-            string[] logFileList = System.IO.Directory.GetFiles(pathName, searchPattern);
-
-            if (logFileList.Length > 0)
-            {
-                Trace.Write("GetLogFileName(): Found " + logFileList.Length.ToString() + " files.");
-                Array.Sort(logFileList);
-
-                string lastFilePath =
-                    logFileList[logFileList.Length - 1].Replace(descriptiveName + "_", "").Replace(".xml", "");
-
-                try
-                {
-                    // Turns a name like "..._20240101_007.xml" into 7. Any other suffix falls back
-                    // to the number of files found.
-                    mCurrentLogFileIndex = System.Convert.ToInt32(lastFilePath);
-                }
-                catch (System.Exception)
-                {
-                    mCurrentLogFileIndex = logFileList.Length;
+                    this.mClientClosedCallback(this);
                 }
             }
 
-            string oldFileName = String.Empty;
-            string fileName;
-
-            do
+            if (e.EventType == ServedClientEventType.Connected)
             {
-                fileName =
-                    descriptiveName +
-                    string.Format(CultureInfo.InvariantCulture, "_{0:D3}.xml", 
-                    mCurrentLogFileIndex++);
+                this.mLogFileData.Flush();
+            }
+        }
+        /// <summary>
+        /// Read from the open Client connection.
+        /// </summary>
+        /// <returns>
+        /// byte array from the received data.
+        /// </returns>
+        public byte[] Recv()
+        {
+            // Read 2 byte data length.
+            int receivedBytes = this.mSocket.Receive(this.mPacketLength);
 
-                if (System.IO.File.Exists(fileName) == false)
+            // The remote side closed the connection.
+            if (receivedBytes == 0)
+            {
+                return null;
+            }
+
+            // The two length bytes can arrive in two reads.
+            if (receivedBytes == 1 && this.mSocket.Receive(this.mPacketLength, 1, 1, SocketFlags.None) == 0)
+            {
+                return null;
+            }
+
+            // Get the next packet length.
+            ushort dataLength = (ushort)(BitConverter.ToUInt16(this.mPacketLength, 0) + 2);
+
+            byte[] buffer = new byte[dataLength];
+            Array.Copy(this.mPacketLength, buffer, 2);
+
+            // Read the rest of the packet
+            int bytesRead = 2;
+            int numberOfRetries = 0;
+
+            // A single Receive can return fewer bytes, so reading continues until the packet is
+            // complete.
+            while (dataLength > bytesRead)
+            {
+                receivedBytes = this.mSocket.Receive(buffer, bytesRead, buffer.Length - bytesRead, SocketFlags.None);
+                bytesRead += receivedBytes;
+
+                if (receivedBytes == 0)
                 {
-                    break;
+                    numberOfRetries++;
+                    Thread.Sleep(10);
                 }
                 else
                 {
-                    Trace.Write("GetLogFileName(): " + fileName + " exists.");
-                    oldFileName = fileName;
+                    numberOfRetries = 0;
                 }
-            }
-            while (true);
 
-            // oldFileName is the last existing index before the free one. Reusing it keeps
-            // appending to a file that is not yet full.
-            if (File.Exists(oldFileName))
-            {
-                FileInfo info = new FileInfo(oldFileName);
-                if (mConfiguration.mMaxFileSize > info.Length)
+                // Exit the loop if it did not receive any data in the last 10 retries.
+                if (numberOfRetries == 10)
                 {
-                    fileName = oldFileName;
+                    // After 10 empty reads about 10 ms apart, the partly filled buffer is returned
+                    // with zeros in the unread tail.
+                    break;
                 }
             }
 
-            Trace.Write(string.Format("Next file name generated: {0}", fileName));
-            return (fileName);
+            return buffer;
         }
 
-        /// <summary>
-        /// Uses the index left after GetLogFileName. It does not check whether that file already
-        /// exists.
-        /// </summary>
-        private string GetNextLogFileName()
+        public void ProcessData(byte[] inBuffer)
         {
-            DateTime dt = DateTime.Now;
+            LogFileEntry entry;
 
-            // create the text file (implies it is not already in use)
-
-            string descriptiveName = Path.Combine(mConfiguration.mLogFilePath, "ComLinkLogFile");
-            // grab the year
-            descriptiveName += "_";
-            descriptiveName += string.Format(CultureInfo.InvariantCulture, "{0:D4}", dt.Year);
-            descriptiveName += string.Format(CultureInfo.InvariantCulture, "{0:D2}", dt.Month);
-            descriptiveName += string.Format(CultureInfo.InvariantCulture, "{0:D2}", dt.Day);
-
-            string fileName =
-                descriptiveName +
-                string.Format(CultureInfo.InvariantCulture, "_{0:D3}.xml", 
-                mCurrentLogFileIndex++);
-
-            Trace.Write(string.Format("Next file name generated: {0}", fileName));
-            return (fileName);
-        }
-
-        /// <summary>
-        /// Rolls over when the estimated size reaches the limit, when the clock moves back, or when
-        /// the day of the month changes.
-        /// </summary>
-        private bool IsTimeForNewLogFile
-        {
-            get
+            try
             {
-                if (mCurrentFileSize >= mConfiguration.mMaxFileSize)
+                // The list is shared with the write thread, so parsing and adding happen under the
+                // same lock that draining uses.
+                lock (this.mEntryList)
                 {
-                    return (true);
-                }
+                    entry = new LogFileEntry(inBuffer);
 
-                DateTime currentTime = DateTime.Now;
-                if (currentTime < mCreationTime)
-                {
-                    /// this happens when a plugin was left open and daylight savings time
-                    /// happens
-                    return (true);
-                }
+                    this.mEntryList.Add(entry);
 
-                // Only the day of the month is compared. A gap of exactly a month on the same day
-                // would not trigger a rollover.
-                return ((currentTime.Day == mCreationTime.Day) == false);
-            }
-        }
-
-        private void AddToTxList(XmlElement xmlData, Quasavel.Components.TransportLayer.ComLib.LogFileEntry logFileEntry)
-        {
-            lock (mTxItems)
-            {
-                mTxItems.Add(new PacketDetailsContainer(xmlData, logFileEntry));
-            }
-        }
-
-        /// <summary>
-        /// Matches a reply to the newest stored request with the same sequence number. For HARP,
-        /// the request's destination must equal the reply's source, unless it was a registration. A
-        /// matched request is removed so it is used only once.
-        /// </summary>
-        private void AddToRxList(XmlElement xmlData, Quasavel.Components.TransportLayer.ComLib.LogFileEntry logFileEntry)
-        {
-            PacketDetailsContainer rxPacket = new PacketDetailsContainer(xmlData, logFileEntry);
-            PacketDetailsContainer txPacket = null;
-
-            if (rxPacket.mDPC.HarpPacket2 != null)
-            {
-                lock (mTxItems)
-                {
-                    UInt16 sequenceNumber = rxPacket.mDPC.HarpPacket2.SequenceNumber;
-                    string address = rxPacket.mDPC.HarpPacket2.SrcAddress.ToString();
-
-                    // search to see if we match one in our list
-                    for (int i = mTxItems.Count - 1; i > -1; i--) // search from end for 'reach response'
+                    // NotifyData entries such as "EndSession" or "Flush" are drained right away,
+                    // together with all entries queued before them, so they are handled in order.
+                    if (entry.Type == LoggingEntryType.NotifyData)
                     {
-                        if (mTxItems[i].mDPC.HarpPacket2 != null &&
-                            mTxItems[i].mDPC.HarpPacket2.SequenceNumber == sequenceNumber)
+                        this.SendEntriesToLogFile(this.mEntryList.Count);
+                    }
+                }
+            }
+            catch (InvalidVersionException e)
+            {
+                Trace.Write("ComLinkLogger.InvalidVersionException: " + e.Message);
+
+                try
+                {
+                    // A packet that does not parse as a log entry may be an XML command; only when
+                    // it is not a recognized command is the NAK sent.
+                    if (!ProcessCommand(inBuffer))
+                    {
+                        Trace.Write("Naking");
+                        this.mSocket.Send(this.mResponseNak);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    Trace.Write("Exception: " + exception.Message);
+                }
+
+                return;
+            }
+            catch (Exception e)
+            {
+                Trace.Write("Exception: " + e.Message);
+
+                if (!ProcessCommand(inBuffer))
+                {
+                    string strErr;
+                    strErr = e.Message + "\n" + e.StackTrace;
+                    Trace.Write(strErr);
+                }
+            }
+        }
+
+        private bool ProcessCommand(byte[] data)
+        {
+            Trace.Write("Attempting to process as a command...");
+            bool response = false;
+
+            try
+            {
+                // The payload after the 2-byte length is read as ASCII XML, for example <cmd
+                // type="req" cmd="version"/>.
+                string str = System.Text.Encoding.ASCII.GetString(data, 2, data.Length - 2);
+
+                Trace.Write("Command: " + str);
+
+                XmlDocument document = new XmlDocument();
+                // A null XmlResolver stops the command XML from loading external entities or DTDs.
+                document.XmlResolver = null;
+
+                document.LoadXml(str);
+                XmlNode root = document.SelectSingleNode("cmd");
+
+                switch (root.Attributes["type"].Value)
+                {
+                    case "req":
+                        switch (root.Attributes["cmd"].Value)
                         {
-                            // make sure the addresses match
-                            if (((mTxItems[i].mDPC.HoiPacket2 != null) &&
-                                (mTxItems[i].mDPC.HarpPacket2.DstAddress.ToString() == address)) ||
-                                (mTxItems[i].mDPC.RegistrationPacket2 != null))
-                            {
-                                txPacket = mTxItems[i];
-                                mTxItems.RemoveAt(i);
+                            case "version":
+
+                                // The version byte holds the major version in its high nibble and
+                                // the minor in its low nibble. For example, 0x12 gives major 1 and
+                                // minor 2.
+                                string xmlVersionString = string.Format("<version major=\"{0}\" minor=\"{1}\"></version>",
+                                    (byte)(LogFileEntry.CurrentVersion >> 4),
+                                    (byte)(LogFileEntry.CurrentVersion & 0x0f));
+
+                                this.SendResponse("version", xmlVersionString);
+                                response = true;
+
                                 break;
+                        }
+
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                Trace.Write("Exception: " + e.Message);
+            }
+
+            return response;
+        }
+
+        private void SendResponse(string command, string str)
+        {
+            string responseString = string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><cmd cmd=\"{0}\" type=\"rsp\">{1}</cmd>",
+                                                    command,
+                                                    str);
+
+            Trace.Write("Response: " + responseString);
+
+            // The length prefix counts characters. This holds only because the response is ASCII,
+            // so one character is one byte.
+            byte[] data = new byte[responseString.Length + 2];
+
+            // The first 2 bytes of the little-endian int are used, so responses must stay under
+            // 65536 characters.
+            Array.Copy(BitConverter.GetBytes(responseString.Length), data, 2);
+            Array.Copy(System.Text.Encoding.ASCII.GetBytes(responseString), 0, data, 2, responseString.Length);
+
+            this.mSocket.Send(data);
+        }
+
+        private void ProcessDataThread()
+        {
+            try
+            {
+                for (; ; )
+                {
+                    // Wait for specified number of milliseconds. If return was because terminate event was set, exit the loop. If return was from timeout, continue polling.
+                    bool eventReturn;
+
+                    eventReturn = this.mTerminateEvent.WaitOne(mWriteThreadSleepTimeMs);
+                    // Entries are drained even on the pass that sees the terminate event, so the
+                    // last batch is written before the thread exits.
+                    this.SendEntriesToLogFile(Math.Min(this.mEntryList.Count, mMaxNumLogEntriesThatCanBeSentAtAnyOneTime));
+
+                    if (eventReturn == true)
+                    {
+                        break;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                string strErr;
+                strErr = e.Message + "\n" + e.StackTrace;
+                Trace.Write(strErr);
+            }
+        }
+
+        private void SendEntriesToLogFile(int numberOfItems)
+        {
+            LogFileEntry[] entryArray = null;
+
+            // The write thread, a Flush and the close all drain this list. A batch is taken and
+            // inserted under one lock, so the entries reach the log in the order they came.
+            lock (this.mEntryList)
+            {
+                if (this.mEntryList.Count > 0)
+                {
+                    // No more than the requested number of entries are taken. The rest stay queued
+                    // for the next pass.
+                    entryArray = new LogFileEntry[Math.Min(numberOfItems, this.mEntryList.Count)];
+                    this.mEntryList.CopyTo(0, entryArray, 0, entryArray.Length);
+                    this.mEntryList.RemoveRange(0, entryArray.Length);
+                }
+
+                if (entryArray != null)
+                {
+                    // Insert all entries into the log file data.
+                    for (int i = 0; i < entryArray.Length; i++)
+                    {
+                        try
+                        {
+                            if (
+                                     entryArray[i].Type == LoggingEntryType.NotifyData)
+                            {
+                                // "EndSession" ends the write thread and is never written. Other
+                                // NotifyData entries besides "Flush" are dropped.
+                                if (entryArray[i].StringData == "EndSession")
+                                {
+                                    this.mTerminateEvent.Set();
+                                }
+                                else if (entryArray[i].StringData == "Flush")
+                                {
+                                    this.mLogFileData.Insert(entryArray[i]);
+                                }
+                            }
+                            else
+                            {
+                                this.mLogFileData.Insert(entryArray[i]);
                             }
                         }
-                    }
-                }
-            }
-            else if (rxPacket.mDPC.ConnectionPackets2 != null)
-            {
-                lock (mTxItems)
-                {
-                    UInt16 sequenceNumber = rxPacket.mDPC.ConnectionPackets2.SequenceNumber;
-
-                    // search to see if we match one in our list
-                    for (int i = mTxItems.Count - 1; i > -1; i--) // search from end for 'reach response'
-                    {
-                        if (mTxItems[i].mDPC.ConnectionPackets2 != null &&
-                            mTxItems[i].mDPC.ConnectionPackets2.SequenceNumber == sequenceNumber)
+                        catch (Exception e)
                         {
-                            txPacket = mTxItems[i];
-                            mTxItems.RemoveAt(i);
-                            break;
+                            string strErr;
+                            strErr = e.Message + "\n" + e.StackTrace;
+                            Trace.Write(strErr);
                         }
                     }
+
+                    // Clear all array elements to allow garbage collection to free up more memory.
+                    for (int i = 0; i < entryArray.Length; i++)
+                    {
+                        entryArray[i] = null;
+                    }
+
+                    entryArray = null;
+                    // A full collection runs after every non-empty batch, which is once per 100 ms
+                    // pass at most while data arrives.
+                    GC.Collect();
                 }
-            }
-
-            /// okay if we found a match then we need to calculate the time remaining
-            if (txPacket != null)
-            {
-                // The time left is the timeout minus the round trip. For example, a timeout of 500
-                // with a 120 ms gap gives 380, and a late reply gives a negative number.
-                int timeRemaining = (int)(txPacket.mLogFileEntry.Timeout - 
-                    (rxPacket.mDPC.TimeStamp - txPacket.mDPC.TimeStamp).TotalMilliseconds);
-
-                /// insert the attribute into the xml node
-                rxPacket.mEntry.SetAttribute(XmlAttributes.TimeRemaining, timeRemaining.ToString());
             }
         }
     }
-
 }

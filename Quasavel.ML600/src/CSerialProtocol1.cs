@@ -13,7 +13,7 @@ namespace Quasavel.ML600
 {
     // SerialProtocol1Pump
 
-    // Repeat of the ML600.2.1.0.0.cs interfaces (another version); kept out of the build.
+    // Repeat of the ML600.Interfaces.cs interfaces (another version); kept out of the build.
 #if false
     namespace ISerialProtocol1PumpNamespace
     {
@@ -336,7 +336,7 @@ namespace Quasavel.ML600
 
     // SerialProtocol1
 
-    // Repeat of the ML600.2.1.0.0.cs interfaces (another version); kept out of the build.
+    // Repeat of the ML600.Interfaces.cs interfaces (another version); kept out of the build.
 #if false
     namespace ISerialProtocol1Namespace
     {

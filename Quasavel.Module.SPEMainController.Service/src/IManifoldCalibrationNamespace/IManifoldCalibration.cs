@@ -1,4 +1,5 @@
-namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
+// Per-assembly copy of 011 IManifoldCalibrationNamespace/IManifoldCalibration.cs, in this assembly's namespace and with its types.
+namespace Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace
 {
    using System;
    using System.Runtime.InteropServices;
@@ -19,7 +20,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
       [HoiTypeAttribute(0, 1, HoiTypeAttribute.HoiMethodType.Command)]
       [HoiTypeAttribute(0, 2, HoiTypeAttribute.HoiMethodType.Status)]
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.PIDParameters HighPressureValvePIDParams
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PIDParameters HighPressureValvePIDParams
       {
          // The setter is the command tagged HoiMethodType.Command with id 1 on this property, and
          // the getter is the read tagged HoiMethodType.Status with id 2. The two accessors share one
@@ -74,7 +75,7 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
       [HoiTypeAttribute(0, 5, HoiTypeAttribute.HoiMethodType.Status)]
       [HoiTypeAttribute(0, 4, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.PIDParameters LowPressureValvePIDParams
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PIDParameters LowPressureValvePIDParams
       {
          // The getter is tied to HoiMethodType.Status with id 5. The Read tag is listed before the
          // Method tag here, which is the reverse of the high pressure property, but the ids depend
@@ -126,25 +127,25 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
       /// Gets Predictive Gain Table.
       /// </summary>
       [HoiTypeAttribute(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId);
 
       /// <summary>
       /// See GetValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout);
 
       /// <summary>
       /// See GetValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, out HoiResult warnings);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, out HoiResult warnings);
 
       /// <summary>
       /// See GetValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 7, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout, out HoiResult warnings);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] GetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// Sets the predictive gain table. Gain values exist per pressure, so the length of "gains" will be determined by the selected valve only. Suppose a valve has N pressures, there would be N 
@@ -152,52 +153,52 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
       /// </summary>
       [HoiTypeAttribute(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] gains);
+      void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains);
 
       /// <summary>
       /// See SetValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] gains, TimeSpan timeout);
+      void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains, TimeSpan timeout);
 
       /// <summary>
       /// See SetValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] gains, out HoiResult warnings);
+      void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains, out HoiResult warnings);
 
       /// <summary>
       /// See SetValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 8, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.IManifoldCalibrationNamespace.PredictiveGain[] gains, TimeSpan timeout, out HoiResult warnings);
+      void SetValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.PredictiveGain[] gains, TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// Clears the predictive gain table. Sets all values to 0.0.
       /// </summary>
       [HoiTypeAttribute(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
-      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId);
+      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId);
 
       /// <summary>
       /// See ClearValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
-      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout);
+      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout);
 
       /// <summary>
       /// See ClearValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
-      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, out HoiResult warnings);
+      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, out HoiResult warnings);
 
       /// <summary>
       /// See ClearValvePredictiveGainTable().
       /// </summary>
       [HoiTypeAttribute(0, 9, HoiTypeAttribute.HoiMethodType.Command)]
-      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout, out HoiResult warnings);
+      void ClearValvePredictiveGainTable(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.ValveGainTableId gainTableId, TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// Gets the calibration info.
@@ -295,53 +296,53 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
       /// This method gets the manifold calibration points which are refered to here as the pressure/flow list
       /// </summary>
       [HoiTypeAttribute(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints();
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints();
 
       /// <summary>
       /// See GetManifoldCalibrationPoints().
       /// </summary>
       [HoiTypeAttribute(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(TimeSpan timeout);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(TimeSpan timeout);
 
       /// <summary>
       /// See GetManifoldCalibrationPoints().
       /// </summary>
       [HoiTypeAttribute(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(out HoiResult warnings);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(out HoiResult warnings);
 
       /// <summary>
       /// See GetManifoldCalibrationPoints().
       /// </summary>
       [HoiTypeAttribute(0, 13, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(TimeSpan timeout, out HoiResult warnings);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetManifoldCalibrationPoints(TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// This method sets or resets the manifold calibration pressure/flow. The calibration points determines the pressure/flow that can be processed through the manifold.
       /// </summary>
       [HoiTypeAttribute(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points);
+      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points);
 
       /// <summary>
       /// See SetManifoldCalibrationPoints().
       /// </summary>
       [HoiTypeAttribute(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout);
+      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout);
 
       /// <summary>
       /// See SetManifoldCalibrationPoints().
       /// </summary>
       [HoiTypeAttribute(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, out HoiResult warnings);
+      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, out HoiResult warnings);
 
       /// <summary>
       /// See SetManifoldCalibrationPoints().
       /// </summary>
       [HoiTypeAttribute(0, 14, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout, out HoiResult warnings);
+      void SetManifoldCalibrationPoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// This method clears the calibration points, the manifold table.
@@ -376,53 +377,53 @@ namespace Quasavel.SPEMainController.IManifoldCalibrationNamespace
       /// "Set Manifold Calibration Points" call.
       /// </summary>
       [HoiTypeAttribute(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints();
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints();
 
       /// <summary>
       /// See GetStandardCurvePoints().
       /// </summary>
       [HoiTypeAttribute(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(TimeSpan timeout);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(TimeSpan timeout);
 
       /// <summary>
       /// See GetStandardCurvePoints().
       /// </summary>
       [HoiTypeAttribute(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(out HoiResult warnings);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(out HoiResult warnings);
 
       /// <summary>
       /// See GetStandardCurvePoints().
       /// </summary>
       [HoiTypeAttribute(0, 16, HoiTypeAttribute.HoiMethodType.Status)]
-      Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(TimeSpan timeout, out HoiResult warnings);
+      Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] GetStandardCurvePoints(TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// This method sets the standard curve (the standard pressure/flow).
       /// </summary>
       [HoiTypeAttribute(0, 17, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetStandardCurvePoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points);
+      void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points);
 
       /// <summary>
       /// See SetStandardCurvePoints().
       /// </summary>
       [HoiTypeAttribute(0, 17, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetStandardCurvePoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout);
+      void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout);
 
       /// <summary>
       /// See SetStandardCurvePoints().
       /// </summary>
       [HoiTypeAttribute(0, 17, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetStandardCurvePoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, out HoiResult warnings);
+      void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, out HoiResult warnings);
 
       /// <summary>
       /// See SetStandardCurvePoints().
       /// </summary>
       [HoiTypeAttribute(0, 17, HoiTypeAttribute.HoiMethodType.Command)]
       [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("ObjectInteractivity", "HAM005:HOIParameterHasCorrectAttributes", Justification="Base Class does not support this type.")]
-      void SetStandardCurvePoints(Quasavel.SPEMainController.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout, out HoiResult warnings);
+      void SetStandardCurvePoints(Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace.FlowCalibrationPoint[] points, TimeSpan timeout, out HoiResult warnings);
 
       /// <summary>
       /// This method clears the standard curve table.

@@ -1,4 +1,4 @@
-// Per-assembly copy of 011 Utils.cs, in this assembly's namespace and with its types.
+// Per-assembly copy of 011 Utils.IL6470Stepper.cs, in this assembly's namespace and with its types.
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel.Design;

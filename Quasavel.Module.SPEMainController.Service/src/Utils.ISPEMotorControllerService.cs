@@ -1,4 +1,4 @@
-// Per-assembly copy of 011 Utils.12.cs, in this assembly's namespace and with its types.
+// Per-assembly copy of 011 Utils.ISPEMotorControllerService.cs, in this assembly's namespace and with its types.
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel.Design;
