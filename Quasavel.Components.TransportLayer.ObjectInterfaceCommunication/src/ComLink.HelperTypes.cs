@@ -1507,14 +1507,14 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     replyPacket.ResponseCode = HcResult.Success;
                     RegistrationPacket2.PacketOption option;
 
-                    // Add option for Comtocol.
+                    // Add option for HarpProtocolRequest.
                     foreach (RegistrationPacket2.PacketOption incomingOption in incomingRequestPacket.Options)
                     {
                         // Only two-byte options are examined: byte 0 is the option code and byte 1
                         // is the protocol.
                         if (incomingOption.Length == 2)
                         {
-                            if (incomingOption.Data[0] == (byte)RegistrationPacket2Constants.Option.Comtocol)
+                            if (incomingOption.Data[0] == (byte)RegistrationPacket2Constants.Option.HarpProtocolRequest)
                             {
                                 option = new RegistrationPacket2.PacketOption();
                                 option.Option = RegistrationPacket2Constants.Option.HmiDescription;
@@ -1538,7 +1538,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                                 }
 
                                 // The option goes into the same reply packet, and a reply is sent
-                                // for each matching option. With two Comtocol options, the second
+                                // for each matching option. With two HarpProtocolRequest options, the second
                                 // send therefore carries both.
                                 replyPacket.AddOption(option);
                                 // The reply goes back to the sender (the source and destination

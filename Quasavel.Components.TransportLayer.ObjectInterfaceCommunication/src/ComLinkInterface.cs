@@ -243,7 +243,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
     }
 
     /// <summary>
-    /// The Harp protocol named in a Comtocol registration option, as a packed major/minor
+    /// The Harp protocol named in a HarpProtocolRequest registration option, as a packed major/minor
     /// version byte (0x21 is 2.1).
     /// </summary>
     [ComVisible(false)]

@@ -180,7 +180,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
             HarpProtocolResponse = 0x0006,
 
             // Other names the parts use for the same options.
-            Comtocol = HarpProtocolRequest,
             HmiDescription = HarpProtocolResponse,
         }
 
