@@ -54,20 +54,20 @@ namespace Quasavel.Components.TransportLayer.Discovery
                     listIPv4.Add(ip);
             }
 
-            DiscoveryNicContainer csdnc;
+            DiscoveryNicContainer nicContainer;
             foreach (IPAddress ip in listIPv4)
             {
                 // A failure for one address drops only that address, and the rest are still
                 // listed.
                 try
                 {
-                    csdnc = new DiscoveryNicContainer(ip);
+                    nicContainer = new DiscoveryNicContainer(ip);
                     // An address with no matching registry entry gets no mask and is left out of
                     // the list.
-                    if (GetNetMask(csdnc))
+                    if (GetNetMask(nicContainer))
                     {
-                        GetBroadcastAddress(csdnc);
-                        mNicContainer.Add(csdnc);
+                        GetBroadcastAddress(nicContainer);
+                        mNicContainer.Add(nicContainer);
                     }
                 }
                 catch (Exception)
@@ -83,11 +83,11 @@ namespace Quasavel.Components.TransportLayer.Discovery
             if (nicContainer == null)
                 return;
 
-            UInt32 ipi = BitConverter.ToUInt32(nicContainer.mAddress.GetAddressBytes(), 0);
-            UInt32 mski = BitConverter.ToUInt32(nicContainer.mNetMask.GetAddressBytes(), 0);
-            ipi &= mski;
-            ipi |= ~mski;
-            nicContainer.mBroadcastAddress = new IPAddress(ipi);
+            UInt32 addressBits = BitConverter.ToUInt32(nicContainer.mAddress.GetAddressBytes(), 0);
+            UInt32 maskBits = BitConverter.ToUInt32(nicContainer.mNetMask.GetAddressBytes(), 0);
+            addressBits &= maskBits;
+            addressBits |= ~maskBits;
+            nicContainer.mBroadcastAddress = new IPAddress(addressBits);
         }
 
         private static bool GetNetMask(DiscoveryNicContainer nicContainer)
