@@ -146,8 +146,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (System.Threading.ThreadAbortException ex)
             {
-                ExceptionMessageFormatter schism = new ExceptionMessageFormatter(mLocalRoot.Address, dstAddress, interfaceID, actionID, HcResult.ComLinkThreadAbortExceptionDetected, timeQueried, timeout, ex.Message);
-                mLogger.SendLogFileEntry(LoggingEntryType.Exception, schism.ToString(), mGuid);
+                ExceptionMessageFormatter mMessage = new ExceptionMessageFormatter(mLocalRoot.Address, dstAddress, interfaceID, actionID, HcResult.ComLinkThreadAbortExceptionDetected, timeQueried, timeout, ex.Message);
+                mLogger.SendLogFileEntry(LoggingEntryType.Exception, mMessage.ToString(), mGuid);
                 mLogger.Purge(mGuid);
                 throw new ComLinkException(new HoiResult(mLocalRoot.Address, HcResult.ComLinkThreadAbortExceptionDetected), ex);
             }
