@@ -719,14 +719,14 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 				//OK, so we are either V1.0 or 1.5 or V2.0.
 				HarpAddress hwAddress = new HarpAddress(address.ModuleID, address.NodeID, FirmwareConstants2.RegistrationServer.ObjectID);
 
-				List<HarpAddress> mnrIAddresses = GetHarpProtocolObjectAddresses(mLocalRoot.Address, hwAddress);
+				List<HarpAddress> protocolObjectAddresses = GetHarpProtocolObjectAddresses(mLocalRoot.Address, hwAddress);
 
-				for (int i = 0; i < mnrIAddresses.Count; i++)
+				for (int i = 0; i < protocolObjectAddresses.Count; i++)
 				{
-					ObjectInformation mnrIInfo = GetObjectInformation(mnrIAddresses[i], false, false, true);
+					ObjectInformation protocolObjectInfo = GetObjectInformation(protocolObjectAddresses[i], false, false, true);
 
 					//Add all of the nodes
-					foreach (ObjectInformation hwObj in mnrIInfo.Subobjects)
+					foreach (ObjectInformation hwObj in protocolObjectInfo.Subobjects)
 					{
 						// Sub-objects that share the module and node of the given address are the
 						// controller itself and are skipped. Each node keeps no children, so
