@@ -291,7 +291,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         private TreeNode[] GetCpuObjects(HarpAddress address, TreeNode parentNode)
         {
-            List<TreeNode> nodess = new List<TreeNode>();
+            List<TreeNode> cpuNodes = new List<TreeNode>();
             try
             {
                 // For a DAC node the Master object is treated as its single cpu; an invalid reply
@@ -308,12 +308,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     ObjectInformation[] nodes = GetCpuObjects(address);
                     foreach (ObjectInformation node in nodes)
                     {
-                        nodess.Add(GetCpuDetails(node, parentNode.Text));
+                        cpuNodes.Add(GetCpuDetails(node, parentNode.Text));
                     }
                 }
             }
             catch (Exception) { }
-            return nodess.ToArray();
+            return cpuNodes.ToArray();
         }
 
         private TreeNode GetCpuDetails(ObjectInformation cpu, string parentName)
