@@ -352,7 +352,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     throw com;
                 }
                 outParameters = new object[1];
-                outParameters[0] = (HcResult)0;
+                outParameters[0] = HcResult.Success;
             }
 
             if (FirmwareConstants2.ObjectEvents.IsValidResponse(outParameters))
