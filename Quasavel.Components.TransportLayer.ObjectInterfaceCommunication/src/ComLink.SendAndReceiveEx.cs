@@ -337,7 +337,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         internal void RegisterInstrumentEvent(bool registerForEvent, HarpAddress srcAddress, HarpAddress dstAddress, byte producerInterfaceId, byte producerEventId)
         {
-            object[] inParameters = { (object)(bool)registerForEvent, (object)(byte)producerEventId };
+            object[] inParameters = { registerForEvent, producerEventId };
             object[] outParameters = null;
             try
             {
@@ -414,7 +414,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 foreach (RegisteredHandler item in handlers.mInstrumentHandlers)
                 {
-                    inParameters = new object[2] { false, (object)(byte)item.mProducerEventId };
+                    inParameters = new object[2] { false, item.mProducerEventId };
                     SendAndReceive(item.mSrcAddress, item.mDstAddress, item.mProducerInterfaceId, HoiPacket2Constants.Hoi2Action.Event, (ushort)(FirmwareConstants2.ObjectEvents.CommandID.RegisterEvent), ref inParameters, out outParameters, mRegistrationProtocolTimeout);
                 }
             }
