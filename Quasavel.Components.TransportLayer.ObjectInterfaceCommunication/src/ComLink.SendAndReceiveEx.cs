@@ -321,8 +321,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     // Copied to an array because RegisterInstrumentEvent(false, ...) removes
                     // entries from this list while it runs.
-                    RegisteredHandler[] myArray = handlers.mInstrumentHandlers.ToArray();
-                    foreach (RegisteredHandler item in myArray)
+                    RegisteredHandler[] instrumentHandlers = handlers.mInstrumentHandlers.ToArray();
+                    foreach (RegisteredHandler item in instrumentHandlers)
                     {
                         RegisterInstrumentEvent(false, item.mSrcAddress, item.mDstAddress, item.mProducerInterfaceId, item.mProducerEventId);
                     }
