@@ -859,7 +859,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     stats.AppendLine(stat);
                 }
 
-                itfStats = itfStats = this.mHoi2.GetTxStats();
+                itfStats = this.mHoi2.GetTxStats();
                 foreach (string stat in itfStats)
                 {
                     stats.AppendLine(stat);
