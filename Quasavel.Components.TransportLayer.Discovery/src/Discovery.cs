@@ -128,19 +128,19 @@ namespace Quasavel.Components.TransportLayer.Discovery
             // stays null and the request carries an empty client address.
             IPAddress[] addressList = Dns.GetHostEntry(hostName).AddressList;
             IPAddress address = null;
-            foreach (IPAddress address2 in addressList)
+            foreach (IPAddress hostAddress in addressList)
             {
-                if (address2.AddressFamily == AddressFamily.InterNetwork)
+                if (hostAddress.AddressFamily == AddressFamily.InterNetwork)
                 {
                     foreach (DiscoveryNicContainer container in NetworkInterfaces.GetNetworkIntrfaces().mNicContainer)
                     {
-                        byte[] buffer = container.mAddress.GetAddressBytes();
-                        byte[] buffer2 = container.mNetMask.GetAddressBytes();
-                        uint num2 = BitConverter.ToUInt32(buffer, 0);
-                        uint num3 = BitConverter.ToUInt32(buffer2, 0);
-                        byte[] buffer3 = address2.GetAddressBytes();
-                        uint num4 = BitConverter.ToUInt32(buffer3, 0);
-                        if ((num2 & num3) == (num4 & num3))
+                        byte[] adapterBytes = container.mAddress.GetAddressBytes();
+                        byte[] maskBytes = container.mNetMask.GetAddressBytes();
+                        uint adapterBits = BitConverter.ToUInt32(adapterBytes, 0);
+                        uint maskBits = BitConverter.ToUInt32(maskBytes, 0);
+                        byte[] hostBytes = hostAddress.GetAddressBytes();
+                        uint hostBits = BitConverter.ToUInt32(hostBytes, 0);
+                        if ((adapterBits & maskBits) == (hostBits & maskBits))
                         {
                             address = container.mAddress;
                             break;
