@@ -207,11 +207,11 @@ namespace Quasavel.Components.TransportLayer.Discovery
             // goes up from 2001 until a port is free, and that branch always returns.
             if (this.mAcceptablePorts.Count > 0)
             {
-                foreach (int num2 in this.mAcceptablePorts)
+                foreach (int acceptablePort in this.mAcceptablePorts)
                 {
-                    if (!usedPorts.Contains(num2))
+                    if (!usedPorts.Contains(acceptablePort))
                     {
-                        return num2;
+                        return acceptablePort;
                     }
                 }
             }
@@ -230,9 +230,9 @@ namespace Quasavel.Components.TransportLayer.Discovery
             if (this.mAcceptablePorts.Count > 0)
             {
                 StringBuilder builder = new StringBuilder();
-                foreach (int num3 in this.mAcceptablePorts)
+                foreach (int acceptablePort in this.mAcceptablePorts)
                 {
-                    builder.AppendFormat("{0}, ", num3);
+                    builder.AppendFormat("{0}, ", acceptablePort);
                 }
                 // Removes the trailing ", ". The list is known to be non-empty here.
                 builder.Remove(builder.Length - 2, 2);
@@ -247,18 +247,18 @@ namespace Quasavel.Components.TransportLayer.Discovery
             // pair it listens on.
             this.mInterfaces = new List<string>();
             int nextAvailablePort = this.GetNextAvailablePort();
-            int num2 = 0;
+            int serverNumber = 0;
             foreach (DiscoveryNicContainer container in NetworkInterfaces.GetNetworkIntrfaces().mNicContainer)
             {
                 this.mInterfaces.Add($"{container.mAddress}:{nextAvailablePort}");
                 TcpDiscoveryServerThreadWrapper wrapper = new TcpDiscoveryServerThreadWrapper(this, container, nextAvailablePort, discoveryTime);
                 container.mDiscoveryServerThread = new Thread(new ThreadStart(wrapper.Thread));
-                container.mDiscoveryServerThread.Name = "DiscoveryServer " + num2;
+                container.mDiscoveryServerThread.Name = "DiscoveryServer " + serverNumber;
                 container.mDiscoveryServerThread.Start();
                 // Waits for each listener in turn. A thread that fails also signals, so this wait
                 // ends.
                 wrapper.Wait();
-                num2++;
+                serverNumber++;
             }
             return nextAvailablePort;
         }
@@ -317,9 +317,9 @@ namespace Quasavel.Components.TransportLayer.Discovery
             if (ports != null)
             {
                 this.mAcceptablePorts = new List<int>();
-                foreach (int num in ports)
+                foreach (int port in ports)
                 {
-                    this.mAcceptablePorts.Add(num);
+                    this.mAcceptablePorts.Add(port);
                 }
             }
         }
