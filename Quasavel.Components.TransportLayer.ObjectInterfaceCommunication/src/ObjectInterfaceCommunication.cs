@@ -72,7 +72,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // buffer gives 8 data bytes. The buffer must hold at least 2 bytes.
             byte[] data = new byte[buffer.Length - 2];
             Array.Copy(buffer, 1, data, 0, data.Length);
-            Rs232.UnTranslatedData unTranslatedData = base.UnTranslate(data, (ushort)0);
+            Rs232.UnTranslatedData unTranslatedData = base.UnTranslate(data, 0);
             // The log entry is written before the port write, so a frame is logged even if Write
             // then throws. mLastTxTime changes only after a write that returns.
             AddDataToLog(LoggingEntryType.OUTGOING_PACKET, unTranslatedData.mData, timeout);
