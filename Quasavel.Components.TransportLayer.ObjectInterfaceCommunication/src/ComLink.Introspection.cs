@@ -381,7 +381,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     foreach (HcResultEx hre in ce.HoiResult)
                     {
                         // We do not want to throw on being unable to find objects with no enums
-                        if ((int)hre.Result == (int)HcResult.GenericInvalidParameter)
+                        if (hre.Result == HcResult.GenericInvalidParameter)
                         {
                             success = true;
                             break;
@@ -638,7 +638,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     foreach (HcResultEx hre in ce.HoiResult)
                     {
                         // We do not want to throw on being unable to find objects with no enums
-                        if ((int)hre.Result == (int)HcResult.GenericInvalidParameter)
+                        if (hre.Result == HcResult.GenericInvalidParameter)
                         {
                             success = true;
                             break;
