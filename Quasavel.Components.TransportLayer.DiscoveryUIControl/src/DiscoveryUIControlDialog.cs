@@ -530,9 +530,9 @@ namespace Quasavel.Components.TransportLayer.DiscoveryUIControl
         {
             // mIdTime is in minutes, from 1 to 120. For example, 5 minutes is 300 s. At 120
             // minutes the value is 7200, which fits in a ushort.
-            const int SecondToMinuteFactor = 60;
+            const int SecondsPerMinute = 60;
 
-            FlashTreeItemContainer cont = new FlashTreeItemContainer(mSelectedHost, (ushort)(mIdTime.Value*SecondToMinuteFactor));
+            FlashTreeItemContainer cont = new FlashTreeItemContainer(mSelectedHost, (ushort)(mIdTime.Value*SecondsPerMinute));
             // The container is added even if starting fails. OnIdentifyStop then finds the first
             // container for the host, which may be that failed one.
             mFlashNodes.Add(cont);
