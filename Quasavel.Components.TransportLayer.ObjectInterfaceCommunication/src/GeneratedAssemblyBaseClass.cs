@@ -96,9 +96,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             /// </summary>
             public void Run(object sender, T e)
             {
-                foreach (Delegate delegate2 in this.mDelegates)
+                foreach (Delegate handler in this.mDelegates)
                 {
-                    EventDispatchThread thread = new EventDispatchThread(this.mComLink, delegate2);
+                    EventDispatchThread thread = new EventDispatchThread(this.mComLink, handler);
                     thread.Run(sender, e);
                 }
             }
@@ -290,9 +290,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             HoiTypeAttribute attribute;
             if (customAttributes.Length > 0)
             {
-                foreach (object obj2 in customAttributes)
+                foreach (object customAttribute in customAttributes)
                 {
-                    attribute = (HoiTypeAttribute)obj2;
+                    attribute = (HoiTypeAttribute)customAttribute;
                     if ((getter && (attribute.Type == HoiTypeAttribute.HoiMethodType.Status)) || (!getter && (attribute.Type == HoiTypeAttribute.HoiMethodType.Command)))
                     {
                         return attribute.MethodID;
