@@ -756,14 +756,14 @@ namespace Quasavel.Components.TransportLayer.SysCon
 
                 // Use a common method of displaying the errors
                 // to screen.
-                ExceptionMessageFormatter tohldext =
+                ExceptionMessageFormatter timeoutMessage =
                     new ExceptionMessageFormatter(
                         hoiTimeoutException.TransactionContainer,
                         timeSent,
                         "Receive operation timed out.",
                         hoiTimeoutException.Message);
                 //log
-                mLoggingInterface.SendLogFileEntry(LoggingEntryType.TimeoutError, tohldext.ToString());
+                mLoggingInterface.SendLogFileEntry(LoggingEntryType.TimeoutError, timeoutMessage.ToString());
                 mLoggingInterface.Purge();
 
 
@@ -776,13 +776,13 @@ namespace Quasavel.Components.TransportLayer.SysCon
             // Handle Quasavel specific exceptions
             catch (HarpProtocolException harpProtocolException)
             {
-                ExceptionMessageFormatter ephd =
+                ExceptionMessageFormatter harpErrorMessage =
                    new ExceptionMessageFormatter(
                        harpProtocolException.TransactionContainer,
                        timeSent,
                        harpProtocolException.Error,
                        harpProtocolException.Message);
-                mLoggingInterface.SendLogFileEntry(LoggingEntryType.ErrorOrWarning, ephd.ToString());
+                mLoggingInterface.SendLogFileEntry(LoggingEntryType.ErrorOrWarning, harpErrorMessage.ToString());
                 mLoggingInterface.Purge();
 
                 // build a message that can be reported to user.
