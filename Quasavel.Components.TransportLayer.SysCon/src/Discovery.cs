@@ -583,15 +583,15 @@ namespace Quasavel.Components.TransportLayer.SysCon {
                 return null;
             }
             if (connected == true) {
-                int lengthOfGarbage = 0;
+                int bytesReceived = 0;
                 lock (mSocket) {
                     try {
-                        lengthOfGarbage = mSocket.Receive(packet, SizeOfSizeField, SocketFlags.None);
+                        bytesReceived = mSocket.Receive(packet, SizeOfSizeField, SocketFlags.None);
                     }
                     catch (Exception) {
                     }
 
-                    if (lengthOfGarbage == 0) {
+                    if (bytesReceived == 0) {
                         try {
                             mSocket.Close();
                         }
@@ -605,30 +605,30 @@ namespace Quasavel.Components.TransportLayer.SysCon {
                         return null;
                     }
 
-                    if (lengthOfGarbage > 0) {
+                    if (bytesReceived > 0) {
                         try {
-                            lengthOfGarbage = mSocket.Receive(packet, SizeOfSizeField, SizeOfSizeField, SocketFlags.None);
+                            bytesReceived = mSocket.Receive(packet, SizeOfSizeField, SizeOfSizeField, SocketFlags.None);
                         }
                         catch (Exception) {
                         }
                     }
 
-                    if (lengthOfGarbage > 0) {
+                    if (bytesReceived > 0) {
                         UInt16 length = 0;
                         ProtocolBitConverter.BytesToUInt16(out length, packet, 0);
 
-                        length = (UInt16)(length - (UInt16)lengthOfGarbage);
+                        length = (UInt16)(length - (UInt16)bytesReceived);
                         data = new byte[SizeOfHeader + length];
 
                         Array.Copy(packet, data, packet.Length);
                         try {
                             int received = 0;
                             while (received < length) {
-                                lengthOfGarbage = mSocket.Receive(data, SizeOfHeader + received, (int)(length) - received, SocketFlags.None);
-                                if (lengthOfGarbage == 0) {
+                                bytesReceived = mSocket.Receive(data, SizeOfHeader + received, (int)(length) - received, SocketFlags.None);
+                                if (bytesReceived == 0) {
                                     break;
                                 }
-                                received += lengthOfGarbage;
+                                received += bytesReceived;
                             }
                         }
                         catch (Exception) {
