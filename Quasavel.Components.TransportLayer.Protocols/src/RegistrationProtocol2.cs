@@ -918,10 +918,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
             // The third address component is always set to this fixed value; it is not read from
             // the option.
-            UInt16 fifi = 0xBF40;
+            UInt16 objectId = 0xBF40;
 
             // Return the result.
-            return new HarpAddress(moduleId, nodeId, fifi);
+            return new HarpAddress(moduleId, nodeId, objectId);
         }
 
         /// <summary>
