@@ -198,7 +198,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                         packet.SequenceNumber
                     );
                 
-                HarpProtocolException.AddException(key, new HarpProtocolException(transactionContainer, (HcResult)523, (Exception)harpVersionException));
+                HarpProtocolException.AddException(key, new HarpProtocolException(transactionContainer, HcResult.NetworkIncompatibleProtocolVersion, (Exception)harpVersionException));
                 
                 // The bounds check keeps a protocol byte from the wire from indexing past the four
                 // handler slots.
@@ -528,9 +528,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
             }
             catch (Exception e)
             {
-                // Any transport failure is rethrown as HcResult 1059, with the original exception
+                // Any transport failure is rethrown as ComLinkUnableToSend, with the original exception
                 // as the inner exception.
-                HarpProtocolException createSendException = new HarpProtocolException(transactionContainer, (HcResult)1059, e);
+                HarpProtocolException createSendException = new HarpProtocolException(transactionContainer, HcResult.ComLinkUnableToSend, e);
                 throw createSendException;
             }
         }
