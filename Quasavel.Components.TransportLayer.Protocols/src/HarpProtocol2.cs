@@ -198,7 +198,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                         packet.SequenceNumber
                     );
                 
-                HarpProtocolException.AddException(key, new HarpProtocolException(transactionContainer, HcResult.NetworkIncompatibleProtocolVersion, (Exception)harpVersionException));
+                HarpProtocolException.AddException(key, new HarpProtocolException(transactionContainer, HcResult.NetworkIncompatibleProtocolVersion, harpVersionException));
                 
                 // The bounds check keeps a protocol byte from the wire from indexing past the four
                 // handler slots.
