@@ -63,7 +63,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             // reply.
             if (ReceiveData != null)
             {
-                ConnectionProtocolEventArgs cpea = new ConnectionProtocolEventArgs(0, (ConnectionIntent)0x1111, 0);
+                ConnectionProtocolEventArgs cpea = new ConnectionProtocolEventArgs(0, ConnectionIntent.Controller, 0);
                 ReceiveData(this, cpea);
                 if (cpea.Cancel)
                 {
@@ -200,7 +200,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
         {
             if (NodeIdRequest != null)
             {
-                ConnectionProtocolEventArgs cpea = new ConnectionProtocolEventArgs(nodeId, (ConnectionIntent)0x1111, 0);
+                ConnectionProtocolEventArgs cpea = new ConnectionProtocolEventArgs(nodeId, ConnectionIntent.Controller, 0);
                 NodeIdRequest(this, cpea);
             }
         }
@@ -228,7 +228,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
         {
             if (KeepAliveTimeout != null)
             {
-                ConnectionProtocolEventArgs cpea = new ConnectionProtocolEventArgs(0, (ConnectionIntent)0x1111, timeout);
+                ConnectionProtocolEventArgs cpea = new ConnectionProtocolEventArgs(0, ConnectionIntent.Controller, timeout);
                 KeepAliveTimeout(this, cpea);
             }
         }
