@@ -240,11 +240,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         // exist for every i below the attribute count.
                         HoiParameterType type = GetNthParameter(attributeParams, i);
                         byte direction = (byte)type.ParamDirection;
-                        string emn = FromTypeToString(type.Type, direction, false);
+                        string typeCode = FromTypeToString(type.Type, direction, false);
                         var paramType = Parameter.GetType(type.Type);
                         // Enum and struct parameters encode a type code followed by two scope and
                         // index bytes, so they go through HandleEnum or HandleStruct. All other
-                        // kinds use the single code in emn.
+                        // kinds use the single code in typeCode.
                         if (paramType == Parameter.ParameterTypes.Void ||
                             paramType == Parameter.ParameterTypes.Structure)
                         {
@@ -276,7 +276,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         }
                         else
                         {
-                            parameters.Append(emn);
+                            parameters.Append(typeCode);
                             names.AppendFormat("{0},", type.Name);
                         }
                     }
@@ -356,12 +356,12 @@ namespace Quasavel.Components.TransportLayer.SysCon
         /// </summary>
         private void HandleEnum(Type enumType, ref StringBuilder parameterTypes, byte direction, bool array)
         {
-            string emn = FromTypeToString(enumType, direction, array);
-            parameterTypes.Append(emn);
+            string typeCode = FromTypeToString(enumType, direction, array);
+            parameterTypes.Append(typeCode);
 
             byte enumID;
             byte objectScope;
-            switch (emn)
+            switch (typeCode)
             {
                 // These characters are the enum and enum-array rows (19, 20) of mHoiParamTypes
                 // across all four direction columns.
@@ -422,11 +422,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
         /// </summary>
         private void HandleStruct(Type structType, ref StringBuilder parameterTypes, byte direction, bool array)
         {
-            string emn = FromTypeToString(structType, direction, array);
-            parameterTypes.Append(emn);
+            string typeCode = FromTypeToString(structType, direction, array);
+            parameterTypes.Append(typeCode);
 
             byte typeID = 1, objID = 0x20;
-            switch (emn)
+            switch (typeCode)
             {
                 // These characters are the struct and struct-array rows (16, 17) of mHoiParamTypes
                 // across all four direction columns.
