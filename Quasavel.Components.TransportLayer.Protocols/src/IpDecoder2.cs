@@ -219,13 +219,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
 					{
 						// Each HcResult is a 16-bit value; an odd trailing byte is dropped.
 						// Buffer.BlockCopy uses the machine byte order.
-						ushort[] hcred = new ushort[option.Data.Length / 2];
-						Buffer.BlockCopy(option.Data, 0, hcred, 0, hcred.Length * 2);
+						ushort[] hcResults = new ushort[option.Data.Length / 2];
+						Buffer.BlockCopy(option.Data, 0, hcResults, 0, hcResults.Length * 2);
 						string firstLine = string.Format("       Option:          0x{0:X2}     ({1}),  Length: 0x{2:X2}  ",
 							(byte)option.Option, option.Option, option.Length);
 						builder.Append(firstLine);
-						builder.AppendLine(string.Format("(0x{0:X4}), {1}", hcred[0], (HcResult)hcred[0]));
-						for (int i = 1; i < hcred.Length; i++)
+						builder.AppendLine(string.Format("(0x{0:X4}), {1}", hcResults[0], (HcResult)hcResults[0]));
+						for (int i = 1; i < hcResults.Length; i++)
 						{
 							// Continuation lines are indented by the width of the first line so
 							// that the results line up.
@@ -234,7 +234,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 							{
 								builder.Append(' ');
 							}
-							builder.AppendLine(string.Format("(0x{0:X4}), {1}", hcred[i], (HcResult)hcred[i]));
+							builder.AppendLine(string.Format("(0x{0:X4}), {1}", hcResults[i], (HcResult)hcResults[i]));
 						}
 						// Removes the final newline character. AppendLine writes CRLF, so only the
 						// LF is removed and the CR stays.
