@@ -530,8 +530,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             {
                 // Any transport failure is rethrown as ComLinkUnableToSend, with the original exception
                 // as the inner exception.
-                HarpProtocolException createSendException = new HarpProtocolException(transactionContainer, HcResult.ComLinkUnableToSend, e);
-                throw createSendException;
+                throw new HarpProtocolException(transactionContainer, HcResult.ComLinkUnableToSend, e);
             }
         }
 
