@@ -697,7 +697,7 @@ namespace DaldaLin
                 // Negative run times are rejected locally with code 1434 before any command is
                 // sent to the instrument. Zero is allowed through.
                 if (vacuumRunTime < 0)
-                { throw new MPEValidationException(string.Format("The vacuum run time {0} cannot be negative or is invalid.", vacuumRunTime), 1434); }
+                { throw new MPEValidationException(string.Format("The vacuum run time {0} cannot be negative or is invalid.", vacuumRunTime), Constants.MPE_VACUUM_RUN_TIME_INVALID); }
                 localInstruments[deviceId].Initialize(smart, wasteContainerID, vacuumRunTime, disableVacuumCheck);
 
                 if (localInstruments[deviceId].WaitForStep(out sequenceHoiResult))
@@ -2090,7 +2090,7 @@ namespace DaldaLin
                 // An exact 0.0 at either end of the range is treated as a failed read (code 1433).
                 // This means a true 0 °C limit cannot be reported.
                 if (minimumTemperature == (float)0.0 || maximumTemperature == (float)0.0)
-                { throw new MPEValidationException("MPE² Evaporator GetTemperatureRange failed", 1433); }
+                { throw new MPEValidationException("MPE² Evaporator GetTemperatureRange failed", Constants.MPE_TEMPERATURE_RANGE_FAILED); }
             }
             catch (MPEValidationException ex)
             {
@@ -2756,7 +2756,7 @@ namespace DaldaLin
             // must keep the (float) cast, because the double 9.9999e9 is not equal to its float
             // rounding.
             if (temperature == (float)9.9999e9)
-            { throw new MPEValidationException("GetHeaterStatus failed to return status.", 1404); }
+            { throw new MPEValidationException("GetHeaterStatus failed to return status.", Constants.MPE_HEATER_STATUS_FAILED); }
         }
 
         /// <summary>
@@ -2767,7 +2767,7 @@ namespace DaldaLin
         {
             // The same exact-sentinel comparison as the temperature check, here with code 1445.
             if (pressure == (float)9.9999e9)
-            { throw new MPEValidationException("Valves and Sensors failed to return pressure readings.", 1445); }
+            { throw new MPEValidationException("Valves and Sensors failed to return pressure readings.", Constants.MPE_PRESSURE_READINGS_FAILED); }
         }
 
         /// <summary>
@@ -2857,18 +2857,18 @@ namespace DaldaLin
 
                 // Only the first firmware error is mapped. The branch order matters: 1046, 1068,
                 // 1055 and 1056 are passed through unchanged.
-                if ((int)comErrors[0].Error == 1046)
-                { mpeError = 1046; }
-                else if ((int)comErrors[0].Error == 1068)
-                { mpeError = 1068; }
-                else if ((int)comErrors[0].Error == 1055)
-                { mpeError = 1055; }
-                else if ((int)comErrors[0].Error == 1056)
-                { mpeError = 1056; }
+                if (comErrors[0].Error == HcResult.ComLinkTimeout)
+                { mpeError = Constants.MPE_COMLINK_TIMEOUT; }
+                else if (comErrors[0].Error == HcResult.ComLinkTcpConnectionFailedTimedOut)
+                { mpeError = Constants.MPE_COMLINK_TCP_CONNECTION_TIMED_OUT; }
+                else if (comErrors[0].Error == HcResult.ComLinkRs232ConnectionFailed)
+                { mpeError = Constants.MPE_COMLINK_RS232_CONNECTION_FAILED; }
+                else if (comErrors[0].Error == HcResult.ComLinkRs232InvalidPort)
+                { mpeError = Constants.MPE_COMLINK_RS232_INVALID_PORT; }
 
                 else if ((int)comErrors[0].Error > 1 && (int)comErrors[0].Error < 1069)
                 {
-                    mpeError = 1000;
+                    mpeError = Constants.MPE_COMLINK_ERROR;
                 }
                 //Specific Errors relative to interface decomposition by Quasavel firmware
 
