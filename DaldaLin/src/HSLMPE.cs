@@ -2138,8 +2138,8 @@ namespace DaldaLin
             int mpeError = Constants.MPE_SUCCESS;
             // Sentinels preset so that ValidateReturnedTemperature raises 1404 if the firmware
             // leaves a value unset. heating stays 0 on failure.
-            currentEvaporatorTemperature = (float)9.9999e9;
-            currentGasTemperature = (float)9.9999e9;
+            currentEvaporatorTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
+            currentGasTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
             heating = 0;
             string message = string.Empty;
             try
@@ -2199,11 +2199,11 @@ namespace DaldaLin
             string message = string.Empty;
             // All five outputs start at the sentinel. The first one still equal to it after the
             // call fails the whole request with 1404.
-            minimumEvaporatorTemperature = (float)9.9999e9;
-            maximumEvaporatorTemperature = (float)9.9999e9;
-            minimumGasTemperature = (float)9.9999e9;
-            maximumGasTemperature = (float)9.9999e9;
-            targetTemperature = (float)9.9999e9;
+            minimumEvaporatorTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
+            maximumEvaporatorTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
+            minimumGasTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
+            maximumGasTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
+            targetTemperature = MPEConstants.INITIALIZE_TEMPERATURE;
             heating = 0;
             try
             {
@@ -2752,10 +2752,8 @@ namespace DaldaLin
         /// <param name="temperature"></param>
         private void ValidateReturnedTemperature(float temperature)
         {
-            // An exact float match against the same sentinel assigned by the callers. Both sides
-            // must keep the (float) cast, because the double 9.9999e9 is not equal to its float
-            // rounding.
-            if (temperature == (float)9.9999e9)
+            // An exact float match against the same sentinel assigned by the callers.
+            if (temperature == MPEConstants.INITIALIZE_TEMPERATURE)
             { throw new MPEValidationException("GetHeaterStatus failed to return status.", Constants.MPE_HEATER_STATUS_FAILED); }
         }
 
