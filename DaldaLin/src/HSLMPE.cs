@@ -2523,7 +2523,7 @@ namespace DaldaLin
             string message = string.Empty;
 
             // Zero and empty values are what callers see when the lookup fails.
-            capacityVolume = (float)0;
+            capacityVolume = 0;
             fullReading = 0;
             emptyReading = 0;
             calibrationDate = string.Empty;
