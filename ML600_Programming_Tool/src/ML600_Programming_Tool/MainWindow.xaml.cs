@@ -729,7 +729,7 @@ namespace ML600_Programming_Tool
             {
                 // A copy made before Invoke: ref and out arguments update the parameters array in
                 // place, and remembering and logging need the values as entered.
-                object[] originalParameterValues = (object[])new object[parameters.Count()];
+                object[] originalParameterValues = new object[parameters.Count()];
                 parameters.CopyTo(originalParameterValues, 0);
                 object result = null;
                 // One attempt; the exception is reported only on the last attempt.

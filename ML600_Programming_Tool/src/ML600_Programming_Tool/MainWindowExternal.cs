@@ -302,7 +302,7 @@ namespace ML600_Programming_Tool
                     // get an initial value from the typed text.
                     if (parameterType == typeof(string) || parameterType == typeof(string).MakeByRefType())
                     {
-                        returnObjectValues[index] = (string)parameterStrings[index];
+                        returnObjectValues[index] = parameterStrings[index];
                     }
                     else if (parameterType == typeof(int) || parameterType == typeof(int).MakeByRefType())
                     {
