@@ -294,7 +294,7 @@ namespace Quasavel.MicroLab.Components
             {
                 return (object)lh == (object)rh;
             }
-            if ((object)lh._ml600System == (object)rh._ml600System)
+            if (lh._ml600System == rh._ml600System)
             {
                 retVal = true;
             }
@@ -310,7 +310,7 @@ namespace Quasavel.MicroLab.Components
             {
                 return (object)lh != (object)rh;
             }
-            if ((object)lh._ml600System != (object)rh._ml600System)
+            if (lh._ml600System != rh._ml600System)
             {
                 retVal = true;
             }
@@ -329,7 +329,7 @@ namespace Quasavel.MicroLab.Components
             bool retVal = false;
 
             if (obj is ML600Instrument &&
-                (object)((ML600Instrument)obj)._ml600System == (object)this._ml600System)
+                ((ML600Instrument)obj)._ml600System == this._ml600System)
             {
                 retVal = true;
             }
