@@ -738,8 +738,8 @@ namespace ML600_Programming_Tool
         {
             if (CommandToSend.ToolTip != null)
             {
-                ToolTip figure1 = (ToolTip)CommandToSend.ToolTip;
-                figure1.IsOpen = false;
+                ToolTip oldToolTip = (ToolTip)CommandToSend.ToolTip;
+                oldToolTip.IsOpen = false;
                 CommandToSend.ToolTip = null;
             }
 
