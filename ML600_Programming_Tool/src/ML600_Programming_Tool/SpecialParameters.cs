@@ -318,25 +318,25 @@ namespace ML600_Programming_Tool
 			return new ComLinkException((HoiResult)ConvertHoiResultStringToObject(userString));
 		}
 
-		static string ConvertComlinkExceptionObjectToString(object theComlinkExpression)
+		static string ConvertComlinkExceptionObjectToString(object theComlinkException)
 		{
-			ComLinkException ccc_exception = (ComLinkException)theComlinkExpression;
-			return "ComlinkException " + "( " + ccc_exception.HoiResult.Result.ToString() + ")";
+			ComLinkException comLinkException = (ComLinkException)theComlinkException;
+			return "ComlinkException " + "( " + comLinkException.HoiResult.Result.ToString() + ")";
 		}
 
 		static CodeExpression 
 			ConvertComlinkExceptiontoCodeObjectCreateExpression(object theComlinkException)
 		{
-			ComLinkException cccException = (ComLinkException)theComlinkException;
+			ComLinkException comLinkException = (ComLinkException)theComlinkException;
 			return new CodeObjectCreateExpression(typeof(ComLinkException),
 													ConvertHoiResultToCodeObjectCreateExpression(
-														cccException.HoiResult));
+														comLinkException.HoiResult));
 		}
 
 		static string ComlinkExceptionToUserInput(object theComlinkException)
 		{
-			ComLinkException cccException = (ComLinkException)theComlinkException;
-			return HoiResultToUserInput(cccException.HoiResult);
+			ComLinkException comLinkException = (ComLinkException)theComlinkException;
+			return HoiResultToUserInput(comLinkException.HoiResult);
 		}
 
 		/// <summary>
