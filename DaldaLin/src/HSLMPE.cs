@@ -1664,12 +1664,12 @@ namespace DaldaLin
                 // The upper bound is tested before Math.Abs. For example 70000 becomes 65535 and
                 // -200 becomes 200. Math.Abs(int.MinValue) throws OverflowException, which ends in
                 // the generic catch.
-                int delayValue1 = (delayAfterAspirate > 65535) ? 65535 : Math.Abs(delayAfterAspirate);
-                int delayValue2 = (delayBetweenDispenses > 65535) ? 65535 : Math.Abs(delayBetweenDispenses);
+                int clampedDelayAfterAspirate = (delayAfterAspirate > 65535) ? 65535 : Math.Abs(delayAfterAspirate);
+                int clampedDelayBetweenDispenses = (delayBetweenDispenses > 65535) ? 65535 : Math.Abs(delayBetweenDispenses);
                 // The clamping runs before the device check, so an overflow error is reported even
                 // for an unknown deviceId.
                 CheckExistence(deviceId, false);
-                localInstruments[deviceId].Dispense(sourceId, wellVolume, flowRateAspirate, flowRateDispense, needleOffset, edgeToWellOffset, wellToWellOffsets, delayValue1, delayValue2);
+                localInstruments[deviceId].Dispense(sourceId, wellVolume, flowRateAspirate, flowRateDispense, needleOffset, edgeToWellOffset, wellToWellOffsets, clampedDelayAfterAspirate, clampedDelayBetweenDispenses);
 
             }
             catch (MPEValidationException ex)
