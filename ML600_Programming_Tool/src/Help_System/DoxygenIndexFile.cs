@@ -134,8 +134,7 @@ namespace Help_System
 			}
 
 			int j = i + 1;
-			string ReturnValue = source.Substring(0, j) + source.Substring(j).ToUpper();
-			return ReturnValue;
+			return source.Substring(0, j) + source.Substring(j).ToUpper();
 		}
 
 		#endregion

@@ -707,8 +707,7 @@ namespace ML600_Programming_Tool
         /// An empty snippet statement renders as a blank line in both C# and Visual Basic output.
         /// </summary>
         private static CodeStatement BlankLine() {
-            CodeStatement returnVal = new CodeSnippetStatement("");
-            return returnVal;
+            return new CodeSnippetStatement("");
         }
 
         #endregion
