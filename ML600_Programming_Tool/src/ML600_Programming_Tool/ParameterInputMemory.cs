@@ -243,29 +243,29 @@ namespace ML600_Programming_Tool
 			int parameterNumber = 1;
 			foreach (object parameterValue in parameterArray)
 			{
-				string sp_def;
+				string userInput;
 				if (SpecialParameters.IsSpecialParameter(parameterValue) == false)
 				{
 					// A null value throws here, both through IsSpecialParameter and through
 					// ToString.
-					sp_def = parameterValue.ToString();
+					userInput = parameterValue.ToString();
 					// Strings need an extra set of quotes.
 					if (parameterValue.GetType() == typeof(System.String))
 					{
-						sp_def = "\"" + sp_def + "\"";
+						userInput = "\"" + userInput + "\"";
 					}
 				}
 				else
 				{
-					sp_def = SpecialParameters.GetDefinition(parameterValue).ToUserInput(parameterValue);
+					userInput = SpecialParameters.GetDefinition(parameterValue).ToUserInput(parameterValue);
 				}
 
 				// Empty text is never remembered, but it still uses up a parameter number.
-				if (sp_def != string.Empty)
+				if (userInput != string.Empty)
 				{
 					string parameterName = selectedMethod.ParameterName(parameterNumber);
 
-					selectedMethod.LastParameterValues.Remember(parameterName, parameterNumber, sp_def);
+					selectedMethod.LastParameterValues.Remember(parameterName, parameterNumber, userInput);
 
 					// Parameters without a name are kept only in the method's own last values,
 					// because the shared lists are keyed by name.
@@ -274,10 +274,10 @@ namespace ML600_Programming_Tool
 						// Remember values input to all usages of this method and parameter.
 						byMethods.Remember(selectedMethod.MethodInformation.Name,
 											parameterName,
-											sp_def);
+											userInput);
 
 						allParameters.Remember(parameterName,
-												sp_def);
+												userInput);
 					}
 				}
 				parameterNumber = parameterNumber + 1;
