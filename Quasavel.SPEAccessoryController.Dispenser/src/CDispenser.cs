@@ -2241,7 +2241,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 				// indexing below therefore never sees an empty or longer array.
 				if(outputs.Length != 1)
 				{
-					throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult((HcResult)1051));
+					throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// The unboxing throws InvalidCastException if the single output is not a bool.
@@ -2317,7 +2317,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 				// The same single-output rule applies as for IsInitialized.
 				if(outputs.Length != 1)
 				{
-					throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult((HcResult)1051));
+					throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// The raw output goes through the Utils converter rather than a direct cast to the
@@ -2392,7 +2392,7 @@ namespace Quasavel.SPEAccessoryController.Dispenser
 
 				if(outputs.Length != 1)
 				{
-					throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult((HcResult)1051));
+					throw new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 
 				// The cast throws InvalidCastException if the single output is not a
