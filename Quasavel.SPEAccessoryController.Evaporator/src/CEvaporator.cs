@@ -372,7 +372,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             // The reply must carry exactly one value, the heater status structure. Any other count
             // raises a ComLinkException.
             if (rParameters.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The reply element must be a StructureWrapper. A different type fails the cast with
             // InvalidCastException.
@@ -403,7 +403,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
             // Exactly one reply value is required.
             if (rParameters.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             retVals = Utils.ConvertProtocolStructToHeaterStatusStruct((StructureWrapper)rParameters[0]);
             return retVals;
@@ -446,7 +446,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
             // The length check runs only after any warnings have been resolved and logged.
             if (rParameters.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             retVals = Utils.ConvertProtocolStructToHeaterStatusStruct((StructureWrapper)rParameters[0]);
             return retVals;
@@ -487,7 +487,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
             // Exactly one reply value is required here too.
             if (rParameters.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             retVals = Utils.ConvertProtocolStructToHeaterStatusStruct((StructureWrapper)rParameters[0]);
             return retVals;
@@ -521,7 +521,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
             // The reply must hold exactly two values in the order minimum, maximum.
             if (rParameters.Length != 2)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // Each element is unboxed straight to float. A boxed value of another numeric type
             // throws InvalidCastException here.
@@ -553,7 +553,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
             // Two reply values are required: the minimum first, then the maximum.
             if (rParameters.Length != 2)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             minimumTemperature = (float)rParameters[0];
             maximumTemperature = (float)rParameters[1];
@@ -595,7 +595,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
             // The count check follows warning resolution. A wrong count throws even when warnings
             // were returned.
             if (rParameters.Length != 2)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             minimumTemperature = (float)rParameters[0];
             maximumTemperature = (float)rParameters[1];
@@ -636,7 +636,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
             // Two reply values are required.
             if (rParameters.Length != 2)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             minimumTemperature = (float)rParameters[0];
             maximumTemperature = (float)rParameters[1];
@@ -1046,7 +1046,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator
 
                 // Exactly one reply value is required.
                 if (rParameters.Length != 1)
-                    throw new ComLinkException(new HoiResult((HcResult)1051));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
                 // The raw reply value is mapped to the enum by Utils.
                 retVal = Utils.ConvertEvaporateStateToEnumValue(rParameters[0]);
