@@ -335,7 +335,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// A reply with any number of values other than exactly one is rejected as a link
 				// error with this result code, before the value is read.
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Unboxing needs the value to be boxed as exactly Int32. A reply carrying any other
 			// numeric type throws InvalidCastException instead of converting.
@@ -376,7 +376,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			result = (System.Int32)parametersIncoming[0];
 			return result;
@@ -426,7 +426,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// The returned position comes from the single value in the reply. The initial zero is
 			// returned only if that path is never reached.
@@ -476,7 +476,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			result = (System.Int32)parametersIncoming[0];
 			return result;
@@ -517,7 +517,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// The value must arrive boxed as Int32, as for SeekPosFlag.
 			result = (System.Int32)parametersIncoming[0];
@@ -551,7 +551,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			result = (System.Int32)parametersIncoming[0];
 			return result;
@@ -597,7 +597,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			result = (System.Int32)parametersIncoming[0];
 			return result;
@@ -641,7 +641,7 @@ namespace Quasavel.SPEMainController.Service
 			////<summary>Ensures that the correct number of out parameters is returned from the packet.</summary>
 			if (parametersIncoming.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			result = (System.Int32)parametersIncoming[0];
 			return result;
@@ -681,7 +681,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Exactly one return value is required, otherwise the same link error code is
 				// thrown.
-				throw new ComLinkException(new HoiResult((HcResult) 1051));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// The reply must be boxed as Byte exactly. An Int32 reply would throw
 			// InvalidCastException here, even for values 0 to 255.

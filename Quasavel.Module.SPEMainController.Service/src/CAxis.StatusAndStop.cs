@@ -79,7 +79,7 @@ namespace Quasavel.SPEMainController.Service
 
             // Check the expected number of return value(s).
             if (returnArgs.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // Unboxing needs the boxed value to be exactly a byte; a reply boxed as any other
             // numeric type throws InvalidCastException instead of converting. The range is 0..255
@@ -152,7 +152,7 @@ namespace Quasavel.SPEMainController.Service
 
             // Check the expected number of return value(s).
             if (returnArgs.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The boxed value must be exactly a byte; a different boxed type throws
             // InvalidCastException.
@@ -233,7 +233,7 @@ namespace Quasavel.SPEMainController.Service
 
             // Check the expected number of return value(s).
             if (returnArgs.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The boxed value must be exactly UInt32; an Int32 or Int64 reply would throw
             // InvalidCastException. 0xFFFFFFFF passes through unchanged and means an invalid
@@ -315,7 +315,7 @@ namespace Quasavel.SPEMainController.Service
 
             // Check the expected number of return value(s).
             if (returnArgs.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The boxed reply must be exactly UInt32 or the unboxing throws.
             returnValue = (UInt32)returnArgs[0];
@@ -418,7 +418,7 @@ namespace Quasavel.SPEMainController.Service
 
             // Check the expected number of return value(s).
             if (returnArgs.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The boxed reply must be exactly UInt32.
             returnValue = (UInt32)returnArgs[0];
@@ -518,7 +518,7 @@ namespace Quasavel.SPEMainController.Service
 
             // Check the expected number of return value(s).
             if (returnArgs.Length != 1)
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
             // The boxed reply must be exactly UInt32 or an InvalidCastException is thrown.
             returnValue = (UInt32)returnArgs[0];

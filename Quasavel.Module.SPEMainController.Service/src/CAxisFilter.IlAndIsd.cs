@@ -82,7 +82,7 @@ namespace Quasavel.SPEMainController.Service
 			// short or long reply never reaches the cast.
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// An unboxing cast: the reply value must already be a boxed byte, or
@@ -140,7 +140,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (byte) outParams[0];
@@ -339,7 +339,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			// The reply value must be a boxed uint; a boxed int or byte throws
@@ -380,7 +380,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (uint) outParams[0];
@@ -435,7 +435,7 @@ namespace Quasavel.SPEMainController.Service
 			// then throws for a malformed reply.
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (uint) outParams[0];
@@ -488,7 +488,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (uint) outParams[0];
@@ -677,7 +677,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (uint) outParams[0];
@@ -714,7 +714,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (uint) outParams[0];
@@ -767,7 +767,7 @@ namespace Quasavel.SPEMainController.Service
 
 			if (outParams.Length != 1)
 			{
-				throw new ComLinkException(new HoiResult((HcResult) 0x041B));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 
 			ReturnValue = (uint) outParams[0];

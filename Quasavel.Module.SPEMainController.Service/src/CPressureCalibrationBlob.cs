@@ -72,7 +72,7 @@ namespace Quasavel.SPEMainController.Service
 			// cast below.
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			// This is a direct unboxing cast, so the single response value must be boxed as bool.
 			// A value boxed as another type throws InvalidCastException here.
@@ -112,7 +112,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (bool)responseParameters[0];
 			return returnValue;
@@ -174,7 +174,7 @@ namespace Quasavel.SPEMainController.Service
 			{
 				// Result code 1051 is used by every method that expects a single response value,
 				// whenever the count differs from one.
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (bool)responseParameters[0];
 			return returnValue;
@@ -224,7 +224,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (bool)responseParameters[0];
 			return returnValue;
@@ -263,7 +263,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			// The unboxing cast needs exactly a boxed uint. A boxed int or long of the same value
 			// still throws InvalidCastException.
@@ -300,7 +300,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (uint)responseParameters[0];
 			return returnValue;
@@ -350,7 +350,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (uint)responseParameters[0];
 			return returnValue;
@@ -400,7 +400,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (uint)responseParameters[0];
 			return returnValue;
@@ -439,7 +439,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (uint)responseParameters[0];
 			return returnValue;
@@ -474,7 +474,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (uint)responseParameters[0];
 			return returnValue;
@@ -524,7 +524,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			// A boxed uint is required here, as in GetSize.
 			returnValue = (uint)responseParameters[0];
@@ -575,7 +575,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (uint)responseParameters[0];
 			return returnValue;
@@ -620,7 +620,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			// The one response value is cast to byte[]. If the device returns null in that
 			// position, the cast yields a null array rather than throwing.
@@ -660,7 +660,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (byte[])responseParameters[0];
 			return returnValue;
@@ -713,7 +713,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			// A null array is passed back unchanged when the device reports no data.
 			returnValue = (byte[])responseParameters[0];
@@ -767,7 +767,7 @@ namespace Quasavel.SPEMainController.Service
 			
 			if (responseParameters.Length != 1)
 			{
-				throw (new ComLinkException(new HoiResult((HcResult)1051)));
+				throw (new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid)));
 			}
 			returnValue = (byte[])responseParameters[0];
 			return returnValue;

@@ -1934,7 +1934,7 @@ namespace Quasavel.SPEMainController.Service
             // uses, before any slot is read or cast.
             if (OutArguments.Length != 3)
             {
-                throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxing needs a boxed bool in slot 0. Any other boxed type throws
             // InvalidCastException instead of converting.
@@ -2007,7 +2007,7 @@ namespace Quasavel.SPEMainController.Service
             // Exactly three values, or the shared result code is thrown.
             if (OutArguments.Length != 3)
             {
-                throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Slot 0 must be a boxed bool.
             commandBeingProcessed = (bool)OutArguments[0];
@@ -2091,7 +2091,7 @@ namespace Quasavel.SPEMainController.Service
             // Three values or the shared result code.
             if (OutArguments.Length != 3)
             {
-                throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Unboxed as bool.
             commandBeingProcessed = (bool)OutArguments[0];
@@ -2174,7 +2174,7 @@ namespace Quasavel.SPEMainController.Service
             // Three values or the shared result code.
             if (OutArguments.Length != 3)
             {
-                throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
             // Slot 0 as bool.
             commandBeingProcessed = (bool)OutArguments[0];
@@ -3564,7 +3564,7 @@ namespace Quasavel.SPEMainController.Service
                 // Exactly one value, or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Slot 0 is mapped to SPEControlStatesId by Utils.
                 ControlState_Value = Utils.ConvertSPEControlStatesIdToEnumValue(OutArguments[0]);
@@ -3606,7 +3606,7 @@ namespace Quasavel.SPEMainController.Service
                 // One value or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Slot 0 must be a StructureWrapper, or the cast throws InvalidCastException.
                 LabwareParameters_Value = GlobalObjects.Utils.ConvertProtocolStructToSLabwareParametersStruct((StructureWrapper)OutArguments[0]);
@@ -3648,7 +3648,7 @@ namespace Quasavel.SPEMainController.Service
                 // One value or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Unboxing needs a boxed float exactly. A boxed double or int in slot 0 throws
                 // InvalidCastException instead of converting.
@@ -3691,7 +3691,7 @@ namespace Quasavel.SPEMainController.Service
                 // One value or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Slot 0 must be a StructureWrapper.
                 SPEControlPointRange_Value = Utils.ConvertProtocolStructToSPEControlPointRangesStruct((StructureWrapper)OutArguments[0]);
@@ -3738,7 +3738,7 @@ namespace Quasavel.SPEMainController.Service
                 // One value or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Slot 0 must be a StructureWrapper.
                 ManifoldInformation_Value = Utils.ConvertProtocolStructToManifoldInfoStruct((StructureWrapper)OutArguments[0]);
@@ -3782,7 +3782,7 @@ namespace Quasavel.SPEMainController.Service
                 // One value or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Unboxing needs a boxed bool in slot 0.
                 IsInitialized_Value = (bool)OutArguments[0];
@@ -3830,7 +3830,7 @@ namespace Quasavel.SPEMainController.Service
                 // One value or the shared result code.
                 if (OutArguments.Length != 1)
                 {
-                    throw new ComLinkException(new HoiResult((HcResult)0x41b));
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
                 }
                 // Unboxed as bool; any other boxed type throws InvalidCastException.
                 CompletionStatus_Value = (bool)OutArguments[0];

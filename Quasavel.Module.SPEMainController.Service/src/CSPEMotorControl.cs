@@ -1393,7 +1393,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// The reply must hold exactly one value. Any other count raises ComLinkException with
 			// result code 1051 rather than returning partial data.
-			if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+			if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			// That single value must be a uint[]. Any other type throws InvalidCastException here.
 			// The array is returned as received, without a copy or a length check.
 			ret = (uint[])retParams[0];
@@ -1421,7 +1421,7 @@ namespace Quasavel.SPEMainController.Service
 			try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref parameters, out retParams, (int)timeout.TotalMilliseconds); }
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 
-			if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+			if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ret = (uint[])retParams[0];
 		
 			return ret;
@@ -1460,7 +1460,7 @@ namespace Quasavel.SPEMainController.Service
 
 			// This count check runs after warning handling, so a reply that carries warnings still
 			// has to hold exactly one value.
-			if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+			if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ret = (uint[])retParams[0];
 		
 			return ret;
@@ -1496,7 +1496,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }		
 
-			if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+			if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			ret = (uint[])retParams[0];
 		
 			return ret;
@@ -2412,7 +2412,7 @@ namespace Quasavel.SPEMainController.Service
 				
 				// Exactly one reply value is required, as in GetMotorData. Any other count raises
 				// code 1051.
-				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+				if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// Utils maps the raw reply value onto the enum.
 				ret = Utils.ConvertSPEMotorControlStatesIDToEnumValue(retParams[0]);
 				return ret;
@@ -2441,7 +2441,7 @@ namespace Quasavel.SPEMainController.Service
 				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 15, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
-				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+				if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// The reply must be a StructureWrapper, otherwise this cast throws
 				// InvalidCastException. It is then copied into a new SLabwareParameters struct.
 				ret = GlobalObjects.Utils.ConvertProtocolStructToSLabwareParametersStruct((StructureWrapper)retParams[0]);
@@ -2471,7 +2471,7 @@ namespace Quasavel.SPEMainController.Service
 				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
-				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+				if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				ret = GlobalObjects.Utils.ConvertProtocolStructToSLabwareParametersStruct((StructureWrapper)retParams[0]);
 				return ret;
 			}
@@ -2498,7 +2498,7 @@ namespace Quasavel.SPEMainController.Service
 				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 17, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
-				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+				if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// This is an unboxing cast, so the reply must be a boxed float exactly. A boxed
 				// double or int would throw InvalidCastException instead of converting.
 				ret = (float)retParams[0];
@@ -2528,7 +2528,7 @@ namespace Quasavel.SPEMainController.Service
 				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
-				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+				if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// The reply must be a boxed bool, otherwise this unboxing throws
 				// InvalidCastException.
 				ret = (bool)retParams[0];
@@ -2559,7 +2559,7 @@ namespace Quasavel.SPEMainController.Service
 				try { this.mComLink.SendAndReceive(this.mSPEMainControllerSystem.Address, this.mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref parameters, out retParams, this.mSPEMainControllerSystem.SystemTimeout); }
 				catch (ComLinkException exception) { this.mSPEMainControllerSystem.ResolveException(exception); }
 				
-				if (retParams.Length != 1) throw new ComLinkException(new HoiResult((HcResult)1051));
+				if (retParams.Length != 1) throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				// The reply must be a boxed byte. Unboxing a wider integer type throws
 				// InvalidCastException.
 				ret = (byte)retParams[0];
