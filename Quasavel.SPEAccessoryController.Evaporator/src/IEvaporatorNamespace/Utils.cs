@@ -51,7 +51,7 @@ namespace Quasavel.SPEAccessoryController.Evaporator.IEvaporatorNamespace
         internal static EvaporateState ConvertEvaporateStateToEnumValue(object obj)
         {
             EnumerationWrapper enumeration = (EnumerationWrapper)obj;
-            return (EvaporateState)(int)enumeration.CurrentValue.Value;
+            return (EvaporateState)enumeration.CurrentValue.Value;
         }
     }
 }
