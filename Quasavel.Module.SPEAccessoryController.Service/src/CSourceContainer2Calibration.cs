@@ -1270,7 +1270,7 @@ namespace Quasavel.SPEAccessoryController.Service
 		{
 			get
 			{
-				System.Boolean __returnValue = (bool)false;
+				System.Boolean __returnValue = false;
 				if (mComLink == null)
 				{
 					throw new System.InvalidOperationException("A reference to a ComLink instance has not been set.");

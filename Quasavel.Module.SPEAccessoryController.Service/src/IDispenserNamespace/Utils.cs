@@ -22,7 +22,7 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
       EnumerationWrapper phEnum = (EnumerationWrapper)obj;
       // Throws if the object is not an EnumerationWrapper or it carries no current value; unknown
       // integers are cast through unchecked.
-      return (PrimeState)(int)phEnum.CurrentValue.Value;
+      return (PrimeState)phEnum.CurrentValue.Value;
     }
 
     internal static EnumerationWrapper[] ConvertPrimeStateArrayToEnumValueArray(PrimeState[] value)
@@ -55,9 +55,9 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
         {
           // Values other than 0, 1 and 2 match no branch and leave the element at the enum's
           // default.
-          if((int)dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = PrimeState.PrimeNotReady; }
-          if((int)dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = PrimeState.PrimeReady; }
-          if((int)dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = PrimeState.Priming; }
+          if(dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = PrimeState.PrimeNotReady; }
+          if(dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = PrimeState.PrimeReady; }
+          if(dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = PrimeState.Priming; }
         }
       }
       return arrayOfVariables;
@@ -71,7 +71,7 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
     internal static WasteContainer ConvertWasteContainerToEnumValue(object obj)
     {
       EnumerationWrapper phEnum = (EnumerationWrapper)obj;
-      return (WasteContainer)(int)phEnum.CurrentValue.Value;
+      return (WasteContainer)phEnum.CurrentValue.Value;
     }
 
     /// <summary>
@@ -106,8 +106,8 @@ namespace Quasavel.SPEAccessoryController.Service.IDispenserNamespace
         for(int i = 0; i < dhStructArray.Length; i++)
         {
           // Values other than 0 and 1 match no branch and leave the element at the enum's default.
-          if((int)dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = WasteContainer.Container1; }
-          if((int)dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = WasteContainer.Container2; }
+          if(dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = WasteContainer.Container1; }
+          if(dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = WasteContainer.Container2; }
         }
       }
       return arrayOfVariables;

@@ -20,7 +20,7 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteCpu2Namespace
     internal static CompressionAlgorithm ConvertCompressionAlgorithmToEnumValue(object obj)
     {
       EnumerationWrapper phEnum = (EnumerationWrapper)obj;
-      return (CompressionAlgorithm)(int)phEnum.CurrentValue.Value;
+      return (CompressionAlgorithm)phEnum.CurrentValue.Value;
     }
 
     internal static EnumerationWrapper[] ConvertCompressionAlgorithmArrayToEnumValueArray(CompressionAlgorithm[] value)
@@ -52,9 +52,9 @@ namespace Quasavel.SPEAccessoryController.Service.IHOILiteCpu2Namespace
         for(int i = 0; i < dhStructArray.Length; i++)
         {
           // Values outside 0 to 2 match no branch and leave the element at the enum's default.
-          if((int)dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = CompressionAlgorithm.NoCompression; }
-          if((int)dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = CompressionAlgorithm.HexCompression; }
-          if((int)dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = CompressionAlgorithm.FastLZ; }
+          if(dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = CompressionAlgorithm.NoCompression; }
+          if(dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = CompressionAlgorithm.HexCompression; }
+          if(dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = CompressionAlgorithm.FastLZ; }
         }
       }
       return arrayOfVariables;

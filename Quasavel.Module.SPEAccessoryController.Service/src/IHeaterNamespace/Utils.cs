@@ -52,9 +52,9 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         internal static Quasavel.Components.TransportLayer.Protocols.StructureWrapper ConvertTemperatureSensorStructToProtocolStruct(Quasavel.SPEAccessoryController.Service.IHeaterNamespace.TemperatureSensor structure)
         {
             Quasavel.Components.TransportLayer.Protocols.StructureWrapper wrapper = new Quasavel.Components.TransportLayer.Protocols.StructureWrapper(structure.GetType().Name);
-            wrapper.AddMember((System.Single)structure.CurrentTemperature);
-            wrapper.AddMember((System.Single)structure.MinimumTemperature);
-            wrapper.AddMember((System.Single)structure.MaximumTemperature);
+            wrapper.AddMember(structure.CurrentTemperature);
+            wrapper.AddMember(structure.MinimumTemperature);
+            wrapper.AddMember(structure.MaximumTemperature);
             return wrapper;
         }
 
@@ -122,9 +122,9 @@ namespace Quasavel.SPEAccessoryController.Service.IHeaterNamespace
         internal static Quasavel.Components.TransportLayer.Protocols.StructureWrapper ConvertHeatingStatusStructToProtocolStruct(Quasavel.SPEAccessoryController.Service.IHeaterNamespace.HeatingStatus structure)
         {
             Quasavel.Components.TransportLayer.Protocols.StructureWrapper wrapper = new Quasavel.Components.TransportLayer.Protocols.StructureWrapper(structure.GetType().Name);
-            wrapper.AddMember((System.Boolean)structure.Heating);
-            wrapper.AddMember((System.Single)structure.TargetTemperature);
-            wrapper.AddMember((System.Single)structure.AggregateTemperature);
+            wrapper.AddMember(structure.Heating);
+            wrapper.AddMember(structure.TargetTemperature);
+            wrapper.AddMember(structure.AggregateTemperature);
             Quasavel.Components.TransportLayer.Protocols.StructureWrapper[] Sensorsparameter = ConvertTemperatureSensorStructArrayToProtocolStructArray(structure.Sensors);
             wrapper.AddMember(Sensorsparameter);
             return wrapper;

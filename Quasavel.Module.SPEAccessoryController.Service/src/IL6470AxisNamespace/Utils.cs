@@ -19,7 +19,7 @@ namespace Quasavel.SPEAccessoryController.Service.IL6470AxisNamespace
     internal static Direction ConvertDirectionToEnumValue(object obj)
     {
       EnumerationWrapper phEnum = (EnumerationWrapper)obj;
-      return (Direction)(int)phEnum.CurrentValue.Value;
+      return (Direction)phEnum.CurrentValue.Value;
     }
 
     internal static EnumerationWrapper[] ConvertDirectionArrayToEnumValueArray(Direction[] value)
@@ -51,8 +51,8 @@ namespace Quasavel.SPEAccessoryController.Service.IL6470AxisNamespace
         for(int i = 0; i < dhStructArray.Length; i++)
         {
           // Values other than 0 and 1 match no branch and leave the element at the enum's default.
-          if((int)dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = Direction.Clockwise; }
-          if((int)dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = Direction.CounterClockwise; }
+          if(dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = Direction.Clockwise; }
+          if(dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = Direction.CounterClockwise; }
         }
       }
       return arrayOfVariables;

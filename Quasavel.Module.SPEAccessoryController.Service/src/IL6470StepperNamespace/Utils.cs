@@ -19,7 +19,7 @@ namespace Quasavel.SPEAccessoryController.Service.IL6470StepperNamespace
     internal static HomeSensorState ConvertHomeSensorStateToEnumValue(object obj)
     {
       EnumerationWrapper phEnum = (EnumerationWrapper)obj;
-      return (HomeSensorState)(int)phEnum.CurrentValue.Value;
+      return (HomeSensorState)phEnum.CurrentValue.Value;
     }
 
     internal static EnumerationWrapper[] ConvertHomeSensorStateArrayToEnumValueArray(HomeSensorState[] value)
@@ -51,9 +51,9 @@ namespace Quasavel.SPEAccessoryController.Service.IL6470StepperNamespace
         for(int i = 0; i < dhStructArray.Length; i++)
         {
           // Values outside 0 to 2 match no branch and leave the element at the enum's default.
-          if((int)dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = HomeSensorState.Entry; }
-          if((int)dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = HomeSensorState.Exit; }
-          if((int)dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = HomeSensorState.Toggle; }
+          if(dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = HomeSensorState.Entry; }
+          if(dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = HomeSensorState.Exit; }
+          if(dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = HomeSensorState.Toggle; }
         }
       }
       return arrayOfVariables;

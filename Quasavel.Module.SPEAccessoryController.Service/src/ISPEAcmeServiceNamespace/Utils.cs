@@ -19,7 +19,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
     internal static VoltageID ConvertVoltageIDToEnumValue(object obj)
     {
       EnumerationWrapper phEnum = (EnumerationWrapper)obj;
-      return (VoltageID)(int)phEnum.CurrentValue.Value;
+      return (VoltageID)phEnum.CurrentValue.Value;
     }
 
     internal static EnumerationWrapper[] ConvertVoltageIDArrayToEnumValueArray(VoltageID[] value)
@@ -51,9 +51,9 @@ namespace Quasavel.SPEAccessoryController.Service.ISPEAcmeServiceNamespace
         for(int i = 0; i < dhStructArray.Length; i++)
         {
           // Values outside 0 to 2 match no branch and leave the element at the enum's default.
-          if((int)dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = VoltageID.Internal3p3V; }
-          if((int)dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = VoltageID.Internal5V; }
-          if((int)dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = VoltageID.External48V; }
+          if(dhStructArray[i].CurrentValue.Value == 0) { arrayOfVariables[i] = VoltageID.Internal3p3V; }
+          if(dhStructArray[i].CurrentValue.Value == 1) { arrayOfVariables[i] = VoltageID.Internal5V; }
+          if(dhStructArray[i].CurrentValue.Value == 2) { arrayOfVariables[i] = VoltageID.External48V; }
         }
       }
       return arrayOfVariables;

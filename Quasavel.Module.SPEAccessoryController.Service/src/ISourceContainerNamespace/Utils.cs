@@ -45,7 +45,7 @@ namespace Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace
         internal static Quasavel.Components.TransportLayer.Protocols.StructureWrapper ConvertSourceVolumeLimitCrossedEventDataStructToProtocolStruct(Quasavel.SPEAccessoryController.Service.ISourceContainerNamespace.SourceVolumeLimitCrossedEventData structure)
         {
             Quasavel.Components.TransportLayer.Protocols.StructureWrapper wrapper = new Quasavel.Components.TransportLayer.Protocols.StructureWrapper(structure.GetType().Name);
-            wrapper.AddMember((System.Boolean)structure.WithinLimit);
+            wrapper.AddMember(structure.WithinLimit);
             return wrapper;
         }
 
