@@ -692,7 +692,7 @@ namespace Quasavel.SPEMainController
         {
             get
             {
-                bool returnValue = (bool) false;
+                bool returnValue = false;
                 if (mComLink == null)
                 {
                     throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -764,7 +764,7 @@ namespace Quasavel.SPEMainController
         {
             get
             {
-                bool returnValue = (bool) false;
+                bool returnValue = false;
                 if (mComLink == null)
                 {
                     throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -828,7 +828,7 @@ namespace Quasavel.SPEMainController
         {
             get
             {
-                bool returnValue = (bool) false;
+                bool returnValue = false;
                 if (mComLink == null)
                 {
                     throw new InvalidOperationException("A reference to a ComLink instance has not been set.");

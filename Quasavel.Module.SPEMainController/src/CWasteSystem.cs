@@ -161,7 +161,7 @@ namespace Quasavel.SPEMainController
                {
                   // The message lists entries separated by semicolons. Each one is put on its own
                   // line in the log, so "A;B" is logged as two lines.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -212,7 +212,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -326,7 +326,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -375,7 +375,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -500,7 +500,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -552,7 +552,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -670,7 +670,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }
@@ -720,7 +720,7 @@ namespace Quasavel.SPEMainController
                if (ex.HoiResult.ErrorsExist || ex.HoiResult.WarningsExist)
                {
                   // Semicolon-separated entries are written to the log one per line.
-                  this.mComLink.InsertLogEntry(((Exception)ex).Message.Replace(';', '\n'));
+                  this.mComLink.InsertLogEntry(ex.Message.Replace(';', '\n'));
                }
 
             }

@@ -217,7 +217,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
                     list[i] = SPEControlStatesId.DispensingCollectionPlatePlacedStateId;
                 }
             }
-            return (SPEControlStatesId[])list;
+            return list;
         }
         #endregion
         #region SPEControlPointType Methods
@@ -297,7 +297,7 @@ namespace Quasavel.SPEMainController.ISPEControlNamespace
                     list[i] = SPEControlPointType.None;
                 }
             }
-            return (SPEControlPointType[])list;
+            return list;
         }
         #endregion
         #region SPEControlPointStruct Methods
