@@ -103,7 +103,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// The reply is ignored; a set only fails through the catch below.
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref objParam, out objReturn, (int)mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x0013, ref objParam, out objReturn, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch(ComLinkException comErr)
 			{

@@ -274,7 +274,7 @@ namespace Quasavel.SPEMainController.Service
 			// ComLinkSizeOfReturnParametersNotValid ComLinkException, and not through ResolveException, so this failure
 			// reaches the caller raw.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -324,7 +324,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// A response with zero or several values is rejected before any value is read.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -393,7 +393,7 @@ namespace Quasavel.SPEMainController.Service
 			// The mismatch check runs after warning handling, so a response that carries warnings
 			// but not exactly one value still throws ComLinkSizeOfReturnParametersNotValid.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -456,7 +456,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required. Otherwise ComLinkSizeOfReturnParametersNotValid is thrown.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			lim = (byte)paramsIn[0];
@@ -688,7 +688,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// The response must carry exactly one value. Otherwise ComLinkSizeOfReturnParametersNotValid is thrown.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -736,7 +736,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -797,7 +797,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// This check runs even when warnings were present.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -859,7 +859,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			mode = (sbyte)paramsIn[0];
@@ -1087,7 +1087,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];
@@ -1134,7 +1134,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];
@@ -1195,7 +1195,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// This check runs even when warnings were present.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];
@@ -1257,7 +1257,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			// Exactly one returned value is required.
 			if (paramsIn.Length != 1)
-				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult((Components.TransportLayer.Protocols.HcResult)Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Components.TransportLayer.Protocols.HoiResult(Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid));
 
 			// Read the response parameters
 			rate = (uint)paramsIn[0];

@@ -155,7 +155,7 @@ namespace Quasavel.SPEMainController.Service
                         // Each ';' in the resolved message becomes a line break, so a message
                         // "A;B" is logged as two lines. If resolution leaves neither errors nor
                         // warnings, nothing is logged.
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -205,7 +205,7 @@ namespace Quasavel.SPEMainController.Service
                     // to the caller.
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -340,7 +340,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -394,7 +394,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -514,7 +514,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -560,7 +560,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -685,7 +685,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -736,7 +736,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -865,7 +865,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -916,7 +916,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -1042,7 +1042,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -1087,7 +1087,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -1202,7 +1202,7 @@ namespace Quasavel.SPEMainController.Service
                     warnings = tempException.HoiResult;
                     if (tempException.HoiResult.ErrorsExist || tempException.HoiResult.WarningsExist)
                     {
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }
@@ -1252,7 +1252,7 @@ namespace Quasavel.SPEMainController.Service
                     {
                         // Resolved warnings are logged with each ';' turned into a line break, the
                         // same way as on interface 0x1.
-                        this.mComLink.InsertLogEntry(tempException.Message.Replace((char)';', (char)'\n'));
+                        this.mComLink.InsertLogEntry(tempException.Message.Replace(';', '\n'));
                     }
                 }
             }

@@ -693,7 +693,7 @@ namespace Quasavel.SPEMainController.Service
         {
             get
             {
-                bool returnValue = (bool) false;
+                bool returnValue = false;
                 if (mComLink == null)
                 {
                     throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -765,7 +765,7 @@ namespace Quasavel.SPEMainController.Service
         {
             get
             {
-                bool returnValue = (bool) false;
+                bool returnValue = false;
                 if (mComLink == null)
                 {
                     throw new InvalidOperationException("A reference to a ComLink instance has not been set.");
@@ -829,7 +829,7 @@ namespace Quasavel.SPEMainController.Service
         {
             get
             {
-                bool returnValue = (bool) false;
+                bool returnValue = false;
                 if (mComLink == null)
                 {
                     throw new InvalidOperationException("A reference to a ComLink instance has not been set.");

@@ -39,7 +39,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -52,7 +52,7 @@ namespace Quasavel.SPEMainController.Service
 			// outputs.
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			// Unboxing needs the exact boxed type. A Single must arrive at index 0 and a UInt32 at
 			// index 1, or the cast throws InvalidCastException.
@@ -84,7 +84,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -92,7 +92,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			referenceVoltage = ((System.Single)replyArguments[0]);
 			resolution = ((System.UInt32)replyArguments[1]);
@@ -123,7 +123,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				// A null or empty warning set is left exactly as the link returned it, so callers
 				// must check for null before reading Count.
 				if (warnings != null && warnings.Count > 0)
@@ -149,7 +149,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			referenceVoltage = ((System.Single)replyArguments[0]);
 			resolution = ((System.UInt32)replyArguments[1]);
@@ -180,7 +180,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -198,7 +198,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			referenceVoltage = ((System.Single)replyArguments[0]);
 			resolution = ((System.UInt32)replyArguments[1]);
@@ -215,7 +215,7 @@ namespace Quasavel.SPEMainController.Service
 			actualVoltage = ((System.Single)0);
 			minimum = ((System.Single)0);
 			maximum = ((System.Single)0);
-			inTolerance = ((System.Boolean)false);
+			inTolerance = false;
 			// ensure that communications has been properly initialized
 			if (mComLink == null)
 			{
@@ -234,7 +234,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -244,7 +244,7 @@ namespace Quasavel.SPEMainController.Service
 			// and maximum as Single, then the Boolean verdict.
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -266,7 +266,7 @@ namespace Quasavel.SPEMainController.Service
 			actualVoltage = ((System.Single)0);
 			minimum = ((System.Single)0);
 			maximum = ((System.Single)0);
-			inTolerance = ((System.Boolean)false);
+			inTolerance = false;
 			// ensure that communications has been properly initialized
 			if (mComLink == null)
 			{
@@ -283,7 +283,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -291,7 +291,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -311,7 +311,7 @@ namespace Quasavel.SPEMainController.Service
 			actualVoltage = ((System.Single)0);
 			minimum = ((System.Single)0);
 			maximum = ((System.Single)0);
-			inTolerance = ((System.Boolean)false);
+			inTolerance = false;
 			warnings = null;
 			// ensure that communications has been properly initialized
 			if (mComLink == null)
@@ -329,7 +329,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -347,7 +347,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -366,7 +366,7 @@ namespace Quasavel.SPEMainController.Service
 			actualVoltage = ((System.Single)0);
 			minimum = ((System.Single)0);
 			maximum = ((System.Single)0);
-			inTolerance = ((System.Boolean)false);
+			inTolerance = false;
 			warnings = null;
 			// ensure that communications has been properly initialized
 			if (mComLink == null)
@@ -384,7 +384,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -402,7 +402,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 5)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			rawData = ((System.UInt16)replyArguments[0]);
 			actualVoltage = ((System.Single)replyArguments[1]);
@@ -433,7 +433,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -462,7 +462,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -489,7 +489,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -529,7 +529,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -573,7 +573,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -583,7 +583,7 @@ namespace Quasavel.SPEMainController.Service
 			// and 5 means version 2.5.
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -613,7 +613,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, (int)timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -621,7 +621,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -652,7 +652,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, out warnings, mSPEMainControllerSystem.SystemTimeout);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -670,7 +670,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -701,7 +701,7 @@ namespace Quasavel.SPEMainController.Service
 			try
 			{
 				// send command and packets, wait for return packet and response
-				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref arguments, out replyArguments, out warnings, (int)timeout.TotalMilliseconds);
 				if (warnings != null && warnings.Count > 0)
 				{
 					ComLinkException warningException = new ComLinkException(warnings);
@@ -719,7 +719,7 @@ namespace Quasavel.SPEMainController.Service
 			}
 			if (replyArguments.Length != 2)
 			{
-				throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+				throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 			}
 			majorVersion = ((System.Byte)replyArguments[0]);
 			minorVersion = ((System.Byte)replyArguments[1]);
@@ -752,7 +752,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -761,7 +761,7 @@ namespace Quasavel.SPEMainController.Service
 				// A single UInt16 is expected back. Any other boxed type fails the unboxing cast.
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.UInt16)replyArguments[0]);
 				return returnedValue;
@@ -778,7 +778,7 @@ namespace Quasavel.SPEMainController.Service
 		{
 			get //PropertyGet
 			{
-				System.Boolean returnedValue = ((System.Boolean)false);
+				System.Boolean returnedValue = false;
 				// ensure that communications has been properly initialized
 				if (mComLink == null)
 				{
@@ -794,7 +794,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -802,7 +802,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				// The reply must be a boxed Boolean for the unboxing cast to succeed.
 				returnedValue = ((System.Boolean)replyArguments[0]);
@@ -821,7 +821,7 @@ namespace Quasavel.SPEMainController.Service
 		{
 			get //PropertyGet
 			{
-				System.Boolean returnedValue = ((System.Boolean)false);
+				System.Boolean returnedValue = false;
 				// ensure that communications has been properly initialized
 				if (mComLink == null)
 				{
@@ -837,7 +837,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -845,7 +845,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Boolean)replyArguments[0]);
 				return returnedValue;
@@ -871,7 +871,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -908,7 +908,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)10, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)10, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -916,7 +916,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Single)replyArguments[0]);
 				return returnedValue;
@@ -940,7 +940,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)9, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -977,7 +977,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)12, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)12, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -985,7 +985,7 @@ namespace Quasavel.SPEMainController.Service
 				}
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Single)replyArguments[0]);
 				return returnedValue;
@@ -1010,7 +1010,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)11, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)11, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -1029,7 +1029,7 @@ namespace Quasavel.SPEMainController.Service
 		{
 			get //PropertyGet
 			{
-				System.Boolean returnedValue = ((System.Boolean)false);
+				System.Boolean returnedValue = false;
 				// ensure that communications has been properly initialized
 				if (mComLink == null)
 				{
@@ -1045,7 +1045,7 @@ namespace Quasavel.SPEMainController.Service
 				try
 				{
 					// send command and packets, wait for return packet and response
-					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)13, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
+					mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)13, ref arguments, out replyArguments, mSPEMainControllerSystem.SystemTimeout);
 				}
 				catch (ComLinkException ex)
 				{
@@ -1054,7 +1054,7 @@ namespace Quasavel.SPEMainController.Service
 				// Exactly one Boolean is expected back.
 				if (replyArguments.Length != 1)
 				{
-					throw new ComLinkException(new HoiResult((HcResult)HcResult.ComLinkSizeOfReturnParametersNotValid));
+					throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 				}
 				returnedValue = ((System.Boolean)replyArguments[0]);
 				return returnedValue;

@@ -63,7 +63,7 @@ public void StartVacuum(uint time){
     try{
         // The source is the controller's own address and the target is this object's address on
         // interface 1. Method id 1 on the adapter action means start vacuum with a time.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        // Link failures are not rethrown here; what happens next is left to the controller's
        // exception handling.
@@ -114,7 +114,7 @@ public void StartVacuum(uint time,out HoiResult warnings){
     data[0] = time;
     try{
         // This overload also collects the device's warnings for the call.
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref data, out runTimeObjects, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
         // A reply with no warnings skips lookup and logging entirely.
         if (warnings != null && warnings.Count > 0)
       {
@@ -187,7 +187,7 @@ public void StopVacuum(){
     object[] data = new object[0];
     object[] runTimeObjects = null;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
@@ -228,7 +228,7 @@ public void StopVacuum(out HoiResult warnings){
     object[] data = new object[0];
     object[] runTimeObjects = null;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref data, out runTimeObjects, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -296,7 +296,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck){
     data[0] = time;
     data[1] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
@@ -343,7 +343,7 @@ public void StartVacuum(uint time, bool disableUpperLimitCheck,out HoiResult war
     data[0] = time;
     data[1] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref data, out runTimeObjects, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -411,7 +411,7 @@ public void StartVacuum(bool disableUpperLimitCheck){
     object[] runTimeObjects = null;
     data[0] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
     }catch(ComLinkException ex) {
        mSPEMainControllerSystem.ResolveException(ex);
     }
@@ -454,7 +454,7 @@ public void StartVacuum(bool disableUpperLimitCheck,out HoiResult warnings){
     object[] runTimeObjects = null;
     data[0] = disableUpperLimitCheck;
     try{
-        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, out warnings, (int)this.mSPEMainControllerSystem.SystemTimeout);
+        mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref data, out runTimeObjects, out warnings, this.mSPEMainControllerSystem.SystemTimeout);
         if (warnings != null && warnings.Count > 0)
       {
         ComLinkException e = new ComLinkException(warnings); 
@@ -522,7 +522,7 @@ GlobalObjects.WasteContainerSelect returnValue = GlobalObjects.WasteContainerSel
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -555,7 +555,7 @@ GlobalObjects.WasteContainerSelect returnValue = GlobalObjects.WasteContainerSel
         data[0] = GlobalObjects.Utils.ConvertWasteContainerSelectToEnumValue(value);
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -582,7 +582,7 @@ HoiType(1,5,HoiTypeAttribute.HoiMethodType.Status)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -619,7 +619,7 @@ HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command),HoiType(1,7,HoiTypeAttribute
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -647,7 +647,7 @@ HoiType(1,6,HoiTypeAttribute.HoiMethodType.Command),HoiType(1,7,HoiTypeAttribute
         data[0] = value;
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -675,7 +675,7 @@ HoiType(1,8,HoiTypeAttribute.HoiMethodType.Status)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -711,7 +711,7 @@ HoiType(1,9,HoiTypeAttribute.HoiMethodType.Status)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 9, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 9, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);
@@ -747,7 +747,7 @@ HoiType(1,10,HoiTypeAttribute.HoiMethodType.Status)]
    object[] data = new object[0];
    object[] runTimeObjects = null;
    try{
-      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref data, out runTimeObjects, (int) this.mSPEMainControllerSystem.SystemTimeout);
+      mComLink.SendAndReceive(mSPEMainControllerSystem.Address, mDstAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref data, out runTimeObjects, this.mSPEMainControllerSystem.SystemTimeout);
    }
    catch(ComLinkException ex) {
       mSPEMainControllerSystem.ResolveException(ex);

@@ -71,11 +71,11 @@ namespace Quasavel.SPEMainController.Service.IHOILiteCpu2Namespace
             long hash = 0;
             unchecked
             {
-                hash += (byte)Days;
-                hash += (byte)Hours;
-                hash += (byte)Minutes;
-                hash += (byte)Seconds;
-                hash += (ushort)Milliseconds;
+                hash += Days;
+                hash += Hours;
+                hash += Minutes;
+                hash += Seconds;
+                hash += Milliseconds;
             }
             // 1 day 2 h 3 min 4 s 500 ms hashes to 1 + 2 + 3 + 4 + 500 = 510.
             return (int)(hash & 0xffffffffL);

@@ -85,12 +85,12 @@ namespace Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace
                 // Six counts, each below 2^32, sum to less than 2^35, so the long cannot overflow.
                 long hash = 0;
                 // The casts change nothing because every field is already UInt32.
-                unchecked { hash += (UInt32)(MaximumManifoldCalibrationPoints); }
-                unchecked { hash += (UInt32)(CurrentManifoldCalibrationPoints); }
-                unchecked { hash += (UInt32)(MaximumStandardCurvePoints); }
-                unchecked { hash += (UInt32)(CurrentStandardCurvePoints); }
-                unchecked { hash += (UInt32)(MaximumPredictiveGainEntries); }
-                unchecked { hash += (UInt32)(CurrentPredictiveGainEntries); }
+                unchecked { hash += MaximumManifoldCalibrationPoints; }
+                unchecked { hash += CurrentManifoldCalibrationPoints; }
+                unchecked { hash += MaximumStandardCurvePoints; }
+                unchecked { hash += CurrentStandardCurvePoints; }
+                unchecked { hash += MaximumPredictiveGainEntries; }
+                unchecked { hash += CurrentPredictiveGainEntries; }
                 // Keeps the low 32 bits. Counts 32, 5, 16, 4, 8 and 2 hash to 67. Swapping a
                 // maximum with its current count gives the same hash.
                 return (int)(hash & 0xffffffffL);

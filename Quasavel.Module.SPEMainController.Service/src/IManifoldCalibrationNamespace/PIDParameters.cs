@@ -69,12 +69,12 @@ namespace Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace
             // overflow.
             long hash = 0;
             // The casts change nothing because every field is already uint.
-            unchecked { hash += (UInt32)(Kp); }
-            unchecked { hash += (UInt32)(Ki); }
-            unchecked { hash += (UInt32)(Kd); }
-            unchecked { hash += (UInt32)(Ks); }
-            unchecked { hash += (UInt32)(Il); }
-            unchecked { hash += (UInt32)(ISD); }
+            unchecked { hash += Kp; }
+            unchecked { hash += Ki; }
+            unchecked { hash += Kd; }
+            unchecked { hash += Ks; }
+            unchecked { hash += Il; }
+            unchecked { hash += ISD; }
             // Keeps the sum modulo 2^32, so Kp 4294967295 plus Ki 1 gives 0. Addition ignores
             // which field holds which value, so swapping Kp and Ki leaves the hash unchanged.
             return (int) (hash & 0xffffffffL);

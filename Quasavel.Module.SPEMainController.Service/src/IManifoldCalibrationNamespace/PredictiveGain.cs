@@ -73,9 +73,9 @@ namespace Quasavel.SPEMainController.Service.IManifoldCalibrationNamespace
             unchecked { hash += (Int32)(DesiredPSIGOutput); }
             // Unchecked lets a negative KoValue convert to unsigned: -1 adds 4294967295.
             unchecked { hash += (UInt32)(KoValue); }
-            unchecked { hash += (UInt32)(RampUpStabilizationTimeMS); }
-            unchecked { hash += (UInt32)(RampDownStabilizationTimeMS); }
-            unchecked { hash += (UInt32)(SPELValue);} 
+            unchecked { hash += RampUpStabilizationTimeMS; }
+            unchecked { hash += RampDownStabilizationTimeMS; }
+            unchecked { hash += SPELValue;} 
             // Keeps the low 32 bits, which is the sum modulo 2^32.
             return (int)(hash & 0xffffffffL);
         }

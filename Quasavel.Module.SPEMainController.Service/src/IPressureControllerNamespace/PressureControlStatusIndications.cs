@@ -53,7 +53,7 @@ namespace Quasavel.SPEMainController.Service.IPressureControllerNamespace
             // passed in.
             AccumulatedErrors =
                 NetworkDefinedType.HoiResult.ConvertNetworkTypeHoiResultStructToProtocolHoiResult(
-                    ( StructureWrapper ) accumulatedErrors );
+                    accumulatedErrors );
         }
 
         /// <summary>

@@ -218,7 +218,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
                     list[i] = SPEControlStatesId.DispensingCollectionPlatePlacedStateId;
                 }
             }
-            return (SPEControlStatesId[])list;
+            return list;
         }
         #endregion
         #region SPEControlPointType Methods
@@ -298,7 +298,7 @@ namespace Quasavel.SPEMainController.Service.ISPEControlNamespace
                     list[i] = SPEControlPointType.None;
                 }
             }
-            return (SPEControlPointType[])list;
+            return list;
         }
         #endregion
         #region SPEControlPointStruct Methods
