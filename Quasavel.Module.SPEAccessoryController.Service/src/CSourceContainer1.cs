@@ -487,18 +487,18 @@ namespace Quasavel.SPEAccessoryController.Service
 				case 1:
 					SourceVolumeLimitCrossedEventData tempSourceVolumeLimitCrossedEventData = default(SourceVolumeLimitCrossedEventData);
 					tempSourceVolumeLimitCrossedEventData = Utils.ConvertProtocolStructToSourceVolumeLimitCrossedEventDataStruct(e.Data);
-					SourceVolumeLimitCrossedEventDataEventArgs themsourceVolumeLimitCrossedEventDataEventArgs = new SourceVolumeLimitCrossedEventDataEventArgs(tempSourceVolumeLimitCrossedEventData);
+					SourceVolumeLimitCrossedEventDataEventArgs sourceVolumeLimitCrossedEventDataEventArgs = new SourceVolumeLimitCrossedEventDataEventArgs(tempSourceVolumeLimitCrossedEventData);
 
 					// queue the Arg if the event is not null
 					if (this.SourceVolumeLimitCrossedEventHandlerDelegate != null)
 					{
-						this.mSPEAccessoryControllerSystem.SendEvent<SourceVolumeLimitCrossedEventDataEventArgs>(this.SourceVolumeLimitCrossedEventHandlerDelegate.GetInvocationList(), this, themsourceVolumeLimitCrossedEventDataEventArgs);
+						this.mSPEAccessoryControllerSystem.SendEvent<SourceVolumeLimitCrossedEventDataEventArgs>(this.SourceVolumeLimitCrossedEventHandlerDelegate.GetInvocationList(), this, sourceVolumeLimitCrossedEventDataEventArgs);
 					}
 					// Call the listeners 
 					foreach(ISourceContainerCom listener in mListeners)
 					{
 						GenericEventHandler<SourceVolumeLimitCrossedEventDataEventArgs> hander = new GenericEventHandler<SourceVolumeLimitCrossedEventDataEventArgs>(listener.OnSourceVolumeLimitCrossed);
-						this.mSPEAccessoryControllerSystem.SendEvent<SourceVolumeLimitCrossedEventDataEventArgs>(hander , this , themsourceVolumeLimitCrossedEventDataEventArgs);
+						this.mSPEAccessoryControllerSystem.SendEvent<SourceVolumeLimitCrossedEventDataEventArgs>(hander , this , sourceVolumeLimitCrossedEventDataEventArgs);
 					}
 					break;
 			}
