@@ -156,10 +156,10 @@ namespace Quasavel.SPEMainController
 			// Builds the error-code type name from the file name. For example,
 			// "Quasavel.Module.SPEAccessoryController.Service.dll" becomes
 			// "Quasavel.SPEAccessoryController.Service.ErrorCodes".
-			string quasavelError = assemblyName.Substring(assemblyName.LastIndexOf('\\') + 1);
-			quasavelError = quasavelError.Replace(".Module", "");
-			quasavelError = quasavelError.Replace(".dll", "");
-			quasavelError += ".ErrorCodes";
+			string errorCodesTypeName = assemblyName.Substring(assemblyName.LastIndexOf('\\') + 1);
+			errorCodesTypeName = errorCodesTypeName.Replace(".Module", "");
+			errorCodesTypeName = errorCodesTypeName.Replace(".dll", "");
+			errorCodesTypeName += ".ErrorCodes";
 
 			// Loaded by its simple name, as the assembly is built here (not strong-named), from
 			// the application's folder.
@@ -170,7 +170,7 @@ namespace Quasavel.SPEMainController
 				System.Reflection.Assembly assembly = System.Reflection.Assembly.Load(fullName);
 				
 				Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ErrorResolution errorTranslation = 
-					(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ErrorResolution) System.Activator.CreateInstance(assembly.GetType(quasavelError));
+					(Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ErrorResolution) System.Activator.CreateInstance(assembly.GetType(errorCodesTypeName));
 				errorTranslation.Create(mComLink, address);
 
 				mExternalDependencies.Add(errorTranslation);
