@@ -271,13 +271,13 @@ namespace Quasavel.SPEMainController.Service
 			
 			// With an empty HoiResult both counts are zero, so the method returns true.
 			int numerrors = ex.HoiResult.Count;
-			int numrescs = 0;
+			int numresolved = 0;
 			foreach (HcResultEx hresult in ex.HoiResult)
 			{
 				if (hresult.ObjectName.Length > 0)
-					++numrescs;
+					++numresolved;
 			}
-			if (numerrors == numrescs)
+			if (numerrors == numresolved)
 				success_resolving = true;
 			
 		    // GetCallingAssembly returns the assembly of the method that called ResolveError, and
