@@ -74,7 +74,7 @@ namespace Quasavel.ML600
 
 			// Unboxing needs the exact boxed type. If the link returned the value as another
 			// integer type, this cast would throw InvalidCastException.
-			usSpeed = (System.UInt16)(System.UInt16)result[0];
+			usSpeed = (System.UInt16)result[0];
 
 			return usSpeed;
 		}
@@ -118,7 +118,7 @@ namespace Quasavel.ML600
 
 			// The value is in inc/s with 1/Z as denominator, as the summary states, and is passed
 			// on unscaled.
-			usSpeedActual = (System.UInt16)(System.UInt16)result[0];
+			usSpeedActual = (System.UInt16)result[0];
 
 			return usSpeedActual;
 		}
@@ -159,7 +159,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			usSpeedActual = (System.UInt16)(System.UInt16)result[0];
+			usSpeedActual = (System.UInt16)result[0];
 
 			return usSpeedActual;
 		}
@@ -208,7 +208,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			usSpeedActual = (System.UInt16)(System.UInt16)result[0];
+			usSpeedActual = (System.UInt16)result[0];
 
 			return usSpeedActual;
 		}
@@ -258,7 +258,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			usSpeedActual = (System.UInt16)(System.UInt16)result[0];
+			usSpeedActual = (System.UInt16)result[0];
 
 			return usSpeedActual;
 		}
@@ -450,7 +450,7 @@ namespace Quasavel.ML600
 			}
 
 			// The device must box a Boolean; a numeric 0 or 1 would fail to unbox here.
-			bStallDetectionEnable = (System.Boolean)(System.Boolean)result[0];
+			bStallDetectionEnable = (System.Boolean)result[0];
 
 			return bStallDetectionEnable;
 		}
@@ -490,7 +490,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			bStallDetectionEnable = (System.Boolean)(System.Boolean)result[0];
+			bStallDetectionEnable = (System.Boolean)result[0];
 
 			return bStallDetectionEnable;
 		}
@@ -539,7 +539,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			bStallDetectionEnable = (System.Boolean)(System.Boolean)result[0];
+			bStallDetectionEnable = (System.Boolean)result[0];
 
 			return bStallDetectionEnable;
 		}
@@ -587,7 +587,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			bStallDetectionEnable = (System.Boolean)(System.Boolean)result[0];
+			bStallDetectionEnable = (System.Boolean)result[0];
 
 			return bStallDetectionEnable;
 		}
@@ -778,7 +778,7 @@ namespace Quasavel.ML600
 			}
 
 			// The reply must be a boxed Byte for this unboxing to succeed.
-			eValveType = (System.Byte)(System.Byte)result[0];
+			eValveType = (System.Byte)result[0];
 
 			return eValveType;
 		}
@@ -818,7 +818,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			eValveType = (System.Byte)(System.Byte)result[0];
+			eValveType = (System.Byte)result[0];
 
 			return eValveType;
 		}
@@ -867,7 +867,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			eValveType = (System.Byte)(System.Byte)result[0];
+			eValveType = (System.Byte)result[0];
 
 			return eValveType;
 		}
@@ -915,7 +915,7 @@ namespace Quasavel.ML600
 				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
 			}
 
-			eValveType = (System.Byte)(System.Byte)result[0];
+			eValveType = (System.Byte)result[0];
 
 			return eValveType;
 		}
