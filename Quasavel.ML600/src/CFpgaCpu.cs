@@ -19,7 +19,7 @@ namespace Quasavel.ML600
     public class CFpgaCpu : HoiServer, Quasavel.ML600.IHOILiteCpuNamespace.IHOILiteCpu, Quasavel.ML600.IHOILiteCpuBaseNamespace.IHOILiteCpuBase
     {
         // Result code reported when a reply body does not have the expected format.
-        private const HcResult ReplyBodyInvalidFormat = (HcResult)1051;
+        private const HcResult ReplyBodyInvalidFormat = HcResult.ComLinkSizeOfReturnParametersNotValid;
 
         ///<summary>
         ///constructor for the CFpgaCpu object.

@@ -373,7 +373,7 @@ namespace Quasavel.ML600
             // caller directly and is never passed to ML600System.ResolveException.
             if (returnPayload.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // This is an unboxing cast, so the element must be a boxed bool. A boxed Byte 1, for
@@ -414,7 +414,7 @@ namespace Quasavel.ML600
             // ML600System.ResolveException.
             if (returnPayload.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             result = (bool)(returnPayload[0]);
@@ -464,7 +464,7 @@ namespace Quasavel.ML600
             // returns a bad reply still leaves a log entry before it throws.
             if (returnPayload.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             result   = (bool)(returnPayload[0]);
@@ -512,7 +512,7 @@ namespace Quasavel.ML600
             // The reply length is checked outside the try, as in the other overloads.
             if (returnPayload.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             result   = (bool)(returnPayload[0]);

@@ -10,7 +10,7 @@ namespace Quasavel.ML600
     public partial class CSyringe : HoiServer, Quasavel.ML600.ISyringeNamespace.ISyringe
     {
         // result reported when the device answer has an unexpected layout
-        private const HcResult mCommunicationError = (HcResult)1051;
+        private const HcResult mCommunicationError = HcResult.ComLinkSizeOfReturnParametersNotValid;
 
         // GetDriveCurrent
         [HoiType(1, 31, HoiType.HoiMethodType.Status)]

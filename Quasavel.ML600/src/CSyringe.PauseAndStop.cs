@@ -424,7 +424,7 @@ namespace Quasavel.ML600
             {
                 // Code 1051 is raised whenever the reply holds anything other than exactly one
                 // element, whether zero or more than one.
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The unboxing cast requires the reply element to be a boxed bool; any other type
@@ -454,7 +454,7 @@ namespace Quasavel.ML600
 
             if (methodReturn.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IsProbePauseModeEnabled = (bool)methodReturn[0];
@@ -493,7 +493,7 @@ namespace Quasavel.ML600
 
             if (methodReturn.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IsProbePauseModeEnabled = (bool)methodReturn[0];
@@ -530,7 +530,7 @@ namespace Quasavel.ML600
 
             if (methodReturn.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             IsProbePauseModeEnabled = (bool)methodReturn[0];
@@ -659,7 +659,7 @@ namespace Quasavel.ML600
             // read.
             if (methodReturn.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The unboxing cast requires the reply element to be a boxed uint exactly; a boxed int
@@ -699,7 +699,7 @@ namespace Quasavel.ML600
             // point.
             if (methodReturn.Length != 1)
             {
-                throw new ComLinkException(new HoiResult((HcResult)1051));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
             }
 
             // The reply must unbox to uint exactly, or the cast fails.

@@ -65,7 +65,7 @@ namespace Quasavel.ML600
       // ComLinkException with result code 1051 instead of being read.
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // Unboxing needs the exact boxed type, so the device value must arrive as a uint. A boxed
       // int or ushort here throws InvalidCastException.
@@ -124,7 +124,7 @@ namespace Quasavel.ML600
       // Anything other than a single returned value is rejected with code 1051 before it is read.
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       RemainingVolume = (uint)outputParameters[0];
       return RemainingVolume;
@@ -167,7 +167,7 @@ namespace Quasavel.ML600
       // The reply must hold exactly one value, or code 1051 is raised.
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The boxed value must be a byte. A wider integer type would fail to unbox with
       // InvalidCastException.
@@ -208,7 +208,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The value must be boxed as a byte for this unbox to succeed.
       RemainingVolumePercent = (byte)outputParameters[0];
@@ -261,7 +261,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The value must arrive boxed as a byte.
       RemainingVolumePercent = (byte)outputParameters[0];
@@ -316,7 +316,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       RemainingVolumePercent = (byte)outputParameters[0];
       return RemainingVolumePercent;
@@ -356,7 +356,7 @@ namespace Quasavel.ML600
       // The reply must hold exactly one value, or code 1051 is raised.
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The boxed value must be exactly a uint.
       RemainingVolumeSteps = (uint)outputParameters[0];
@@ -394,7 +394,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The boxed value must be exactly a uint.
       RemainingVolumeSteps = (uint)outputParameters[0];
@@ -447,7 +447,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The boxed value must be exactly a uint.
       RemainingVolumeSteps = (uint)outputParameters[0];
@@ -501,7 +501,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       RemainingVolumeSteps = (uint)outputParameters[0];
       return RemainingVolumeSteps;
@@ -539,7 +539,7 @@ namespace Quasavel.ML600
       // The reply must hold exactly one value, or code 1051 is raised.
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The boxed value must be exactly a uint.
       MaxStep = (uint)outputParameters[0];
@@ -576,7 +576,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       MaxStep = (uint)outputParameters[0];
       return MaxStep;
@@ -627,7 +627,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       MaxStep = (uint)outputParameters[0];
       return MaxStep;
@@ -678,7 +678,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       MaxStep = (uint)outputParameters[0];
       return MaxStep;
@@ -716,7 +716,7 @@ namespace Quasavel.ML600
       // The reply must hold exactly one value, or code 1051 is raised.
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       // The boxed value must be exactly a uint.
       StokeLength = (uint)outputParameters[0];
@@ -753,7 +753,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       StokeLength = (uint)outputParameters[0];
       return StokeLength;
@@ -804,7 +804,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       StokeLength = (uint)outputParameters[0];
       return StokeLength;
@@ -855,7 +855,7 @@ namespace Quasavel.ML600
       }
       if (outputParameters.Length != 1)
       {
-        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult((Quasavel.Components.TransportLayer.Protocols.HcResult)(1051))));
+        throw (new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(Quasavel.Components.TransportLayer.Protocols.HcResult.ComLinkSizeOfReturnParametersNotValid)));
       }
       StokeLength = (uint)outputParameters[0];
       return StokeLength;

@@ -69,7 +69,7 @@ namespace Quasavel.ML600
 			// error with the link's own result code.
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			// Unboxing needs the exact boxed type. If the link returned the value as another
@@ -113,7 +113,7 @@ namespace Quasavel.ML600
 			// Exactly one value, the measured speed, is expected.
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			// The value is in inc/s with 1/Z as denominator, as the summary states, and is passed
@@ -156,7 +156,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			usSpeedActual = (System.UInt16)result[0];
@@ -205,7 +205,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			usSpeedActual = (System.UInt16)result[0];
@@ -255,7 +255,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			usSpeedActual = (System.UInt16)result[0];
@@ -446,7 +446,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			// The device must box a Boolean; a numeric 0 or 1 would fail to unbox here.
@@ -487,7 +487,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			bStallDetectionEnable = (System.Boolean)result[0];
@@ -536,7 +536,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			bStallDetectionEnable = (System.Boolean)result[0];
@@ -584,7 +584,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			bStallDetectionEnable = (System.Boolean)result[0];
@@ -774,7 +774,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			// The reply must be a boxed Byte for this unboxing to succeed.
@@ -815,7 +815,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			eValveType = (System.Byte)result[0];
@@ -864,7 +864,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			eValveType = (System.Byte)result[0];
@@ -912,7 +912,7 @@ namespace Quasavel.ML600
 
 			if (result.Length != 1) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			eValveType = (System.Byte)result[0];
@@ -956,7 +956,7 @@ namespace Quasavel.ML600
 			// Unlike the other reads, this reply must hold exactly two values, Min then Max.
 			if (result.Length != 2) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			// The order is positional: index 0 is Min and index 1 is Max. Each must be boxed as
@@ -1000,7 +1000,7 @@ namespace Quasavel.ML600
 			// Two values are expected, and a different count is raised as a protocol error.
 			if (result.Length != 2) 
 			{
-				throw new ComLinkException( new HoiResult( (HcResult)1051 ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			}
 
 			Min = (System.UInt16)result[0];
