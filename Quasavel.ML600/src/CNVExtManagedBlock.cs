@@ -56,7 +56,7 @@ namespace Quasavel.ML600
             {
                 // Without an explicit timeout the shared system timeout is used, so every overload
                 // without a timeout waits the same length of time.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ce)
             {
@@ -93,7 +93,7 @@ namespace Quasavel.ML600
             {
                 // TotalMilliseconds is a double and the cast truncates toward zero. A timeout of
                 // 2.9 ms is sent as 2 and one of 0.5 ms as 0.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ce)
             {
@@ -128,7 +128,7 @@ namespace Quasavel.ML600
             {
                 // This overload fills in warnings as well as the outputs. Warnings do not raise an
                 // exception; they are handed back through the out parameter.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
                 // Warnings are only resolved and logged when at least one is present, so a clean
                 // reply writes no log entry.
                 if (warnings.Count > 0x0)
@@ -176,7 +176,7 @@ namespace Quasavel.ML600
             {
                 // Same call as the overload above, but with the caller's timeout truncated to
                 // whole milliseconds.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x1, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -216,7 +216,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ce)
             {
@@ -247,7 +247,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ce)
             {
@@ -279,7 +279,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -319,7 +319,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x0, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)0x2, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -367,7 +367,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ce)
             {
@@ -401,7 +401,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ce)
             {
@@ -436,7 +436,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -478,7 +478,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x3, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -529,7 +529,7 @@ namespace Quasavel.ML600
             {
                 // The output array is required by the link's signature but is never read after a
                 // Write.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ce)
             {
@@ -558,7 +558,7 @@ namespace Quasavel.ML600
             {
                 // Timeout in whole milliseconds, truncated the same way as in the other timed
                 // overloads.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ce)
             {
@@ -589,7 +589,7 @@ namespace Quasavel.ML600
             {
                 // When warnings are present, the write has still been carried out. Warnings are
                 // handed back to the caller, not thrown.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -625,7 +625,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x4, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -663,7 +663,7 @@ namespace Quasavel.ML600
             {
                 // Nothing is read back from the reply. Completion without a link exception is the
                 // only sign of success.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, ML600System.mSystemTimeout);
             }
             catch (ComLinkException ce)
             {
@@ -687,7 +687,7 @@ namespace Quasavel.ML600
 
             try
             {
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException ce)
             {
@@ -715,7 +715,7 @@ namespace Quasavel.ML600
             {
                 // This is the same warning path as the other overloads: resolve, hand back to the
                 // caller, then log one line per entry.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, ref warnings, ML600System.mSystemTimeout);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);
@@ -750,7 +750,7 @@ namespace Quasavel.ML600
             {
                 // Caller's timeout truncated to whole milliseconds, with warnings returned through
                 // the out parameter.
-                this.mComLink.SendAndReceive(mAddress, (byte)0x1, (HoiPacket2Constants.Hoi2Action)0x3, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
+                this.mComLink.SendAndReceive(mAddress, (byte)0x1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)0x5, ref inputParametersArray, ref outputParametersArray, ref warnings, (int)timeout.TotalMilliseconds);
                 if (warnings.Count > 0x0)
                 {
                     ComLinkException warningsException = new ComLinkException(warnings);

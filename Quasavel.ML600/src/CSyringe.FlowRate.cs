@@ -50,7 +50,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 31, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -122,7 +122,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 31, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -371,7 +371,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 33, ref inParams, ref outParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref inParams, ref outParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -421,7 +421,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 33, ref inParams, ref outParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref inParams, ref outParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -474,7 +474,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 33, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -542,7 +542,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 33, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -605,7 +605,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 34, ref inParams, ref outParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 34, ref inParams, ref outParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -656,7 +656,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 34, ref inParams, ref outParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 34, ref inParams, ref outParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -708,7 +708,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 34, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 34, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -776,7 +776,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 34, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 34, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -1021,7 +1021,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 36, ref inParams, ref outParams, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref inParams, ref outParams, ML600System.mSystemTimeout);
             }
             catch (ComLinkException exception)
             {
@@ -1071,7 +1071,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 36, ref inParams, ref outParams, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref inParams, ref outParams, (int)timeout.TotalMilliseconds);
             }
             catch (ComLinkException exception)
             {
@@ -1123,7 +1123,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 36, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref inParams, ref outParams, ref warnings, ML600System.mSystemTimeout);
 
                 // check for warnings
                 if (warnings.Count > 0)
@@ -1191,7 +1191,7 @@ namespace Quasavel.ML600
             try
             {
                 // call method
-                mComLink.SendAndReceive(mAddress, 1, 0, 36, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref inParams, ref outParams, ref warnings, (int)timeout.TotalMilliseconds);
 
                 // check for warnings
                 if (warnings.Count > 0)

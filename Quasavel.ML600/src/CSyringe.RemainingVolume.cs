@@ -34,7 +34,7 @@ namespace Quasavel.ML600
         // The arguments 1 and 20 match the HoiType attribute on this method, and action 0 is the
         // status request. The remote handler is chosen by this pair, so it must change together
         // with the attribute.
-        mComLink.SendAndReceive(mAddress, 1, 0, 20, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
         // Device warnings come back through the ref parameter and not as an exception, so they are
         // handled here while the reply is still being processed.
         if (warnings.Count > 0)
@@ -101,7 +101,7 @@ namespace Quasavel.ML600
         // TotalMilliseconds is truncated toward zero when cast to int. For example, 1.5 s becomes
         // 1500 and 2.0009 s becomes 2000. Spans over int.MaxValue ms (about 24.8 days) do not fit
         // in the argument.
-        mComLink.SendAndReceive(mAddress, 1, 0, 20, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -157,7 +157,7 @@ namespace Quasavel.ML600
         // This overload has no warnings parameter, so it uses the SendAndReceive form that does
         // not report warnings and nothing is logged. The ids 1 and 21 must match the HoiType
         // attribute.
-        mComLink.SendAndReceive(mAddress, 1, 0, 21, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 21, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -200,7 +200,7 @@ namespace Quasavel.ML600
       try
       {
         // The timeout is truncated to whole milliseconds. For example, 250.7 ms is sent as 250.
-        mComLink.SendAndReceive(mAddress, 1, 0, 21, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 21, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -240,7 +240,7 @@ namespace Quasavel.ML600
       try
       {
         // Method id 21 pairs with the attribute above. It uses the default system timeout.
-        mComLink.SendAndReceive(mAddress, 1, 0, 21, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 21, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -294,7 +294,7 @@ namespace Quasavel.ML600
       try
       {
         // The TimeSpan is truncated to int milliseconds before it is sent.
-        mComLink.SendAndReceive(mAddress, 1, 0, 21, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 21, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -347,7 +347,7 @@ namespace Quasavel.ML600
       {
         // The ids 1 and 22 must match the HoiType attribute. Without a warnings parameter,
         // warnings are not reported.
-        mComLink.SendAndReceive(mAddress, 1, 0, 22, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -386,7 +386,7 @@ namespace Quasavel.ML600
       try
       {
         // The timeout is sent as truncated int milliseconds. For example, 3 s becomes 3000.
-        mComLink.SendAndReceive(mAddress, 1, 0, 22, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -426,7 +426,7 @@ namespace Quasavel.ML600
       try
       {
         // Method id 22 with the default system timeout.
-        mComLink.SendAndReceive(mAddress, 1, 0, 22, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -480,7 +480,7 @@ namespace Quasavel.ML600
       try
       {
         // The caller's timeout is cast to int milliseconds, dropping any fraction.
-        mComLink.SendAndReceive(mAddress, 1, 0, 22, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -530,7 +530,7 @@ namespace Quasavel.ML600
       try
       {
         // The ids 1 and 23 must match the HoiType attribute.
-        mComLink.SendAndReceive(mAddress, 1, 0, 23, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -568,7 +568,7 @@ namespace Quasavel.ML600
       try
       {
         // The timeout is truncated to whole milliseconds.
-        mComLink.SendAndReceive(mAddress, 1, 0, 23, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -606,7 +606,7 @@ namespace Quasavel.ML600
       try
       {
         // Method id 23 with the default system timeout.
-        mComLink.SendAndReceive(mAddress, 1, 0, 23, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -658,7 +658,7 @@ namespace Quasavel.ML600
       try
       {
         // The caller's timeout is sent as int milliseconds, dropping any fraction.
-        mComLink.SendAndReceive(mAddress, 1, 0, 23, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -707,7 +707,7 @@ namespace Quasavel.ML600
       try
       {
         // The ids 1 and 24 must match the HoiType attribute.
-        mComLink.SendAndReceive(mAddress, 1, 0, 24, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -745,7 +745,7 @@ namespace Quasavel.ML600
       try
       {
         // The timeout is truncated to whole milliseconds.
-        mComLink.SendAndReceive(mAddress, 1, 0, 24, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -783,7 +783,7 @@ namespace Quasavel.ML600
       try
       {
         // Method id 24 with the default system timeout.
-        mComLink.SendAndReceive(mAddress, 1, 0, 24, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -835,7 +835,7 @@ namespace Quasavel.ML600
       try
       {
         // The caller's timeout is sent as int milliseconds.
-        mComLink.SendAndReceive(mAddress, 1, 0, 24, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref inputParameters, ref outputParameters, ref warnings, (int)(timeout.TotalMilliseconds));
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error
@@ -891,7 +891,7 @@ namespace Quasavel.ML600
       {
         // Action 3 is used here where the queries use 0, matching the Command type in the
         // attribute. Method id 25 must match the attribute too.
-        mComLink.SendAndReceive(mAddress, 1, (HoiPacket2Constants.Hoi2Action)3, 25, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inputParameters, ref outputParameters, ML600System.mSystemTimeout);
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -926,7 +926,7 @@ namespace Quasavel.ML600
       try
       {
         // The timeout is truncated to int milliseconds. For example, 10.25 s becomes 10250.
-        mComLink.SendAndReceive(mAddress, 1, (HoiPacket2Constants.Hoi2Action)3, 25, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inputParameters, ref outputParameters, (int)(timeout.TotalMilliseconds));
       }
       catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException oEx)
       {
@@ -961,7 +961,7 @@ namespace Quasavel.ML600
       try
       {
         // Same command as above. This form also returns device warnings.
-        mComLink.SendAndReceive(mAddress, 1, (HoiPacket2Constants.Hoi2Action)3, 25, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
+        mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref inputParameters, ref outputParameters, ref warnings, ML600System.mSystemTimeout);
         if (warnings.Count > 0)
         {
           // The error lookup can only handle a single out-of-service error

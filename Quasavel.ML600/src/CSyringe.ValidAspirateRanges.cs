@@ -50,7 +50,7 @@ namespace Quasavel.ML600
 			{
 				// The numbers 1, 0 and 0x30 match the HoiType attribute on this method. Change
 				// them together, or the call and its metadata will name different commands.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x30, ref args, ref rets, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x30, ref args, ref rets, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -100,7 +100,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// This overload takes no timeout, so it uses the shared system timeout.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x30, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x30, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
 
 				// Warnings do not stop the call. They are only translated and logged, and the
 				// range values are still read below.
@@ -164,7 +164,7 @@ namespace Quasavel.ML600
 			{
 				// Same command as the other 0x30 overloads, but with the caller's timeout in whole
 				// milliseconds.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x30, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x30, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
 				{
@@ -220,7 +220,7 @@ namespace Quasavel.ML600
 			{
 				// Command 0x31 asks for the absolute volume range. Like the other overloads
 				// without a timeout, it waits the shared system timeout.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x31, ref args, ref rets,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x31, ref args, ref rets,  ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -267,7 +267,7 @@ namespace Quasavel.ML600
 			{
 				// Caller-supplied wait, truncated to milliseconds. A 250 ms TimeSpan is sent as
 				// 250.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x31, ref args, ref rets, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x31, ref args, ref rets, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -309,7 +309,7 @@ namespace Quasavel.ML600
 
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x31, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x31, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
 				{
@@ -366,7 +366,7 @@ namespace Quasavel.ML600
 			{
 				// Both a timeout and warnings are requested here. The warning handling that
 				// follows is the same as in the other warning overloads.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x31, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x31, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
 				{
@@ -420,7 +420,7 @@ namespace Quasavel.ML600
 			{
 				// Command 0x32 is the aspirate position percentage range, in the same 0.3937%
 				// steps as command 0x30.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x32, ref args, ref rets,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x32, ref args, ref rets,  ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -463,7 +463,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Fractions of a millisecond in the timeout are dropped by the int cast.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x32, ref args, ref rets, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x32, ref args, ref rets, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -505,7 +505,7 @@ namespace Quasavel.ML600
 
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x32, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x32, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
 				{
@@ -562,7 +562,7 @@ namespace Quasavel.ML600
 			{
 				// Caller timeout plus warnings. The rest of the flow matches the other 0x32
 				// overloads.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x32, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x32, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
 				{
@@ -614,7 +614,7 @@ namespace Quasavel.ML600
 			{
 				// Command 0x33 returns the aspirate range in motor steps, not percent, and uses
 				// the shared system timeout.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x33, ref args, ref rets,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x33, ref args, ref rets,  ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -658,7 +658,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// The caller's TimeSpan is sent as whole milliseconds.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x33, ref args, ref rets, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x33, ref args, ref rets, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -700,7 +700,7 @@ namespace Quasavel.ML600
 
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x33, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x33, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
 				{
@@ -756,7 +756,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Step range query with both a custom timeout and warning reporting.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x33, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x33, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
 				{
@@ -810,7 +810,7 @@ namespace Quasavel.ML600
 			{
 				// Command 0x34 is the aspirate volume range in nL. Unlike the absolute volume
 				// range, it is unsigned.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x34, ref args, ref rets,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x34, ref args, ref rets,  ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{
@@ -853,7 +853,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Whole-millisecond timeout, truncated from the TimeSpan.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x34, ref args, ref rets, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x34, ref args, ref rets, (int) timeout.TotalMilliseconds);
 			}
 			catch (ComLinkException ex)
 			{
@@ -895,7 +895,7 @@ namespace Quasavel.ML600
 
 			try
 			{
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x34, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x34, ref args, ref rets, ref warnings,  ML600System.mSystemTimeout);
 
 				if (warnings.Count > 0)
 				{
@@ -951,7 +951,7 @@ namespace Quasavel.ML600
 			try
 			{
 				// Aspirate volume query with the caller's timeout and warning reporting.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x34, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x34, ref args, ref rets, ref warnings, (int) timeout.TotalMilliseconds);
 
 				if (warnings.Count > 0)
 				{
@@ -1005,7 +1005,7 @@ namespace Quasavel.ML600
 			{
 				// Command 0x35 returns the backoff range in motor steps and uses the shared system
 				// timeout.
-				mComLink.SendAndReceive(mAddress, 1, 0, 0x35, ref args, ref rets,  ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x35, ref args, ref rets,  ML600System.mSystemTimeout);
 			}
 			catch (ComLinkException ex)
 			{

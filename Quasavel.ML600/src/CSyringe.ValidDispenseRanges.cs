@@ -21,7 +21,7 @@ namespace Quasavel.ML600
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // A TimeSpan is turned into whole milliseconds by truncating the fraction. For
             // example, 2.9 ms becomes 2 ms and 0.4 ms becomes 0.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 53, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 53, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // The reply must hold exactly two values, Min first and Max second. Any other count is
             // reported as an invalid command rather than a partial range.
@@ -42,7 +42,7 @@ namespace Quasavel.ML600
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // This overload has no timeout argument, so it uses the shared
             // ML600System.mSystemTimeout.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 53, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 53, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
        // Warnings come back with a successful reply and are not thrown. They are only resolved and
        // logged when at least one is present.
        if (warnings.Count > 0)
@@ -76,7 +76,7 @@ namespace Quasavel.ML600
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // The caller's TimeSpan replaces the system timeout and is truncated to whole
             // milliseconds.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 53, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 53, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
        if (warnings.Count > 0)
             {
                 //Send warnings to the mErrorLookup that will set HoiResult Params
@@ -102,7 +102,7 @@ namespace Quasavel.ML600
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // This overload uses the system timeout and does not report warnings.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 54, ref parameters, out commandReturns, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 54, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // Min and Max are read by position, so exactly two values are required.
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
@@ -120,7 +120,7 @@ namespace Quasavel.ML600
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // The TimeSpan is truncated to whole milliseconds, so 10.7 ms becomes 10.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 54, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 54, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
@@ -134,7 +134,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 54, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 54, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
        // The resolve-and-log step runs only when the device reported at least one warning.
        if (warnings.Count > 0)
             {
@@ -160,7 +160,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 54, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 54, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
        // Warning handling matches the other warning overloads.
        if (warnings.Count > 0)
             {
@@ -186,7 +186,7 @@ namespace Quasavel.ML600
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // This overload uses the system timeout and does not report warnings.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 55, ref parameters, out commandReturns, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 55, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // Exactly two values are expected, Min followed by Max.
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
@@ -203,7 +203,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 55, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 55, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
@@ -217,7 +217,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 55, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 55, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
        // Warnings are resolved through the lookup and written to the ComLink log only when some
        // were reported.
        if (warnings.Count > 0)
@@ -244,7 +244,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 55, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 55, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
        if (warnings.Count > 0)
             {
                 //Send warnings to the mErrorLookup that will set HoiResult Params
@@ -269,7 +269,7 @@ namespace Quasavel.ML600
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // This overload uses the system timeout and does not report warnings.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 56, ref parameters, out commandReturns, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 56, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as Byte, so both must arrive boxed as Byte.
@@ -285,7 +285,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 56, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 56, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (Byte) commandReturns[0];
@@ -299,7 +299,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 56, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 56, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
        // Logging happens only when at least one warning is present.
        if (warnings.Count > 0)
             {
@@ -323,7 +323,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 56, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 56, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
        if (warnings.Count > 0)
             {
                 //Send warnings to the mErrorLookup that will set HoiResult Params
@@ -348,7 +348,7 @@ namespace Quasavel.ML600
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // This overload uses the system timeout and does not report warnings.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 57, ref parameters, out commandReturns, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 57, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             // The values are unboxed as UInt32, and their order in the reply is Min then Max.
@@ -364,7 +364,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 57, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 57, ref parameters, out commandReturns, (int) timeout.TotalMilliseconds);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}
             Min = (UInt32) commandReturns[0];
@@ -378,7 +378,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 57, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 57, ref parameters, out commandReturns, out warnings, ML600System.mSystemTimeout);
        // Warnings are resolved and logged only when the device reported any.
        if (warnings.Count > 0)
             {
@@ -402,7 +402,7 @@ namespace Quasavel.ML600
         {Min = 0; Max = 0; warnings = null;
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 57, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 57, ref parameters, out commandReturns, out warnings, (int) timeout.TotalMilliseconds);
        if (warnings.Count > 0)
             {
                 //Send warnings to the mErrorLookup that will set HoiResult Params
@@ -427,7 +427,7 @@ namespace Quasavel.ML600
             if (mComLink == null) { throw new System.NullReferenceException("A reference to a ComLink instance has not been set."); }else if (mAddress == null) { throw new System.NullReferenceException("A reference to a HARP address instance has not been set.");}   
             Object[] parameters = new Object[0]; Object[] commandReturns = null;
             // The command sends no arguments and waits for ML600System.mSystemTimeout.
-            try{mComLink.SendAndReceive(mAddress, 1, (Byte)0x0000, 58, ref parameters, out commandReturns, ML600System.mSystemTimeout);
+            try{mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 58, ref parameters, out commandReturns, ML600System.mSystemTimeout);
             }catch (ComLinkException e){ML600System.ResolveException(e);}
             // Exactly two values are required, Min followed by Max.
             if(commandReturns.Length != 2) { throw new ComLinkException(new Quasavel.Components.TransportLayer.Protocols.HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));}

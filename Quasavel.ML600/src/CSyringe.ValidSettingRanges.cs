@@ -45,7 +45,7 @@ namespace Quasavel.ML600
 			{
 				// The timeout is converted to whole milliseconds and any fraction is dropped. For
 				// example, 2.5 s becomes 2500, and 1.9 ms becomes 1.
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)58,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)58,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
 			}
 			catch( ComLinkException excep)
 			{
@@ -93,7 +93,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)58,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)58,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
                 
                 // Only a nonempty warning set is resolved and logged. Warnings do not abort the
                 // call, and Min and Max are still read afterwards.
@@ -144,7 +144,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)58, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)58, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count>0)
                 {
@@ -191,7 +191,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)59,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)59,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
 			}
 			catch( ComLinkException excep)
 			{
@@ -229,7 +229,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)59,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)59,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
 			}
 			catch( ComLinkException excep)
 			{
@@ -269,7 +269,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)59,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)59,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
                 
                 // Nonempty warnings are resolved and logged line by line, and the call then
                 // continues normally.
@@ -316,7 +316,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)59, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)59, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count>0)
                 {
@@ -363,7 +363,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)60,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)60,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
 			}
 			catch( ComLinkException excep)
 			{
@@ -401,7 +401,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)60,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)60,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
 			}
 			catch( ComLinkException excep)
 			{
@@ -441,7 +441,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)60,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)60,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
                 
                 if (warnings.Count>0)
                 {
@@ -486,7 +486,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)60, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)60, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count>0)
                 {
@@ -533,7 +533,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)61,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)61,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
 			}
 			catch( ComLinkException excep)
 			{
@@ -571,7 +571,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)61,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)61,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
 			}
 			catch( ComLinkException excep)
 			{
@@ -611,7 +611,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)61,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)61,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
                 
                 // Logged warnings are the resolved text with each ';' turned into a newline.
                 if (warnings.Count>0)
@@ -657,7 +657,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)61, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)61, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count>0)
                 {
@@ -704,7 +704,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)62,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)62,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
 			}
 			catch( ComLinkException excep)
 			{
@@ -742,7 +742,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)62,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)62,ref call_in, ref call_out, (int)timeout.TotalMilliseconds);
 			}
 			catch( ComLinkException excep)
 			{
@@ -782,7 +782,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)62,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)62,ref call_in, ref call_out,ref warnings,Quasavel.ML600.ML600System.mSystemTimeout);
                 
                 if (warnings.Count>0)
                 {
@@ -827,7 +827,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress,(byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)62, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
+				mComLink.SendAndReceive(mAddress,(byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)62, ref call_in, ref call_out,ref warnings, (int)timeout.TotalMilliseconds);
                 
                 if (warnings.Count>0)
                 {
@@ -877,7 +877,7 @@ namespace Quasavel.ML600
             
 			try
 			{
-				mComLink.SendAndReceive(mAddress, (byte)1, (HoiPacket2Constants.Hoi2Action)0, (System.UInt16)63,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
+				mComLink.SendAndReceive(mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (System.UInt16)63,ref call_in, ref call_out, Quasavel.ML600.ML600System.mSystemTimeout);
 			}
 			catch( ComLinkException excep)
 			{

@@ -77,7 +77,7 @@ namespace Quasavel.ML600
 				// ML600System.mSystemTimeout.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										63,
 										ref data,
 										ref response,
@@ -154,7 +154,7 @@ namespace Quasavel.ML600
 				// milliseconds, about 24.8 days.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										63,
 										ref data,
 										ref response,
@@ -225,7 +225,7 @@ namespace Quasavel.ML600
 				// warnings.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										63,
 										ref data,
 										ref response,
@@ -295,7 +295,7 @@ namespace Quasavel.ML600
 				// with the system-wide default timeout.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										64,
 										ref data,
 										ref response,
@@ -357,7 +357,7 @@ namespace Quasavel.ML600
 				// within int range.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										64,
 										ref data,
 										ref response,
@@ -426,7 +426,7 @@ namespace Quasavel.ML600
 				// overload that reports device warnings.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										64,
 										ref data,
 										ref response,
@@ -500,7 +500,7 @@ namespace Quasavel.ML600
 				// Transaction 64 with the caller's timeout in whole milliseconds.
 				mComLink.SendAndReceive( mAddress,
 										0x01,
-										0,
+										HoiPacket2Constants.Hoi2Action.StatusRequest,
 										64,
 										ref data,
 										ref response,

@@ -44,7 +44,7 @@ namespace Quasavel.ML600
 				// Command id 30 and action 0x00 must match the HoiType attribute above, which
 				// marks this as a Status read. The timeout is truncated to whole milliseconds, so
 				// 2.75 ms becomes 2 and anything under 1 ms becomes 0.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 30, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
 				// Warnings are wrapped in an exception only so the error lookup can resolve their
 				// codes. The method still continues normally.
 				if (warnings.Count > 0)
@@ -103,7 +103,7 @@ namespace Quasavel.ML600
 			{
 				// This overload has no timeout parameter, so it uses the shared system timeout. Id
 				// 31 matches the attribute above.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 31, ref parameters, out result, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref parameters, out result, ML600System.mSystemTimeout );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -147,7 +147,7 @@ namespace Quasavel.ML600
 			{
 				// The caller's TimeSpan replaces the system timeout and is cut to whole
 				// milliseconds; for example, 1.5 s becomes 1500.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 31, ref parameters, out result, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref parameters, out result, (int)timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -187,7 +187,7 @@ namespace Quasavel.ML600
 
 			try 
 			{
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 31, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
 				// The warning handling is the same as in GetSpeed: the warnings are resolved,
 				// replace the raw result, and are logged one per line.
 				if (warnings.Count > 0)
@@ -237,7 +237,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// This overload takes both the caller's timeout and the warnings.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 31, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
 				// Warnings do not abort the read; they are resolved and logged, and the value is
 				// still returned.
 				if (warnings.Count > 0)
@@ -289,7 +289,7 @@ namespace Quasavel.ML600
 			{
 				// Action 0x03 is used for Command entries, while Status reads use 0x00. Id 32 must
 				// stay equal to the attribute.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 32, ref parameters, out result, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref parameters, out result, ML600System.mSystemTimeout );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -323,7 +323,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Timeout truncation works as in the getters: 0.5 ms becomes 0.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 32, ref parameters, out result, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref parameters, out result, (int)timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -357,7 +357,7 @@ namespace Quasavel.ML600
 			{
 				// The warnings overload of a Command resolves and logs warnings the same way a
 				// Status read does.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 32, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -398,7 +398,7 @@ namespace Quasavel.ML600
 			{
 				// This is the same as the overload above, except the caller's timeout is used
 				// instead of the system one.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 32, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -437,7 +437,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Id 33 is the read-back for what SetStallDetectionEnable writes with id 32.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 33, ref parameters, out result, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref parameters, out result, ML600System.mSystemTimeout );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -478,7 +478,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// The caller's timeout is truncated to whole milliseconds.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 33, ref parameters, out result, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref parameters, out result, (int)timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -520,7 +520,7 @@ namespace Quasavel.ML600
 			{
 				// Warnings are resolved through the error lookup, replace the raw result and are
 				// logged, while the read carries on.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 33, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -568,7 +568,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Caller timeout plus warnings; the handling is otherwise identical.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 33, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -618,7 +618,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Id 34 writes the type, and id 35 reads it back.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 34, ref parameters, out result, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 34, ref parameters, out result, ML600System.mSystemTimeout );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -650,7 +650,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Truncated timeout as in the other overloads.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 34, ref parameters, out result, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 34, ref parameters, out result, (int)timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -684,7 +684,7 @@ namespace Quasavel.ML600
 			{
 				// Warnings raised by the device are resolved and logged, and the command is still
 				// treated as sent.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 34, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 34, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -724,7 +724,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Caller timeout with warning reporting.
-				mComLink.SendAndReceive( mAddress, 0x01, (HoiPacket2Constants.Hoi2Action)0x03, 34, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 34, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -765,7 +765,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Id 35 is a Status read of the value set by SetType.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 35, ref parameters, out result, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 35, ref parameters, out result, ML600System.mSystemTimeout );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -806,7 +806,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// The caller's TimeSpan is truncated to whole milliseconds.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 35, ref parameters, out result, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 35, ref parameters, out result, (int)timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -848,7 +848,7 @@ namespace Quasavel.ML600
 			{
 				// Warnings are resolved, replace the raw result, and are logged with one entry per
 				// line.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 35, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 35, ref parameters, out result, out warnings, ML600System.mSystemTimeout );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -896,7 +896,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// This is the timeout and warnings variant of the type read.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 35, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 35, ref parameters, out result, out warnings, (int)timeout.TotalMilliseconds );
 				if (warnings.Count > 0)
 				{
 					 ComLinkException exception = new ComLinkException(warnings);
@@ -946,7 +946,7 @@ namespace Quasavel.ML600
 			try 
 			{
 				// Id 36 returns the range as two values in one reply.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 36, ref parameters, out result, ML600System.mSystemTimeout );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref parameters, out result, ML600System.mSystemTimeout );
 			}
 			catch ( ComLinkException exception ) 
 			{
@@ -990,7 +990,7 @@ namespace Quasavel.ML600
 			{
 				// The caller's timeout is truncated to whole milliseconds; for example, 250.9 ms
 				// becomes 250.
-				mComLink.SendAndReceive( mAddress, 0x01, 0x00, 36, ref parameters, out result, (int)timeout.TotalMilliseconds );
+				mComLink.SendAndReceive( mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref parameters, out result, (int)timeout.TotalMilliseconds );
 			}
 			catch ( ComLinkException exception ) 
 			{
