@@ -94,7 +94,7 @@ namespace Quasavel.ML600
 					// back and the text logged would be the raw warnings, not the resolved ones.
 					mErrorLookup.ResolveError(ComException);
 					// The caller receives the resolved result, not the object the link produced.
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					// Warning entries are separated by ';' in the text. Each one becomes a newline
 					// so every warning gets its own log line, e.g. "A;B" is logged as "A" and "B"
 					// on two lines.
@@ -239,7 +239,7 @@ namespace Quasavel.ML600
 					// Resolving comes before the reassignment and the log entry, so both carry the
 					// resolved warnings.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					// One log line per warning, from splitting on ';'.
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
@@ -439,7 +439,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolving runs first so the caller and the log both see resolved warnings.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult) ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					// Splitting on ';' puts each warning on its own log line.
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
@@ -513,7 +513,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before reading back the result and logging it.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult) ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -677,7 +677,7 @@ namespace Quasavel.ML600
 					// Resolving first means the returned result and the log entry hold the
 					// resolved warnings.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					// One log line per ';'-separated warning.
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
@@ -742,7 +742,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Must precede the reassignment and the log entry.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -890,7 +890,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before the result is read back and logged.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -953,7 +953,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before reading back and logging.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -1099,7 +1099,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before reading back and logging.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -1162,7 +1162,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before the result is read back and logged.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -1308,7 +1308,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before reading back and logging.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}
@@ -1371,7 +1371,7 @@ namespace Quasavel.ML600
 					Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ComException = new Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException(warnings);
 					// Resolve before the result is read back and logged.
 					mErrorLookup.ResolveError(ComException);
-					warnings = (HoiResult)ComException.HoiResult;
+					warnings = ComException.HoiResult;
 					mComLink.InsertLogEntry(warnings.ToString().Replace(';', '\n'));
 				}
 			}

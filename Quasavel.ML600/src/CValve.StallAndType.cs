@@ -56,7 +56,7 @@ namespace Quasavel.ML600
 					 warnings = exception.HoiResult;
 					 // Entries in the result text are separated by ';'. Replacing them with
 					 // newlines puts each warning on its own log line.
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -195,7 +195,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -245,7 +245,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -363,7 +363,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -404,7 +404,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -526,7 +526,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -574,7 +574,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -690,7 +690,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -730,7 +730,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -854,7 +854,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
@@ -902,7 +902,7 @@ namespace Quasavel.ML600
 					 ComLinkException exception = new ComLinkException(warnings);
 					 mErrorLookup.ResolveError(exception);
 					 warnings = exception.HoiResult;
-					 mComLink.InsertLogEntry(((HoiResult)warnings).ToString().Replace(';','\n'));
+					 mComLink.InsertLogEntry(warnings.ToString().Replace(';','\n'));
 				}
 			}
 			catch ( ComLinkException exception ) 
