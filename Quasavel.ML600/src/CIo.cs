@@ -55,7 +55,7 @@ namespace Quasavel.ML600 {
 			// TimeOutMS is sent to the module as a call parameter. It is separate from the timeout
 			// given to SendAndReceive as its last argument, which in this overload is
 			// ML600System.mSystemTimeout.
-			param[0] = (object)TimeOutMS;
+			param[0] = TimeOutMS;
 			try {
 				// The action and id here (StatusRequest, 1) must match the HoiType attribute above. A
 				// ComLinkException from the transfer is handed to ML600System.ResolveException.
@@ -97,7 +97,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			// TimeOutMS still travels to the module as data, while the TimeSpan argument only sets
 			// the timeout handed to SendAndReceive. The two values are independent and can differ.
-			param[0] = (object)TimeOutMS;
+			param[0] = TimeOutMS;
 			try {
 				// TotalMilliseconds is a double, and the cast to int drops the fraction: 1.5 s
 				// gives 1500, and 2.9 ms gives 2.
@@ -130,7 +130,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)TimeOutMS;
+			param[0] = TimeOutMS;
 			try {
 				// This SendAndReceive overload also hands back the module's warnings through the
 				// ref argument. Warnings alone raise no exception in this method; they reach the
@@ -176,7 +176,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)TimeOutMS;
+			param[0] = TimeOutMS;
 			try {
 				// Warnings and an explicit timeout are combined here; reply handling is identical
 				// to the other three overloads.
@@ -216,9 +216,9 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			// Parameters go out in array order: event code, then Param1, then Param2. GetNextEvent
 			// reads the same three values back in a different order, with the event last.
-			param[0] = (object)eEvent;
-			param[1] = (object)Param1;
-			param[2] = (object)Param2;
+			param[0] = eEvent;
+			param[1] = Param1;
+			param[2] = Param2;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -237,9 +237,9 @@ namespace Quasavel.ML600 {
 			object[] param = new object[3];
 			// No reply values are read, so hoiReturns stays unused after the call.
 			object[] hoiReturns = null;
-			param[0] = (object)eEvent;
-			param[1] = (object)Param1;
-			param[2] = (object)Param2;
+			param[0] = eEvent;
+			param[1] = Param1;
+			param[2] = Param2;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -259,9 +259,9 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[3];
 			object[] hoiReturns = null;
-			param[0] = (object)eEvent;
-			param[1] = (object)Param1;
-			param[2] = (object)Param2;
+			param[0] = eEvent;
+			param[1] = Param1;
+			param[2] = Param2;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -287,9 +287,9 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[3];
 			object[] hoiReturns = null;
-			param[0] = (object)eEvent;
-			param[1] = (object)Param1;
-			param[2] = (object)Param2;
+			param[0] = eEvent;
+			param[1] = Param1;
+			param[2] = Param2;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -619,7 +619,7 @@ namespace Quasavel.ML600 {
 			object[] hoiReturns = null;
 			// Boxing keeps the byte type. Changing the parameter type changes what is boxed and
 			// sent.
-			param[0] = (object)Value;
+			param[0] = Value;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -637,7 +637,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)Value;
+			param[0] = Value;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -657,7 +657,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)Value;
+			param[0] = Value;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -683,7 +683,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)Value;
+			param[0] = Value;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 6, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -711,8 +711,8 @@ namespace Quasavel.ML600 {
 			object[] param = new object[2];
 			object[] hoiReturns = null;
 			// Offset goes first and State second; State is boxed as bool.
-			param[0] = (object)Offset;
-			param[1] = (object)State;
+			param[0] = Offset;
+			param[1] = State;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -730,8 +730,8 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[2];
 			object[] hoiReturns = null;
-			param[0] = (object)Offset;
-			param[1] = (object)State;
+			param[0] = Offset;
+			param[1] = State;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -751,8 +751,8 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[2];
 			object[] hoiReturns = null;
-			param[0] = (object)Offset;
-			param[1] = (object)State;
+			param[0] = Offset;
+			param[1] = State;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -778,8 +778,8 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[2];
 			object[] hoiReturns = null;
-			param[0] = (object)Offset;
-			param[1] = (object)State;
+			param[0] = Offset;
+			param[1] = State;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -922,7 +922,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[1];
 			object[] hoiReturns = null;
 			// The single parameter is the bit offset, boxed as byte.
-			param[0] = (object)Offset;
+			param[0] = Offset;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -948,7 +948,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)Offset;
+			param[0] = Offset;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -975,7 +975,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)Offset;
+			param[0] = Offset;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -1007,7 +1007,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)Offset;
+			param[0] = Offset;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -1042,7 +1042,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[1];
 			object[] hoiReturns = null;
 			// The probe side is the only parameter.
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -1067,7 +1067,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -1093,7 +1093,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -1125,7 +1125,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -1159,8 +1159,8 @@ namespace Quasavel.ML600 {
 			object[] param = new object[2];
 			object[] hoiReturns = null;
 			// Side goes first and colour second; GetProbeLed takes the side alone.
-			param[0] = (object)eProbeSide;
-			param[1] = (object)eProbeLedColor;
+			param[0] = eProbeSide;
+			param[1] = eProbeLedColor;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -1178,8 +1178,8 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[2];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
-			param[1] = (object)eProbeLedColor;
+			param[0] = eProbeSide;
+			param[1] = eProbeLedColor;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -1199,8 +1199,8 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[2];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
-			param[1] = (object)eProbeLedColor;
+			param[0] = eProbeSide;
+			param[1] = eProbeLedColor;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -1226,8 +1226,8 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[2];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
-			param[1] = (object)eProbeLedColor;
+			param[0] = eProbeSide;
+			param[1] = eProbeLedColor;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -1256,7 +1256,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -1280,7 +1280,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -1306,7 +1306,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -1338,7 +1338,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -1372,7 +1372,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -1397,7 +1397,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -1423,7 +1423,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -1455,7 +1455,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 13, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {
@@ -1490,7 +1490,7 @@ namespace Quasavel.ML600 {
 			object[] param = new object[1];
 			object[] hoiReturns = null;
 			// The probe side is sent as one boxed byte, as in the other probe calls.
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, ML600System.mSystemTimeout);
 			}catch(ComLinkException ex) {
@@ -1515,7 +1515,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, (int)timeout.TotalMilliseconds);
 			}catch(ComLinkException ex) {
@@ -1541,7 +1541,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, ref warnings, ML600System.mSystemTimeout);
 				if(warnings.Count > 0) {
@@ -1573,7 +1573,7 @@ namespace Quasavel.ML600 {
 			}
 			object[] param = new object[1];
 			object[] hoiReturns = null;
-			param[0] = (object)eProbeSide;
+			param[0] = eProbeSide;
 			try {
 				mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref param, ref hoiReturns, ref warnings, (int)timeout.TotalMilliseconds);
 				if(warnings.Count > 0) {

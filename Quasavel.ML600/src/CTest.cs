@@ -217,7 +217,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       // The channel is boxed as a byte. The transport receives the parameter as an object, so the
       // boxed type is what travels with it.
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout = ML600System.mSystemTimeout;
@@ -241,7 +241,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -267,7 +267,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
@@ -299,7 +299,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -336,7 +336,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout = ML600System.mSystemTimeout;
@@ -371,7 +371,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -406,7 +406,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
@@ -447,7 +447,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -492,7 +492,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout = ML600System.mSystemTimeout;
@@ -517,7 +517,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -543,7 +543,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
@@ -575,7 +575,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)eChannel;
+      parameters[0] = eChannel;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -614,7 +614,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       // The value is boxed as an sbyte, not a byte. Changing the parameter type changes the boxed
       // type handed to the transport.
-      parameters[0] = (object)Data;
+      parameters[0] = Data;
       try
       {
         var timeout = ML600System.mSystemTimeout;
@@ -639,7 +639,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)Data;
+      parameters[0] = Data;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -665,7 +665,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)Data;
+      parameters[0] = Data;
       try
       {
         mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
@@ -697,7 +697,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)Data;
+      parameters[0] = Data;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -738,7 +738,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       // The value is boxed as a UInt32, so it is passed as an unsigned 32-bit value and can range
       // from 0 to 4294967295.
-      parameters[0] = (object)TimoutMs;
+      parameters[0] = TimoutMs;
       try
       {
         var timeout = ML600System.mSystemTimeout;
@@ -777,7 +777,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)TimoutMs;
+      parameters[0] = TimoutMs;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
@@ -812,7 +812,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)TimoutMs;
+      parameters[0] = TimoutMs;
       try
       {
         mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, out warnings, ML600System.mSystemTimeout);
@@ -853,7 +853,7 @@ namespace Quasavel.ML600
 
       object[] parameters = new object[1];
       object[] returnParameters = null;
-      parameters[0] = (object)TimoutMs;
+      parameters[0] = TimoutMs;
       try
       {
         var timeout2 = (int)timeout.TotalMilliseconds;
