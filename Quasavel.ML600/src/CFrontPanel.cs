@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
-using HoiResultCode = Quasavel.Components.TransportLayer.Protocols.HcResult;
 
 
 namespace Quasavel.ML600
@@ -313,7 +312,7 @@ namespace Quasavel.ML600
             // This check runs after the catch. If ResolveException returns instead of throwing,
             // returnArguments may still be null here and Length throws NullReferenceException.
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
             // The direct cast throws InvalidCastException if the device sends back a boxed value
             // that is not a bool.
             bAreButtonsEnabled = (bool)returnArguments[0];
@@ -342,7 +341,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			bAreButtonsEnabled = (bool)returnArguments[0];
 			return bAreButtonsEnabled;
 		}
@@ -380,7 +379,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
             bAreButtonsEnabled = (bool)returnArguments[0];
             return bAreButtonsEnabled;
         }
@@ -416,7 +415,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			bAreButtonsEnabled = (bool)returnArguments[0];
 			return bAreButtonsEnabled;
 		}
@@ -570,7 +569,7 @@ namespace Quasavel.ML600
 			}
             // The reply must hold exactly two values, the minimum and then the maximum.
             if (returnArguments.Length != 2)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
             // The unboxing cast needs each value to be boxed as a byte. A value boxed as any other
             // integer type throws InvalidCastException.
             Min = (byte)returnArguments[0];
@@ -603,7 +602,7 @@ namespace Quasavel.ML600
 			}
 			// Same check on the reply length as in the default-timeout overload.
 			if (returnArguments.Length != 2)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			Min = (byte)returnArguments[0];
 			Max = (byte)returnArguments[1];
 		}
@@ -642,7 +641,7 @@ namespace Quasavel.ML600
             // Runs even after warnings have been logged. A warning does not replace the check on
             // the number of values.
             if (returnArguments.Length != 2)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
             Min = (byte)returnArguments[0];
 			Max = (byte)returnArguments[1];
         }
@@ -680,7 +679,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 2)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			Min = (byte)returnArguments[0];
 			Max = (byte)returnArguments[1];
 		}
@@ -711,7 +710,7 @@ namespace Quasavel.ML600
 			}
             // One value is expected, the priming flag.
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
             // Returns true while the device reports that it is priming. The cast needs the value
             // to be boxed as a bool.
             bIsPriming = (bool)returnArguments[0];
@@ -740,7 +739,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			bIsPriming = (bool)returnArguments[0];
 			return bIsPriming;
 		}
@@ -783,7 +782,7 @@ namespace Quasavel.ML600
             // The length check comes after warnings are handled, so the warnings are logged even
             // if the reply is then rejected.
             if (returnArguments.Length != 1)
-                throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+                throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
             bIsPriming = (bool)returnArguments[0];
             return bIsPriming;
         }
@@ -819,7 +818,7 @@ namespace Quasavel.ML600
 			    ML600System.ResolveException( communicationException );
 			}
 			if (returnArguments.Length != 1)
-				throw new ComLinkException( new HoiResult( HoiResultCode.ComLinkSizeOfReturnParametersNotValid ) );
+				throw new ComLinkException( new HoiResult( HcResult.ComLinkSizeOfReturnParametersNotValid ) );
 			bIsPriming = (bool)returnArguments[0];
 			return bIsPriming;
 		}
