@@ -88,9 +88,7 @@ namespace Quasavel.ML600
         // Fractional milliseconds are truncated by the cast. For example,
         // TimeSpan.FromSeconds(2.5) gives 2500, and TimeSpan.FromTicks(15000), which is 1.5 ms,
         // gives 1.
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -173,9 +171,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x1, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -244,9 +240,7 @@ namespace Quasavel.ML600
       parameters[0] = eChannel;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -302,9 +296,7 @@ namespace Quasavel.ML600
       parameters[0] = eChannel;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x2, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -374,9 +366,7 @@ namespace Quasavel.ML600
       parameters[0] = eChannel;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -450,9 +440,7 @@ namespace Quasavel.ML600
       parameters[0] = eChannel;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x3, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -520,9 +508,7 @@ namespace Quasavel.ML600
       parameters[0] = eChannel;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -578,9 +564,7 @@ namespace Quasavel.ML600
       parameters[0] = eChannel;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x4, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -642,9 +626,7 @@ namespace Quasavel.ML600
       parameters[0] = Data;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -700,9 +682,7 @@ namespace Quasavel.ML600
       parameters[0] = Data;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x5, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -780,9 +760,7 @@ namespace Quasavel.ML600
       parameters[0] = TimoutMs;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -856,9 +834,7 @@ namespace Quasavel.ML600
       parameters[0] = TimoutMs;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x6, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -925,9 +901,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -981,9 +955,7 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.CommandRequest, 0x7, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
@@ -1063,9 +1035,7 @@ namespace Quasavel.ML600
       {
         // Any fractional milliseconds in the timeout are dropped before the call. For example,
         // 100.9 ms becomes 100.
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, (int)timeout.TotalMilliseconds);
       }
       catch (ComLinkException ex)
       {
@@ -1145,11 +1115,9 @@ namespace Quasavel.ML600
       object[] returnParameters = null;
       try
       {
-        var timeout2 = (int)timeout.TotalMilliseconds;
-
         // The TimeSpan and warnings overload combines both behaviours: the host wait comes from
         // the caller, and warnings are resolved and logged as in the other overloads.
-        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, out warnings, timeout2);
+        mComLink.SendAndReceive(mAddress, 0x01, HoiPacket2Constants.Hoi2Action.StatusRequest, 0x8, ref parameters, out returnParameters, out warnings, (int)timeout.TotalMilliseconds);
 			
         if (warnings.Count > 0)
         {
