@@ -261,7 +261,7 @@ namespace Quasavel.Tests
     [Collection("SystemController")]
     public class ComLinkTests
     {
-        // Job 1: connect over TCP, the keep-alive is answered, close.
+        // Connect over TCP, the keep-alive is answered, close.
         [Fact]
         public void ConnectTcpKeepsAliveAndCloses()
         {
@@ -290,7 +290,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 2: in values go out, out values computed by the object come back; a rejected call
+        // In values go out, out values computed by the object come back; a rejected call
         // throws ComLinkException with the object's code.
         [Fact]
         public void SendAndReceiveReturnsComputedValuesAndRejections()
@@ -330,7 +330,7 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Job 3: walk the instrument: modules, object, method and sub-object information, with
+        // Walk the instrument: modules, object, method and sub-object information, with
         // the object's own structure and enumeration types named.
         [Fact]
         public void WalkTheInstrument()
@@ -387,7 +387,7 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Job 4: a client registers for an object's event, the object raises it, the client's
+        // A client registers for an object's event, the object raises it, the client's
         // handler gets it with its data.
         [Fact]
         public void InstrumentEventReachesTheRegisteredHandler()
@@ -424,7 +424,7 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Job 5: enumerate the downloadable objects, download a file to the CPU object with
+        // Enumerate the downloadable objects, download a file to the CPU object with
         // progress and completion events; the CPU object holds the bytes.
         [Fact]
         public void FirmwareDownloadReachesTheCpuObject()
@@ -491,7 +491,7 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Job 6: identify start and stop reach the registration server.
+        // Identify start and stop reach the registration server.
         [Fact]
         public void IdentifyStartAndStopReachTheRegistrationServer()
         {
@@ -524,7 +524,7 @@ namespace Quasavel.Tests
                 Assert.Equal(1, stopped);
             }
         }
-        // Job 7: connect over RS-232 to the SystemController's serial server through a pty pair
+        // Connect over RS-232 to the SystemController's serial server through a pty pair
         // and make one call.
         [Fact]
         public void ConnectOverRs232AndCall()
@@ -597,7 +597,7 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Job 8: connect over CAN through the Canalyzer stand-in bus to the SystemController's
+        // Connect over CAN through the Canalyzer stand-in bus to the SystemController's
         // CAN server and make one call.
         [Fact]
         public void ConnectOverCanAndCall()

@@ -87,7 +87,7 @@ namespace Quasavel.Tests
             Connect("mpe-" + Guid.NewGuid().ToString("N"), 2000, true);
         }
 
-        // Job 1: connect, is connected, disconnect.
+        // Connect, is connected, disconnect.
         [Fact]
         public void ConnectsAndDisconnects()
         {
@@ -117,7 +117,7 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.Disconnect(serialId));
         }
 
-        // Job 2: initialize.
+        // Initialize.
         [Fact]
         public void Initializes()
         {
@@ -129,7 +129,7 @@ namespace Quasavel.Tests
             Assert.Equal(1, initialized);
         }
 
-        // Job 3: the plate notifications and motions succeed; control points are checked here.
+        // The plate notifications and motions succeed; control points are checked here.
         [Fact]
         public void HandlesPlates()
         {
@@ -147,7 +147,7 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_INSTRUMENT_BAD_USER_INPUT, mMPE.ProcessFilterToCollectionPlate(mDeviceId, "1;2", true));
         }
 
-        // Job 4: the vacuum runs until stopped, a timed one until its time is up.
+        // The vacuum runs until stopped, a timed one until its time is up.
         [Fact]
         public void RunsTheVacuumAndReadsPressures()
         {
@@ -170,7 +170,7 @@ namespace Quasavel.Tests
             Assert.Equal(30.0f, input);
         }
 
-        // Job 5: dispense, prime and flush.
+        // Dispense, prime and flush.
         [Fact]
         public void DispensesPrimesAndFlushes()
         {
@@ -181,7 +181,7 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_SUCCESS, mMPE.CustomDispense(mDeviceId, 1, 30.0f, 8.0f, 5.0f, 1.5f, 2.0f, new float[] { 9.0f }, 70000, -200));
         }
 
-        // Job 6: the simulated heater follows prepare and end.
+        // The simulated heater follows prepare and end.
         [Fact]
         public void Evaporates()
         {
@@ -205,7 +205,7 @@ namespace Quasavel.Tests
             Assert.Equal(45.0f, target);
         }
 
-        // Job 7: the source configuration goes from the file to the simulated dispenser and back.
+        // The source configuration goes from the file to the simulated dispenser and back.
         [Fact]
         public void SetsGetsAndClearsTheSourceConfiguration()
         {
@@ -224,7 +224,7 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_GENERIC_ERROR, mMPE.GetSourceConfiguration(mDeviceId));
         }
 
-        // Job 8: a simulated container calibration is saved and read back; a cancelled one is not.
+        // A simulated container calibration is saved and read back; a cancelled one is not.
         [Fact]
         public void CalibratesAContainer()
         {
@@ -301,7 +301,7 @@ namespace Quasavel.Tests
             get { return Served<SPEAccessoryEvaporator>(SPEAccessoryEvaporator.ModuleId, 1, SPEAccessoryEvaporator.ObjectId); }
         }
 
-        // Job 1: connect over TCP, is connected, disconnect.
+        // Connect over TCP, is connected, disconnect.
         [Fact]
         public void ConnectsAndDisconnects()
         {
@@ -346,7 +346,7 @@ namespace Quasavel.Tests
             Assert.StartsWith("Device: 0 Error: ", message);
         }
 
-        // Job 2: initialize the instrument and its accessories.
+        // Initialize the instrument and its accessories.
         [Fact]
         public void Initializes()
         {
@@ -363,7 +363,7 @@ namespace Quasavel.Tests
             Assert.Equal(1, ServedDispenser.mWaste);
         }
 
-        // Job 3: a filter plate is placed, clamped, processed to waste and to the collection plate,
+        // A filter plate is placed, clamped, processed to waste and to the collection plate,
         // retrieved and removed; a motion the plate's state does not allow is refused.
         [Fact]
         public void HandlesPlates()
@@ -413,7 +413,7 @@ namespace Quasavel.Tests
             return state;
         }
 
-        // Job 4: the vacuum runs until stopped, a timed one until its time is up; the four
+        // The vacuum runs until stopped, a timed one until its time is up; the four
         // pressure sensors are read.
         [Fact]
         public void RunsTheVacuumAndReadsPressures()
@@ -441,7 +441,7 @@ namespace Quasavel.Tests
             Assert.Equal(new float[] { 30.0f, 0.5f, 12.0f, 2.0f }, new float[] { input, manifold, high, low });
         }
 
-        // Job 5: prime, flush and the three dispenses take their volume from the source; a source
+        // Prime, flush and the three dispenses take their volume from the source; a source
         // that is not configured comes back as the dispenser's code.
         [Fact]
         public void DispensesPrimesAndFlushes()
@@ -469,7 +469,7 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_DISPENSER_WELL_POSITION_NOT_CALCULABLE, mMPE.DispenseNonStandard(mDeviceId, 1, 10.0f, 5.0f, 0.0f, 2.0f, new float[0]));
         }
 
-        // Job 6: the evaporator heats, evaporates with and without a follow rate, and ends; the
+        // The evaporator heats, evaporates with and without a follow rate, and ends; the
         // heater's status and ranges are read.
         [Fact]
         public void Evaporates()
@@ -502,7 +502,7 @@ namespace Quasavel.Tests
             Assert.Equal(Constants.MPE_EVAPORATOR_TEMPERATURE_VALUE_TO_HIGH, mMPE.EvaporatePrepare(mDeviceId, 80.0f, 20.0f, 0));
         }
 
-        // Job 7: the sources of the configuration file go to the dispenser; the dispenser's
+        // The sources of the configuration file go to the dispenser; the dispenser's
         // sources are written back to the file; clearing empties both.
         [Fact]
         public void SetsGetsAndClearsTheSourceConfiguration()
@@ -524,7 +524,7 @@ namespace Quasavel.Tests
             Assert.Contains("No sources returned", LastError());
         }
 
-        // Job 8: source 1's container is calibrated on its bottle sensor and read back; a cancelled
+        // Source 1's container is calibrated on its bottle sensor and read back; a cancelled
         // calibration keeps the saved one; a measurement outside a calibration is refused.
         [Fact]
         public void CalibratesAContainer()

@@ -96,7 +96,7 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// Issue 6: the log viewer (014) on the log the logger wrote, in a shown window. The logger
+    /// The log viewer (014) on the log the logger wrote, in a shown window. The logger
     /// listens on the fixed port 3000, so these tests run in the logger tests' collection.
     /// </summary>
     [Collection("SystemController")]
@@ -159,7 +159,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 1: one row per entry of the first log, both threads merged in time order: the log
+        /// One row per entry of the first log, both threads merged in time order: the log
         /// messages with their text, the packets decoded (protocol, addresses, interface and
         /// action) with the request's timeout and the reply's time remaining.
         /// </summary>
@@ -189,7 +189,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 2: a selected packet's decode shows its IP, HARP and HOI layers, and the time since
+        /// A selected packet's decode shows its IP, HARP and HOI layers, and the time since
         /// the entry before it.
         /// </summary>
         [Fact]
@@ -208,7 +208,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 3: find selects the next row with the text; colours go off and on; the enumeration
+        /// Find selects the next row with the text; colours go off and on; the enumeration
         /// packets (HOI interface 0) can be hidden; all logs merge into one time-ordered list.
         /// </summary>
         [Fact]
@@ -243,7 +243,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 4: top, bottom, next and previous error or warning (the device's rejection, the
+        /// Top, bottom, next and previous error or warning (the device's rejection, the
         /// exception entries); past the last one "next" finds none.
         /// </summary>
         [Fact]
@@ -269,7 +269,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 5: a decode file for the stand-in's module (its module id added as a custom range,
+        /// A decode file for the stand-in's module (its module id added as a custom range,
         /// as the settings file does) names the methods of the packets; removed, the names go.
         /// </summary>
         [Fact]
@@ -303,7 +303,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 5: a decode file of the old layout, whose root is the module itself, loads.
+        /// A decode file of the old layout, whose root is the module itself, loads.
         /// </summary>
         [Fact]
         public void OldLayoutDecodeFileLoads()
@@ -325,7 +325,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 6: Preferences change the view options (here: no information entries), Apply hands
+        /// Preferences change the view options (here: no information entries), Apply hands
         /// them on at once, and they are kept in the settings file for the next start; About opens.
         /// </summary>
         [Fact]

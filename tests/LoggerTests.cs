@@ -165,7 +165,7 @@ namespace Quasavel.Tests
             "<MaxFileSize>1048576</MaxFileSize><UpdateRate>1</UpdateRate><AutoTerminateTime>2</AutoTerminateTime>";
 
         /// <summary>
-        /// Jobs 1 and 5 with 001: a ComLink with logging on starts the logger from its LoggerPath;
+        /// A ComLink (001) with logging on starts the logger from its LoggerPath;
         /// a session against a served instrument (connect, one call, close) leaves a log file
         /// with the sent and received packets as hex under their types, and each reply matched
         /// to its request with the time that was left of the request's timeout.
@@ -209,7 +209,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 5 with 006: a SystemController with logging on starts the logger from its base
+        /// A SystemController (006) with logging on starts the logger from its base
         /// directory, asks its version, and its session's entries reach the log file.
         /// </summary>
         [Fact]
@@ -246,7 +246,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 2: the version command gets the version reply; an unknown command gets the NAK.
+        /// The version command gets the version reply; an unknown command gets the NAK.
         /// </summary>
         [Fact]
         public void VersionCommandIsAnsweredAndUnknownCommandIsRefused()
@@ -330,7 +330,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 3, first half: a missing .cfg is written with the defaults.
+        /// A missing .cfg is written with the defaults.
         /// </summary>
         [Fact]
         public void MissingSettingsAreWrittenWithDefaults()
@@ -356,7 +356,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 3, second half: the folder and MaxFileSize of the .cfg are obeyed (the file rolls
+        /// The folder and MaxFileSize of the .cfg are obeyed (the file rolls
         /// over to the next number when full), and older files go by total size (MB) and by age
         /// (days), the newest always kept.
         /// </summary>
@@ -399,7 +399,7 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// Job 4: with no client left the logger ends after AutoTerminateTime.
+        /// With no client left the logger ends after AutoTerminateTime.
         /// </summary>
         [Fact]
         public void LoggerExitsWhenNoClientIsLeft()

@@ -43,7 +43,7 @@ namespace Quasavel.Tests
             return file;
         }
 
-        // Job 1: a discovery broadcast on the default port finds the stand-in.
+        // A discovery broadcast on the default port finds the stand-in.
         [Fact]
         public void DiscoverFindsTheStandIn()
         {
@@ -63,7 +63,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 2: connect builds the chain of ML600s sorted by chain position; disconnect empties it.
+        // Connect builds the chain of ML600s sorted by chain position; disconnect empties it.
         [Fact]
         public void ConnectListsTheML600sByChainPosition()
         {
@@ -112,7 +112,7 @@ namespace Quasavel.Tests
             Assert.Empty(chain.ML600s);
         }
 
-        // Job 3: a device error comes back as an InstrumentError naming the object it came from.
+        // A device error comes back as an InstrumentError naming the object it came from.
         [Fact]
         public void GetErrorsNamesTheSourceOfADeviceError()
         {
@@ -141,7 +141,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 4: the Downloader takes a file to a CPU found by address or by name, with progress
+        // The Downloader takes a file to a CPU found by address or by name, with progress
         // up to 100 %; the CPU holds the file's bytes.
         [Fact]
         public void DownloaderTakesAFileToTheCpuByAddressAndByName()
@@ -176,7 +176,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 4: an ML600 downloads a method to its Lua CPU and takes the method's name.
+        // An ML600 downloads a method to its Lua CPU and takes the method's name.
         [Fact]
         public void DownloadMethodLoadsTheLuaCpuAndSetsTheName()
         {

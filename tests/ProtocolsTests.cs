@@ -13,7 +13,7 @@ using ActionCode = Quasavel.Components.TransportLayer.Protocols.RegistrationPack
 namespace Quasavel.Tests
 {
     /// <summary>
-    /// Issue 2, jobs 1-8: the 005 protocol stack, client against device side, joined in memory,
+    /// The 005 protocol stack, client against device side, joined in memory,
     /// over the RS-232 framing and over the CAN stand-in bus.
     /// </summary>
     public class ProtocolsTests
@@ -21,7 +21,7 @@ namespace Quasavel.Tests
         static readonly HarpAddress ClientAddress = new HarpAddress(2, 1, 0);
         static readonly HarpAddress DeviceAddress = new HarpAddress(1, 1, 0xBF00);
 
-        // ---------------------------------------------------------------- job 1: IP framing
+        // ---------------------------------------------------------------- IP framing
 
         [Fact]
         public void IpFrameRoundTripsAndOldMajorVersionIsThrownAway()
@@ -50,7 +50,7 @@ namespace Quasavel.Tests
             Assert.Throws<ArgumentException>(() => IpDecoder2.Convert(cut));
         }
 
-        // ---------------------------------------------------------------- job 2: connection protocol
+        // ---------------------------------------------------------------- connection protocol
 
         [Fact]
         public void ConnectionProtocolExchangesNodeIdIntentAndKeepAlive()
@@ -96,7 +96,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 3: HARP v2 + HOI v2
+        // ---------------------------------------------------------------- HARP v2 + HOI v2
 
         [Fact]
         public void HoiCallCarriesTypedParametersBothWays()
@@ -234,7 +234,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 4: registration
+        // ---------------------------------------------------------------- registration
 
         [Fact]
         public void RegistrationRegistersListsModulesAndIdentifies()
@@ -293,7 +293,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 5: XML protocol
+        // ---------------------------------------------------------------- XML protocol
 
         [Fact]
         public void XmlDiscoveryRequestGetsItsResponse()
@@ -323,7 +323,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 6: RS-232
+        // ---------------------------------------------------------------- RS-232
 
         [Fact]
         public void SerialLinkNegotiatesAndCarriesAcknowledgedFrames()
@@ -453,7 +453,7 @@ namespace Quasavel.Tests
             protected override void AddDataToLog(LoggingEntryType entryType, byte[] data, int timeout) { }
         }
 
-        // ---------------------------------------------------------------- job 7: CAN protocol 0
+        // ---------------------------------------------------------------- CAN protocol 0
 
         [Fact]
         public void CanMessageIsSplitIntoFramesAndPutBackTogether()
@@ -563,7 +563,7 @@ namespace Quasavel.Tests
             internal void Send(byte[] data) { mTransport.Send(this, data, 1000); }
         }
 
-        // ---------------------------------------------------------------- job 8: decoding a logged packet
+        // ---------------------------------------------------------------- decoding a logged packet
 
         [Fact]
         public void LoggedHoiFrameDecodesToSummaryAndDetails()

@@ -57,7 +57,7 @@ namespace Quasavel.Tests
             return configuration;
         }
 
-        // Job 1: the dispenser initializes with a waste container, primes, flushes and dispenses
+        // The dispenser initializes with a waste container, primes, flushes and dispenses
         // from its configured sources.
         [Fact]
         public void DispenserInitializesPrimesFlushesAndDispenses()
@@ -114,7 +114,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 2: the evaporator initializes, reports its temperature range, prepares, evaporates
+        // The evaporator initializes, reports its temperature range, prepares, evaporates
         // and ends; HeaterError and EvaporateEndComplete reach a listener; heater status.
         [Fact]
         public void EvaporatorRunsAnEvaporationAndSendsItsEvents()
@@ -176,7 +176,7 @@ namespace Quasavel.Tests
             return system.SPEAccessoryControllerRoot;
         }
 
-        // Job 3: the service tree: heater set points and status, valve controls and the CPU
+        // The service tree: heater set points and status, valve controls and the CPU
         // versions of the module.
         [Fact]
         public void ServiceTreeHeatersValvesAndCpuVersions()
@@ -201,7 +201,7 @@ namespace Quasavel.Tests
             Assert.Contains(versions, v => v.Address.IsEqual(new HarpAddress(0x200, 1, 0xC100)) && v.Version == "1.0.0");
         }
 
-        // Job 3: the reagent pump initializes, draws the selected source (a plunger move) and
+        // The reagent pump initializes, draws the selected source (a plunger move) and
         // dispenses; its flow-rate calibration is written and read back.
         [Fact]
         public void ServiceTreeReagentPumpMovesAndCalibrates()
@@ -240,7 +240,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 3: a bottle sensor's source container is calibrated (start, measure empty, measure
+        // A bottle sensor's source container is calibrated (start, measure empty, measure
         // full, save, read), a cancelled calibration keeps the saved one, and the volume-limit
         // event reaches a listener when the bottle drains below its limit.
         [Fact]
@@ -315,7 +315,7 @@ namespace Quasavel.Tests
             Assert.Equal("The calibration process has not been started.", exception.HoiResult[0].Error);
         }
 
-        // Job 4: ErrorCodes, loaded as 011 and 012 load it, turns an accessory-controller error that
+        // ErrorCodes, loaded as 011 and 012 load it, turns an accessory-controller error that
         // came back on the link into its text.
         [Fact]
         public void ErrorCodesTranslatesAnAccessoryControllerError()

@@ -127,7 +127,7 @@ namespace Quasavel.Tests
             };
         }
 
-        // Job 1: plate handling through the plate state machine, the command results and the
+        // Plate handling through the plate state machine, the command results and the
         // device's error text when processing is asked for with no plate.
         [Fact]
         public void PlateHandling_ProcessesToCollectionAndWasteAndRefusesWithoutPlate()
@@ -168,7 +168,7 @@ namespace Quasavel.Tests
             Assert.Equal("ProcessFilterPlateToWaste", error.MethodName);
         }
 
-        // Job 2: vacuum and waste: start and stop the vacuum, the container status, and the
+        // Vacuum and waste: start and stop the vacuum, the container status, and the
         // status event when the running vacuum has filled the selected container.
         [Fact]
         public void Waste_VacuumStartsStopsAndFillsTheContainer()
@@ -211,7 +211,7 @@ namespace Quasavel.Tests
             Assert.Equal("The Waste Container is full.", ((HcResultEx)full.HoiResult[0]).Error);
         }
 
-        // Job 3: network settings: DHCP, host name, address and ports; save, recall, invalidate.
+        // Network settings: DHCP, host name, address and ports; save, recall, invalidate.
         [Fact]
         public void Network_SettingsAreSavedRecalledAndInvalidated()
         {
@@ -320,7 +320,7 @@ namespace Quasavel.Tests
             }
         }
 
-        // Job 4: abort during processing; StateChanged reaches a listener.
+        // Abort during processing; StateChanged reaches a listener.
         [Fact]
         public void Abort_StopsProcessingAndStateChangesReachAListener()
         {

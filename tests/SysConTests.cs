@@ -24,7 +24,7 @@ namespace Quasavel.Tests
     public class SysConTests
     {
         /// <summary>
-        /// Issue 3 job 9: the module that registers is in the registration server's list,
+        /// The module that registers is in the registration server's list,
         /// SystemController.SendAndReceive calls a method on it, and Stop resets it.
         /// </summary>
         [Fact]
