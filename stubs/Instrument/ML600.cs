@@ -212,7 +212,7 @@ namespace Quasavel.Stubs.Instrument
     }
 
     /// <summary>
-    /// An object of the address table whose methods no job calls (axes, serial protocol).
+    /// An object of the address table whose methods no test calls (axes, serial protocol).
     /// </summary>
     public class ML600PlainObject : ML600Object
     {
