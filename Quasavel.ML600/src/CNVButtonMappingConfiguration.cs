@@ -125,7 +125,7 @@ namespace Quasavel.ML600
         {
             // Overloads without a timeout use ML600System.mSystemTimeout. It goes into the same
             // int parameter that the TimeSpan overloads fill with milliseconds.
-            return GetNumberOfAvailableConfigurations((int) ML600System.mSystemTimeout);
+            return GetNumberOfAvailableConfigurations(ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Quasavel.ML600
         [HoiType(1, 1, HoiType.HoiMethodType.Status)]
         public byte GetNumberOfAvailableConfigurations(out HoiResult warnings)
         {
-            return GetNumberOfAvailableConfigurations((int) ML600System.mSystemTimeout, out warnings);
+            return GetNumberOfAvailableConfigurations(ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Quasavel.ML600
         [HoiType(1, 2, HoiType.HoiMethodType.Status)]
         public byte GetNumberOfStoredConfigurations()
         {
-            return GetNumberOfStoredConfigurations((int) ML600System.mSystemTimeout);
+            return GetNumberOfStoredConfigurations(ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace Quasavel.ML600
         [HoiType(1, 2, HoiType.HoiMethodType.Status)]
         public byte GetNumberOfStoredConfigurations(out HoiResult warnings)
         {
-            return GetNumberOfStoredConfigurations((int) ML600System.mSystemTimeout, out warnings);
+            return GetNumberOfStoredConfigurations(ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace Quasavel.ML600
         [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public void GetProbeConfiguration(byte configurationIndex, out byte smartProbeId, out byte[] leftSideButtonMapping, out byte[] rightSideButtonMapping)
         {
-            GetProbeConfiguration(configurationIndex, out smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, (int) ML600System.mSystemTimeout);
+            GetProbeConfiguration(configurationIndex, out smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace Quasavel.ML600
         [HoiType(1, 3, HoiType.HoiMethodType.Status)]
         public void GetProbeConfiguration(byte configurationIndex, out byte smartProbeId, out byte[] leftSideButtonMapping, out byte[] rightSideButtonMapping, out HoiResult warnings)
         {
-            GetProbeConfiguration(configurationIndex, out smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, (int) ML600System.mSystemTimeout, out warnings);
+            GetProbeConfiguration(configurationIndex, out smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace Quasavel.ML600
         [HoiType(1, 4, HoiType.HoiMethodType.Status)]
         public void GetProbeConfiguration(byte smartProbeId, out byte[] leftSideButtonMapping, out byte[] rightSideButtonMapping)
         {
-            GetProbeConfiguration(smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, (int) ML600System.mSystemTimeout);
+            GetProbeConfiguration(smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Quasavel.ML600
         [HoiType(1, 4, HoiType.HoiMethodType.Status)]
         public void GetProbeConfiguration(byte smartProbeId, out byte[] leftSideButtonMapping, out byte[] rightSideButtonMapping, out HoiResult warnings)
         {
-            GetProbeConfiguration(smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, (int) ML600System.mSystemTimeout, out warnings);
+            GetProbeConfiguration(smartProbeId, out leftSideButtonMapping, out rightSideButtonMapping, ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace Quasavel.ML600
         [HoiType(1, 5, HoiType.HoiMethodType.Command)]
         public void SetProbeConfiguration(byte smartProbeId, byte[] leftSideButtonMapping, byte[] rightSideButtonMapping)
         {
-            SetProbeConfiguration(smartProbeId, leftSideButtonMapping, rightSideButtonMapping, (int) ML600System.mSystemTimeout);
+            SetProbeConfiguration(smartProbeId, leftSideButtonMapping, rightSideButtonMapping, ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -496,7 +496,7 @@ namespace Quasavel.ML600
         [HoiType(1, 5, HoiType.HoiMethodType.Command)]
         public void SetProbeConfiguration(byte smartProbeId, byte[] leftSideButtonMapping, byte[] rightSideButtonMapping, out HoiResult warnings)
         {
-            SetProbeConfiguration(smartProbeId, leftSideButtonMapping, rightSideButtonMapping, (int) ML600System.mSystemTimeout, out warnings);
+            SetProbeConfiguration(smartProbeId, leftSideButtonMapping, rightSideButtonMapping, ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace Quasavel.ML600
         [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void EraseConfiguration(byte smartProbeId)
         {
-            EraseConfiguration(smartProbeId, (int) ML600System.mSystemTimeout);
+            EraseConfiguration(smartProbeId, ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace Quasavel.ML600
         [HoiType(1, 6, HoiType.HoiMethodType.Command)]
         public void EraseConfiguration(byte smartProbeId, out HoiResult warnings)
         {
-            EraseConfiguration(smartProbeId, (int) ML600System.mSystemTimeout, out warnings);
+            EraseConfiguration(smartProbeId, ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>
@@ -612,7 +612,7 @@ namespace Quasavel.ML600
         [HoiType(1, 7, HoiType.HoiMethodType.Command)]
         public void EraseAllConfigurations()
         {
-            EraseAllConfigurations((int) ML600System.mSystemTimeout);
+            EraseAllConfigurations(ML600System.mSystemTimeout);
         }
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace Quasavel.ML600
         [HoiType(1, 7, HoiType.HoiMethodType.Command)]
         public void EraseAllConfigurations(out HoiResult warnings)
         {
-            EraseAllConfigurations((int) ML600System.mSystemTimeout, out warnings);
+            EraseAllConfigurations(ML600System.mSystemTimeout, out warnings);
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace Quasavel.ML600
             {
                 // This overload uses the system-wide default timeout, cast to int to match the
                 // overload that takes warnings.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref outputParams, ref inputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Any reply warnings are wrapped as an exception only so the error lookup can fill
                 // in their text. They are then returned and logged, not thrown, so the command
@@ -321,7 +321,7 @@ namespace Quasavel.ML600
             try
             {
                 // This uses the system default timeout and collects warnings from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref outputParams, ref inputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Warnings are resolved, returned and logged, but do not fail the load.
                 if (warnings.Count > 0)
@@ -486,7 +486,7 @@ namespace Quasavel.ML600
             try
             {
                 // This uses the system default timeout and collects warnings from the reply.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref outputParams, ref inputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Warnings are resolved, returned and logged, but do not fail the invalidate.
                 if (warnings.Count > 0)
@@ -691,7 +691,7 @@ namespace Quasavel.ML600
             {
                 // This uses the system default timeout and collects both the reply value and any
                 // warnings.
-                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref outputParams, ref inputParams, ref warnings, (int)ML600System.mSystemTimeout);
+                mComLink.SendAndReceive(mAddress, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref outputParams, ref inputParams, ref warnings, ML600System.mSystemTimeout);
                 
                 // Warnings are resolved and logged but still let the bool reply be read and
                 // returned.
