@@ -63,7 +63,7 @@ namespace Quasavel.ML600
       // Unboxing needs the boxed reply to be exactly Byte. A boxed value of any other type throws
       // InvalidCastException, even a wider integer holding 3.
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     /// <param name="timeout">The timespan to wait.</param>
@@ -126,7 +126,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)14, HoiType.HoiMethodType.Status)]
@@ -169,7 +169,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)14, HoiType.HoiMethodType.Status)]
@@ -203,7 +203,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     /// <returns>
@@ -239,7 +239,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     /// <param name="timeout">The timespan to wait.</param>
@@ -271,7 +271,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)15, HoiType.HoiMethodType.Status)]
@@ -307,7 +307,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)15, HoiType.HoiMethodType.Status)]
@@ -342,7 +342,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (Byte)rgReturnValues[0];
-      return (Byte)result;
+      return result;
     }
 
     /// <summary>
@@ -483,7 +483,7 @@ namespace Quasavel.ML600
       // The same unboxing rule applies to UInt32. A boxed Int32 or Byte reply throws
       // InvalidCastException instead of converting.
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     /// <param name="timeout">The timespan to wait.</param>
@@ -513,7 +513,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)17, HoiType.HoiMethodType.Status)]
@@ -548,7 +548,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)17, HoiType.HoiMethodType.Status)]
@@ -582,7 +582,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     /// <summary>
@@ -613,7 +613,7 @@ namespace Quasavel.ML600
 
       // The boxed reply must be exactly UInt32 or unboxing throws.
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     /// <param name="timeout">The timespan to wait.</param>
@@ -644,7 +644,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)18, HoiType.HoiMethodType.Status)]
@@ -679,7 +679,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     [HoiType((byte)1, (ushort)18, HoiType.HoiMethodType.Status)]
@@ -714,7 +714,7 @@ namespace Quasavel.ML600
         throw new ComLinkException(new HoiResult(HcResult.ComLinkSizeOfReturnParametersNotValid));
 
       result = (UInt32)rgReturnValues[0];
-      return (UInt32)result;
+      return result;
     }
 
     /// <summary>
