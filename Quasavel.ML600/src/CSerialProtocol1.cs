@@ -111,10 +111,10 @@ namespace Quasavel.ML600
             object[] outputs = null;
 
             // Assign local input variables with actual method parameters
-            inputs[0] = (string)commandString;
+            inputs[0] = commandString;
             // The element order in inputs is the argument order of the module method: command
             // string first, command type second.
-            inputs[1] = (ISerialProtocol1PumpNamespace.COMMAND_TYPE)commandType;
+            inputs[1] = commandType;
 
             // Call the SendAndReceive method using standard timeout. (mSystemTimeout is set at startup)
             try
@@ -170,8 +170,8 @@ namespace Quasavel.ML600
             object[] outputs = null;
 
             // Assign local input variables with actual method parameters
-            inputs[0] = (string)commandString;
-            inputs[1] = (ISerialProtocol1PumpNamespace.COMMAND_TYPE)commandType;
+            inputs[0] = commandString;
+            inputs[1] = commandType;
 
             // Call the SendAndReceive method using the given timeout.
             try
@@ -227,8 +227,8 @@ namespace Quasavel.ML600
             object[] outputs = null;
 
             // Assign local input variables with actual method parameters
-            inputs[0] = (string)commandString;
-            inputs[1] = (ISerialProtocol1PumpNamespace.COMMAND_TYPE)commandType;
+            inputs[0] = commandString;
+            inputs[1] = commandType;
 
             // Call the SendAndReceive method using standard timeout. (mSystemTimeout is set at startup)
             try
@@ -291,8 +291,8 @@ namespace Quasavel.ML600
             object[] outputs = null;
 
             // Assign local input variables with actual method parameters
-            inputs[0] = (string)commandString;
-            inputs[1] = (ISerialProtocol1PumpNamespace.COMMAND_TYPE)commandType;
+            inputs[0] = commandString;
+            inputs[1] = commandType;
             
             // Call the SendAndReceive method using the given timeout.
             try

@@ -283,7 +283,7 @@ namespace Quasavel.ML600
 			object[] parameters = new Object[1];
 			object[] result = null;
 
-			parameters[0] = (System.Boolean)Enable;
+			parameters[0] = Enable;
 
 			try 
 			{
@@ -318,7 +318,7 @@ namespace Quasavel.ML600
 			object[] parameters = new Object[1];
 			object[] result = null;
 
-			parameters[0] = (System.Boolean)Enable;
+			parameters[0] = Enable;
 
 			try 
 			{
@@ -351,7 +351,7 @@ namespace Quasavel.ML600
 			object[] parameters = new Object[1];
 			object[] result = null;
 
-			parameters[0] = (System.Boolean)Enable;
+			parameters[0] = Enable;
 
 			try 
 			{
@@ -392,7 +392,7 @@ namespace Quasavel.ML600
 			object[] parameters = new Object[1];
 			object[] result = null;
 
-			parameters[0] = (System.Boolean)Enable;
+			parameters[0] = Enable;
 
 			try 
 			{
