@@ -243,31 +243,13 @@ namespace Quasavel.Tests
             Assert.Throws<ComLinkException>(() => ethernet.RecallSettings());
         }
 
-        private class CompletionListener : ISPEControlCom
-        {
-            internal ManualResetEvent mCompleted = new ManualResetEvent(false);
-
-            public void OnSPEControlStateChanged(object sender, SPEControlStateChangedEventDataEventArgs e)
-            {
-            }
-
-            public void OnCommandProcessingComplete(object sender, HoiResultEventArgs e)
-            {
-                mCompleted.Set();
-            }
-
-            public void OnAirflowSensorUpdate(object sender, AirflowSensorEventDataEventArgs e)
-            {
-            }
-        }
-
         // A handler keeps getting CommandProcessingComplete after a listener was added and
         // removed again.
         [Fact]
         public void CommandProcessingCompleteReachesAHandlerAfterAListenerIsRemoved()
         {
             CSPEControl control = SPEControl;
-            CompletionListener listener = new CompletionListener();
+            StateListener listener = new StateListener();
             Run(control, delegate
             {
                 control.AddListener(listener);
@@ -282,7 +264,7 @@ namespace Quasavel.Tests
         public void CommandProcessingCompleteReachesAListenerAfterAHandlerIsRemoved()
         {
             CSPEControl control = SPEControl;
-            CompletionListener listener = new CompletionListener();
+            StateListener listener = new StateListener();
             control.AddListener(listener);
             try
             {
@@ -301,6 +283,7 @@ namespace Quasavel.Tests
         private class StateListener : ISPEControlCom
         {
             internal ManualResetEvent mProcessing = new ManualResetEvent(false);
+            internal ManualResetEvent mCompleted = new ManualResetEvent(false);
 
             public void OnSPEControlStateChanged(object sender, SPEControlStateChangedEventDataEventArgs e)
             {
@@ -313,6 +296,7 @@ namespace Quasavel.Tests
 
             public void OnCommandProcessingComplete(object sender, HoiResultEventArgs e)
             {
+                mCompleted.Set();
             }
 
             public void OnAirflowSensorUpdate(object sender, AirflowSensorEventDataEventArgs e)
