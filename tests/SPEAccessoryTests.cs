@@ -334,5 +334,22 @@ namespace Quasavel.Tests
             Assert.Equal("The indicated source is not available.", exception.HoiResult[0].Error);
             Assert.Equal("SelectedSource", exception.HoiResult[0].MethodName);
         }
+
+        // ErrorCodes reports an error that came back on the link without names as resolved once
+        // it has named it from its tables.
+        [Fact]
+        public void ErrorCodesReportsAnErrorItNamedAsResolved()
+        {
+            object[] input = { (byte)7 };
+            object[] output;
+            ComLinkException exception = Assert.Throws<ComLinkException>(() =>
+                mComLink.SendAndReceive(new HarpAddress(0x200, 0x240, 0x1000), 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref input, out output, 5000));
+
+            Service.ErrorCodes errorCodes = new Service.ErrorCodes();
+            errorCodes.Create(mComLink, new HarpAddress(0x200, 1, 0xBF00));
+
+            Assert.True(errorCodes.Resolve(exception));
+            Assert.NotEqual("", exception.HoiResult[0].ObjectName);
+        }
     }
 }

@@ -44,11 +44,6 @@ namespace Quasavel.SPEAccessoryController.Service
             //Figure out number of error reports coming from the server. Needed to resolve all server error reports
             Int32 ReceivedCountErrors = ex.HoiResult.Count;
             Int32 ExpectedCountErrors = 0;
-            foreach(HcResultEx r in ex.HoiResult)
-            {
-                if(r.ObjectName.Length>0)
-                    ExpectedCountErrors++;
-            }
 
             //lookup data for the errors
             foreach (HcResultEx r in ex.HoiResult)
@@ -187,6 +182,11 @@ namespace Quasavel.SPEAccessoryController.Service
                         ErrorMsg = string.Empty;      
                     }
                 }
+            }
+            foreach(HcResultEx r in ex.HoiResult)
+            {
+                if(r.ObjectName.Length>0)
+                    ExpectedCountErrors++;
             }
             return ReceivedCountErrors == ExpectedCountErrors;
         }
