@@ -335,4 +335,49 @@ namespace Quasavel.Tests
             }
         }
     }
+
+    /// <summary>
+    /// 011's error translator on a SystemController in this process that serves the main
+    /// controller's objects alone, so no accessory controller's translator is loaded beside it.
+    /// </summary>
+    [Collection("SystemController")]
+    public class SPEMainControllerTestsWithoutAccessory
+    {
+        // ErrorCodes reports an error that came back on the link without names as resolved once
+        // it has named it from its tables.
+        [Fact]
+        public void ErrorCodesReportsAnErrorItNamedAsResolved()
+        {
+            Components.TransportLayer.SysCon.RootObjectBase root = new Components.TransportLayer.SysCon.RootObjectBase("SPE main controller", "1.0");
+            new SPEMainObjects().AddObjects(root);
+            Components.TransportLayer.SysCon.SystemController controller = new Components.TransportLayer.SysCon.SystemController();
+            controller.SetRoot(root);
+            int port = ServedInstrument.FreePort();
+            Components.TransportLayer.SysCon.DiscoverySettings settings = new Components.TransportLayer.SysCon.DiscoverySettings();
+            settings.TcpPort = (ushort)port;
+            settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
+            controller.Start(IPAddress.Loopback, port, settings);
+            ComLink comLink = new ComLink();
+            try
+            {
+                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+                object[] input = { "bad name" };
+                object[] output;
+                ComLinkException exception = Assert.Throws<ComLinkException>(() => comLink.SendAndReceive(
+                    new HarpAddress(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, SPEMainObjects.EthernetConfigurationId),
+                    1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref input, out output, 5000));
+
+                Quasavel.SPEMainController.ErrorCodes errorCodes = new Quasavel.SPEMainController.ErrorCodes();
+                errorCodes.Create(comLink, new HarpAddress(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, 0xBF00));
+
+                Assert.True(errorCodes.Resolve(exception));
+                Assert.NotEqual("", exception.HoiResult[0].ObjectName);
+            }
+            finally
+            {
+                comLink.Close();
+                controller.Stop();
+            }
+        }
+    }
 }

@@ -74,13 +74,6 @@ namespace Quasavel.SPEMainController
             // SPEMain.Initialize will return a single HoiResult which is a combination of 
             // hoiResults from all the subsystems, this inner exception needs to be ignored.
             int innerExceptions = 0;
-            // Counts the results that already carry an object name. Any result without one makes
-            // the final comparison fail.
-            foreach (HcResultEx currHOIResult in ex.HoiResult)
-            {
-                if (currHOIResult.ObjectName.Length > 0)
-                    ++innerExceptions;
-            }
             
             // GetCallingAssembly depends on the direct caller, so an extra wrapper method or
             // inlining between the caller and here would change which assembly is searched for
@@ -235,6 +228,13 @@ namespace Quasavel.SPEMainController
                     }
                 }
                 #endregion MATCH_HOI_RESULT_WITH_ADDRESS_TABLE
+            }
+            // Counts the results that carry an object name after decoding. Any result without one
+            // makes the final comparison fail.
+            foreach (HcResultEx currHOIResult in ex.HoiResult)
+            {
+                if (currHOIResult.ObjectName.Length > 0)
+                    ++innerExceptions;
             }
             return hoiResultCount == innerExceptions;
         }
