@@ -226,4 +226,49 @@ namespace Quasavel.Tests
             Assert.Equal("Quasavel.SPEMainController.Service.SPEMainControllerSystem.SPEMainControllerRoot.WasteSystem.Vacuum", error.HoiResult[0].ObjectName);
         }
     }
+
+    /// <summary>
+    /// 012's error translator on a SystemController in this process that serves the service
+    /// objects alone, so no accessory controller's translator is loaded beside it.
+    /// </summary>
+    [Collection("SystemController")]
+    public class SPEServiceTestsWithoutAccessory
+    {
+        // ErrorCodes reports an error that came back on the link without names as resolved once
+        // it has named it from its tables.
+        [Fact]
+        public void ErrorCodesReportsAnErrorItNamedAsResolved()
+        {
+            Components.TransportLayer.SysCon.RootObjectBase root = new Components.TransportLayer.SysCon.RootObjectBase("SPE main controller service", "1.0");
+            new SPEServiceObjects().AddObjects(root);
+            Components.TransportLayer.SysCon.SystemController controller = new Components.TransportLayer.SysCon.SystemController();
+            controller.SetRoot(root);
+            int port = ServedInstrument.FreePort();
+            Components.TransportLayer.SysCon.DiscoverySettings settings = new Components.TransportLayer.SysCon.DiscoverySettings();
+            settings.TcpPort = (ushort)port;
+            settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
+            controller.Start(IPAddress.Loopback, port, settings);
+            ComLink comLink = new ComLink();
+            try
+            {
+                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
+                object[] input = { 0u };
+                object[] output;
+                ComLinkException exception = Assert.Throws<ComLinkException>(() => comLink.SendAndReceive(
+                    new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0x310),
+                    1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
+
+                ErrorCodes errorCodes = new ErrorCodes();
+                errorCodes.Create(comLink, new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0xBF00));
+
+                Assert.True(errorCodes.Resolve(exception));
+                Assert.NotEqual("", exception.HoiResult[0].ObjectName);
+            }
+            finally
+            {
+                comLink.Close();
+                controller.Stop();
+            }
+        }
+    }
 }

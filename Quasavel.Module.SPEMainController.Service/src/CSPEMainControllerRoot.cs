@@ -265,20 +265,13 @@ namespace Quasavel.SPEMainController.Service
 		/// <returns>true if error resolution was successful, false if not, e.g. foreign component errors</returns>
 		internal bool ResolveError(ComLinkException ex)
 		{
-			// Resolution counts as successful only when every reported error already carries an
-			// object name; the decoding below never changes the return value.
+			// Resolution counts as successful only when every reported error carries an object
+			// name once the decoding below has run.
 			bool success_resolving = false;
 			
 			// With an empty HoiResult both counts are zero, so the method returns true.
 			int numerrors = ex.HoiResult.Count;
 			int numresolved = 0;
-			foreach (HcResultEx hresult in ex.HoiResult)
-			{
-				if (hresult.ObjectName.Length > 0)
-					++numresolved;
-			}
-			if (numerrors == numresolved)
-				success_resolving = true;
 			
 		    // GetCallingAssembly returns the assembly of the method that called ResolveError, and
 		    // only its first module is searched for interface types, so interfaces defined in any
@@ -462,6 +455,13 @@ namespace Quasavel.SPEMainController.Service
                     }
                 }
             }
+			foreach (HcResultEx hresult in ex.HoiResult)
+			{
+				if (hresult.ObjectName.Length > 0)
+					++numresolved;
+			}
+			if (numerrors == numresolved)
+				success_resolving = true;
 			
 		    if (success_resolving)
 		    {		
