@@ -16,8 +16,8 @@ namespace Quasavel.SPEMainController.IPressureSensorCalibrationEx05Namespace {
 	public interface IPressureSensorCalibrationEx05 {
 
 		/// <summary>
-		/// All four CalibratePressureSensor overloads share interfaceId 1 as one oneWay operation;
-		/// dateTime is sent with the call.
+		/// All four CalibratePressureSensor overloads share method id 1 as one Command request
+		/// that the device answers; dateTime is sent with the call.
 		/// </summary>
 		[HoiType(interfaceID : 0, methodID : 1, type : HoiTypeAttribute.HoiMethodType.Command)]
 		void CalibratePressureSensor(GlobalObjects.SDateTime dateTime);
