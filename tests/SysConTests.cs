@@ -1,6 +1,8 @@
 using System;
 using System.Net;
+using System.Reflection;
 using System.Threading;
+using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.SysCon;
@@ -136,6 +138,52 @@ namespace Quasavel.Tests
             Assert.Throws<SystemControllerException>(() => controller.SendAndReceive(
                 new HarpAddress(FirmwareConstants2.PcBridge), 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
                 ref inParameters, out outParameters, out warnings, 1000));
+        }
+
+        /// <summary>
+        /// A CAN start of the system controller and a ComLink CAN connect configure the adapter at
+        /// the bit rate asked for.
+        /// </summary>
+        [Fact]
+        public void CanStartAndConnectConfigureTheRequestedBitRate()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            SystemController controller = new SystemController();
+            controller.SetRoot(new RootObjectBase("SysCon test", "1.0"));
+            ComLink comLink = new ComLink();
+            try
+            {
+                controller.Start(new SDevice(), 500000, 1);
+                Assert.Equal(500000u, ConfiguredBitRate(typeof(SystemController)));
+
+                CanPortSettings settings = new CanPortSettings();
+                settings.Device = new SDevice();
+                settings.BitRate = 125000;
+                settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                comLink.Connect(Guid.NewGuid().ToString(), settings);
+                Assert.Equal(125000u, ConfiguredBitRate(typeof(ComLink)));
+            }
+            finally
+            {
+                comLink.Close();
+                if (controller.IsRunning)
+                {
+                    controller.Stop();
+                }
+                CanIo.BusPort = busPort;
+            }
+        }
+
+        /// <summary>
+        /// The bit rate the CanProtocol0InterfaceEx of the assembly holding the given type last
+        /// passed to the adapter.
+        /// </summary>
+        private static uint ConfiguredBitRate(Type inAssembly)
+        {
+            Type configuration = inAssembly.Assembly.GetType(inAssembly.Namespace + ".CanProtocol0InterfaceEx+CanalyzerConfiguration");
+            object value = configuration.GetField("mConfiguration", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return ((Quasavel.Components.TransportLayer.Canalyzer.Net.CanalyzerConfiguration)value).BitRate;
         }
     }
 }

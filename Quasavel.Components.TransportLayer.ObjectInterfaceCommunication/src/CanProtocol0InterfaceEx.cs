@@ -49,13 +49,14 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             /// <summary>
             /// Default Configuration constructor.
             /// </summary>
-            internal CanalyzerConfiguration()
+            /// <param name="bitRate">The bit rate to configure.</param>
+            internal CanalyzerConfiguration(int bitRate)
             {
                 // Constructing an instance overwrites the shared static configuration and forces
                 // the default mode.
                 mDefault = true;
-                // 250000 bit/s with these segments gives 1 + 8 + 7 = 16 time quanta per bit.
-                mConfiguration.BitRate = 250000;
+                // The requested bit rate; these segments give 1 + 8 + 7 = 16 time quanta per bit.
+                mConfiguration.BitRate = (uint)bitRate;
                 mConfiguration.Prescaler = 2;
                 mConfiguration.JumpSyncWidth = 1;
                 mConfiguration.TSeg1 = 8;
@@ -282,7 +283,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         /// <summary>
         /// mLocalAddress is set before configuring, so any send during connect already uses the new
-        /// id; bitRate is not used here.
+        /// id; bitRate is the bit rate the adapter is configured at.
         /// </summary>
         public void Connect(SDevice device, byte id, int bitRate)
         {
@@ -293,7 +294,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             SendEvent(new ConnectionEventArgs(ConnectionEventType.Connecting));            
 
             // Try to configure the Canalyzer with our default settings...
-            CanalyzerConfiguration config = new CanalyzerConfiguration();
+            CanalyzerConfiguration config = new CanalyzerConfiguration(bitRate);
             UInt32 result = mCanIo.Configure(ref device, ref CanalyzerConfiguration.mConfiguration,
                 ref CanalyzerConfiguration.mMaskPattern, CanalyzerConfiguration.mDefault);
             // A result of zero means success; communication only starts when configuration

@@ -27,12 +27,13 @@ namespace Quasavel.Components.TransportLayer.SysCon
             /// <summary>
             /// Constructor
             /// </summary>
-            internal CanalyzerConfiguration()
+            /// <param name="bitRate">The bit rate to configure.</param>
+            internal CanalyzerConfiguration(int bitRate)
             {
                 mDefault = true;
 
-                // 250 kbit/s with prescaler 2 and segments 1+8+7 gives 16 time quanta per bit.
-                mConfiguration.BitRate = 250000;
+                // The requested bit rate, with segments 1+8+7 giving 16 time quanta per bit.
+                mConfiguration.BitRate = (uint)bitRate;
                 mConfiguration.Prescaler = 2; // same as default
                 mConfiguration.JumpSyncWidth = 1; // same as default
                 mConfiguration.TSeg1 = 8;
@@ -233,7 +234,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
             // exception.
             mLocalAddress = nodeID;
 
-            CanalyzerConfiguration cc = new CanalyzerConfiguration();
+            CanalyzerConfiguration cc = new CanalyzerConfiguration(bitRate);
 
             // The constructor call above fills the static configuration that is passed here by
             // reference.
@@ -270,7 +271,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 
             WriteToLog(string.Format("Starting the CAN system controller @ {0} Kbps (address: {1}).", bitRate / 1000, nodeID));
 
-            CanalyzerConfiguration cc = new CanalyzerConfiguration();
+            CanalyzerConfiguration cc = new CanalyzerConfiguration(bitRate);
 
             // Communication starts only if configuration returned 0, and any non-zero code from
             // either step counts as a failure.
