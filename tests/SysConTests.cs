@@ -185,5 +185,56 @@ namespace Quasavel.Tests
             object value = configuration.GetField("mConfiguration", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             return ((Quasavel.Components.TransportLayer.Canalyzer.Net.CanalyzerConfiguration)value).BitRate;
         }
+
+        /// <summary>
+        /// An object with an enumeration of its own, whose method returns it.
+        /// </summary>
+        private class DescribedObject : HoiObject
+        {
+            public enum Mode { Off, On }
+
+            public DescribedObject()
+                : base("Described", "1.0", new HarpAddress(1, 1, 0xBF10))
+            {
+                Enumeration mode = new Enumeration("Mode", false);
+                mode.Add(new EnumerationValue("Off", 0));
+                mode.Add(new EnumerationValue("On", 1));
+                mEnumerations.Add(mode);
+            }
+
+            [HoiType(1, 1, HoiType.HoiMethodType.Status)]
+            public Mode GetMode()
+            {
+                return Mode.On;
+            }
+        }
+
+        /// <summary>
+        /// The type codes and names GetMethodInformation gives the host for the named method.
+        /// </summary>
+        private static void Describe(HoiObject obj, string name, out string types, out string names)
+        {
+            for (uint i = 0; ; i++)
+            {
+                byte interfaceID, action;
+                ushort actionID;
+                string methodName;
+                obj.GetMethodInformation(i, out interfaceID, out action, out actionID, out methodName, out types, out names);
+                if (methodName == name)
+                    return;
+            }
+        }
+
+        /// <summary>
+        /// An enumeration return value is one name for its type code, object scope and index.
+        /// </summary>
+        [Fact]
+        public void EnumReturnValueIsNamedOnce()
+        {
+            string types, names;
+            Describe(new DescribedObject(), "GetMode", out types, out names);
+            Assert.Equal("Q\x02\x01", types);
+            Assert.Equal("returnValue", names);
+        }
     }
 }

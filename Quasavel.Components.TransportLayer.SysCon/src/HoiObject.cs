@@ -290,7 +290,6 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     if (prt == Parameter.ParameterTypes.Void ||
                         prt == Parameter.ParameterTypes.Structure)
                     {
-                        names.Append("returnValue,");
                         if (m.ReturnType.IsArray)
                         {
                             var et = m.ReturnType.GetElementType();
