@@ -207,6 +207,13 @@ namespace Quasavel.Tests
             {
                 return Mode.On;
             }
+
+            [HoiParameterType(0, typeof(uint), "timeOut", HoiParameterType.Direction.In)]
+            [HoiType(1, 2, HoiType.HoiMethodType.Status)]
+            public byte GetNext(uint timeOut)
+            {
+                return 0;
+            }
         }
 
         /// <summary>
@@ -235,6 +242,18 @@ namespace Quasavel.Tests
             Describe(new DescribedObject(), "GetMode", out types, out names);
             Assert.Equal("Q\x02\x01", types);
             Assert.Equal("returnValue", names);
+        }
+
+        /// <summary>
+        /// A scalar return value after described parameters gets its return type code.
+        /// </summary>
+        [Fact]
+        public void ScalarReturnValueAfterParametersHasItsTypeCode()
+        {
+            string types, names;
+            Describe(new DescribedObject(), "GetNext", out types, out names);
+            Assert.Equal("\x06\x1a", types);
+            Assert.Equal("timeOut,returnValue", names);
         }
     }
 }

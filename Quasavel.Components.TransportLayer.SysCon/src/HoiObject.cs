@@ -314,15 +314,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     else if (m.ReturnType.IsArray)
                     {
                         var et = m.ReturnType.GetElementType();
-                        // A scalar or array return is appended only when no parameter types were
-                        // written. A method with parameters and a plain return value therefore
-                        // gets a "returnValue" name without a matching type code.
-                        if (parameters.Length == 0)
-                        {
-                            parameters.Append(FromTypeToString(m.ReturnType, 3, m.ReturnType.IsArray));
-                        }
+                        // A scalar or array return is appended after the parameter types, so it
+                        // matches the "returnValue" name.
+                        parameters.Append(FromTypeToString(m.ReturnType, 3, m.ReturnType.IsArray));
                     }
-                    else if (parameters.Length == 0)
+                    else
                     {
                         parameters.Append(FromTypeToString(m.ReturnType, 3, m.ReturnType.IsArray));
                     }
