@@ -187,11 +187,17 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// An object with an enumeration of its own, whose method returns it.
+        /// An object with an enumeration and a structure of its own, whose methods return an
+        /// enumeration or a scalar or take the firmware-defined HoiResult.
         /// </summary>
         private class DescribedObject : HoiObject
         {
             public enum Mode { Off, On }
+
+            public class Setting
+            {
+                public int mValue;
+            }
 
             public DescribedObject()
                 : base("Described", "1.0", new HarpAddress(1, 1, 0xBF10))
@@ -200,6 +206,7 @@ namespace Quasavel.Tests
                 mode.Add(new EnumerationValue("Off", 0));
                 mode.Add(new EnumerationValue("On", 1));
                 mEnumerations.Add(mode);
+                mStructures.Add(new Setting());
             }
 
             [HoiType(1, 1, HoiType.HoiMethodType.Status)]
@@ -213,6 +220,12 @@ namespace Quasavel.Tests
             public byte GetNext(uint timeOut)
             {
                 return 0;
+            }
+
+            [HoiParameterType(0, typeof(NetworkDefinedType.HoiResult), "result", HoiParameterType.Direction.In)]
+            [HoiType(1, 3, HoiType.HoiMethodType.Command)]
+            public void Report(NetworkDefinedType.HoiResult result)
+            {
             }
         }
 
@@ -254,6 +267,19 @@ namespace Quasavel.Tests
             Describe(new DescribedObject(), "GetNext", out types, out names);
             Assert.Equal("\x06\x1a", types);
             Assert.Equal("timeOut,returnValue", names);
+        }
+
+        /// <summary>
+        /// A HoiResult parameter is the firmware-defined type 2 though the object has structures
+        /// of its own.
+        /// </summary>
+        [Fact]
+        public void FirmwareStructParameterKeepsItsIndex()
+        {
+            string types, names;
+            Describe(new DescribedObject(), "Report", out types, out names);
+            Assert.Equal("9\x03\x02", types);
+            Assert.Equal("result", names);
         }
     }
 }

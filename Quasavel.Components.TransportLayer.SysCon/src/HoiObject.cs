@@ -440,9 +440,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         if (t.Name == structType.Name.Replace("&", "").Replace("[]", ""))
                         {
                             if (t.Name == FirmwareTypes.HoiResult) typeID = 2;
-                            // Even after a firmware match, the object and global searches below
-                            // still run. A firmware type only keeps objID 3 if no structure of the
-                            // same name is found there.
+                            // A firmware match skips the object and global searches below.
                             objID = 0x03;
                             break;
                         }
@@ -454,17 +452,20 @@ namespace Quasavel.Components.TransportLayer.SysCon
             }
 
             // Element was not found here :-) search well known structures defined by the app
-            foreach (object o in mStructures)
+            if (0x20 == objID)
             {
-                Type t = o.GetType();
-                if (t.Name == structType.Name.Replace("&", "").Replace("[]", ""))
+                foreach (object o in mStructures)
                 {
-                    objID = 0x02;
-                    break;
+                    Type t = o.GetType();
+                    if (t.Name == structType.Name.Replace("&", "").Replace("[]", ""))
+                    {
+                        objID = 0x02;
+                        break;
+                    }
+                    // typeID counts entries that did not match, so the first entry gives 1. When
+                    // nothing matches it stays above the count until reset for the global search.
+                    typeID++;
                 }
-                // typeID counts entries that did not match, so the first entry gives 1. When
-                // nothing matches it stays above the count until reset for the global search.
-                typeID++;
             }
             // Element was not found here :-) search well known structures defined by the platform
             if (0x20 == objID)
