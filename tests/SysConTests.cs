@@ -1,6 +1,8 @@
 using System;
 using System.Net;
+using System.Reflection;
 using System.Threading;
+using Quasavel.Components.TransportLayer.Canalyzer.Net;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.SysCon;
@@ -136,6 +138,148 @@ namespace Quasavel.Tests
             Assert.Throws<SystemControllerException>(() => controller.SendAndReceive(
                 new HarpAddress(FirmwareConstants2.PcBridge), 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
                 ref inParameters, out outParameters, out warnings, 1000));
+        }
+
+        /// <summary>
+        /// A CAN start of the system controller and a ComLink CAN connect configure the adapter at
+        /// the bit rate asked for.
+        /// </summary>
+        [Fact]
+        public void CanStartAndConnectConfigureTheRequestedBitRate()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            SystemController controller = new SystemController();
+            controller.SetRoot(new RootObjectBase("SysCon test", "1.0"));
+            ComLink comLink = new ComLink();
+            try
+            {
+                controller.Start(new SDevice(), 500000, 1);
+                Assert.Equal(500000u, ConfiguredBitRate(typeof(SystemController)));
+
+                CanPortSettings settings = new CanPortSettings();
+                settings.Device = new SDevice();
+                settings.BitRate = 125000;
+                settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                comLink.Connect(Guid.NewGuid().ToString(), settings);
+                Assert.Equal(125000u, ConfiguredBitRate(typeof(ComLink)));
+            }
+            finally
+            {
+                comLink.Close();
+                if (controller.IsRunning)
+                {
+                    controller.Stop();
+                }
+                CanIo.BusPort = busPort;
+            }
+        }
+
+        /// <summary>
+        /// The bit rate the CanProtocol0InterfaceEx of the assembly holding the given type last
+        /// passed to the adapter.
+        /// </summary>
+        private static uint ConfiguredBitRate(Type inAssembly)
+        {
+            Type configuration = inAssembly.Assembly.GetType(inAssembly.Namespace + ".CanProtocol0InterfaceEx+CanalyzerConfiguration");
+            object value = configuration.GetField("mConfiguration", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return ((Quasavel.Components.TransportLayer.Canalyzer.Net.CanalyzerConfiguration)value).BitRate;
+        }
+
+        /// <summary>
+        /// An object with an enumeration and a structure of its own, whose methods return an
+        /// enumeration or a scalar or take the firmware-defined HoiResult.
+        /// </summary>
+        private class DescribedObject : HoiObject
+        {
+            public enum Mode { Off, On }
+
+            public class Setting
+            {
+                public int mValue;
+            }
+
+            public DescribedObject()
+                : base("Described", "1.0", new HarpAddress(1, 1, 0xBF10))
+            {
+                Enumeration mode = new Enumeration("Mode", false);
+                mode.Add(new EnumerationValue("Off", 0));
+                mode.Add(new EnumerationValue("On", 1));
+                mEnumerations.Add(mode);
+                mStructures.Add(new Setting());
+            }
+
+            [HoiType(1, 1, HoiType.HoiMethodType.Status)]
+            public Mode GetMode()
+            {
+                return Mode.On;
+            }
+
+            [HoiParameterType(0, typeof(uint), "timeOut", HoiParameterType.Direction.In)]
+            [HoiType(1, 2, HoiType.HoiMethodType.Status)]
+            public byte GetNext(uint timeOut)
+            {
+                return 0;
+            }
+
+            [HoiParameterType(0, typeof(NetworkDefinedType.HoiResult), "result", HoiParameterType.Direction.In)]
+            [HoiType(1, 3, HoiType.HoiMethodType.Command)]
+            public void Report(NetworkDefinedType.HoiResult result)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The type codes and names GetMethodInformation gives the host for the named method.
+        /// </summary>
+        private static void Describe(HoiObject obj, string name, out string types, out string names)
+        {
+            for (uint i = 0; ; i++)
+            {
+                byte interfaceID, action;
+                ushort actionID;
+                string methodName;
+                obj.GetMethodInformation(i, out interfaceID, out action, out actionID, out methodName, out types, out names);
+                if (methodName == name)
+                    return;
+            }
+        }
+
+        /// <summary>
+        /// An enumeration return value is one name for its type code, object scope and index.
+        /// </summary>
+        [Fact]
+        public void EnumReturnValueIsNamedOnce()
+        {
+            string types, names;
+            Describe(new DescribedObject(), "GetMode", out types, out names);
+            Assert.Equal("Q\x02\x01", types);
+            Assert.Equal("returnValue", names);
+        }
+
+        /// <summary>
+        /// A scalar return value after described parameters gets its return type code.
+        /// </summary>
+        [Fact]
+        public void ScalarReturnValueAfterParametersHasItsTypeCode()
+        {
+            string types, names;
+            Describe(new DescribedObject(), "GetNext", out types, out names);
+            Assert.Equal("\x06\x1a", types);
+            Assert.Equal("timeOut,returnValue", names);
+        }
+
+        /// <summary>
+        /// A HoiResult parameter is the firmware-defined type 2 though the object has structures
+        /// of its own.
+        /// </summary>
+        [Fact]
+        public void FirmwareStructParameterKeepsItsIndex()
+        {
+            string types, names;
+            Describe(new DescribedObject(), "Report", out types, out names);
+            Assert.Equal("9\x03\x02", types);
+            Assert.Equal("result", names);
         }
     }
 }

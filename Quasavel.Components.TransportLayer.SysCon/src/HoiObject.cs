@@ -290,7 +290,6 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     if (prt == Parameter.ParameterTypes.Void ||
                         prt == Parameter.ParameterTypes.Structure)
                     {
-                        names.Append("returnValue,");
                         if (m.ReturnType.IsArray)
                         {
                             var et = m.ReturnType.GetElementType();
@@ -315,15 +314,11 @@ namespace Quasavel.Components.TransportLayer.SysCon
                     else if (m.ReturnType.IsArray)
                     {
                         var et = m.ReturnType.GetElementType();
-                        // A scalar or array return is appended only when no parameter types were
-                        // written. A method with parameters and a plain return value therefore
-                        // gets a "returnValue" name without a matching type code.
-                        if (parameters.Length == 0)
-                        {
-                            parameters.Append(FromTypeToString(m.ReturnType, 3, m.ReturnType.IsArray));
-                        }
+                        // A scalar or array return is appended after the parameter types, so it
+                        // matches the "returnValue" name.
+                        parameters.Append(FromTypeToString(m.ReturnType, 3, m.ReturnType.IsArray));
                     }
-                    else if (parameters.Length == 0)
+                    else
                     {
                         parameters.Append(FromTypeToString(m.ReturnType, 3, m.ReturnType.IsArray));
                     }
@@ -445,9 +440,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
                         if (t.Name == structType.Name.Replace("&", "").Replace("[]", ""))
                         {
                             if (t.Name == FirmwareTypes.HoiResult) typeID = 2;
-                            // Even after a firmware match, the object and global searches below
-                            // still run. A firmware type only keeps objID 3 if no structure of the
-                            // same name is found there.
+                            // A firmware match skips the object and global searches below.
                             objID = 0x03;
                             break;
                         }
@@ -459,17 +452,20 @@ namespace Quasavel.Components.TransportLayer.SysCon
             }
 
             // Element was not found here :-) search well known structures defined by the app
-            foreach (object o in mStructures)
+            if (0x20 == objID)
             {
-                Type t = o.GetType();
-                if (t.Name == structType.Name.Replace("&", "").Replace("[]", ""))
+                foreach (object o in mStructures)
                 {
-                    objID = 0x02;
-                    break;
+                    Type t = o.GetType();
+                    if (t.Name == structType.Name.Replace("&", "").Replace("[]", ""))
+                    {
+                        objID = 0x02;
+                        break;
+                    }
+                    // typeID counts entries that did not match, so the first entry gives 1. When
+                    // nothing matches it stays above the count until reset for the global search.
+                    typeID++;
                 }
-                // typeID counts entries that did not match, so the first entry gives 1. When
-                // nothing matches it stays above the count until reset for the global search.
-                typeID++;
             }
             // Element was not found here :-) search well known structures defined by the platform
             if (0x20 == objID)
