@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
+using Quasavel.Components.TransportLayer.SysCon;
 using Quasavel.Stubs.Instrument;
 using Xunit;
 using Dispenser = Quasavel.SPEAccessoryController.Dispenser;
@@ -226,6 +227,39 @@ namespace Quasavel.Tests
             pumpRoot.ReagentPumpCalibration.GetFlowRateCalibration(out ratio, out readDate);
             Assert.Equal(1.25f, ratio);
             Assert.Equal(date, readDate);
+        }
+
+        /// <summary>
+        /// IReagentPumpService (node 0x240) answering GetADCSpecs with the resolution as the
+        /// firmware's 16-bit field.
+        /// </summary>
+        private class ReagentPumpServiceBoard : SPEAccessoryObject
+        {
+            internal ReagentPumpServiceBoard()
+                : base("ReagentPumpService", 0x200, 0x240, 0x2000)
+            {
+            }
+
+            [HoiParameterType(0, typeof(float), "referenceVoltage", HoiParameterType.Direction.Out)]
+            [HoiParameterType(1, typeof(ushort), "resolution", HoiParameterType.Direction.Out)]
+            [HoiType(1, 5, HoiType.HoiMethodType.Status)]
+            public void GetADCSpecs(out float referenceVoltage, out ushort resolution)
+            {
+                referenceVoltage = 3.3f;
+                resolution = 4096;
+            }
+        }
+
+        // The reagent pump board's A2D reference voltage and 16-bit resolution read back.
+        [Fact]
+        public void ServiceTreeReagentPumpServiceReadsTheADCSpecs()
+        {
+            Served<HoiObject>(0x200, 1, 0xBF40).Add(new ReagentPumpServiceBoard());
+            float referenceVoltage;
+            ushort resolution;
+            ServiceRoot().Dispenser.ReagentPumpRoot.ReagentPumpService.GetADCSpecs(out referenceVoltage, out resolution);
+            Assert.Equal(3.3f, referenceVoltage);
+            Assert.Equal(4096, resolution);
         }
 
         private class SourceContainerListener : Service.ISourceContainerNamespace.ISourceContainerCom

@@ -280,43 +280,43 @@ namespace Quasavel.SPEAccessoryController.Service
 		/// Reads the reference voltage and resolution of the A/D converter.
 		/// </summary>
 		[HoiType(InterfaceId, 5, HoiTypeAttribute.HoiMethodType.Status)]
-		public void GetADCSpecs(out float referenceVoltage, out uint resolution)
+		public void GetADCSpecs(out float referenceVoltage, out ushort resolution)
 		{
 			referenceVoltage = default(float);
-			resolution = default(uint);
+			resolution = default(ushort);
 			object[] results = CheckResults(Invoke(HoiPacket2Constants.Hoi2Action.StatusRequest, 5, new object[0], null), 2);
 			referenceVoltage = (float)results[0];
-			resolution = (uint)results[1];
+			resolution = (ushort)results[1];
 		}
 
 		[HoiType(InterfaceId, 5, HoiTypeAttribute.HoiMethodType.Status)]
-		public void GetADCSpecs(out float referenceVoltage, out uint resolution, TimeSpan timeout)
+		public void GetADCSpecs(out float referenceVoltage, out ushort resolution, TimeSpan timeout)
 		{
 			referenceVoltage = default(float);
-			resolution = default(uint);
+			resolution = default(ushort);
 			object[] results = CheckResults(Invoke(HoiPacket2Constants.Hoi2Action.StatusRequest, 5, new object[0], timeout), 2);
 			referenceVoltage = (float)results[0];
-			resolution = (uint)results[1];
+			resolution = (ushort)results[1];
 		}
 
 		[HoiType(InterfaceId, 5, HoiTypeAttribute.HoiMethodType.Status)]
-		public void GetADCSpecs(out float referenceVoltage, out uint resolution, out HoiResult warnings)
+		public void GetADCSpecs(out float referenceVoltage, out ushort resolution, out HoiResult warnings)
 		{
 			referenceVoltage = default(float);
-			resolution = default(uint);
+			resolution = default(ushort);
 			object[] results = CheckResults(Invoke(HoiPacket2Constants.Hoi2Action.StatusRequest, 5, new object[0], null, out warnings), 2);
 			referenceVoltage = (float)results[0];
-			resolution = (uint)results[1];
+			resolution = (ushort)results[1];
 		}
 
 		[HoiType(InterfaceId, 5, HoiTypeAttribute.HoiMethodType.Status)]
-		public void GetADCSpecs(out float referenceVoltage, out uint resolution, TimeSpan timeout, out HoiResult warnings)
+		public void GetADCSpecs(out float referenceVoltage, out ushort resolution, TimeSpan timeout, out HoiResult warnings)
 		{
 			referenceVoltage = default(float);
-			resolution = default(uint);
+			resolution = default(ushort);
 			object[] results = CheckResults(Invoke(HoiPacket2Constants.Hoi2Action.StatusRequest, 5, new object[0], timeout, out warnings), 2);
 			referenceVoltage = (float)results[0];
-			resolution = (uint)results[1];
+			resolution = (ushort)results[1];
 		}
 
 		#endregion

@@ -306,7 +306,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
         [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
-        void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution);
+        void GetADCSpecs(out Single referenceVoltage, out UInt16 resolution);
         
         /// <summary>
         /// 
@@ -323,7 +323,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
         [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
-        void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution, TimeSpan timeout);
+        void GetADCSpecs(out Single referenceVoltage, out UInt16 resolution, TimeSpan timeout);
         
         /// <summary>
         /// 
@@ -338,7 +338,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
         [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
-        void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution, out HoiResult warnings);
+        void GetADCSpecs(out Single referenceVoltage, out UInt16 resolution, out HoiResult warnings);
         
         /// <summary>
         /// 
@@ -356,7 +356,7 @@ namespace Quasavel.SPEAccessoryController.Service.IReagentPumpServiceNamespace
         /// Reports a HoiResult Status.Severity.Error. This is based on a general exception thrown during Command execution.
         /// </exception>
         [HoiTypeAttribute(0x00000000, 0x0005, HoiTypeAttribute.HoiMethodType.Status)]
-        void GetADCSpecs(out Single referenceVoltage, out UInt32 resolution, TimeSpan timeout, out HoiResult warnings);
+        void GetADCSpecs(out Single referenceVoltage, out UInt16 resolution, TimeSpan timeout, out HoiResult warnings);
         
         /// <summary>
         /// 
