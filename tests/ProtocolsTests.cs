@@ -589,6 +589,23 @@ namespace Quasavel.Tests
         }
 
         [Fact]
+        public void LoggedEntryTimeKeepsItsMicrosecondsUnderACommaDecimalCulture()
+        {
+            DecodePacketContainer logged = new DecodePacketContainer(System.Text.Encoding.ASCII.GetBytes("note"),
+                new DateTime(2024, 5, 17, 9, 30, 15, 250).AddTicks(4000), null, LoggingEntryType.Information, -1, 0, LoggingTransport.Tcp);
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("09:30:15.250_400", PicoPacketDecoder.PicoDecoder.DecodeToSummary(logged).mAbsTime);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void LoggedSerialXmlFrameDecodesItsXml()
         {
             byte[] frame = SerialProtocol0Decoder.GetBytes(new SerialProtocol0Frame(System.Text.Encoding.ASCII.GetBytes(DiscoverRequest), TransportableProtocol.Xml));

@@ -519,7 +519,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			absTime += packet.TimeStamp.Millisecond.ToString("000") + "_";
 			// Sub-millisecond digits come from the fractional part of TotalMilliseconds. For
 			// example, 12.345678 ms gives "12.346", and this takes "346".
-			tempString = packet.TimeStamp.TimeOfDay.TotalMilliseconds.ToString("000.000");
+			tempString = packet.TimeStamp.TimeOfDay.TotalMilliseconds.ToString("000.000", System.Globalization.CultureInfo.InvariantCulture);
 			tempString = tempString.Substring(tempString.LastIndexOf('.') + 1);
 			absTime += tempString;
 			if (includeDate)

@@ -1915,9 +1915,9 @@ namespace Quasavel.Components.TransportLayer.SysCon
                 timeString += time.Second.ToString("00") + ".";
                 timeString += time.Millisecond.ToString("000") + "_";
 
-                string _TOD = time.TimeOfDay.TotalMilliseconds.ToString("000.000");
-                // Works under a culture that uses '.' as decimal separator; with a comma separator
-                // LastIndexOf finds nothing and the whole number string is appended.
+                string _TOD = time.TimeOfDay.TotalMilliseconds.ToString("000.000", System.Globalization.CultureInfo.InvariantCulture);
+                // The invariant culture keeps '.' as the decimal separator whatever the current
+                // culture, so only the fractional digits are appended.
                 _TOD = _TOD.Substring(_TOD.LastIndexOf('.') + 1);
 
                 timeString += _TOD;
