@@ -385,13 +385,12 @@ namespace Quasavel.Components.TransportLayer.Protocols
 				foreach (string str in temp)
 				{
 					string[] temp2 = str.Split(':');
-					// An entry without a ':' throws here, outside the try block, and the exception
-					// propagates to the caller.
-					string[] temp3 = temp2[1].Split(',');
 					try
 					{
-						// Entries whose address or hex values cannot be parsed are skipped, and
-						// the remaining entries are kept.
+						// Entries without a ':' (an empty one after a trailing ';' too) or whose
+						// address or hex values cannot be parsed are skipped, and the remaining
+						// entries are kept.
+						string[] temp3 = temp2[1].Split(',');
 						list.Add(new HcResultEx(new HarpAddress(temp2[0]), 0x00, System.Convert.ToUInt16(temp3[0], 16), (HcResult)System.Convert.ToUInt16(temp3[1], 16)));
 					}
 					catch (Exception)
