@@ -638,6 +638,49 @@ namespace Quasavel.Tests
                 CanIo.BusPort = busPort;
             }
         }
+        // A subscriber of the CAN connection events finds the link up when Connected arrives.
+        [Fact]
+        public void CanConnectedEventFindsTheLinkUp()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    string status = null;
+                    comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
+                    {
+                        if (e.EventType == ConnectionEventType.Connected)
+                        {
+                            status = sender.ToString();
+                        }
+                    };
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        Assert.NotNull(status);
+                        Assert.NotEqual("Not Connected!", status);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
+
         // Connecting to a port where nothing listens fails with the refused code.
         [Fact]
         public void ConnectToAClosedPortIsRefused()

@@ -302,11 +302,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 result = mCanIo.StartCommunicate();
             if (result == 0)
             {
+                // Configured is set before Connected is raised, so a handler reading Connected
+                // then sees true.
+                CanalyzerState.Configured = true;
                 // Send connection event message...
                 SendEvent(new ConnectionEventArgs(ConnectionEventType.Connected));
-                // Connected is raised before Configured is set, so a handler reading Connected
-                // then still sees false.
-                CanalyzerState.Configured = true;
             }
             else
             {
