@@ -681,6 +681,49 @@ namespace Quasavel.Tests
             }
         }
 
+        // A transport that fails to close makes Close throw; a later Close still closes it.
+        [Fact]
+        public void CloseAfterAFailedCloseClosesTheLink()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+
+                    bool failClose = true;
+                    List<ConnectionEventType> events = new List<ConnectionEventType>();
+                    comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
+                    {
+                        events.Add(e.EventType);
+                        if (failClose && e.EventType == ConnectionEventType.ConnectionClosing)
+                        {
+                            failClose = false;
+                            throw new Quasavel.Components.TransportLayer.DorvaZa.ConnectionException("The adapter did not close.");
+                        }
+                    };
+                    ComLinkException failed = Assert.Throws<ComLinkException>(() => comLink.Close());
+                    Assert.Equal(HcResult.ComLinkFailedToCloseConnectionProperly, failed.HoiResult.Result);
+
+                    comLink.Close();
+                    Assert.Contains(ConnectionEventType.ConnectionClosed, events);
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
+
         // Connecting to a port where nothing listens fails with the refused code.
         [Fact]
         public void ConnectToAClosedPortIsRefused()

@@ -705,8 +705,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                             this.mGuid);
 
                         // A failure to close is rethrown as CommunicationFailed. The inner finally
-                        // still runs first, so the EndSession entry and the log thread shutdown
-                        // are not skipped.
+                        // still runs first, so the EndSession entry, the log thread shutdown, the
+                        // unsubscription and the reset of mClosing are not skipped.
                         throw new ComLinkException(
                             new HoiResult(HcResult.ComLinkFailedToCloseConnectionProperly), ex);
                     }
@@ -721,18 +721,18 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                             this.mLogger.KillLogThread();
                         }
+
+                        // On suspend, Close(false) keeps the PowerModeChanged subscription, so the
+                        // matching Resume event still reaches this object and can reconnect. Only a
+                        // public Close removes the handler.
+                        if (unsubscribe)
+                        {
+                            SystemEvents.PowerModeChanged -= new PowerModeChangedEventHandler(OnSystemEventsPowerModeChanged);
+                        }
+
+                        this.mClosing = false;
                     }
                 }
-
-                // On suspend, Close(false) keeps the PowerModeChanged subscription, so the
-                // matching Resume event still reaches this object and can reconnect. Only a public
-                // Close removes the handler.
-                if (unsubscribe)
-                {
-                    SystemEvents.PowerModeChanged -= new PowerModeChangedEventHandler(OnSystemEventsPowerModeChanged);
-                }
-
-                this.mClosing = false;
             }
         }
 
