@@ -724,6 +724,50 @@ namespace Quasavel.Tests
             }
         }
 
+        // After a suspend and resume of the system, a CAN link is opened again over CAN. The
+        // system's power events can't be raised here, so the handler ComLink subscribes is called.
+        [Fact]
+        public void ResumeReopensACanLink()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        System.Reflection.MethodInfo powerModeChanged = typeof(ComLink).GetMethod("OnSystemEventsPowerModeChanged",
+                            System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Suspend) });
+                        Assert.False(comLink.Connected);
+                        powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Resume) });
+                        Assert.True(comLink.Connected);
+
+                        object[] input = { 60 };
+                        object[] output;
+                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                        Assert.Equal(60, output[0]);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
         // Connecting to a port where nothing listens fails with the refused code.
         [Fact]
         public void ConnectToAClosedPortIsRefused()

@@ -115,8 +115,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // steps from this property.
             this.Transport = Transport.Can;
 
-            // CAN takes no IP address, so it passes an empty address and port 0. The empty address
-            // is what gets cached for resume.
+            // CAN takes no IP address, so it passes an empty address and port 0. Resume reconnects
+            // with the cached CAN settings.
             Connect(guid, string.Empty, 0, null, canPortSettings, intent, keepAliveRate);
         }
 
@@ -740,15 +740,35 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             object sender,
             PowerModeChangedEventArgs e)
         {
-            // If we resumed, open the links again.
-            if (PowerModes.Resume == e.Mode)
+            // If we resumed, open the links again, over the transport of the last successful
+            // connect; without one there is nothing to reopen.
+            if (PowerModes.Resume == e.Mode && this.mCachedConnectionSettings != null)
             {
-                Connect(
-                    this.mCachedConnectionSettings.mGuid,
-                    this.mCachedConnectionSettings.mAddress,
-                    this.mCachedConnectionSettings.mPort,
-                    this.mCachedConnectionSettings.mIntent,
-                    this.mCachedConnectionSettings.mKeepAliveRate);
+                if (this.mCachedConnectionSettings.mCanPort != null)
+                {
+                    Connect(
+                        this.mCachedConnectionSettings.mGuid,
+                        this.mCachedConnectionSettings.mCanPort,
+                        this.mCachedConnectionSettings.mIntent,
+                        this.mCachedConnectionSettings.mKeepAliveRate);
+                }
+                else if (this.mCachedConnectionSettings.mComPort != null)
+                {
+                    Connect(
+                        this.mCachedConnectionSettings.mGuid,
+                        this.mCachedConnectionSettings.mComPort,
+                        this.mCachedConnectionSettings.mIntent,
+                        this.mCachedConnectionSettings.mKeepAliveRate);
+                }
+                else
+                {
+                    Connect(
+                        this.mCachedConnectionSettings.mGuid,
+                        this.mCachedConnectionSettings.mAddress,
+                        this.mCachedConnectionSettings.mPort,
+                        this.mCachedConnectionSettings.mIntent,
+                        this.mCachedConnectionSettings.mKeepAliveRate);
+                }
             }
 
             // If we're suspended, close the ports.
