@@ -491,6 +491,56 @@ namespace Quasavel.Tests
                 }
             }
         }
+        // A target whose download information could not be read (buffer size 0) is refused
+        // before its memory is cleared, instead of a download that sends empty chunks for ever.
+        [Fact]
+        public void DownloadToATargetWithoutABufferSizeIsRefused()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                CpuWithoutDownloadInfo cpu = new CpuWithoutDownloadInfo(new HarpAddress(instrument.mRoot.Address.ModuleID, instrument.mRoot.Address.NodeID, CpuObject.ObjectId + 1));
+                instrument.mRoot.Add(cpu);
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                string file = System.IO.Path.GetTempFileName();
+                try
+                {
+                    System.IO.File.WriteAllBytes(file, new byte[100]);
+                    DownloadInfo info = comLink.GetDownloadInfo(cpu.Address);
+                    Assert.Equal(0, info.BufferSize);
+                    info.FileName = file;
+
+                    ComLinkException refused = Assert.Throws<ComLinkException>(() => comLink.InitiateDownload(info));
+                    Assert.Equal(HcResult.GenericInvalidParameter, refused.HoiResult.Result);
+                    Assert.False(cpu.mCleared);
+                }
+                finally
+                {
+                    comLink.Close();
+                    System.IO.File.Delete(file);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A CPU object that takes a clear but does not answer the download info query.
+        /// </summary>
+        public class CpuWithoutDownloadInfo : HoiObject
+        {
+            public bool mCleared;
+
+            public CpuWithoutDownloadInfo(HarpAddress address)
+                : base("OldCpu", "1.0", address)
+            {
+            }
+
+            [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.ClearMemoryRange.ActionCode, HoiType.HoiMethodType.Command)]
+            public void ClearMemoryRange()
+            {
+                mCleared = true;
+            }
+        }
+
         // Identify start and stop reach the registration server.
         [Fact]
         public void IdentifyStartAndStopReachTheRegistrationServer()

@@ -476,6 +476,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 throw new FileNotFoundException(string.Format("File Not Found: {0}", mDownloadMembers.mDownloadInfo.FileName));
             }
 
+            // A target whose download information could not be read has no buffer size; it is
+            // refused before its memory is cleared.
+            if (mDownloadMembers.mDownloadInfo.BufferSize == 0)
+            {
+                throw new ComLinkException(new HoiResult(mDownloadMembers.mDownloadInfo.Address, HcResult.GenericInvalidParameter));
+            }
+
             try
             {
                 // Only targets that drop the connection need the DHCP wait. Others keep the 60
@@ -617,8 +624,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 int percentage = 0;
                 // Chunks are sent sequentially until the file is exhausted or CancelDownload sets
                 // the state to Canceling; cancellation is only observed between chunks, never
-                // during a send. If BufferSize is zero this loop never advances, so targets whose
-                // download information could not be read must not reach this point.
+                // during a send. If BufferSize is zero this loop never advances, so InitiateDownload
+                // refuses targets whose download information could not be read.
                 while (bytesLeftToDownload > 0 && mDownloadMembers.mDownloadState != DownloadState.Canceling)
                 {
                     if (bytesLeftToDownload >= mDownloadMembers.mDownloadInfo.BufferSize)
