@@ -491,6 +491,56 @@ namespace Quasavel.Tests
                 }
             }
         }
+        // A target whose download information could not be read (buffer size 0) is refused
+        // before its memory is cleared, instead of a download that sends empty chunks for ever.
+        [Fact]
+        public void DownloadToATargetWithoutABufferSizeIsRefused()
+        {
+            using (ServedInstrument instrument = new ServedInstrument())
+            {
+                CpuWithoutDownloadInfo cpu = new CpuWithoutDownloadInfo(new HarpAddress(instrument.mRoot.Address.ModuleID, instrument.mRoot.Address.NodeID, CpuObject.ObjectId + 1));
+                instrument.mRoot.Add(cpu);
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                string file = System.IO.Path.GetTempFileName();
+                try
+                {
+                    System.IO.File.WriteAllBytes(file, new byte[100]);
+                    DownloadInfo info = comLink.GetDownloadInfo(cpu.Address);
+                    Assert.Equal(0, info.BufferSize);
+                    info.FileName = file;
+
+                    ComLinkException refused = Assert.Throws<ComLinkException>(() => comLink.InitiateDownload(info));
+                    Assert.Equal(HcResult.GenericInvalidParameter, refused.HoiResult.Result);
+                    Assert.False(cpu.mCleared);
+                }
+                finally
+                {
+                    comLink.Close();
+                    System.IO.File.Delete(file);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A CPU object that takes a clear but does not answer the download info query.
+        /// </summary>
+        public class CpuWithoutDownloadInfo : HoiObject
+        {
+            public bool mCleared;
+
+            public CpuWithoutDownloadInfo(HarpAddress address)
+                : base("OldCpu", "1.0", address)
+            {
+            }
+
+            [HoiType(FirmwareConstants2.ObjectInterfaceIds.ObjectImplementation, FirmwareConstants2.ObjectImplementation.ClearMemoryRange.ActionCode, HoiType.HoiMethodType.Command)]
+            public void ClearMemoryRange()
+            {
+                mCleared = true;
+            }
+        }
+
         // Identify start and stop reach the registration server.
         [Fact]
         public void IdentifyStartAndStopReachTheRegistrationServer()
@@ -626,6 +676,136 @@ namespace Quasavel.Tests
                         comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
                         Assert.Equal(75, output[0]);
                         Assert.Equal("75 of 1000", output[1]);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
+        // A subscriber of the CAN connection events finds the link up when Connected arrives.
+        [Fact]
+        public void CanConnectedEventFindsTheLinkUp()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    string status = null;
+                    comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
+                    {
+                        if (e.EventType == ConnectionEventType.Connected)
+                        {
+                            status = sender.ToString();
+                        }
+                    };
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        Assert.NotNull(status);
+                        Assert.NotEqual("Not Connected!", status);
+                    }
+                    finally
+                    {
+                        comLink.Close();
+                    }
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
+
+        // A transport that fails to close makes Close throw; a later Close still closes it.
+        [Fact]
+        public void CloseAfterAFailedCloseClosesTheLink()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+
+                    bool failClose = true;
+                    List<ConnectionEventType> events = new List<ConnectionEventType>();
+                    comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
+                    {
+                        events.Add(e.EventType);
+                        if (failClose && e.EventType == ConnectionEventType.ConnectionClosing)
+                        {
+                            failClose = false;
+                            throw new Quasavel.Components.TransportLayer.DorvaZa.ConnectionException("The adapter did not close.");
+                        }
+                    };
+                    ComLinkException failed = Assert.Throws<ComLinkException>(() => comLink.Close());
+                    Assert.Equal(HcResult.ComLinkFailedToCloseConnectionProperly, failed.HoiResult.Result);
+
+                    comLink.Close();
+                    Assert.Contains(ConnectionEventType.ConnectionClosed, events);
+                }
+            }
+            finally
+            {
+                CanIo.BusPort = busPort;
+            }
+        }
+
+        // After a suspend and resume of the system, a CAN link is opened again over CAN. The
+        // system's power events can't be raised here, so the handler ComLink subscribes is called.
+        [Fact]
+        public void ResumeReopensACanLink()
+        {
+            int busPort = CanIo.BusPort;
+            CanIo.BusPort = ServedInstrument.FreeUdpPort();
+            try
+            {
+                using (ServedInstrument instrument = new ServedInstrument())
+                {
+                    instrument.mController.Start(new SDevice(), 500000, 1);
+
+                    ComLink comLink = new ComLink();
+                    CanPortSettings settings = new CanPortSettings();
+                    settings.Device = new SDevice();
+                    settings.BitRate = 500000;
+                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
+                    comLink.Connect(Guid.NewGuid().ToString(), settings);
+                    try
+                    {
+                        System.Reflection.MethodInfo powerModeChanged = typeof(ComLink).GetMethod("OnSystemEventsPowerModeChanged",
+                            System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Suspend) });
+                        Assert.False(comLink.Connected);
+                        powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Resume) });
+                        Assert.True(comLink.Connected);
+
+                        object[] input = { 60 };
+                        object[] output;
+                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                        Assert.Equal(60, output[0]);
                     }
                     finally
                     {

@@ -115,8 +115,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // steps from this property.
             this.Transport = Transport.Can;
 
-            // CAN takes no IP address, so it passes an empty address and port 0. The empty address
-            // is what gets cached for resume.
+            // CAN takes no IP address, so it passes an empty address and port 0. Resume reconnects
+            // with the cached CAN settings.
             Connect(guid, string.Empty, 0, null, canPortSettings, intent, keepAliveRate);
         }
 
@@ -705,8 +705,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                             this.mGuid);
 
                         // A failure to close is rethrown as CommunicationFailed. The inner finally
-                        // still runs first, so the EndSession entry and the log thread shutdown
-                        // are not skipped.
+                        // still runs first, so the EndSession entry, the log thread shutdown, the
+                        // unsubscription and the reset of mClosing are not skipped.
                         throw new ComLinkException(
                             new HoiResult(HcResult.ComLinkFailedToCloseConnectionProperly), ex);
                     }
@@ -721,18 +721,18 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                             this.mLogger.KillLogThread();
                         }
+
+                        // On suspend, Close(false) keeps the PowerModeChanged subscription, so the
+                        // matching Resume event still reaches this object and can reconnect. Only a
+                        // public Close removes the handler.
+                        if (unsubscribe)
+                        {
+                            SystemEvents.PowerModeChanged -= new PowerModeChangedEventHandler(OnSystemEventsPowerModeChanged);
+                        }
+
+                        this.mClosing = false;
                     }
                 }
-
-                // On suspend, Close(false) keeps the PowerModeChanged subscription, so the
-                // matching Resume event still reaches this object and can reconnect. Only a public
-                // Close removes the handler.
-                if (unsubscribe)
-                {
-                    SystemEvents.PowerModeChanged -= new PowerModeChangedEventHandler(OnSystemEventsPowerModeChanged);
-                }
-
-                this.mClosing = false;
             }
         }
 
@@ -740,15 +740,35 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             object sender,
             PowerModeChangedEventArgs e)
         {
-            // If we resumed, open the links again.
-            if (PowerModes.Resume == e.Mode)
+            // If we resumed, open the links again, over the transport of the last successful
+            // connect; without one there is nothing to reopen.
+            if (PowerModes.Resume == e.Mode && this.mCachedConnectionSettings != null)
             {
-                Connect(
-                    this.mCachedConnectionSettings.mGuid,
-                    this.mCachedConnectionSettings.mAddress,
-                    this.mCachedConnectionSettings.mPort,
-                    this.mCachedConnectionSettings.mIntent,
-                    this.mCachedConnectionSettings.mKeepAliveRate);
+                if (this.mCachedConnectionSettings.mCanPort != null)
+                {
+                    Connect(
+                        this.mCachedConnectionSettings.mGuid,
+                        this.mCachedConnectionSettings.mCanPort,
+                        this.mCachedConnectionSettings.mIntent,
+                        this.mCachedConnectionSettings.mKeepAliveRate);
+                }
+                else if (this.mCachedConnectionSettings.mComPort != null)
+                {
+                    Connect(
+                        this.mCachedConnectionSettings.mGuid,
+                        this.mCachedConnectionSettings.mComPort,
+                        this.mCachedConnectionSettings.mIntent,
+                        this.mCachedConnectionSettings.mKeepAliveRate);
+                }
+                else
+                {
+                    Connect(
+                        this.mCachedConnectionSettings.mGuid,
+                        this.mCachedConnectionSettings.mAddress,
+                        this.mCachedConnectionSettings.mPort,
+                        this.mCachedConnectionSettings.mIntent,
+                        this.mCachedConnectionSettings.mKeepAliveRate);
+                }
             }
 
             // If we're suspended, close the ports.
