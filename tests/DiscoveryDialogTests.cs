@@ -79,5 +79,61 @@ namespace Quasavel.Tests
                 standIn.Stop();
             }
         }
+
+        /// <summary>
+        /// A new discovery while a node still flashes takes the node out of the tree; its flash
+        /// thread is stopped with it instead of going on to the node's tree view, which is then
+        /// null.
+        /// </summary>
+        [Fact]
+        public void DiscoverWhileIdentifyFlashesStopsTheFlashThread()
+        {
+            int port = ServedInstrument.FreePort();
+            StandIn standIn = StandIn.Start(port);
+            DiscoveryUiDialog form = null;
+            Thread ui = new Thread(() =>
+            {
+                form = new DiscoveryUiDialog(false, "StandIn");
+                Application.Run(form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            try
+            {
+                while (form == null || !form.IsHandleCreated) Thread.Sleep(100);
+                Func<bool> discovered = () => (bool)form.Invoke((Func<bool>)(() =>
+                    Field<TreeNode>(form, "mDiscoveredInstruments").Nodes.Count > 0 && Field<Panel>(form, "mControlPanel").Enabled));
+                form.Invoke((Action)(() =>
+                {
+                    Field<NumericUpDown>(form, "mPort").Value = port;
+                    Field<Button>(form, "mDiscoverBtn").PerformClick();
+                }));
+                for (int i = 0; i < 200 && !discovered(); i++) Thread.Sleep(100);
+
+                TreeNode instrumentNode = null;
+                form.Invoke((Action)(() =>
+                {
+                    instrumentNode = Field<TreeNode>(form, "mDiscoveredInstruments").Nodes[0].Nodes[0];
+                    Field<TreeView>(form, "mTreeView").SelectedNode = instrumentNode;
+                    Field<Button>(form, "mIdStartBtn").PerformClick();
+                }));
+                Thread flashThread = (Thread)instrumentNode.Tag.GetType().GetField("mFlashThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instrumentNode.Tag);
+                Assert.True(flashThread.IsAlive);
+
+                bool flashThreadRuns = true;
+                form.Invoke((Action)(() =>
+                {
+                    Field<Button>(form, "mDiscoverBtn").PerformClick();
+                    flashThreadRuns = flashThread.IsAlive;
+                }));
+                for (int i = 0; i < 200 && !discovered(); i++) Thread.Sleep(100);
+                Assert.False(flashThreadRuns);
+            }
+            finally
+            {
+                if (ui.IsAlive) form.Invoke((Action)form.Close);
+                standIn.Stop();
+            }
+        }
     }
 }

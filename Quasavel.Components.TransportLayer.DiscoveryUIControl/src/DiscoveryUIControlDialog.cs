@@ -400,6 +400,10 @@ namespace Quasavel.Components.TransportLayer.DiscoveryUIControl
         {
             try
             {
+                // Stops flash threads that are still running so that they do not invoke on the tree
+                // view of nodes that leave the tree here.
+                foreach (FlashTreeItemContainer flashNode in mFlashNodes)
+                    flashNode.Terminate();
                 mDiscoveredInstruments.Nodes.Clear();
                 mTreeView.SelectedNode = mDiscoveredInstruments;
 
