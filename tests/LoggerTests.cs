@@ -315,6 +315,36 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
+        /// An entry as long as the length prefix allows (prefix 0xFFFF) is read whole, and so is
+        /// the entry after it.
+        /// </summary>
+        [Fact]
+        public void EntryOfTheLargestLengthIsLogged()
+        {
+            using (LoggerInstance logger = new LoggerInstance(QuickExit))
+            {
+                logger.Start(true);
+                Guid guid = Guid.NewGuid();
+                byte[] largest = new LogFileEntry(LoggingEntryType.Information, DateTime.Now, 1, new string('x', 65498), guid, LoggingTransport.None, 0).GetBytes();
+                Assert.Equal(0xFFFF, BitConverter.ToUInt16(largest, 0));
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(Dns.GetHostName(), 3000);
+                    NetworkStream stream = client.GetStream();
+                    stream.Write(largest, 0, largest.Length);
+                    byte[] next = new LogFileEntry(LoggingEntryType.Information, DateTime.Now, 1, "next", guid, LoggingTransport.None, 0).GetBytes();
+                    stream.Write(next, 0, next.Length);
+                }
+
+                Assert.True(logger.mProcess.WaitForExit(20000));
+                XmlDocument doc = new XmlDocument();
+                doc.Load(logger.LogFiles().Single());
+                Assert.Equal(new[] { 65498, 4 },
+                    doc.SelectNodes("/LogFile/Log[@Guid='" + guid + "']/Entries/Entry/Data").Cast<XmlNode>().Select(data => data.InnerText.Length));
+            }
+        }
+
+        /// <summary>
         /// The rule the command handling rests on: a packet whose version byte has another major
         /// number (an XML command has '&lt;' there) is not read as an entry.
         /// </summary>

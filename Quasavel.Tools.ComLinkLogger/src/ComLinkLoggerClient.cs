@@ -363,7 +363,7 @@ namespace Quasavel.Tools.ComLinkLogger
             }
 
             // Get the next packet length.
-            ushort dataLength = (ushort)(BitConverter.ToUInt16(this.mPacketLength, 0) + 2);
+            int dataLength = BitConverter.ToUInt16(this.mPacketLength, 0) + 2;
 
             byte[] buffer = new byte[dataLength];
             Array.Copy(this.mPacketLength, buffer, 2);
