@@ -608,11 +608,16 @@ namespace ML600_Programming_Tool
             }
             else
             {
-                // A connect that failed or found no pumps leaves the tree empty and shows no
-                // status message.
+                // A connect that failed or found no pumps leaves the tree empty, clears the
+                // "Connecting..." message and sets the controls for the chain's state.
                 if (ML600Chain.ML600s.Count() > 0)
                 {
                     this.EnumerateHardware(ML600Chain.ML600s[0].Instrument, ML600Chain);
+                }
+                else
+                {
+                    StatusMessageClear();
+                    UpdateUIFields();
                 }
             }
         }
