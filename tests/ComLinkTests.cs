@@ -818,6 +818,7 @@ namespace Quasavel.Tests
                 CanIo.BusPort = busPort;
             }
         }
+
         // Connecting to a port where nothing listens fails with the refused code.
         [Fact]
         public void ConnectToAClosedPortIsRefused()

@@ -499,9 +499,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         this.mIpInterface.Connect(addr, port);
                     }
 
-                    // The power handler is added each time a transport opens, and Close(true)
-                    // removes one instance. The subscription is made inside the lock, after the
-                    // transport connect has returned without throwing.
+                    // The power handler is added once, also when a resume reopens the transport
+                    // that Close(false) left subscribed, and Close(true) removes it. The
+                    // subscription is made inside the lock, after the transport connect has
+                    // returned without throwing.
+                    SystemEvents.PowerModeChanged -=
+                        new PowerModeChangedEventHandler(OnSystemEventsPowerModeChanged);
                     SystemEvents.PowerModeChanged +=
                         new PowerModeChangedEventHandler(OnSystemEventsPowerModeChanged);
                 }
@@ -740,35 +743,18 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             object sender,
             PowerModeChangedEventArgs e)
         {
-            // If we resumed, open the links again, over the transport of the last successful
-            // connect; without one there is nothing to reopen.
+            // If we resumed, open the links again with the settings of the last successful
+            // connect, over its transport; without one there is nothing to reopen.
             if (PowerModes.Resume == e.Mode && this.mCachedConnectionSettings != null)
             {
-                if (this.mCachedConnectionSettings.mCanPort != null)
-                {
-                    Connect(
-                        this.mCachedConnectionSettings.mGuid,
-                        this.mCachedConnectionSettings.mCanPort,
-                        this.mCachedConnectionSettings.mIntent,
-                        this.mCachedConnectionSettings.mKeepAliveRate);
-                }
-                else if (this.mCachedConnectionSettings.mComPort != null)
-                {
-                    Connect(
-                        this.mCachedConnectionSettings.mGuid,
-                        this.mCachedConnectionSettings.mComPort,
-                        this.mCachedConnectionSettings.mIntent,
-                        this.mCachedConnectionSettings.mKeepAliveRate);
-                }
-                else
-                {
-                    Connect(
-                        this.mCachedConnectionSettings.mGuid,
-                        this.mCachedConnectionSettings.mAddress,
-                        this.mCachedConnectionSettings.mPort,
-                        this.mCachedConnectionSettings.mIntent,
-                        this.mCachedConnectionSettings.mKeepAliveRate);
-                }
+                Connect(
+                    this.mCachedConnectionSettings.mGuid,
+                    this.mCachedConnectionSettings.mAddress,
+                    this.mCachedConnectionSettings.mPort,
+                    this.mCachedConnectionSettings.mComPort,
+                    this.mCachedConnectionSettings.mCanPort,
+                    this.mCachedConnectionSettings.mIntent,
+                    this.mCachedConnectionSettings.mKeepAliveRate);
             }
 
             // If we're suspended, close the ports.
