@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Canalyzer.Net;
@@ -803,6 +804,89 @@ namespace Quasavel.Tests
             public void OnReceive(byte[] data)
             {
                 mReceived.Add(data);
+            }
+        }
+
+        // Close with a Connect at once after it: the receive loop of the closed link ends, and the
+        // new link's loop delivers its packets and ends at the next Close. Many rounds, as Close
+        // may come anywhere in a loop's pass.
+        [Fact]
+        public void ConnectRightAfterCloseKeepsOnlyTheNewReceiveLoop()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            object tcp = TcpTransport(new ComLink());
+            DeliveryProtocol harp = new DeliveryProtocol();
+            ((IpInterface)tcp).Introduce(harp);
+            byte[] packet = IpPacketOf(new byte[] { 1, 2, 3 });
+            Invoke(tcp, "Connect", "127.0.0.1", port);
+            Socket peer = listener.AcceptSocket();
+            try
+            {
+                for (int round = 0; round < 100; round++)
+                {
+                    peer.Send(packet);
+                    Assert.True(harp.mDelivered.WaitOne(5000), "delivered in round " + round);
+                    Thread loop = harp.mThreads[harp.mThreads.Count - 1];
+
+                    Invoke(tcp, "Close");
+                    Invoke(tcp, "Connect", "127.0.0.1", port);
+                    peer.Close();
+                    peer = listener.AcceptSocket();
+                    Assert.True(loop.Join(2000), "the closed link's receive loop ends in round " + round);
+                }
+            }
+            finally
+            {
+                Invoke(tcp, "Close");
+                peer.Close();
+                listener.Stop();
+            }
+        }
+
+        // The TCP transport a ComLink builds, taken from its private field.
+        private static object TcpTransport(ComLink comLink)
+        {
+            comLink.Transport = Transport.IpProtocol2;
+            return typeof(ComLink).GetField("mIpInterface", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(comLink);
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        // The bytes of one IP 2 packet carrying a Harp 2 payload.
+        private static byte[] IpPacketOf(byte[] payload)
+        {
+            RecordingIp ip = new RecordingIp();
+            RecordingProtocol harp = new RecordingProtocol();
+            ip.Introduce(harp);
+            harp.mTransport.Send(harp, payload, 100);
+            return ip.mSent[0];
+        }
+
+        private class DeliveryProtocol : ITransportable
+        {
+            internal List<byte[]> mReceived = new List<byte[]>();
+            internal List<Thread> mThreads = new List<Thread>();
+            internal AutoResetEvent mDelivered = new AutoResetEvent(false);
+
+            public TransportableProtocol Protocol
+            {
+                get { return TransportableProtocol.Harp2; }
+            }
+
+            public void Introduce(ITransport transport)
+            {
+            }
+
+            public void OnReceive(byte[] data)
+            {
+                mReceived.Add(data);
+                mThreads.Add(Thread.CurrentThread);
+                mDelivered.Set();
             }
         }
     }

@@ -653,9 +653,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 throw new Exception("implement me.");
             }
 
-            // KillReceiveThread returns before the receive thread has stopped. The connection may
-            // therefore be closed while the loop is still running; the loop then waits for the
-            // terminate event.
+            // KillReceiveThread sets the loop's terminate event but returns before the receive
+            // thread has stopped. The connection may therefore be closed, or connected again,
+            // while the loop is still running; the loop then ends on its own terminate event.
             KillReceiveThread();
             if (mConnection != null && mConnection.Connected)
             {
@@ -672,35 +672,39 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             mReceiveThreadTerminateEvent = new ManualResetEvent(false);
             mReceiveThread = new Thread(RecvThread);
             mReceiveThread.Name = "RecvThread";
-            mReceiveThread.Start();
+            // Each loop gets its own terminate event, so a Connect that replaces the fields
+            // does not keep a loop that Close has stopped running.
+            mReceiveThread.Start(mReceiveThreadTerminateEvent);
         }
 
         private void KillReceiveThread()
         {
             if (mReceiveThread != null)
             {
-                // The Join runs on a separate thread so the caller does not block until the
-                // receive loop notices the terminate event.
+                // The event is set and the field cleared here, before a Connect can put in those
+                // of a new loop. Only the Join runs on a separate thread so the caller does not
+                // block until the receive loop notices the terminate event.
+                mReceiveThreadTerminateEvent.Set();
                 Thread t = new Thread(KillReceiveThreadInternal);
                 t.Name = "KillReceiveThreadInternal";
-                t.Start();
+                t.Start(mReceiveThread);
+                mReceiveThread = null;
             }
         }
-        private void KillReceiveThreadInternal()
+        private void KillReceiveThreadInternal(object receiveThread)
         {
-            mReceiveThreadTerminateEvent.Set();
             try
             {
-                mReceiveThread.Join();
+                ((Thread)receiveThread).Join();
             }
             catch (Exception)
             {
             }
-            mReceiveThread = null;
         }
 
-        private void RecvThread()
+        private void RecvThread(object state)
         {
+            ManualResetEvent terminateEvent = (ManualResetEvent)state;
             byte[] recvLengthBuffer = new byte[IpDecoder2.OldHeaderLength];
             byte[] buffer;
             bool isReady = false;
@@ -727,7 +731,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     int bytesRead = 0;
                     for (int i = 1; i < waits; i++)
                     {
-                        if ((isTerminated = mReceiveThreadTerminateEvent.WaitOne(0, mExitContext)) == true)
+                        if ((isTerminated = terminateEvent.WaitOne(0, mExitContext)) == true)
                         {
                             break;
                         }
@@ -750,6 +754,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     {
                         lock (mConnection)
                         {
+                            // A Close since the poll has set the event; a Connect may already
+                            // have put a new link in mConnection, which is not this loop's.
+                            if (terminateEvent.WaitOne(0, mExitContext))
+                            {
+                                return;
+                            }
                             try
                             {
                                 // First only the length field is read. A result of 0, including
@@ -850,7 +860,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         }
                     }
                 }
-                else if (mReceiveThreadTerminateEvent.WaitOne(timeout / waits / 1000, mExitContext))
+                else if (terminateEvent.WaitOne(timeout / waits / 1000, mExitContext))
                 {
                     return;
                 }
