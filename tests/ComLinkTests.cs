@@ -807,6 +807,41 @@ namespace Quasavel.Tests
             }
         }
 
+        // A peer that resets the link after the header of a packet and one body byte: the failed
+        // body read delivers no packet, and the link closes.
+        [Fact]
+        public void BodyReadThatFailsDeliversNoPacket()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            object tcp = TcpTransport(new ComLink());
+            DeliveryProtocol harp = new DeliveryProtocol();
+            ((IpInterface)tcp).Introduce(harp);
+            try
+            {
+                Invoke(tcp, "Connect", "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+                using (Socket peer = listener.AcceptSocket())
+                {
+                    byte[] packet = IpPacketOf(new byte[] { 1, 2, 3 });
+                    peer.Send(packet, 0, IpDecoder2.OldHeaderLength + 1, SocketFlags.None);
+                    Thread.Sleep(300);
+                    peer.LingerState = new LingerOption(true, 0);
+                    peer.Close();
+                }
+                for (int i = 0; i < 100 && (bool)tcp.GetType().GetProperty("Connected").GetValue(tcp); i++)
+                {
+                    Thread.Sleep(50);
+                }
+                Assert.False((bool)tcp.GetType().GetProperty("Connected").GetValue(tcp));
+                Assert.Empty(harp.mReceived);
+            }
+            finally
+            {
+                Invoke(tcp, "Close");
+                listener.Stop();
+            }
+        }
+
         // Close with a Connect at once after it: the receive loop of the closed link ends, and the
         // new link's loop delivers its packets and ends at the next Close. Many rounds, as Close
         // may come anywhere in a loop's pass.

@@ -822,6 +822,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                                 buffer = new byte[IpDecoder2.OldHeaderLength + packetLength];
                                 Array.Copy(recvLengthBuffer, buffer, recvLengthBuffer.Length);
 
+                                // A body read that throws counts no bytes, not the header's.
+                                bytesRead = 0;
                                 try
                                 {
                                     bytesRead = mConnection.Recv(buffer, (int)IpDecoder2.OldHeaderLength, (int)packetLength);
@@ -843,7 +845,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                                 WriteDataToLogFile(buffer, LoggingEntryType.INCOMING_PACKET, 0);
 
                                 // A short body is only logged. The packet still goes to OnReceive
-                                // if any body bytes arrived.
+                                // if the read returned any body bytes.
                                 if (packetLength != bytesRead)
                                 {
                                     string error = String.Format(System.Globalization.CultureInfo.InvariantCulture, "Expected {0} bytes but received {1} while reading the packet from the remote server.", packetLength, bytesRead);
