@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Canalyzer.Net;
@@ -984,6 +985,124 @@ namespace Quasavel.Tests
             public void OnReceive(byte[] data)
             {
                 mReceived.Add(data);
+            }
+        }
+
+        // A peer that resets the link after the header of a packet and one body byte: the failed
+        // body read delivers no packet, and the link closes.
+        [Fact]
+        public void BodyReadThatFailsDeliversNoPacket()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            object tcp = TcpTransport(new ComLink());
+            DeliveryProtocol harp = new DeliveryProtocol();
+            ((IpInterface)tcp).Introduce(harp);
+            try
+            {
+                Invoke(tcp, "Connect", "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+                using (Socket peer = listener.AcceptSocket())
+                {
+                    byte[] packet = IpPacketOf(new byte[] { 1, 2, 3 });
+                    peer.Send(packet, 0, IpDecoder2.OldHeaderLength + 1, SocketFlags.None);
+                    Thread.Sleep(300);
+                    peer.LingerState = new LingerOption(true, 0);
+                    peer.Close();
+                }
+                for (int i = 0; i < 100 && (bool)tcp.GetType().GetProperty("Connected").GetValue(tcp); i++)
+                {
+                    Thread.Sleep(50);
+                }
+                Assert.False((bool)tcp.GetType().GetProperty("Connected").GetValue(tcp));
+                Assert.Empty(harp.mReceived);
+            }
+            finally
+            {
+                Invoke(tcp, "Close");
+                listener.Stop();
+            }
+        }
+
+        // Close with a Connect at once after it: the receive loop of the closed link ends, and the
+        // new link's loop delivers its packets and ends at the next Close. Many rounds, as Close
+        // may come anywhere in a loop's pass.
+        [Fact]
+        public void ConnectRightAfterCloseKeepsOnlyTheNewReceiveLoop()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            object tcp = TcpTransport(new ComLink());
+            DeliveryProtocol harp = new DeliveryProtocol();
+            ((IpInterface)tcp).Introduce(harp);
+            byte[] packet = IpPacketOf(new byte[] { 1, 2, 3 });
+            Invoke(tcp, "Connect", "127.0.0.1", port);
+            Socket peer = listener.AcceptSocket();
+            try
+            {
+                for (int round = 0; round < 100; round++)
+                {
+                    peer.Send(packet);
+                    Assert.True(harp.mDelivered.WaitOne(5000), "delivered in round " + round);
+                    Thread loop = harp.mThreads[harp.mThreads.Count - 1];
+
+                    Invoke(tcp, "Close");
+                    Invoke(tcp, "Connect", "127.0.0.1", port);
+                    peer.Close();
+                    peer = listener.AcceptSocket();
+                    Assert.True(loop.Join(2000), "the closed link's receive loop ends in round " + round);
+                }
+            }
+            finally
+            {
+                Invoke(tcp, "Close");
+                peer.Close();
+                listener.Stop();
+            }
+        }
+
+        // The TCP transport a ComLink builds, taken from its private field.
+        private static object TcpTransport(ComLink comLink)
+        {
+            comLink.Transport = Transport.IpProtocol2;
+            return typeof(ComLink).GetField("mIpInterface", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(comLink);
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        // The bytes of one IP 2 packet carrying a Harp 2 payload.
+        private static byte[] IpPacketOf(byte[] payload)
+        {
+            RecordingIp ip = new RecordingIp();
+            RecordingProtocol harp = new RecordingProtocol();
+            ip.Introduce(harp);
+            harp.mTransport.Send(harp, payload, 100);
+            return ip.mSent[0];
+        }
+
+        private class DeliveryProtocol : ITransportable
+        {
+            internal List<byte[]> mReceived = new List<byte[]>();
+            internal List<Thread> mThreads = new List<Thread>();
+            internal AutoResetEvent mDelivered = new AutoResetEvent(false);
+
+            public TransportableProtocol Protocol
+            {
+                get { return TransportableProtocol.Harp2; }
+            }
+
+            public void Introduce(ITransport transport)
+            {
+            }
+
+            public void OnReceive(byte[] data)
+            {
+                mReceived.Add(data);
+                mThreads.Add(Thread.CurrentThread);
+                mDelivered.Set();
             }
         }
     }
