@@ -648,10 +648,9 @@ namespace Quasavel.Tests
                 }
             }
         }
-        // Connect over CAN through the Canalyzer stand-in bus to the SystemController's
-        // CAN server and make one call.
-        [Fact]
-        public void ConnectOverCanAndCall()
+        // Serves the test instrument over CAN and runs the job with a ComLink and the settings
+        // that reach it; the job connects, and the link is closed after it.
+        private static void OverCan(Action<ServedInstrument, ComLink, CanPortSettings> job)
         {
             // A bus of its own, so nodes of other tests are not on it.
             int busPort = CanIo.BusPort;
@@ -668,15 +667,9 @@ namespace Quasavel.Tests
                     settings.Device = new SDevice();
                     settings.BitRate = 500000;
                     settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
-                    comLink.Connect(Guid.NewGuid().ToString(), settings);
                     try
                     {
-                        Assert.True(comLink.Connected);
-                        object[] input = { 75 };
-                        object[] output;
-                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
-                        Assert.Equal(75, output[0]);
-                        Assert.Equal("75 of 1000", output[1]);
+                        job(instrument, comLink, settings);
                     }
                     finally
                     {
@@ -689,90 +682,69 @@ namespace Quasavel.Tests
                 CanIo.BusPort = busPort;
             }
         }
+
+        // Connect over CAN through the Canalyzer stand-in bus to the SystemController's
+        // CAN server and make one call.
+        [Fact]
+        public void ConnectOverCanAndCall()
+        {
+            OverCan((instrument, comLink, settings) =>
+            {
+                comLink.Connect(Guid.NewGuid().ToString(), settings);
+                Assert.True(comLink.Connected);
+                object[] input = { 75 };
+                object[] output;
+                comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                Assert.Equal(75, output[0]);
+                Assert.Equal("75 of 1000", output[1]);
+            });
+        }
+
         // A subscriber of the CAN connection events finds the link up when Connected arrives.
         [Fact]
         public void CanConnectedEventFindsTheLinkUp()
         {
-            int busPort = CanIo.BusPort;
-            CanIo.BusPort = ServedInstrument.FreeUdpPort();
-            try
+            OverCan((instrument, comLink, settings) =>
             {
-                using (ServedInstrument instrument = new ServedInstrument())
+                string status = null;
+                comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
                 {
-                    instrument.mController.Start(new SDevice(), 500000, 1);
-
-                    ComLink comLink = new ComLink();
-                    string status = null;
-                    comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
+                    if (e.EventType == ConnectionEventType.Connected)
                     {
-                        if (e.EventType == ConnectionEventType.Connected)
-                        {
-                            status = sender.ToString();
-                        }
-                    };
-                    CanPortSettings settings = new CanPortSettings();
-                    settings.Device = new SDevice();
-                    settings.BitRate = 500000;
-                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
-                    comLink.Connect(Guid.NewGuid().ToString(), settings);
-                    try
-                    {
-                        Assert.NotNull(status);
-                        Assert.NotEqual("Not Connected!", status);
+                        status = sender.ToString();
                     }
-                    finally
-                    {
-                        comLink.Close();
-                    }
-                }
-            }
-            finally
-            {
-                CanIo.BusPort = busPort;
-            }
+                };
+                comLink.Connect(Guid.NewGuid().ToString(), settings);
+                Assert.NotNull(status);
+                Assert.NotEqual("Not Connected!", status);
+            });
         }
 
         // A transport that fails to close makes Close throw; a later Close still closes it.
         [Fact]
         public void CloseAfterAFailedCloseClosesTheLink()
         {
-            int busPort = CanIo.BusPort;
-            CanIo.BusPort = ServedInstrument.FreeUdpPort();
-            try
+            OverCan((instrument, comLink, settings) =>
             {
-                using (ServedInstrument instrument = new ServedInstrument())
+                comLink.Connect(Guid.NewGuid().ToString(), settings);
+
+                bool failClose = true;
+                List<ConnectionEventType> events = new List<ConnectionEventType>();
+                comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
                 {
-                    instrument.mController.Start(new SDevice(), 500000, 1);
-
-                    ComLink comLink = new ComLink();
-                    CanPortSettings settings = new CanPortSettings();
-                    settings.Device = new SDevice();
-                    settings.BitRate = 500000;
-                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
-                    comLink.Connect(Guid.NewGuid().ToString(), settings);
-
-                    bool failClose = true;
-                    List<ConnectionEventType> events = new List<ConnectionEventType>();
-                    comLink.CanConnectionEvent += delegate(object sender, ConnectionEventArgs e)
+                    events.Add(e.EventType);
+                    if (failClose && e.EventType == ConnectionEventType.ConnectionClosing)
                     {
-                        events.Add(e.EventType);
-                        if (failClose && e.EventType == ConnectionEventType.ConnectionClosing)
-                        {
-                            failClose = false;
-                            throw new Quasavel.Components.TransportLayer.DorvaZa.ConnectionException("The adapter did not close.");
-                        }
-                    };
-                    ComLinkException failed = Assert.Throws<ComLinkException>(() => comLink.Close());
-                    Assert.Equal(HcResult.ComLinkFailedToCloseConnectionProperly, failed.HoiResult.Result);
+                        failClose = false;
+                        throw new Quasavel.Components.TransportLayer.DorvaZa.ConnectionException("The adapter did not close.");
+                    }
+                };
+                ComLinkException failed = Assert.Throws<ComLinkException>(() => comLink.Close());
+                Assert.Equal(HcResult.ComLinkFailedToCloseConnectionProperly, failed.HoiResult.Result);
 
-                    comLink.Close();
-                    Assert.Contains(ConnectionEventType.ConnectionClosed, events);
-                }
-            }
-            finally
-            {
-                CanIo.BusPort = busPort;
-            }
+                comLink.Close();
+                Assert.Contains(ConnectionEventType.ConnectionClosed, events);
+            });
         }
 
         // After a suspend and resume of the system, a CAN link is opened again over CAN. The
@@ -780,44 +752,20 @@ namespace Quasavel.Tests
         [Fact]
         public void ResumeReopensACanLink()
         {
-            int busPort = CanIo.BusPort;
-            CanIo.BusPort = ServedInstrument.FreeUdpPort();
-            try
+            OverCan((instrument, comLink, settings) =>
             {
-                using (ServedInstrument instrument = new ServedInstrument())
-                {
-                    instrument.mController.Start(new SDevice(), 500000, 1);
+                comLink.Connect(Guid.NewGuid().ToString(), settings);
+                MethodInfo powerModeChanged = typeof(ComLink).GetMethod("OnSystemEventsPowerModeChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+                powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Suspend) });
+                Assert.False(comLink.Connected);
+                powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Resume) });
+                Assert.True(comLink.Connected);
 
-                    ComLink comLink = new ComLink();
-                    CanPortSettings settings = new CanPortSettings();
-                    settings.Device = new SDevice();
-                    settings.BitRate = 500000;
-                    settings.NodeID = (byte)FirmwareConstants2.CanClientNodeId;
-                    comLink.Connect(Guid.NewGuid().ToString(), settings);
-                    try
-                    {
-                        System.Reflection.MethodInfo powerModeChanged = typeof(ComLink).GetMethod("OnSystemEventsPowerModeChanged",
-                            System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Suspend) });
-                        Assert.False(comLink.Connected);
-                        powerModeChanged.Invoke(comLink, new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Resume) });
-                        Assert.True(comLink.Connected);
-
-                        object[] input = { 60 };
-                        object[] output;
-                        comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
-                        Assert.Equal(60, output[0]);
-                    }
-                    finally
-                    {
-                        comLink.Close();
-                    }
-                }
-            }
-            finally
-            {
-                CanIo.BusPort = busPort;
-            }
+                object[] input = { 60 };
+                object[] output;
+                comLink.SendAndReceive(instrument.mSyringe.Address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000);
+                Assert.Equal(60, output[0]);
+            });
         }
 
         // Connecting to a port where nothing listens fails with the refused code.
@@ -971,6 +919,8 @@ namespace Quasavel.Tests
         {
             internal ITransport mTransport;
             internal List<byte[]> mReceived = new List<byte[]>();
+            internal List<Thread> mThreads = new List<Thread>();
+            internal AutoResetEvent mDelivered = new AutoResetEvent(false);
 
             public TransportableProtocol Protocol
             {
@@ -985,6 +935,8 @@ namespace Quasavel.Tests
             public void OnReceive(byte[] data)
             {
                 mReceived.Add(data);
+                mThreads.Add(Thread.CurrentThread);
+                mDelivered.Set();
             }
         }
 
@@ -996,7 +948,7 @@ namespace Quasavel.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             object tcp = TcpTransport(new ComLink());
-            DeliveryProtocol harp = new DeliveryProtocol();
+            RecordingProtocol harp = new RecordingProtocol();
             ((IpInterface)tcp).Introduce(harp);
             try
             {
@@ -1033,7 +985,7 @@ namespace Quasavel.Tests
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             object tcp = TcpTransport(new ComLink());
-            DeliveryProtocol harp = new DeliveryProtocol();
+            RecordingProtocol harp = new RecordingProtocol();
             ((IpInterface)tcp).Introduce(harp);
             byte[] packet = IpPacketOf(new byte[] { 1, 2, 3 });
             Invoke(tcp, "Connect", "127.0.0.1", port);
@@ -1081,29 +1033,6 @@ namespace Quasavel.Tests
             ip.Introduce(harp);
             harp.mTransport.Send(harp, payload, 100);
             return ip.mSent[0];
-        }
-
-        private class DeliveryProtocol : ITransportable
-        {
-            internal List<byte[]> mReceived = new List<byte[]>();
-            internal List<Thread> mThreads = new List<Thread>();
-            internal AutoResetEvent mDelivered = new AutoResetEvent(false);
-
-            public TransportableProtocol Protocol
-            {
-                get { return TransportableProtocol.Harp2; }
-            }
-
-            public void Introduce(ITransport transport)
-            {
-            }
-
-            public void OnReceive(byte[] data)
-            {
-                mReceived.Add(data);
-                mThreads.Add(Thread.CurrentThread);
-                mDelivered.Set();
-            }
         }
     }
 }

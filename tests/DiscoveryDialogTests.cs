@@ -18,40 +18,60 @@ namespace Quasavel.Tests
             return (T)typeof(DiscoveryUiDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        [Fact]
-        public void DiscoverIdentifyAndPick()
+        // Opens the dialog on a UI thread of its own.
+        private static DiscoveryUiDialog Open(out Thread ui)
         {
-            int port = ServedInstrument.FreePort();
-            StandIn standIn = StandIn.Start(port);
             DiscoveryUiDialog form = null;
-            Thread ui = new Thread(() =>
+            ui = new Thread(() =>
             {
                 form = new DiscoveryUiDialog(false, "StandIn");
                 Application.Run(form);
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            try
+            while (form == null || !form.IsHandleCreated) Thread.Sleep(100);
+            return form;
+        }
+
+        // Discovers on the stand-in's port and returns the first instrument type node.
+        private static TreeNode Discover(DiscoveryUiDialog form, int port)
+        {
+            form.Invoke((Action)(() =>
             {
-                while (form == null || !form.IsHandleCreated) Thread.Sleep(100);
+                Field<NumericUpDown>(form, "mPort").Value = port;
+                Field<Button>(form, "mDiscoverBtn").PerformClick();
+            }));
+            return DiscoveredType(form);
+        }
+
+        // The first instrument type node once the discovery has ended: the controls are enabled
+        // again then.
+        private static TreeNode DiscoveredType(DiscoveryUiDialog form)
+        {
+            TreeNode typeNode = null;
+            for (int i = 0; i < 200 && typeNode == null; i++)
+            {
+                Thread.Sleep(100);
                 form.Invoke((Action)(() =>
                 {
-                    Field<NumericUpDown>(form, "mPort").Value = port;
-                    Field<Button>(form, "mDiscoverBtn").PerformClick();
+                    TreeNodeCollection types = Field<TreeNode>(form, "mDiscoveredInstruments").Nodes;
+                    if (types.Count > 0 && Field<Panel>(form, "mControlPanel").Enabled)
+                        typeNode = types[0];
                 }));
+            }
+            return typeNode;
+        }
 
-                // The controls are enabled again when the discovery has ended.
-                TreeNode typeNode = null;
-                for (int i = 0; i < 200 && typeNode == null; i++)
-                {
-                    Thread.Sleep(100);
-                    form.Invoke((Action)(() =>
-                    {
-                        TreeNodeCollection types = Field<TreeNode>(form, "mDiscoveredInstruments").Nodes;
-                        if (types.Count > 0 && Field<Panel>(form, "mControlPanel").Enabled)
-                            typeNode = types[0];
-                    }));
-                }
+        [Fact]
+        public void DiscoverIdentifyAndPick()
+        {
+            int port = ServedInstrument.FreePort();
+            StandIn standIn = StandIn.Start(port);
+            Thread ui;
+            DiscoveryUiDialog form = Open(out ui);
+            try
+            {
+                TreeNode typeNode = Discover(form, port);
                 Assert.Equal("StandIn", typeNode.Text);
                 Assert.Single(typeNode.Nodes);
 
@@ -90,30 +110,13 @@ namespace Quasavel.Tests
         {
             int port = ServedInstrument.FreePort();
             StandIn standIn = StandIn.Start(port);
-            DiscoveryUiDialog form = null;
-            Thread ui = new Thread(() =>
-            {
-                form = new DiscoveryUiDialog(false, "StandIn");
-                Application.Run(form);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
+            Thread ui;
+            DiscoveryUiDialog form = Open(out ui);
             try
             {
-                while (form == null || !form.IsHandleCreated) Thread.Sleep(100);
-                Func<bool> discovered = () => (bool)form.Invoke((Func<bool>)(() =>
-                    Field<TreeNode>(form, "mDiscoveredInstruments").Nodes.Count > 0 && Field<Panel>(form, "mControlPanel").Enabled));
+                TreeNode instrumentNode = Discover(form, port).Nodes[0];
                 form.Invoke((Action)(() =>
                 {
-                    Field<NumericUpDown>(form, "mPort").Value = port;
-                    Field<Button>(form, "mDiscoverBtn").PerformClick();
-                }));
-                for (int i = 0; i < 200 && !discovered(); i++) Thread.Sleep(100);
-
-                TreeNode instrumentNode = null;
-                form.Invoke((Action)(() =>
-                {
-                    instrumentNode = Field<TreeNode>(form, "mDiscoveredInstruments").Nodes[0].Nodes[0];
                     Field<TreeView>(form, "mTreeView").SelectedNode = instrumentNode;
                     Field<Button>(form, "mIdStartBtn").PerformClick();
                 }));
@@ -126,7 +129,7 @@ namespace Quasavel.Tests
                     Field<Button>(form, "mDiscoverBtn").PerformClick();
                     flashThreadRuns = flashThread.IsAlive;
                 }));
-                for (int i = 0; i < 200 && !discovered(); i++) Thread.Sleep(100);
+                DiscoveredType(form);
                 Assert.False(flashThreadRuns);
             }
             finally

@@ -350,7 +350,7 @@ namespace Quasavel.Tests
         }
 
         // ErrorCodes, loaded as 011 and 012 load it, turns an accessory-controller error that
-        // came back on the link into its text.
+        // came back on the link into its text, and reports it resolved.
         [Fact]
         public void ErrorCodesTranslatesAnAccessoryControllerError()
         {
@@ -363,27 +363,10 @@ namespace Quasavel.Tests
             ErrorResolution errorCodes = (ErrorResolution)Activator.CreateInstance(
                 System.Reflection.Assembly.Load("Quasavel.Module.SPEAccessoryController.Service").GetType("Quasavel.SPEAccessoryController.Service.ErrorCodes"));
             errorCodes.Create(mComLink, new HarpAddress(0x200, 1, 0xBF00));
-            errorCodes.Resolve(exception);
+            Assert.True(errorCodes.Resolve(exception));
 
             Assert.Equal("The indicated source is not available.", exception.HoiResult[0].Error);
             Assert.Equal("SelectedSource", exception.HoiResult[0].MethodName);
-        }
-
-        // ErrorCodes reports an error that came back on the link without names as resolved once
-        // it has named it from its tables.
-        [Fact]
-        public void ErrorCodesReportsAnErrorItNamedAsResolved()
-        {
-            object[] input = { (byte)7 };
-            object[] output;
-            ComLinkException exception = Assert.Throws<ComLinkException>(() =>
-                mComLink.SendAndReceive(new HarpAddress(0x200, 0x240, 0x1000), 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref input, out output, 5000));
-
-            Service.ErrorCodes errorCodes = new Service.ErrorCodes();
-            errorCodes.Create(mComLink, new HarpAddress(0x200, 1, 0xBF00));
-
-            Assert.True(errorCodes.Resolve(exception));
-            Assert.NotEqual("", exception.HoiResult[0].ObjectName);
         }
     }
 }

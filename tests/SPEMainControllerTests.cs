@@ -337,8 +337,8 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// 011's error translator on a SystemController in this process that serves the main
-    /// controller's objects alone, so no accessory controller's translator is loaded beside it.
+    /// 011's error translator on the test instrument serving the main controller's objects and
+    /// no accessory controller, so no accessory controller's translator is loaded beside it.
     /// </summary>
     [Collection("SystemController")]
     public class SPEMainControllerTestsWithoutAccessory
@@ -348,35 +348,29 @@ namespace Quasavel.Tests
         [Fact]
         public void ErrorCodesReportsAnErrorItNamedAsResolved()
         {
-            Components.TransportLayer.SysCon.RootObjectBase root = new Components.TransportLayer.SysCon.RootObjectBase("SPE main controller", "1.0");
-            new SPEMainObjects().AddObjects(root);
-            Components.TransportLayer.SysCon.SystemController controller = new Components.TransportLayer.SysCon.SystemController();
-            controller.SetRoot(root);
-            int port = ServedInstrument.FreePort();
-            Components.TransportLayer.SysCon.DiscoverySettings settings = new Components.TransportLayer.SysCon.DiscoverySettings();
-            settings.TcpPort = (ushort)port;
-            settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
-            controller.Start(IPAddress.Loopback, port, settings);
-            ComLink comLink = new ComLink();
-            try
+            using (ServedInstrument instrument = new ServedInstrument())
             {
-                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
-                object[] input = { "bad name" };
-                object[] output;
-                ComLinkException exception = Assert.Throws<ComLinkException>(() => comLink.SendAndReceive(
-                    new HarpAddress(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, SPEMainObjects.EthernetConfigurationId),
-                    1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref input, out output, 5000));
+                new SPEMainObjects().AddObjects(instrument.mRoot);
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    object[] input = { "bad name" };
+                    object[] output;
+                    ComLinkException exception = Assert.Throws<ComLinkException>(() => comLink.SendAndReceive(
+                        new HarpAddress(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, SPEMainObjects.EthernetConfigurationId),
+                        1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref input, out output, 5000));
 
-                Quasavel.SPEMainController.ErrorCodes errorCodes = new Quasavel.SPEMainController.ErrorCodes();
-                errorCodes.Create(comLink, new HarpAddress(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, 0xBF00));
+                    Quasavel.SPEMainController.ErrorCodes errorCodes = new Quasavel.SPEMainController.ErrorCodes();
+                    errorCodes.Create(comLink, new HarpAddress(SPEMainObjects.ModuleId, SPEMainObjects.NodeId, 0xBF00));
 
-                Assert.True(errorCodes.Resolve(exception));
-                Assert.NotEqual("", exception.HoiResult[0].ObjectName);
-            }
-            finally
-            {
-                comLink.Close();
-                controller.Stop();
+                    Assert.True(errorCodes.Resolve(exception));
+                    Assert.NotEqual("", exception.HoiResult[0].ObjectName);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
             }
         }
     }

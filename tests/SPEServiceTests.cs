@@ -228,8 +228,8 @@ namespace Quasavel.Tests
     }
 
     /// <summary>
-    /// 012's error translator on a SystemController in this process that serves the service
-    /// objects alone, so no accessory controller's translator is loaded beside it.
+    /// 012's error translator on the test instrument serving the service objects and no
+    /// accessory controller, so no accessory controller's translator is loaded beside it.
     /// </summary>
     [Collection("SystemController")]
     public class SPEServiceTestsWithoutAccessory
@@ -239,35 +239,29 @@ namespace Quasavel.Tests
         [Fact]
         public void ErrorCodesReportsAnErrorItNamedAsResolved()
         {
-            Components.TransportLayer.SysCon.RootObjectBase root = new Components.TransportLayer.SysCon.RootObjectBase("SPE main controller service", "1.0");
-            new SPEServiceObjects().AddObjects(root);
-            Components.TransportLayer.SysCon.SystemController controller = new Components.TransportLayer.SysCon.SystemController();
-            controller.SetRoot(root);
-            int port = ServedInstrument.FreePort();
-            Components.TransportLayer.SysCon.DiscoverySettings settings = new Components.TransportLayer.SysCon.DiscoverySettings();
-            settings.TcpPort = (ushort)port;
-            settings.UdpPort = (ushort)ServedInstrument.FreeUdpPort();
-            controller.Start(IPAddress.Loopback, port, settings);
-            ComLink comLink = new ComLink();
-            try
+            using (ServedInstrument instrument = new ServedInstrument())
             {
-                comLink.Connect(Guid.NewGuid().ToString(), "127.0.0.1", port);
-                object[] input = { 0u };
-                object[] output;
-                ComLinkException exception = Assert.Throws<ComLinkException>(() => comLink.SendAndReceive(
-                    new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0x310),
-                    1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
+                new SPEServiceObjects().AddObjects(instrument.mRoot);
+                instrument.StartTcp();
+                ComLink comLink = instrument.ConnectTcp();
+                try
+                {
+                    object[] input = { 0u };
+                    object[] output;
+                    ComLinkException exception = Assert.Throws<ComLinkException>(() => comLink.SendAndReceive(
+                        new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0x310),
+                        1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref input, out output, 5000));
 
-                ErrorCodes errorCodes = new ErrorCodes();
-                errorCodes.Create(comLink, new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0xBF00));
+                    ErrorCodes errorCodes = new ErrorCodes();
+                    errorCodes.Create(comLink, new HarpAddress(SPEServiceObjects.ModuleId, SPEServiceObjects.MainNode, 0xBF00));
 
-                Assert.True(errorCodes.Resolve(exception));
-                Assert.NotEqual("", exception.HoiResult[0].ObjectName);
-            }
-            finally
-            {
-                comLink.Close();
-                controller.Stop();
+                    Assert.True(errorCodes.Resolve(exception));
+                    Assert.NotEqual("", exception.HoiResult[0].ObjectName);
+                }
+                finally
+                {
+                    comLink.Close();
+                }
             }
         }
     }

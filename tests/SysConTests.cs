@@ -246,40 +246,21 @@ namespace Quasavel.Tests
         }
 
         /// <summary>
-        /// An enumeration return value is one name for its type code, object scope and index.
+        /// Each name the host is given lines up with a type code: an enumeration return value is
+        /// one name for its type code, object scope and index; a scalar return value after
+        /// described parameters gets its return type code; a HoiResult parameter is the
+        /// firmware-defined type 2 though the object has structures of its own.
         /// </summary>
-        [Fact]
-        public void EnumReturnValueIsNamedOnce()
+        [Theory]
+        [InlineData("GetMode", "Q\x02\x01", "returnValue")]
+        [InlineData("GetNext", "\x06\x1a", "timeOut,returnValue")]
+        [InlineData("Report", "9\x03\x02", "result")]
+        public void MethodNamesLineUpWithTheirTypeCodes(string method, string expectedTypes, string expectedNames)
         {
             string types, names;
-            Describe(new DescribedObject(), "GetMode", out types, out names);
-            Assert.Equal("Q\x02\x01", types);
-            Assert.Equal("returnValue", names);
-        }
-
-        /// <summary>
-        /// A scalar return value after described parameters gets its return type code.
-        /// </summary>
-        [Fact]
-        public void ScalarReturnValueAfterParametersHasItsTypeCode()
-        {
-            string types, names;
-            Describe(new DescribedObject(), "GetNext", out types, out names);
-            Assert.Equal("\x06\x1a", types);
-            Assert.Equal("timeOut,returnValue", names);
-        }
-
-        /// <summary>
-        /// A HoiResult parameter is the firmware-defined type 2 though the object has structures
-        /// of its own.
-        /// </summary>
-        [Fact]
-        public void FirmwareStructParameterKeepsItsIndex()
-        {
-            string types, names;
-            Describe(new DescribedObject(), "Report", out types, out names);
-            Assert.Equal("9\x03\x02", types);
-            Assert.Equal("result", names);
+            Describe(new DescribedObject(), method, out types, out names);
+            Assert.Equal(expectedTypes, types);
+            Assert.Equal(expectedNames, names);
         }
     }
 }
