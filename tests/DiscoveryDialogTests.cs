@@ -78,9 +78,14 @@ namespace Quasavel.Tests
                 form.Invoke((Action)(() =>
                 {
                     Field<TreeView>(form, "mTreeView").SelectedNode = typeNode.Nodes[0];
+                    Field<NumericUpDown>(form, "mIdTime").Value = 1;
                     Field<Button>(form, "mIdStartBtn").PerformClick();
                 }));
-                Assert.True(standIn.IdentifyTime > 0);
+                Assert.Equal(60, standIn.IdentifyTime);
+                // An identify of one minute still flashes, and is not stopped, after a tenth of it.
+                Thread flashThread = (Thread)typeNode.Nodes[0].Tag.GetType().GetField("mFlashThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(typeNode.Nodes[0].Tag);
+                Assert.False(flashThread.Join(7000));
+                Assert.Equal(60, standIn.IdentifyTime);
                 form.Invoke((Action)(() => Field<Button>(form, "mIdStopBtn").PerformClick()));
                 Assert.Equal(0, standIn.IdentifyTime);
 

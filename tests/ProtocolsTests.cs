@@ -617,6 +617,26 @@ namespace Quasavel.Tests
             Assert.Equal(DiscoverRequest, logged.XmlPacket.XmlData);
         }
 
+        /// <summary>
+        /// A frame that its caller no longer keeps is not held by the frames that came after it.
+        /// </summary>
+        [Fact]
+        public void ArcnetFramesThatNoOneKeepsAreCollected()
+        {
+            byte[] frame = SerialProtocol0Decoder.GetBytes(new SerialProtocol0Frame(System.Text.Encoding.ASCII.GetBytes(DiscoverRequest), TransportableProtocol.Xml));
+            WeakReference first = null;
+            Thread capture = new Thread(() =>
+            {
+                first = new WeakReference(new ArcnetFrameWrapper(frame, 1, 2, 1, DateTime.Now));
+                new ArcnetFrameWrapper(0x0102, frame, 2, DateTime.Now);
+            });
+            capture.Start();
+            capture.Join();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(first.IsAlive);
+        }
+
         // ---------------------------------------------------------------- the in-memory link
 
         /// <summary>

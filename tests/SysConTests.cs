@@ -255,6 +255,7 @@ namespace Quasavel.Tests
         [InlineData("GetMode", "Q\x02\x01", "returnValue")]
         [InlineData("GetNext", "\x06\x1a", "timeOut,returnValue")]
         [InlineData("Report", "9\x03\x02", "result")]
+        [InlineData("GetStructs", "\x02L7\x18L", "interfaceID,structureNames,numberOfMembers,types,names")]
         public void MethodNamesLineUpWithTheirTypeCodes(string method, string expectedTypes, string expectedNames)
         {
             string types, names;

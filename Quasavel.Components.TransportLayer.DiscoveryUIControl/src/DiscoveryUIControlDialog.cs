@@ -139,9 +139,9 @@ namespace Quasavel.Components.TransportLayer.DiscoveryUIControl
             {
                 const int waitEventTimeOutMilliseconds = 200;
 
-                // Each pass takes two 200 ms waits, about 0.4 s, and runs mTimeOut/4 times. For
-                // example, mTimeOut 300 gives 75 passes, about 30 s of flashing.
-                for (int i = 0; i < (mTimeOut / 4); i++)
+                // Each pass takes two 200 ms waits, about 0.4 s, and runs mTimeOut*5/2 times. For
+                // example, mTimeOut 300 gives 750 passes, about 300 s of flashing.
+                for (int i = 0; i < (mTimeOut * 5 / 2); i++)
                 {
                     Flash2(true);
                     // Returning on the event skips the reset and the stop message below, because

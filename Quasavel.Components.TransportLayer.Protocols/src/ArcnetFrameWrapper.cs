@@ -19,9 +19,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
 		public ArcnetFrameWrapper mPrevFrame;
 		/// <summary>
 		/// Static and shared across all instances, so every new wrapper links to the last one
-		/// created from any thread or source; it also keeps the whole chain of frames reachable.
+		/// created from any thread or source. It is held weakly, so the chain of frames stays
+		/// reachable only while the caller keeps a frame of it.
 		/// </summary>
-		private static ArcnetFrameWrapper mLastFrame;
+		private static WeakReference mLastFrame = new WeakReference(null);
 		public byte mSource, mDestination;
 
 		TransportableProtocol mProtocol;
@@ -46,9 +47,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
 			// The size of the whole buffer passed in, whatever part of it the frame decodes.
 			mTotalSize = data.Length;
 			// Linking happens before mLastFrame is updated, so mPrevFrame is the wrapper created
-			// just before this one, or null for the first.
-			mPrevFrame = mLastFrame;
-			mLastFrame = this;
+			// just before this one, or null for the first and when that one has been collected.
+			mPrevFrame = (ArcnetFrameWrapper)mLastFrame.Target;
+			mLastFrame.Target = this;
 		}
 
         /// <summary>
@@ -65,8 +66,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
             this.mTime = time;
             this.mTotalSize = data.Length;
             // Same chain rule as the other constructor.
-            this.mPrevFrame = ArcnetFrameWrapper.mLastFrame;
-            ArcnetFrameWrapper.mLastFrame = this;
+            this.mPrevFrame = (ArcnetFrameWrapper)ArcnetFrameWrapper.mLastFrame.Target;
+            ArcnetFrameWrapper.mLastFrame.Target = this;
             // Link handle layout: source in bits 8 to 15, destination in bits 0 to 7; 0x1234 gives
             // source 0x12 and destination 0x34, and the upper 16 bits are ignored.
             this.mSource = (Byte)((linkHandle & 0xFF00) >> 8);               /* parse src out of bits 8 to 15*/

@@ -616,7 +616,7 @@ namespace Quasavel.Components.TransportLayer.SysCon
 		[HoiParameterType(0, typeof(byte), "interfaceID", HoiParameterType.Direction.In)]
         [HoiParameterType(1, typeof(string[]), "structureNames", HoiParameterType.Direction.Out)]
         [HoiParameterType(2, typeof(uint[]), "numberOfMembers", HoiParameterType.Direction.Out)]
-        [HoiParameterType(3, typeof(int[]), "types", HoiParameterType.Direction.Out)]
+        [HoiParameterType(3, typeof(byte[]), "types", HoiParameterType.Direction.Out)]
         [HoiParameterType(4, typeof(string[]), "names", HoiParameterType.Direction.Out)]
         [HoiType(0, 6, HoiType.HoiMethodType.Status)]
         public virtual void GetStructs(byte interfaceID, out string[] structureNames, out uint[] numberOfMembers,
