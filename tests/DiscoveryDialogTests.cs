@@ -62,6 +62,12 @@ namespace Quasavel.Tests
             return typeNode;
         }
 
+        // The thread that flashes an instrument node while it is identified.
+        private static Thread FlashThread(TreeNode instrumentNode)
+        {
+            return (Thread)instrumentNode.Tag.GetType().GetField("mFlashThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instrumentNode.Tag);
+        }
+
         [Fact]
         public void DiscoverIdentifyAndPick()
         {
@@ -83,7 +89,7 @@ namespace Quasavel.Tests
                 }));
                 Assert.Equal(60, standIn.IdentifyTime);
                 // An identify of one minute still flashes, and is not stopped, after a tenth of it.
-                Thread flashThread = (Thread)typeNode.Nodes[0].Tag.GetType().GetField("mFlashThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(typeNode.Nodes[0].Tag);
+                Thread flashThread = FlashThread(typeNode.Nodes[0]);
                 Assert.False(flashThread.Join(7000));
                 Assert.Equal(60, standIn.IdentifyTime);
                 form.Invoke((Action)(() => Field<Button>(form, "mIdStopBtn").PerformClick()));
@@ -125,7 +131,7 @@ namespace Quasavel.Tests
                     Field<TreeView>(form, "mTreeView").SelectedNode = instrumentNode;
                     Field<Button>(form, "mIdStartBtn").PerformClick();
                 }));
-                Thread flashThread = (Thread)instrumentNode.Tag.GetType().GetField("mFlashThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instrumentNode.Tag);
+                Thread flashThread = FlashThread(instrumentNode);
                 Assert.True(flashThread.IsAlive);
 
                 bool flashThreadRuns = true;
